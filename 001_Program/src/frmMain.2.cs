@@ -14,75 +14,6 @@ namespace Program
     public partial class frmMain : Form
 	{
 		#region "Global Declarations"
-
-        public Button btnCashUp_User;
-        private DateTimePicker dtpCashUpDate;
-        public DataGridView grdCashUpSummary;
-        private Label lblCashUpTotCalculated;
-        private Label lblCashUpTotCounted;
-        private Label lblCashUpTotDifference;
-        private TextBox txtCashUp_CashVal1;
-        private TextBox txtCashUp_CashVal2;
-        private TextBox txtCashUp_CashVal3;
-        private TextBox txtCashUp_CashVal4;
-        private TextBox txtCashUp_CashVal5;
-        private TextBox txtCashUp_CashCoins;
-        private Label lblCashUp_TotCash;
-        private TextBox txtCashUp_CardSales;
-        private Label lblCashUp_TotCards;
-        private TextBox txtCashUp_CardPayments;
-        private TextBox txtCashUp_CardRefunds;
-        private TextBox txtCashUp_CardOther;
-        private TextBox txtCashUp_DeductionsVal1;
-        private TextBox txtCashUp_DeductionsVal2;
-        private TextBox txtCashUp_DeductionsReason1;
-        private TextBox txtCashUp_DeductionsReason2;
-        private Label lblCashUp_TotDeductions;
-        private TextBox txtCashUp_AdditionsVal1;
-        private TextBox txtCashUp_AdditionsVal2;
-        private TextBox txtCashUp_AdditionsReason1;
-        private TextBox txtCashUp_AdditionsReason2;
-        private Label lblCashUp_TotAdditions;
-        private TextBox txtCashUp_DeductionsReason3;
-        private TextBox txtCashUp_DeductionsReason4;
-        private TextBox txtCashUp_DeductionsReason5;
-        private TextBox txtCashUp_DeductionsVal3;
-        private TextBox txtCashUp_DeductionsVal4;
-        private TextBox txtCashUp_DeductionsVal5;
-        private TextBox txtCashUp_CashOther1;
-        private TextBox txtCashUp_CashOther2;
-        private TextBox txtCashUp_AdditionsReason4;
-        private TextBox txtCashUp_AdditionsReason5;
-        private TextBox txtCashUp_AdditionsVal4;
-        private TextBox txtCashUp_AdditionsVal5;
-        private TextBox txtCashUp_AdditionsVal3;
-        private TextBox txtCashUp_AdditionsReason3;
-        private TextBox txtCashUp_Note;
-        public DataGridView grdTransSearch;
-        private DataGridViewTextBoxColumn cTransDate;
-        private DataGridViewTextBoxColumn cTransSearchDate;
-        private DataGridViewTextBoxColumn cTransSearchUser;
-        private DataGridViewTextBoxColumn cTransSearchTotCalculated;
-        private DataGridViewTextBoxColumn cTransSearchTotCounted;
-        private DataGridViewTextBoxColumn cTransSearchTotDiff;
-        private DataGridViewTextBoxColumn cTransSearchTransID;
-        private DataGridViewTextBoxColumn cCashUpSummary_GroupName;
-        private DataGridViewTextBoxColumn cCashUpSummary_GroupValue;
-        public MySqlDataReader drMySql;
-        private decimal totalFromData;
-        public Form frmPopupMenu;
-        private FlowLayoutPanel flpMenu;
-        private DataTable itemData;
-        public string pposInstallationPath;
-        public int companyID;
-        public string databaseName;
-        public string serverName;
-        public string portName;
-        public string userName;
-        public string passWord;
-
-        public MySqlConnection cnnMySql;
-        public MySqlCommand cmmMySql;
 		#endregion
 		#region "Control Events"
         private void SaveCashUp(bool NewCashUp, out string ErrorMsg, out int LastInsertID, string RelatedID = "0")
@@ -223,6 +154,8 @@ namespace Program
                 sbSQLValues.AppendFormat("Total = '{0}';", MySqlHelper.EscapeString(grdCashUpSummary[cCashUpSummary_GroupValue.Index, dr.Index].EditedFormattedValue.ToString()));
             }
 
+            // A day without receipts has no rows to write.
+            if (sbSQLValues.Length == 0) return;
             cmmMySql.CommandText = sbSQLValues.ToString();
             cmmMySql.ExecuteNonQuery();
         }
@@ -464,7 +397,7 @@ namespace Program
                 Report pReport = new Report();
                 // The MySQL connection type must be registered before Load, so that the connection
                 // defined in the .frx file can be created.
-                Utils.RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
+                FastReport.Utils.RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
                 pReport.Load(pposInstallationPath + @"\Programs\AddIns\Reports\CashUp_For_User.frx");
                 // The first connection in the report is assumed to be the MySQL one. Its stored
                 // connection string is replaced with the application's current server settings.

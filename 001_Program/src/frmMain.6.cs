@@ -413,12 +413,11 @@ namespace Program
             }
             drMySql.Close();
 
-            // A card button whose caption is "-" flips the sign of that card total. The
-            // multipliers are only ever set to -1 here, never reset to 1.
-            if(string.Compare(btnCashUp_CardsSales.Text, "-", true) == 0) CardsSalesMultiplier = -1;
-            if(string.Compare(btnCashUp_CardsRefunds.Text, "-", true) == 0) CardsRefundsMultiplier = -1;
-            if(string.Compare(btnCashUp_CardsPayments.Text, "-", true) == 0) CardsPaymentsMultiplier = -1;
-            if(string.Compare(btnCashUp_CardsOther.Text, "-", true) == 0) CardsOtherMultiplier = -1;
+            // A card button whose caption is "-" flips the sign of that card total; "+" keeps it.
+            CardsSalesMultiplier = string.Compare(btnCashUp_CardsSales.Text, "-", true) == 0 ? -1 : 1;
+            CardsRefundsMultiplier = string.Compare(btnCashUp_CardsRefunds.Text, "-", true) == 0 ? -1 : 1;
+            CardsPaymentsMultiplier = string.Compare(btnCashUp_CardsPayments.Text, "-", true) == 0 ? -1 : 1;
+            CardsOtherMultiplier = string.Compare(btnCashUp_CardsOther.Text, "-", true) == 0 ? -1 : 1;
         }
 
         private void SaveAppConfig()

@@ -33,26 +33,6 @@ namespace Program
             Right
         }
 
-        private enum itemType
-        {
-            Button,
-            Label,
-            Divider,
-            TextBox
-        }
-
-        public enum screenLayout
-        {
-            Login,
-            Main,
-            Search,
-            CashUp,
-            Deposit,
-            Cheques,
-            TransChoose,
-            NA
-        }
-
         public enum transState
         {
             add,

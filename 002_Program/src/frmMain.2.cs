@@ -582,7 +582,7 @@ namespace Program
                 {
                     // Pictures are looked up by the file name stored in the tag, inside the
                     // installation's Resources\Pictures folder.
-                    picItem.Image = new Bitmap(pposInstallationPath + @"\Resources\Pictures\" + picItem.Tag.ToString());
+                    picItem.Image = new Bitmap((pposInstallationPath + @"\Resources\Pictures\" + picItem.Tag.ToString()).Replace('\\', Path.DirectorySeparatorChar));
                 }
                 else
                 {

@@ -378,7 +378,7 @@ namespace Program
                            File.Copy(fileDialog.FileName, fileDialog.InitialDirectory + @"\" + picFromFile, true);
 					
 					// set new picture
-					picItem.Image = new System.Drawing.Bitmap(picTo + picFromFile);
+					picItem.Image = new System.Drawing.Bitmap((picTo + picFromFile).Replace('\\', Path.DirectorySeparatorChar));
 					// A null Tag means no picture is assigned.
 					picItem.Tag = picFromFile;  // picture/imiage name must not be saved with path
 				}

@@ -138,7 +138,7 @@ namespace Program
             TransDate date NOT NULL default '2000-01-01',
             ClientID INT(10) UNSIGNED NOT NULL DEFAULT 0,
             ClientName VARCHAR(150) NOT NULL,
-            InterestOver VARCHAR(45) NOT NULL,
+            InterestOver VARCHAR(45) NOT NULL DEFAULT '',
             InterestValue DECIMAL(10,2) NOT NULL DEFAULT 0.00,
             CompanyID INT(10) UNSIGNED NOT NULL DEFAULT 0,
             TotalDue DECIMAL(10,2) NOT NULL DEFAULT 0.00);
@@ -166,6 +166,8 @@ namespace Program
             if (mainForm.drMySql.HasRows)
             {
                 recsFound = true;
+                // A post before this one in the same run left its columns and rows here.
+                itemData.Reset();
                 itemData.Columns.Add("ClientID", typeof(Int32));
                 itemData.Columns.Add("ClientName", typeof(String));
                 itemData.Columns.Add("Current", typeof(decimal));
@@ -212,14 +214,6 @@ namespace Program
             {
                 foreach (DataRow dr in itemData.Rows)
                 {
-                    //Get the new transaction ID
-                    mainForm.cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM debtor_journals WHERE CompanyID = " + mainForm.companyID;
-                    int transID = Convert.ToInt32(mainForm.cmmMySql.ExecuteScalar());
-
-                    //Reserve the journal row
-                    mainForm.cmmMySql.CommandText = "INSERT INTO debtor_journals SET CompanyID = " + mainForm.companyID + ", TransID = " + transID;
-                    mainForm.cmmMySql.ExecuteNonQuery();
-
                     interestPerc = Convert.ToDecimal(dr["InterestValue"]);
                     interestOver = dr["InterestOver"].ToString();
 
@@ -258,6 +252,14 @@ namespace Program
                     //Post if > 0
                     if (interestAmount > 0)
                     {
+                        //Get the new transaction ID
+                        mainForm.cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM debtor_journals WHERE CompanyID = " + mainForm.companyID;
+                        int transID = Convert.ToInt32(mainForm.cmmMySql.ExecuteScalar());
+
+                        //Reserve the journal row
+                        mainForm.cmmMySql.CommandText = "INSERT INTO debtor_journals SET CompanyID = " + mainForm.companyID + ", TransID = " + transID;
+                        mainForm.cmmMySql.ExecuteNonQuery();
+
                         //Build the journal entry
                         StringBuilder setStatement = new StringBuilder();
                         setStatement.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
@@ -641,6 +643,7 @@ namespace Program
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "frmFlyOut";
             this.Activated += new System.EventHandler(this.frmFlyOut_Activated);
+            this.VisibleChanged += new System.EventHandler(this.frmFlyOut_Activated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmFlyOut_FormClosed);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmFlyOut_KeyDown);
             this.tabFlyOut.ResumeLayout(false);

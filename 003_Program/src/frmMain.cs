@@ -630,7 +630,6 @@ public MessageReturn msgReturn = MessageReturn.NA;
             //---------------------------------
             OpenNavigatorConfFromXML();
             OpenSessionXML();
-            GetCurrentLoggedInUser();
 
             //---------------------------------
             // DB or Server Connection
@@ -691,6 +690,7 @@ public MessageReturn msgReturn = MessageReturn.NA;
                 //---------------------------------
                 // Next steps
                 //---------------------------------
+                GetCurrentLoggedInUser();
                 LoadUserPrivileges();
                 // Starts the five-second probe and reconnect timer only after a successful
                 // connection.

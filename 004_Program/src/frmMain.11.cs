@@ -98,7 +98,7 @@ namespace Program
                     cmmMySql.ExecuteNonQuery();
                 }
 
-                string columnPriceToPrint = ", '' AS SellingPrice";
+                string columnPriceToPrint = ", '0' AS SellingPrice";
                 if (showRetailPrice == "Exclusive") columnPriceToPrint = ", SellingPrice";
                 else if (showRetailPrice == "Inclusive") columnPriceToPrint = ", SellingPriceIncl";
 
@@ -181,7 +181,7 @@ namespace Program
 
                             itemCode = drMySql.GetString(0);
                             itemDescr = drMySql.GetString(1);
-                            // Column 2 is either the chosen price column or the empty ''
+                            // Column 2 is either the chosen price column or the '0'
                             // placeholder set above, so it can always be read as a string.
                             itemRetailPrice = drMySql.GetString(2);
                             if (SelectFields1.Length > 0)

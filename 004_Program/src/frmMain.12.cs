@@ -172,7 +172,7 @@ namespace Program
         /// Shows the modal message bar across the width of the main form and blocks until a button
         /// or Escape hides it. The result comes from msgReturn, which the button handlers set.
         /// </summary>
-        private MessageReturn ShowMessage(string message, string subMessage, string okButtonText, string cancelButtonText, bool okButtonVisible, bool cancelButtonVisible, bool closeButtonVissible, MessageColor msgColor)
+        private MessageReturn ShowMessage(string message, string subMessage, string okButtonText, string cancelButtonText, bool okButtonVisible, bool cancelButtonVisible = false, bool closeButtonVissible = false, MessageColor msgColor = MessageColor.Blue)
         {
             if (msgColor == MessageColor.Green)
                 FrmMessage.BackColor = Color.FromArgb(0, 127, 36);

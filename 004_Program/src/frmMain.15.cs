@@ -3,11 +3,6 @@ using System.Windows.Forms;
 
 namespace Program {
     public partial class frmMain : Form {
-        Color schemeBackColor;
-        Color schemeMouseOver;
-        Color schemeMouseDown;
-        Color schemeCheckedColor;
-        Color schemeButtonColor;
         private void SetScheme_Default() {
             this.BackColor = Color.FromArgb(75, 75, 75);
             schemeBackColor = this.BackColor;
@@ -102,6 +97,7 @@ namespace Program {
         private enum MenuOffset         { Left, Right };
         private enum MenuLocation       { OverCaller, BellowCaller };
         private enum MenuWidth          { Auto, CallerWidth };
+        private enum EventCode          { ItemCodeChanged = 2, ItemQtyAvailableChanged = 3 };
         #endregion
 
     }

@@ -243,69 +243,6 @@ namespace Program
                 try
                 {
                     Cursor = Cursors.WaitCursor;
-                    cmmMySql.CommandText = "SELECT ProductID, ProductCode, Description, IF(QtyCounted > QtyAvailable, CostPrice, CostPrice * -1), SellingPrice, SellingPriceIncl, QtyAvailable, QtyCounted, ";
-
-                    StringBuilder sbSetString = new StringBuilder();
-                    // Spaces are stripped because the quantity and price boxes may show grouped
-                    // digits. decimal.Parse throws on any other bad text, and the outer catch
-                    // reports it.
-                    decimal Qty = decimal.Parse(txtQty.Text.Replace(" ", ""));
-                    decimal QtyFound = decimal.Parse(txtMaintenanceQtyFound.Text.Replace(" ", ""));
-                    decimal diff = QtyFound - Qty;
-
-                    sbSetString.AppendFormat("ProductID = '{0}', ", grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].Value);
-                    sbSetString.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString(txtItemCode.Text));
-                    sbSetString.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString(txtDescription.Text));
-
-                    decimal CostPrice = decimal.Parse(txtCostPrice.Text.Replace(" ", ""));
-                    decimal SellingPrice = decimal.Parse(txtSellingPrice.Text.Replace(" ", ""));
-                    decimal SellingPriceIncl = decimal.Parse(txtSellingIncl.Text.Replace(" ", ""));
-
-                    if (diff < 0)
-                    {
-                        // When fewer were found than recorded, all prices are negated so the
-                        // maintenance row carries a negative value. For example, Qty 10 and found
-                        // 8 give a diff of -2 and a cost of -5.00.
-                        CostPrice = -CostPrice;
-                        SellingPrice = -SellingPrice;
-                        SellingPriceIncl = -SellingPriceIncl;
-                    }
-
-                    sbSetString.Append("CostPrice = @CostPrice, ");
-                    sbSetString.Append("SellingPrice = @SellingPrice, ");
-                    sbSetString.Append("SellingPriceIncl = @SellingPriceIncl, ");
-
-                    sbSetString.Append("QtyAvailable = @QtyAvailable, ");
-                    sbSetString.Append("QtyFound = @QtyFound, ");
-
-                    if (optProduct.Checked) sbSetString.Append("IsProduct = 1, "); else sbSetString.Append("IsProduct = 0, ");
-                    sbSetString.AppendFormat("CompanyID = '{0}', ", companyID);
-                    sbSetString.AppendFormat("Reason = '{0}', ", MySqlHelper.EscapeString(btnMaintenanceReason.Text));
-                    sbSetString.AppendFormat("Note = '{0}', ", MySqlHelper.EscapeString(txtMaintenanceNote.Text));
-                    // The date is written as text in MySQL DATETIME format, using the local clock
-                    // of this PC.
-                    sbSetString.AppendFormat("`Date` = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                    // In single-user mode the user field is always stored empty.
-                    sbSetString.AppendFormat("`User` = '{0}'", isMultiUser ? MySqlHelper.EscapeString(currentUserName ?? String.Empty) : String.Empty);
-
-                    cmmMySql.CommandText = String.Format("INSERT INTO item_maintenance SET {0}", sbSetString.ToString());
-                    // Parameters are cleared before use and again in finally. The command is
-                    // shared, so leftover parameters would be sent along with later statements.
-                    cmmMySql.Parameters.Clear();
-                    try
-                    {
-                        cmmMySql.Parameters.AddWithValue("@CostPrice", CostPrice);
-                        cmmMySql.Parameters.AddWithValue("@SellingPrice", SellingPrice);
-                        cmmMySql.Parameters.AddWithValue("@SellingPriceIncl", SellingPriceIncl);
-                        cmmMySql.Parameters.AddWithValue("@QtyAvailable", Qty);
-                        cmmMySql.Parameters.AddWithValue("@QtyFound", QtyFound);
-                        cmmMySql.ExecuteNonQuery();
-                    }
-                    finally
-                    {
-                        cmmMySql.Parameters.Clear();
-                    }
-
                     String Filter = String.Empty;
 
                     // The filter applies only to non-wall-to-wall runs that have a value. If the

@@ -262,49 +262,6 @@ namespace Program
         private string stockTake_GroupName = string.Empty;
         private bool stockTake_ShowZeroQtyItems = false;
         private StockTake_LoadRecordsOrderBy LoadRecordsOrderBy = StockTake_LoadRecordsOrderBy.Description;
-        private enum DefaultItemType
-        {
-            Choose,
-            ItemDetails,
-            StockTake
-        }
-        private enum ScreenLayout
-        {
-            TransChoose,
-            SaveDetails,
-            FullScreenNoNav,
-            FullScreenNav,
-            FullScreen,
-            NA
-        }
-        private enum StockTakeMethod
-        {
-            WallToWall,
-            Aisles
-        }
-        private enum StockTake_AfterSavingSheet
-        {
-            AskSavePrint,
-            SavePrint,
-            Save,
-            DoNothing,
-            AskSaveNPrint
-        }
-        private enum StockTake_VarianceOrderBy
-        {
-            ItemCode,
-            Description
-        }
-        private enum StockTake_VarianceShow
-        {
-            VariancesOnly,
-            AllCounted
-        }
-        private enum StockTake_LoadRecordsOrderBy
-        {
-            ItemCode,
-            Description
-        }
         #endregion
         #region MySQL
         private string databaseName = string.Empty;
@@ -339,8 +296,6 @@ namespace Program
         private Label lblNotificationMessage = new Label();
         private Label lblNotificationSubMessage = new Label();
         private string origQtyToConvert = string.Empty;
-        private string prevConvertItemCode = string.Empty;
-        private string prevConvertQty = string.Empty;
         private string prevAltCode = string.Empty;
         private string origMinQty = string.Empty;
         private string origMaxQty = string.Empty;

@@ -35,30 +35,6 @@ namespace Program
         private static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
 
         #endregion
-        enum MenuItemType
-        {
-            Button,
-            TextBox,
-            Label,
-            Divider
-        }
-        public enum MenuLocation
-        {
-            BellowCaller,
-	        StickToCaller
-        }
-
-        public enum MenuOffset
-        {
-	        Left,
-	        Right
-        }
-
-        public enum MenuWidth
-        {
-	        CallerWidth,
-	        Auto
-        }
         private Timer tNotifyWait, tNotifyHide;
         
         /// <summary>

@@ -127,9 +127,11 @@ namespace Navigator
 
                                     lblStartUpMsg.Text = "Updating the database...";
                                     Application.DoEvents();
+                                    // Whether the database already held companies is known only before the schema is created.
+                                    bool companiesExist = DoesTableExist("companies");
                                     CreateNewDatabase();
                                     // Create Company database or display its contents
-                                    if (DoesTableExist("companies")) // The companies table exists in this database
+                                    if (companiesExist) // The companies table exists in this database
                                     {
                                         LoadCompanies();
                                         SetNavBarState(NavBarStates.ChangeCompany);

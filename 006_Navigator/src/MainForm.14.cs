@@ -302,20 +302,6 @@ namespace Navigator
 
         #region Enumeration for database type
         /// <summary>
-        /// Enumeration to access the database type from the main configuration file.
-        /// </summary>
-        private enum DbType
-        {
-            /// <summary>
-            /// These are the database types that the main configuration file can name.
-            /// </summary>
-            Local,
-            LAN,
-            eServer,
-            Citrix,
-            StarOpen
-        } 
-        /// <summary>
         /// Local is the database type in effect until the configuration file sets another one.
         /// </summary>
         private DbType databaseType = DbType.Local; 
@@ -342,18 +328,6 @@ namespace Navigator
         #endregion
 
         #region After Adding Item to Grid Options for Sales
-        /// <summary>
-        /// Enumeration for After Adding Item To Grid Options
-        /// </summary>
-        private enum AfterAddingItemToGrid
-        {
-            /// <summary>
-            /// These are the possible behaviours after an item is added to the sales grid.
-            /// </summary>
-            NewLine,
-            IgnoreReset,
-            SelectLastLineDescription
-        } 
         #endregion
         /// <summary>
         /// NewLine is the default behaviour after an item is added to the grid. It matches the

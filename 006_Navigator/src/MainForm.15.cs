@@ -230,7 +230,7 @@ namespace Navigator
                     if (connectresult == 1)
                     {
                         canconnect = true;
-                        lblInfoQUALALIAServerIP.Text = serverIPFromConfig;
+                        lblInfoPPOSServerIP.Text = serverIPFromConfig;
                     }
                 }
                 else //else manage all connections for the DB
@@ -247,7 +247,7 @@ namespace Navigator
                     if (connectresult == 1)
                     {
                         canconnect = true;
-                        lblInfoQUALALIAServerIP.Text = serverName;
+                        lblInfoPPOSServerIP.Text = serverName;
                     }
                     else
                     {
@@ -257,7 +257,7 @@ namespace Navigator
                         {
                             canconnect = true;
                             serverName = currip;
-                            lblInfoQUALALIAServerIP.Text = currip;
+                            lblInfoPPOSServerIP.Text = currip;
                         }
                     }
 
@@ -266,7 +266,7 @@ namespace Navigator
             else if (ConnectToOnlineServer(serverName, userName, passWord, databaseName, portName) == 1)
             {
                 canconnect = true;
-                lblInfoQUALALIAServerIP.Text = serverName;
+                lblInfoPPOSServerIP.Text = serverName;
             }
 
             //Write status in console

@@ -63,14 +63,14 @@ namespace Navigator
             this.lblInfoLANstatus = new System.Windows.Forms.Label();
             this.label30 = new System.Windows.Forms.Label();
             this.label29 = new System.Windows.Forms.Label();
-            this.lblInfoQUALALIAUserName = new System.Windows.Forms.Label();
+            this.lblInfoPPOSUserName = new System.Windows.Forms.Label();
             this.label48 = new System.Windows.Forms.Label();
             this.label112 = new System.Windows.Forms.Label();
             this.lblVersion = new System.Windows.Forms.Label();
             this.lblLicence = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
             this.label113 = new System.Windows.Forms.Label();
-            this.lblInfoQUALALIAServerIP = new System.Windows.Forms.Label();
+            this.lblInfoPPOSServerIP = new System.Windows.Forms.Label();
             this.label148 = new System.Windows.Forms.Label();
             this.lblLicensedDevices = new System.Windows.Forms.Label();
             this.BtnRenewLicence = new System.Windows.Forms.Button();

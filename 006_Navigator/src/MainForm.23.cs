@@ -611,10 +611,10 @@ namespace Navigator
                     {
                         //check the text of the button to the image names
                         if (Path.GetFileNameWithoutExtension(file).Replace('_', ' ') == buttonText.Replace('_', ' '))
-                            btn.Image = new Bitmap(file);
+                            btn.Image = new Bitmap(NativePath(file));
                     }
                     if (btn.Image == null)
-                        btn.Image = new Bitmap(myPath + "\\Default.png"); //used when the bitmap is not found in the \Resources\Icons folder.
+                        btn.Image = new Bitmap(NativePath(myPath + "\\Default.png")); //used when the bitmap is not found in the \Resources\Icons folder.
                 }
                 catch (Exception ex)
                 {
@@ -735,11 +735,11 @@ namespace Navigator
                         string myPath = AppDomain.CurrentDomain.BaseDirectory + @"Resources\Pictures\";
                         if (File.Exists(myPath + drMySql.GetString(_PictureName)))
                         {
-                            btn.Image = ScaleImage(new Bitmap(myPath + drMySql.GetString(_PictureName)), btn.Height, btn.Height);
+                            btn.Image = ScaleImage(new Bitmap(NativePath(myPath + drMySql.GetString(_PictureName))), btn.Height, btn.Height);
                         }
                         else
                         {
-                            btn.Image = ScaleImage(new Bitmap(myPath + "NoUser.png"), btn.Height, btn.Height);
+                            btn.Image = ScaleImage(new Bitmap(NativePath(myPath + "NoUser.png")), btn.Height, btn.Height);
                         }
                     }
                     catch (Exception ex)
@@ -818,7 +818,7 @@ namespace Navigator
         {
             try
             {
-                if (cnnMySql.State != ConnectionState.Closed)
+                if (cnnMySql.State != System.Data.ConnectionState.Closed)
                 {
                     cmmMySql.Parameters.Clear();
                     cmmMySql.CommandText = "DELETE FROM workstation_state WHERE (ComputerName = @ComputerName OR ComputerIP = @ComputerIP); ";

@@ -317,10 +317,10 @@ namespace Navigator
 						string picUserPath = AppDomain.CurrentDomain.BaseDirectory + @"Resources\Pictures\";
 						string picName = LvConfUsersList.SelectedItems[0].SubItems[LvConfUsersList.Columns.IndexOf(cPicName)].Text;
 						if (File.Exists(picUserPath + picName)) {
-							picUser.Image = new Bitmap(picUserPath + picName);
+							picUser.Image = new Bitmap(NativePath(picUserPath + picName));
 							picUser.Tag = picName;
 						} else {
-							picUser.Image = new Bitmap(picUserPath + "NoUser.png");
+							picUser.Image = new Bitmap(NativePath(picUserPath + "NoUser.png"));
 							picUser.Tag = "NoUser.png";
 						}
 					} catch (Exception ex) {
@@ -482,7 +482,7 @@ namespace Navigator
 							File.Copy(fDialog.FileName, fDialog.InitialDirectory + @"\" + originalFileName, true);
 						
 						newFileName = Path.GetFileName(originalFileName);
-						picUser.Image = new Bitmap(userPicPath + newFileName);
+						picUser.Image = new Bitmap(NativePath(userPicPath + newFileName));
 						picUser.Tag = newFileName;
 						LvConfUsersList.SelectedItems[0].SubItems[LvConfUsersList.Columns.IndexOf(cPicName)].Text = newFileName;
 					} catch (Exception ex) {

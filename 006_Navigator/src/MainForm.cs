@@ -51,7 +51,7 @@ namespace Navigator
             // The backup runs whenever the formatted time equals the chosen label. How often it
             // fires within that matching minute depends on the timer's interval.
             if (IntervalReached(autoBackupInterval))
-                BackupQUALALIA(false);
+                BackupPPOS(false);
         }
 
         private bool IntervalReached(string interval)
@@ -336,8 +336,8 @@ namespace Navigator
             imgLogo = null;
             // A cleared company shows the blank style sample. That file must exist, or
             // Image.FromFile throws here.
-            imgStyle = Image.FromFile(stylesFolder + "\\Samples\\_None.jpg");
-            picInvoicePreview.Image = Image.FromFile(stylesFolder + "\\Samples\\_None.jpg");
+            imgStyle = Image.FromFile(NativePath(stylesFolder + "\\Samples\\_None.jpg"));
+            picInvoicePreview.Image = Image.FromFile(NativePath(stylesFolder + "\\Samples\\_None.jpg"));
 
             btnFinYearStartMonth.Text = "January";
             isMultiUser = false;
@@ -513,7 +513,7 @@ namespace Navigator
                     // new logo is not drawn over the old one.
                     btnClearLogo.PerformClick();
                     logoName = Path.GetFileName(ofd.FileName);
-                    Image img = Image.FromFile(ofd.FileName);
+                    Image img = Image.FromFile(NativePath(ofd.FileName));
 
                     imgLogo = ScaleImage(img, 180, 60);
 
@@ -554,9 +554,9 @@ namespace Navigator
                 // If the current style file is missing, the built-in blank style is used so the
                 // preview still has something to draw on.
                 if (File.Exists(stylesFolder + "\\Samples\\" + styleName))
-                    imgStyle = Image.FromFile(stylesFolder + "\\Samples\\" + styleName);
+                    imgStyle = Image.FromFile(NativePath(stylesFolder + "\\Samples\\" + styleName));
                 else
-                    imgStyle = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\DocStyles\Samples\_None.jpg");
+                    imgStyle = Image.FromFile(NativePath(AppDomain.CurrentDomain.BaseDirectory + @"Resources\DocStyles\Samples\_None.jpg"));
 
                 ShowPreview();
 
@@ -575,7 +575,7 @@ namespace Navigator
             {
                 if (File.Exists(logoPath))
                 {
-                    Image img = Image.FromFile(logoPath);
+                    Image img = Image.FromFile(NativePath(logoPath));
                     imgLogo = ScaleImage(img, 180, 60);
                     ShowPreview();
                 }
@@ -614,7 +614,7 @@ namespace Navigator
                 btn.FlatAppearance.BorderSize = 0;
                 // The source image is disposed once the scaled copy exists, so the sample file is
                 // not held open.
-                using (Image img = Image.FromFile(item))
+                using (Image img = Image.FromFile(NativePath(item)))
                 {
                     btn.Image = ScaleImage(img, btn.Width - 10, btn.Height - 30);
                 }
@@ -632,7 +632,7 @@ namespace Navigator
             {
                 picInvoicePreview.Image = null;
                 styleName = "_None.jpg";
-                imgStyle = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + @"Resources\DocStyles\Samples\_None.jpg");
+                imgStyle = Image.FromFile(NativePath(AppDomain.CurrentDomain.BaseDirectory + @"Resources\DocStyles\Samples\_None.jpg"));
                 ShowPreview();
             }
             catch (Exception ex)
@@ -649,7 +649,7 @@ namespace Navigator
             {
                 if (File.Exists(stylePath))
                 {
-                    imgStyle = Image.FromFile(stylePath);
+                    imgStyle = Image.FromFile(NativePath(stylePath));
                     ShowPreview();
                 }
                 else
@@ -701,7 +701,7 @@ namespace Navigator
             // spaces. Reversing that gives the file name back, for example "Blue Lines" becomes
             // "Blue_Lines.jpg". This only works for .jpg samples whose names contain no spaces.
             styleName = ((Button)sender).Text.Replace(" ", "_") + ".jpg";
-            imgStyle = Image.FromFile(stylesFolder + "\\Samples\\" + styleName);
+            imgStyle = Image.FromFile(NativePath(stylesFolder + "\\Samples\\" + styleName));
             ShowPreview();
             SetNavBarState(NavBarStates.Conf_CompanyInfo);
         }

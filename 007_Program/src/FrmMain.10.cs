@@ -121,7 +121,7 @@ namespace Program
                     message = OptProduct.Checked ? "Problem Updating Product" : "Problem Updating Service";
                 }
 
-                this.ShowMessage(message, "Error Message: " + exp.Message, "OK", string.Empty, iconInfo: true, iconSuccess: false, iconWarning: false, color: MessageColor.Red);
+                this.ShowMessage(message, "Error Message: " + exp.Message, "OK", string.Empty, true, false, false, MessageColor.Red);
                 // 0 means nothing was saved. A real ID is never 0, because IDs start at 1.
                 return 0; // no insert id
             }
@@ -359,7 +359,6 @@ namespace Program
 
         #region SUPPLIERVARS
 
-        private int supplierID_Purchase = 0;
         private string supplierName_Purchase = string.Empty;
         private string supplierNumber_Purchase = string.Empty;
 
@@ -412,7 +411,6 @@ namespace Program
 
         #region CONFIG
 
-        private IContainer components = null;
         private string mainConfPath = string.Empty;
         private string pposInstallationPath = string.Empty;
         private int companyID = 0;
@@ -420,19 +418,7 @@ namespace Program
         private bool isMultiUser = false;
 
         // general purchases
-        enum DefaultPurchaseType
-        {
-            CashPurchase,
-            AccPurchase
-        }
-
         DefaultPurchaseType defaultPurchaseType = DefaultPurchaseType.CashPurchase;
-
-        enum AfterAddingItemToGrid
-        {
-            NewLine,
-            TabToQty
-        }
 
         AfterAddingItemToGrid afterAddingItemToGrid = AfterAddingItemToGrid.NewLine;
 
@@ -543,34 +529,18 @@ namespace Program
 
         #region EDITING
         
-        enum ItemState
-        {
-            Add,
-            Edit
-        }
-
         ItemState itemState = ItemState.Add;
 
         #endregion
 
         #region SEARCH
         
-        enum FillSearchMode
-        {
-            Normal,
-            Purchase,
-            PurchaseReturn,
-            PurchaseVoid,
-            Claim
-        }
-
         FillSearchMode fillSearchMode = FillSearchMode.Normal; 
         
         #endregion
 
         #region SCHEME
 
-        private Color schemeBackColor = Color.FromArgb(75, 75, 75);
         private Color schemeMouseOver = Color.FromArgb(97, 97, 97);
         private Color schemeMouseDown = Color.Gray;
         private Color schemeCheckedColor = Color.DimGray;
@@ -810,7 +780,7 @@ namespace Program
                 // stays open.
                 if (isMultiUser && currentUserName.Length == 0)
                 {
-                    this.ShowMessage("Access denied", "Please open Sales through the Main PPOS menu", string.Empty, string.Empty, iconInfo: false, iconSuccess: false, iconWarning: true, color: MessageColor.Blue);
+                    this.ShowMessage("Access denied", "Please open Sales through the Main PPOS menu", string.Empty, string.Empty, false, false, true, MessageColor.Blue);
                 }
             }
             else // failure
@@ -833,7 +803,7 @@ namespace Program
                 }
 
                 // The message tells the user the program will close.
-                this.ShowMessage(string.Format("Connection failure. {0} will close now.", programName), "Error Message: " + msg, string.Empty, string.Empty, iconInfo: false, iconSuccess: false, iconWarning: true, color: MessageColor.Red);
+                this.ShowMessage(string.Format("Connection failure. {0} will close now.", programName), "Error Message: " + msg, string.Empty, string.Empty, false, false, true, MessageColor.Red);
             }
 
             this.Cursor = Cursors.Default;

@@ -28,7 +28,7 @@ namespace Program
 					{
 						// Plus and minus change quantity only on the item code column outside edit
 						// mode, so they still type normally into a cell being edited.
-						if (GrdTrans.ContainsFocus & GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
+						if (GrdTrans.ContainsFocus && GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
 						{
 							if (!GrdTrans.IsCurrentCellInEditMode)
 							{
@@ -47,7 +47,7 @@ namespace Program
 				case Keys.Subtract:
 					if (TabControl.SelectedTab == TabPage_TransMain)
 					{
-						if (GrdTrans.ContainsFocus & GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
+						if (GrdTrans.ContainsFocus && GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
 						{
 							if (!GrdTrans.IsCurrentCellInEditMode)
 							{
@@ -119,7 +119,7 @@ namespace Program
 						{
 							e.Handled = true;
 						}
-						else if (GrdTrans.Focused & !GrdTrans.CurrentCell.IsInEditMode & GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
+						else if (GrdTrans.Focused && !GrdTrans.CurrentCell.IsInEditMode && GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
 						{
 							BtnNavBar_Next.PerformClick();
 						}
@@ -214,7 +214,7 @@ namespace Program
 				PrevTrans();
 				TxtTransSearch.Focus();
 			}
-			else if (e.Control & e.KeyCode == Keys.U)
+			else if (e.Control & e.KeyCode == Keys.J)
 			{
 				e.Handled = true;
 				GotoJournal();
@@ -532,13 +532,5 @@ namespace Program
 		}
 		#endregion
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && components != null)
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
 	}
 }

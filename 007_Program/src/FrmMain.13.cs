@@ -439,10 +439,6 @@ namespace Program
 			return name + addString;
 		}
 		
-		private static string ToSqlDecimal(string value)
-		{
-			return Convert.ToDecimal(value.Replace(" ", "")).ToString();
-		}
 		#endregion
 		
 		#region FindPurchases

@@ -698,6 +698,7 @@ namespace Program
         {
             if (TabControl.SelectedTab == TabPage_SupplierSearch) RemoveSelectedSupplier();
             else if (TabControl.SelectedTab == TabPage_ItemSearch) RemoveSelectedItem();
+            else if (TabControl.SelectedTab == TabPage_TransSearch & transType == TransType.Bookmark) RemoveSelectedBookmark();
         }
         #endregion
 

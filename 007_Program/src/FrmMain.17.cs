@@ -12,12 +12,6 @@ namespace Program
     partial class FrmMain
     {
         #region Messages
-        TableLayoutPanel tlpMessage = new TableLayoutPanel();
-        Label lblMessage = new Label();
-        Label lblSubMessage = new Label();
-        Button btnMessageOK = new Button();
-        Button btnMessageCancel = new Button();
-        Button btnMessageClose = new Button();
 
         /// <summary>
         /// Builds the message window once; ShowMessage only changes its text, colour and visible

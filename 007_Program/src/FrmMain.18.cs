@@ -41,6 +41,12 @@ namespace Program
         enum AfterAddingItemToGrid { NewLine, QtyColumn, PriceColumn, DescriptionColumn }
         enum FillSearchMode { Normal, ImportOrders }
         enum DrawerType { USB, USB_1, RJ11, None }
+        enum TransType { CashPurchase, CashReturn, CreditPurchase, DebitNote, Payment, Journal, PurchaseOrder, Claims, ItemHistory, Bookmark, NA }
+        enum TransState { Add, Edit, Search, Import, ItemHistory, SearchBookmarks }
+        enum ScreenLayout { MainMenu, SupplierSearch, SupplierInfo, ItemSearch, ItemInfo, AltCodes, TransCommon, TransDetails, TransImport, TransSearch, TransSearch_Claims, TransReturnSelectedTrans, TransConfirm, SelectedTransOptions, ExportTo, EmailTo, PrinterOverride, Payment, Journal, Claims }
+        enum SupplierState { Add, Edit, Search }
+        enum TaxOnInvoice { Inclusive, Exclusive, NoTax }
+        enum Status { Active, InActive }
 
         void GetItemsOnOrderForCurrentSupplier()
         {

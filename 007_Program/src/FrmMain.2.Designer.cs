@@ -99,7 +99,7 @@ namespace Program
 			this.BtnTrans_SupplierSearch.Name = "BtnTrans_SupplierSearch";
 			this.BtnTrans_SupplierSearch.Size = new System.Drawing.Size(330, 48);
 			this.BtnTrans_SupplierSearch.TabIndex = 3;
-			this.BtnTrans_SupplierSearch.Text = this.btnSupplierSearch_Label;
+			this.BtnTrans_SupplierSearch.Text = btnSupplierSearch_Label;
 			this.BtnTrans_SupplierSearch.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.ToolTip.SetToolTip(this.BtnTrans_SupplierSearch, "Search for a supplier");
 			this.BtnTrans_SupplierSearch.UseVisualStyleBackColor = false;

@@ -285,7 +285,7 @@ namespace Program
         {
             // Rows without an item ID are skipped, and so is any row reached while the shared
             // reader is open, since the side-panel loaders may need the same connection.
-            if (GrdTrans[cItemID.Index, e.RowIndex].EditedFormattedValue.ToString().Length > 0 & drMySql.IsClosed)
+            if (GrdTrans[cItemID.Index, e.RowIndex].EditedFormattedValue.ToString().Length > 0 && drMySql.IsClosed)
             {
                 int i = e.RowIndex;
                 if (e.RowIndex > 0)

@@ -38,7 +38,7 @@ namespace Program
             }
         }
 
-        private string FormatToDecimal(string input, int Decimals, bool trimSpaces)
+        private string FormatToDecimal(string input, int Decimals, bool trimSpaces = false)
         {
             if (input.Length > 0)
             {
@@ -418,7 +418,6 @@ namespace Program
             return totalOwing;
         }
 
-        private int SupplierID { get; set; }
 
         private void AddSelectedSupplierToMainScreen()
         {

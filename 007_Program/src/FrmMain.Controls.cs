@@ -322,7 +322,7 @@ namespace Program
             frmDropDownMenu.StartPosition = FormStartPosition.Manual;
             frmDropDownMenu.Controls.Add(flpDropDownMenu);
         }
-        private void AddDropDownButton(string ItemName, string ItemTag, int ItemWidth, bool AddButtonMouseUpEvent, bool AddComboMouseUpEvent)
+        private void AddDropDownButton(string ItemName, string ItemTag, int ItemWidth = 0, bool AddButtonMouseUpEvent = true, bool AddComboMouseUpEvent = false)
         {
             dropDownItemData.Rows.Add(ItemType.Button, ItemName, ItemTag, ItemWidth, AddButtonMouseUpEvent, AddComboMouseUpEvent);
         }

@@ -62,7 +62,6 @@ namespace Program {
         private AfterTrans afterTrans;
 
         private const string btnSupplierSearch_Label = "Suppliers";
-        private MySqlDataReader drMySql;
 
         private SupplierState supplierState;
 
@@ -315,17 +314,6 @@ namespace Program {
         private System.Windows.Forms.TabPage TabPage_Description;
         private System.Windows.Forms.TabPage TabPage_EmailTo;
         private System.Windows.Forms.TabPage TabPage_TransExport;
-        private System.Windows.Forms.TabPage TabPage_TransJournal;
-        private System.Windows.Forms.TabPage TabPage_PrinterOverride;
-        private System.Windows.Forms.TabPage TabPage_SelectedTransOptions;
-        private System.Windows.Forms.TabPage TabPage_TransConfirm;
-        private System.Windows.Forms.TabPage TabPage_Discount;
-        private System.Windows.Forms.TableLayoutPanel tlpDiscount;
-        public System.Windows.Forms.Label label77;
-        public System.Windows.Forms.TextBox txtDiscount;
-        public System.Windows.Forms.Label label78;
-        public System.Windows.Forms.Label label79;
-        public System.Windows.Forms.Label label80;
         private System.Windows.Forms.TabPage TabPage_AddPayment;
         public System.Windows.Forms.TableLayoutPanel tlpAddPayment;
         public System.Windows.Forms.TextBox txtPaymentStatementNote;
@@ -348,10 +336,6 @@ namespace Program {
         private System.Windows.Forms.Label label6;
         public System.Windows.Forms.TextBox txtFlyOutEmailCC;
         private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.TableLayoutPanel tlpExportTo;
-        public System.Windows.Forms.Button BtnExport_CashPurchase;
-        public System.Windows.Forms.Button BtnExport_AccPurchase;
-        public System.Windows.Forms.Button BtnExport_PurchaseOrder;
         private System.Windows.Forms.TableLayoutPanel TlpItemDetails;
         public System.Windows.Forms.Label LblItemCode;
         public System.Windows.Forms.Label LblSellingPrice;
@@ -378,39 +362,6 @@ namespace Program {
         public System.Windows.Forms.TextBox TxtDescription;
         public System.Windows.Forms.TextBox TxtQty;
         public System.Windows.Forms.Label LblQty;
-        private System.Windows.Forms.TableLayoutPanel tlpFlyOutJournal;
-        public System.Windows.Forms.Label label21;
-        private System.Windows.Forms.Label label22;
-        public System.Windows.Forms.Label label27;
-        public System.Windows.Forms.Label LblJournal_CurrentTotDue;
-        public System.Windows.Forms.Label LblJournal_TotDueAfter;
-        public System.Windows.Forms.TextBox TxtJournal_Amount;
-        public System.Windows.Forms.TextBox TxtJournal_StatementNote;
-        public System.Windows.Forms.Label label28;
-        public System.Windows.Forms.Label label29;
-        public System.Windows.Forms.TextBox TxtJournal_Reason;
-        public System.Windows.Forms.Label label10;
-        public System.Windows.Forms.Button BtnJournal_ApplyTo;
-        public System.Windows.Forms.Label LblJournalTitle;
-        private System.Windows.Forms.TableLayoutPanel tlpFlyOutPrinterOverride;
-        public System.Windows.Forms.Label label15;
-        public System.Windows.Forms.Label label18;
-        public System.Windows.Forms.Button BtnPrinterOverride_Printer;
-        private System.Windows.Forms.Label label14;
-        public System.Windows.Forms.Button BtnPrinterOverride_Size;
-        public System.Windows.Forms.Button BtnPrinterOverride_Reset;
-        private System.Windows.Forms.Label label9;
-        private System.Windows.Forms.TableLayoutPanel TlpSelectedTransOptions;
-        public System.Windows.Forms.Button BtnTransPrint;
-        public System.Windows.Forms.Button BtnTransPreview;
-        public System.Windows.Forms.Button BtnTransEmail;
-        public System.Windows.Forms.Button BtnTransSaveToPDF;
-        public System.Windows.Forms.Label lblDivPrintOptions;
-        public System.Windows.Forms.Button BtnTransEdit;
-        public System.Windows.Forms.Button BtnTransDelete;
-        public System.Windows.Forms.Button BtnTransExport;
-        public System.Windows.Forms.Button BtnTransOverridePrinter;
-        private System.Windows.Forms.Label LblSelectedTransOptionsTitle;
         private System.Windows.Forms.TabPage TabPage_TransDetails;
         private System.Windows.Forms.TableLayoutPanel TlpTransDetails;
         private System.Windows.Forms.Label label20;
@@ -461,9 +412,6 @@ namespace Program {
         public System.Windows.Forms.TextBox TxtSupplierNote;
         private System.Windows.Forms.Label label31;
         public System.Windows.Forms.Label LblSupplierExist;
-        private System.Windows.Forms.TableLayoutPanel tlpTransConfirm;
-        public System.Windows.Forms.Label LblTransConfirm_Total;
-        public System.Windows.Forms.Label LblTransConfirm_Title;
         private System.Windows.Forms.DataGridViewTextBoxColumn cTransReturnItemCode;
         private System.Windows.Forms.DataGridViewTextBoxColumn cTransReturnDescription;
         private System.Windows.Forms.DataGridViewTextBoxColumn cTransReturnQtySold;
@@ -497,7 +445,6 @@ namespace Program {
         private System.Windows.Forms.DataGridViewTextBoxColumn cTransSearchCompanyID;
         private System.Windows.Forms.DataGridViewTextBoxColumn cTransSearchInvoiceNo;
         private System.Windows.Forms.Label LblTransEmailToTitle;
-        private System.Windows.Forms.Label LblExportToTitle;
         public System.Windows.Forms.TextBox TxtSupplierNumber;
         private System.Windows.Forms.Label label30;
         private System.Windows.Forms.RadioButton OptSupplierSearch_SuppliersOwing;

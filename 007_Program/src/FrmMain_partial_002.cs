@@ -11,11 +11,6 @@ namespace Program
     {
         #region - Edit Transaction -
 
-        private static string EscapeSql(string value)
-        {
-            return value == null ? string.Empty : MySqlHelper.EscapeString(value);
-        }
-
         /// <summary>
         /// Rewrites an existing purchase in one database transaction: for cash and credit purchases
         /// it first takes the old lines back out of stock, then rewrites the header, replaces every

@@ -202,7 +202,8 @@ namespace Program
         string origVatRate = string.Empty;
 
         string mainConfPath = string.Empty;
-        string qualaliaInstallationPath = string.Empty;
+        string pposInstallationPath = string.Empty;
+        System.Windows.Forms.Timer tConnectionStatus = new System.Windows.Forms.Timer();
         int companyID = 0;
         string companyName = string.Empty;
         bool isMultiUser = false;

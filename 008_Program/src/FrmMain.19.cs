@@ -199,7 +199,7 @@ namespace Program
             this.txtTransSlipNote.Text = string.Empty;
 
             // The date picker is reset to the current date each time the screen is cleared.
-            this.dtpTransDate.Text = DateTime.Now.ToString("dd MMM yyy");
+            this.dtpTransDate.Value = DateTime.Today;
         }
 
         /// <summary>
@@ -659,7 +659,8 @@ namespace Program
             OverrideWithQtyRates,
             OverrideWithStockLocationPrice,
             OverrideWithPriceLookup,
-            OverrideWithFixedPrice
+            OverrideWithFixedPrice,
+            None = NormalPrice, NoOverride = NormalPrice, FixedDiscount, FixedGrossProfit, Price1, Price2, Price3
         };
 
         #endregion

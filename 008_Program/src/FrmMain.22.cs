@@ -407,7 +407,7 @@ namespace Program
             // The date picker is shown only when editing a quotation, and it is reset to today.
             if (transType == TransType.Quotation & transState == TransState.Edit)
             {
-                dtpTransDate.Text = DateTime.Now.ToString("dd MMM yyy");
+                dtpTransDate.Value = DateTime.Today;
                 lblTransDate.Visible = true;
                 dtpTransDate.Visible = true;
             }
@@ -684,11 +684,13 @@ namespace Program
             // This only reacts to a user edit (the cell is in edit mode). Values set by code do
             // not trigger a lookup, which keeps FindReturnItem from being re-entered when it fills
             // in the row.
-            if (e.ColumnIndex == cTransReturnProductCode.Index & e.RowIndex >= 0 & grdTransReturn.IsCurrentCellInEditMode)
+            if (e.ColumnIndex == cTransReturnProductCode.Index & e.RowIndex >= 0 & grdTransReturn.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
                 // The edit is committed first, so Value holds the typed code when it is read
-                // below.
+                // below (the flag as in GrdTrans_CellValueChanged).
+                isEndingGridEdit = true;
                 grdTransReturn.EndEdit();
+                isEndingGridEdit = false;
                 FindReturnItem(grdTransReturn[cTransReturnProductCode.Index, grdTransReturn.CurrentCell.RowIndex].Value.ToString());
             }
         }

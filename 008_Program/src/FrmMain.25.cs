@@ -94,7 +94,7 @@ namespace Program
                     // The reader value is formatted to a fixed "yyyy-MM-dd HH:mm:ss" string before
                     // reaching the picker, and origTransDate keeps the loaded date for comparison
                     // after editing.
-                    dtpTransDate.Text = this.origTransDate; 
+                    dtpTransDate.Value = Convert.ToDateTime(this.origTransDate);
                     
                     this.companyID = drMySql.GetInt32("CompanyID");
                     // Bookmarks and recurring rows use Client_Supplier column names and carry a

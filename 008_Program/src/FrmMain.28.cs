@@ -1160,7 +1160,7 @@ namespace Program
                                     LblTrans_SubTotal.Visible = false;
                                     LblTotVAT_Label.Visible = false;
                                     LblTrans_TotalVat.Visible = false;
-                                    LblTotal_Label.Text = this.TotDueLabel_Change;
+                                    LblTotal_Label.Text = TotDueLabel_Change;
                                     if (saveToTDue < 0) LblTrans_Total.Text = (saveToTDue * -1).ToString(); //just to be sure
                                     else LblTrans_Total.Text = (TotalPaid - saveTransTotal).ToString();
                                 }

@@ -672,16 +672,24 @@ namespace Program
         #endregion
         #region Event Handlers
 
+        bool isEndingGridEdit = false;
+
         private void GrdTrans_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Only a typed edit to the item code triggers a lookup. Changes made in code while the
             // cell is not in edit mode do not trigger it.
-            if (e.ColumnIndex == cItemCode.Index & e.RowIndex >= 0 & GrdTrans.IsCurrentCellInEditMode)
+            if (e.ColumnIndex == cItemCode.Index & e.RowIndex >= 0 & GrdTrans.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
-                // Commits the edit first so the cell value read next is the typed code, not the
-                // old one.
+                // The typed code is read before the edit is committed: Mono raises this event
+                // before it stores the typed text in Value, after Enter has already moved to the
+                // next row, and again from inside EndEdit while the cell is still in edit mode
+                // (the flag keeps that inner call from looping). The item goes to the edited row.
+                string typedCode = GrdTrans[cItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 GrdTrans.EndEdit();
-                FindItem(GrdTrans[cItemCode.Index, GrdTrans.CurrentCell.RowIndex].Value.ToString());
+                GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                FindItem(typedCode);
             }
         }
 

@@ -153,9 +153,9 @@ namespace Program
         #region Total credit Purchase Return Import
 
         /// <summary>
-        /// Renumbers credit_purchase so DocNo equals the row ID. This must run before
+        /// Renumbers credit_purchase so DocNo equals the row ID. This must run after
         /// UpdateCreditPurchasesItemsSourceTables, which matches items on the old DocNo and Prefix
-        /// and then copies the header ID across; if headers were renumbered afterwards the items
+        /// and then copies the header ID across; if headers were renumbered first the items
         /// would keep the old numbers.
         /// </summary>
         private int UpdateCreditPurchasesSourceTables()
@@ -197,7 +197,7 @@ namespace Program
         }
 
         /// <summary>
-        /// Same renumbering as for credit purchases, and it must likewise come before the matching
+        /// Same renumbering as for credit purchases, and it must likewise come after the matching
         /// items update.
         /// </summary>
         private int UpdateCreditPurchasesReturnsSourceTables()
@@ -572,7 +572,7 @@ namespace Program
         #region IBT Import
 
         /// <summary>
-        /// Renumbers the ibt table so DocNo equals ID. It must run before
+        /// Renumbers the ibt table so DocNo equals ID. It must run after
         /// UpdateIBTItemsSourceTables, which relinks items using the old DocNo.
         /// </summary>
         private int UpdateIBTSourceTables()
@@ -610,7 +610,7 @@ namespace Program
         }
 
         /// <summary>
-        /// Same renumbering for ibt_return. It must precede the return items update.
+        /// Same renumbering for ibt_return. It must follow the return items update.
         /// </summary>
         private int UpdateIBTReturnSourceTables()
         {
@@ -632,8 +632,8 @@ namespace Program
         {
             try
             {
-                // Matches on the old DocNo and Prefix, so it depends on running after
-                // UpdateIBTReturnSourceTables has changed only the header table.
+                // Matches on the old DocNo and Prefix, so it must run before
+                // UpdateIBTReturnSourceTables renumbers the header table.
                 cmmImport.CommandText = "UPDATE ibt_return c, ibt_return_items i SET i.DocNo = c.ID WHERE (i.DocNo = c.DocNo) AND (i.Prefix = c.Prefix)";
                 cmmImport.CommandTimeout = 600;
                 Int32 rowschanged = cmmImport.ExecuteNonQuery();

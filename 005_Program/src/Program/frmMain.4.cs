@@ -35,7 +35,7 @@ namespace Program
                 try
                 {
                     strImport.Append("INSERT INTO ibt_items (`Date`, RelatedID, ClientID, ProductID, IsProduct, ");
-                    strImport.Append("ProductCode, Description, Qty, TotalCost, TotalPaid, CompanyID, SalesRep) VALUES ");
+                    strImport.Append("ProductCode, Description, Qty, TotalCost, CompanyID, SalesRep) VALUES ");
                     while (rdImport.Read())
                     {
                         // Dates are written in MySQL's literal format, so the text does not depend
@@ -50,8 +50,6 @@ namespace Program
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("ProductCode")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("Description")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("Qty")));
-                        strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("TotalCost")));
-                        // TotalCost is written twice: once as TotalCost and once as TotalPaid.
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("TotalCost")));
                         strImport.AppendFormat("'{0}', ", companyID);
                         // Each row ends with "),". The trailing comma after the last row is
@@ -437,7 +435,7 @@ namespace Program
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "user_name") userName = reader.ReadString();
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "database_name") databaseName = reader.ReadString();
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "port_name") portName = reader.ReadString();
-                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "password") password = reader.ReadString();
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "password") { password = reader.ReadString(); if (password.Length > 0) password = EncryptDecrypt.Decrypt(password); }
 
                     // A non-numeric lastCompanyID throws here. The value can be replaced later by
                     // the company read from the database.

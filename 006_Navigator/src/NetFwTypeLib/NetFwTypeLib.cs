@@ -54,4 +54,53 @@ namespace NetFwTypeLib
         NET_FW_SCOPE_CUSTOM = 2,
         NET_FW_SCOPE_MAX = 3
     }
+
+    [ComImport, Guid("AF230D27-BABA-4E42-ACED-F524F22CFCE2"), TypeIdentifier]
+    public interface INetFwRule
+    {
+        string Name { get; set; }
+        string Description { get; set; }
+        int Protocol { get; set; }
+        string LocalPorts { get; set; }
+        string RemotePorts { get; set; }
+        NET_FW_RULE_DIRECTION_ Direction { get; set; }
+        string InterfaceTypes { get; set; }
+        string Grouping { get; set; }
+        bool Enabled { get; set; }
+        NET_FW_ACTION_ Action { get; set; }
+    }
+    [ComImport, Guid("98325047-C671-4174-8D81-DEFCD3F03186"), TypeIdentifier]
+    public interface INetFwPolicy2
+    {
+        INetFwRules Rules { get; }
+    }
+    [ComImport, Guid("F7898AF5-CAC4-4632-A2EC-DA06E5111AF2"), TypeIdentifier]
+    public interface INetFwMgr
+    {
+        INetFwPolicy LocalPolicy { get; }
+    }
+    [ComImport, Guid("D46D2478-9AC9-4008-9DC7-5563CE5536CC"), TypeIdentifier]
+    public interface INetFwPolicy
+    {
+        INetFwProfile CurrentProfile { get; }
+    }
+    [ComImport, Guid("174A0DDA-E9F9-449D-993B-21AB667CA456"), TypeIdentifier]
+    public interface INetFwProfile
+    {
+        INetFwOpenPorts GloballyOpenPorts { get; }
+    }
+    [ComImport, Guid("C0E9D7FA-E07E-430A-B19A-090CE82D92E2"), TypeIdentifier]
+    public interface INetFwOpenPorts : IEnumerable
+    {
+        void Add([In, MarshalAs(UnmanagedType.Interface)] INetFwOpenPort port);
+    }
+    [ComImport, Guid("E0483BA0-47FF-4D9C-A6D6-7741D0B195F7"), TypeIdentifier]
+    public interface INetFwOpenPort
+    {
+        string Name { get; set; }
+        int Port { get; set; }
+        NET_FW_IP_PROTOCOL_ Protocol { get; set; }
+        NET_FW_SCOPE_ Scope { get; set; }
+        bool Enabled { get; set; }
+    }
 }

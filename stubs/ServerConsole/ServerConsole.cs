@@ -1,0 +1,54 @@
+// Stand-in for the bundled database server console (DB32\bin\ServerConsole.exe) that the Navigator's
+// Local first-time setup starts: runs Debian's MariaDB (mariadbd, started as "mysqld") on 127.0.0.1:3307
+// with its data in DB32/data beside this program's bin folder, root without a password, and the database
+// pos3 that the setup connects to. The first start creates the data folder (mariadb-install-db). The
+// server stops with this program: when it ends (Ctrl+C, kill) the server gets SIGTERM (setpriv
+// --pdeathsig) and shuts down cleanly. `kill $(cat DB32/mysqld.pid)` stops the server directly.
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace ServerConsole
+{
+    internal static class Program
+    {
+        private static int Main(string[] args)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            string db32 = Path.GetFullPath(Path.Combine(bin, ".."));
+            string data = Path.Combine(db32, "data");
+            string user = Environment.UserName;
+
+            if (!Directory.Exists(Path.Combine(data, "mysql")))
+            {
+                Console.WriteLine("Creating the database folder " + data);
+                int rc = Run("mariadb-install-db", string.Format("--no-defaults --datadir=\"{0}\" --user={1} --auth-root-authentication-method=normal --skip-test-db", data, user));
+                if (rc != 0) { Console.WriteLine("mariadb-install-db failed: " + rc); return rc; }
+            }
+
+            string init = Path.Combine(db32, "init.sql");
+            File.WriteAllText(init, "CREATE DATABASE IF NOT EXISTS pos3;\n");
+            string mysqld = File.Exists("/usr/sbin/mysqld") ? "/usr/sbin/mysqld" : "/usr/sbin/mariadbd";
+            string serverArgs = string.Format("--no-defaults --datadir=\"{0}\" --port=3307 --bind-address=127.0.0.1 --socket=\"{1}\" --pid-file=\"{2}\" --log-error=\"{3}\" --init-file=\"{4}\" --user={5}",
+                data, Path.Combine(db32, "mysqld.sock"), Path.Combine(db32, "mysqld.pid"), Path.Combine(db32, "mysqld.err"), init, user);
+            ProcessStartInfo psi = File.Exists("/usr/bin/setpriv")
+                ? new ProcessStartInfo("/usr/bin/setpriv", "--pdeathsig SIGTERM -- " + mysqld + " " + serverArgs)
+                : new ProcessStartInfo(mysqld, serverArgs);
+            psi.UseShellExecute = false;
+            Process server = Process.Start(psi);
+            Console.WriteLine("Database server started on 127.0.0.1:3307 (pid {0}); Ctrl+C stops it.", server.Id);
+            server.WaitForExit();
+            Console.WriteLine("Database server stopped.");
+            return server.ExitCode;
+        }
+
+        private static int Run(string file, string arguments)
+        {
+            using (Process p = Process.Start(new ProcessStartInfo(file, arguments) { UseShellExecute = false }))
+            {
+                p.WaitForExit();
+                return p.ExitCode;
+            }
+        }
+    }
+}
