@@ -164,6 +164,8 @@ namespace Navigator
                             {
                                 AddConnectionDetailsToListView();
                                 SaveConnectionsToXML();
+                                // The add is done; Next on the following pages navigates again.
+                                operationMode = OperationMode.NA;
                                 SetNavBarState(NavBarStates.ConfConnections);
                             }
                         }
@@ -287,6 +289,7 @@ namespace Navigator
                             // Only ID and name are added, with no scheme column; code reading sub
                             // item 2 would fail for this row until the list is reloaded.
                             lvCompanies.Items[lvCompanies.Items.Count - 1].SubItems.Add(txtCompanyName.Text);
+                            operationMode = OperationMode.NA;
                             SetNavBarState(NavBarStates.Companies);
                             ShowNotification("Company added", string.Empty, NotificationColor.Green);
                         }

@@ -200,7 +200,7 @@ namespace Navigator
                 // entry has no trailing comma, so the string can be placed directly after SET and
                 // followed by further ", column = value" pairs.
                 sbComputerConfig.AppendFormat("CompanyID = {0}, ", companyID);
-                sbComputerConfig.AppendFormat("Drawer_Type = '{0}', ", drawerType);
+                sbComputerConfig.AppendFormat("DrawerType = '{0}', ", drawerType);
                 // Free-typed text is escaped before it is placed inside single quotes in the
                 // statement text.
                 sbComputerConfig.AppendFormat("drawer_comport = '{0}', ", MySqlHelper.EscapeString(txtConfComPort.Text));
@@ -300,7 +300,7 @@ namespace Navigator
                     // used depends on the order the server returns them in.
                     drMySql.Read();
 
-                    string cashDrawerSelected = drMySql.GetString("Drawer_Type");
+                    string cashDrawerSelected = drMySql.GetString(_DrawerType);
 
                     Console.WriteLine("Cash drawer type:" + cashDrawerSelected);
 

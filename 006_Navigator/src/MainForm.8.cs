@@ -963,6 +963,13 @@ namespace Navigator
             // current session as it was.
             if (dbConn == 1)
             {
+                // Reports, backup and reconnects build their connection from these fields.
+                serverName = selectedConnectionServer;
+                userName = selectedConnectionUserName;
+                passWord = selectedConnectionPassword;
+                databaseName = selectedConnectionDatabaseName;
+                portName = selectedConnectionPort;
+
                 //Getting the company info from the pos database
                 CloseOpenPrograms();
 

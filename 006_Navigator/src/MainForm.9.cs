@@ -338,7 +338,7 @@ namespace Navigator
                 value = 0;
                 strPeriod = string.Format("WHERE CompanyID = {0} AND TotalExcl <> 0 AND `Status` = 'Active'", currentCompanyID);
                 cmmMySql.CommandText = string.Format("SELECT COUNT(TransID) AS Result FROM sales_orders {0}", strPeriod);
-                lblDashB_Other_OutstandingPurchaseOrders.Text = Convert.ToString(cmmMySql.ExecuteScalar());
+                lblDashB_Other_OutstandingSalesOrders.Text = Convert.ToString(cmmMySql.ExecuteScalar());
                 Console.WriteLine("Outstanding sales orders - Finished");
 
             /* ===============================================================================

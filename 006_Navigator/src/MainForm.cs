@@ -800,6 +800,8 @@ namespace Navigator
         private void BtnConfCompany_SalesOptions_Click(object sender, EventArgs e)
         {
             LoadSalesOptions(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
+            // A workstation keeps its own drawer and printers, saved by SaveWorkstationConfig.
+            if (!IsServer()) LoadWorkstationConfig(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
             SetNavBarState(NavBarStates.Conf_SalesOptions);
             btnConfSales_UnderCost.Focus();
         }
@@ -807,6 +809,8 @@ namespace Navigator
         private void BtnConfCompany_PurchasesOptions_Click(object sender, EventArgs e)
         {
             LoadPurchasesOptions(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
+            // A workstation keeps its own drawer and printers, saved by SaveWorkstationConfig.
+            if (!IsServer()) LoadWorkstationConfig(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
             SetNavBarState(NavBarStates.Conf_PurchaseOptions);
             btnConfPurchase_DefaultTrans.Focus();
         }
@@ -821,6 +825,8 @@ namespace Navigator
         private void BtnConfCompany_GeneralOptions_Click(object sender, EventArgs e)
         {
             LoadGeneralOptions(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
+            // A workstation keeps its own drawer and printers, saved by SaveWorkstationConfig.
+            if (!IsServer()) LoadWorkstationConfig(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
             SetNavBarState(NavBarStates.Conf_GeneralOptions);
             btnConfEmailAccounts.Focus();
         }

@@ -238,7 +238,7 @@ namespace Program
                             if (isMultiUser == false)
                                 strImport.Append("'', 'JNL - Balance BBF - 120Days', ");
                             else
-                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 120Days', ", MySqlHelper.EscapeString(userName ?? string.Empty));
+                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 120Days', ", MySqlHelper.EscapeString(currentUserName ?? string.Empty));
                             strImport.AppendFormat("'{0}'),", primaryKey.ToString());
                         }
 
@@ -253,7 +253,7 @@ namespace Program
                             if (isMultiUser == false)
                                 strImport.Append("'', 'JNL - Balance BBF - 90Days', ");
                             else
-                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 90Days', ", MySqlHelper.EscapeString(userName ?? string.Empty));
+                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 90Days', ", MySqlHelper.EscapeString(currentUserName ?? string.Empty));
                             strImport.AppendFormat("'{0}'),", primaryKey.ToString());
                         }
 
@@ -268,7 +268,7 @@ namespace Program
                             if (isMultiUser == false)
                                 strImport.Append("'', 'JNL - Balance BBF - 60Days', ");
                             else
-                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 60Days', ", MySqlHelper.EscapeString(userName ?? string.Empty));
+                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 60Days', ", MySqlHelper.EscapeString(currentUserName ?? string.Empty));
                             strImport.AppendFormat("'{0}'),", primaryKey.ToString());
                         }
 
@@ -283,7 +283,7 @@ namespace Program
                             if (isMultiUser == false)
                                 strImport.Append("'', 'JNL - Balance BBF - 30Days', ");
                             else
-                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 30Days', ", MySqlHelper.EscapeString(userName ?? string.Empty));
+                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - 30Days', ", MySqlHelper.EscapeString(currentUserName ?? string.Empty));
                             strImport.AppendFormat("'{0}'),", primaryKey.ToString());
                         }
 
@@ -298,7 +298,7 @@ namespace Program
                             if (isMultiUser == false)
                                 strImport.Append("'', 'JNL - Balance BBF - Current', ");
                             else
-                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - Current', ", MySqlHelper.EscapeString(userName ?? string.Empty));
+                                strImport.AppendFormat("'{0}', 'JNL - Balance BBF - Current', ", MySqlHelper.EscapeString(currentUserName ?? string.Empty));
                             strImport.AppendFormat("'{0}'),", primaryKey.ToString());
                         }
                     }

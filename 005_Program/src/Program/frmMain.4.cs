@@ -504,7 +504,6 @@ namespace Program
         {
             this.Cursor = Cursors.WaitCursor;
             OpenNavigatorConfFromXML();
-            GetCurrentLoggedInUser();
 
             Application.DoEvents();
             // ConnectToDB returns 1 on success. Any other value is an error number, used below to
@@ -551,6 +550,7 @@ namespace Program
                 }
                 drMySql.Close();
                 cmmMySql.Parameters.Clear();
+                GetCurrentLoggedInUser();
                 LoadUserPrivileges();
                 LoadDefaultConfig();
                 LoadFromXML();

@@ -120,7 +120,7 @@ namespace Program
             else
                 frmPopupMenu.Location = new Point(xPos, menuPt.Y);
             itemData.Rows.Clear();
-            frmPopupMenu.Show(Owner);
+            frmPopupMenu.Show();
             flpMenu.Controls[0].Select();
         }
 

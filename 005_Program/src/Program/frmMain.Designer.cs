@@ -82,7 +82,7 @@ namespace Program
         void LoadDefaultConfig()
         {
 
-            cmmMySql.CommandText = "SELECT * FROM programs_config";
+            cmmMySql.CommandText = "SELECT * FROM general_config";
             drMySql = cmmMySql.ExecuteReader();
             if (drMySql.HasRows)
             {

@@ -1,0 +1,288 @@
+extern alias CashUp;
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using Xunit;
+using frmMain = CashUp::Program.frmMain;
+
+namespace Tests
+{
+    /// <summary>CashUp as the Navigator starts it (Programs/AddIns/CashUp.exe): the form from Main,
+    /// the config files of the Navigator's setup, then its own buttons and handlers.</summary>
+    public class CashUpTests : IDisposable
+    {
+        // Dates no other data uses, so each job's rows are the test's own.
+        static readonly DateTime Day = new DateTime(2011, 2, 3, 10, 0, 0);
+        static readonly string StubsDir = Path.Combine(Path.GetTempPath(), "cashup-tests-stubs");
+        readonly frmMain f;
+        readonly Timer answer = new Timer();
+        readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+
+        public CashUpTests()
+        {
+            TestDb.EnsureSetup();
+            Environment.SetEnvironmentVariable("POS_STUBS_DIR", StubsDir);
+            if (Directory.Exists(StubsDir)) Directory.Delete(StubsDir, true);
+            f = new frmMain();
+            AnswerMessages();
+            f.Show();
+            Application.DoEvents();
+            foreach (string t in new[] { "cashup_addin", "cashup_addin_calculated", "cashup_addin_deposit", "cashup_addin_cheques" })
+                Sql("DELETE FROM " + t + " WHERE CompanyID = @c");
+            Sql("DELETE FROM receipts WHERE CompanyID = @c AND DATE(`Date`) = @d");
+        }
+
+        public void Dispose()
+        {
+            answer.Stop();
+            F<Timer>("tConnectionStatus").Stop();
+            foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o != f).ToList()) o.Dispose();
+            f.Dispose();
+            f.cnnMySql.Close();
+        }
+
+        // --- helpers ---
+        static FieldInfo Fi(string n) => typeof(frmMain).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+        T F<T>(string n) => (T)Fi(n).GetValue(f);
+        object Call(string n, params object[] a) => typeof(frmMain).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, a);
+        void Leave(string box, string text, string handler) { F<TextBox>(box).Text = text; Call(handler, F<TextBox>(box), EventArgs.Empty); }
+        void Menu(string tag) => F<FlowLayoutPanel>("flpMain").Controls.OfType<Button>().First(b => (string)b.Tag == tag).PerformClick();
+        void Next() => Call("btnNext_Click", f.btnNext, EventArgs.Empty);
+        void Tool(string tag)
+        {
+            Call("btnTools_Click", null, EventArgs.Empty);
+            F<FlowLayoutPanel>("flpMenu").Controls.OfType<Button>().First(b => (string)b.Tag == tag).PerformClick();
+        }
+
+        object Sql(string sql)
+        {
+            using (var c = new MySqlConnection(TestDb.ConnectionString))
+            {
+                c.Open();
+                var cmd = new MySqlCommand(sql, c);
+                cmd.Parameters.AddWithValue("@c", f.companyID);
+                cmd.Parameters.AddWithValue("@d", Day.ToString("yyyy-MM-dd"));
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>Presses OK on every message the form shows (they are modal) and keeps their texts.</summary>
+        void AnswerMessages()
+        {
+            answer.Interval = 50;
+            answer.Tick += (s, e) =>
+            {
+                if (!F<Form>("FrmMessage").Visible) return;
+                messages.Add(F<Label>("lblMessage").Text + ": " + F<Label>("lblSubMessage").Text);
+                F<Button>("btnMessageOK").PerformClick();
+            };
+            answer.Start();
+        }
+
+        string PrinterLog() => File.Exists(Path.Combine(StubsDir, "printer.log")) ? File.ReadAllText(Path.Combine(StubsDir, "printer.log")) : string.Empty;
+
+        void NewCashUp(string cash, int day = 0)
+        {
+            Menu("goto_new_cashup");
+            F<DateTimePicker>("dtpCashUpDate").Value = Day.AddDays(day);
+            f.btnGetCashUpData.PerformClick();
+            Leave("txtCashUp_CashVal1", cash, "txtCashUp_Cash_Leave");
+            Next();
+            Assert.Empty(messages);
+            Call("btnPrev_Click", null, EventArgs.Empty);          // back to the menu
+        }
+
+        // --- 1. Start ---
+        [Fact]
+        public void StartsConnectedWithItsTablesAndMenu()
+        {
+            Assert.True(F<bool>("isConnected"));
+            Assert.Equal(5L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = DATABASE() AND table_name LIKE 'cashup\\_addin%'")));
+            Assert.Contains(TestDb.CompanyName, f.Text);
+            Assert.Equal(frmMain.screenLayout.TransChoose, f.CurrScreenLayout);
+            Assert.Equal(9, F<FlowLayoutPanel>("flpMain").Controls.OfType<Button>().Count());
+        }
+
+        // --- 2. New cash-up ---
+        [Fact]
+        public void CashUpOfAUserSavesCountsAndPrintsTheLast()
+        {
+            string user = Convert.ToString(Sql("SELECT UserName FROM users WHERE CompanyID = @c AND UserName <> 'not in use' LIMIT 1"));
+            Sql("INSERT INTO receipts SET CompanyID = @c, `Date` = '2011-02-03 09:00:00', PaymentMethod = 'Cash', AmountPaid = 150, SalesRep = '" + user + "'");
+            Sql("INSERT INTO receipts SET CompanyID = @c, `Date` = '2011-02-03 09:30:00', PaymentMethod = 'Card', AmountPaid = 40, SalesRep = '" + user + "'");
+            Sql("INSERT INTO receipts SET CompanyID = @c, `Date` = '2011-02-03 09:40:00', PaymentMethod = 'Cash', AmountPaid = 999, SalesRep = 'someone else'");
+
+            Menu("goto_new_cashup");
+            if (f.btnCashUp_CardsSales.Text != "-") f.btnCashUp_CardsSales.PerformClick();   // card sales are not in the drawer
+            F<DateTimePicker>("dtpCashUpDate").Value = Day;
+            f.btnCashUp_User.PerformClick();                       // the user list pops up
+            F<FlowLayoutPanel>("flpMenu").Controls.OfType<Button>().First(b => b.Text.Trim() == user).PerformClick();
+            f.btnGetCashUpData.PerformClick();
+            Assert.Equal(2, f.grdCashUpSummary.Rows.Count);
+
+            Leave("txtCashUp_CashVal1", "200", "txtCashUp_Cash_Leave");
+            Leave("txtCashUp_CardSales", "40", "txtCashUp_Card_Leave");
+            Leave("txtCashUp_AdditionsVal1", "5", "txtCashUp_Additions_Leave");
+            Leave("txtCashUp_DeductionsVal1", "15", "txtCashUp_Deductions_Leave");
+            // 190 receipts - 40 card sales + 5 - 15 = 140 expected; 200 counted
+            Assert.Equal("60.00", F<Label>("lblCashUpTotDifference").Text);
+            Next();
+            Assert.Empty(messages);
+
+            Assert.Equal(user + "|140.00|200.00|60.00", Convert.ToString(Sql("SELECT CONCAT_WS('|', `User`, TotalCalculated, TotalCounted, Difference) FROM cashup_addin WHERE CompanyID = @c")));
+            Assert.Equal(190m, Convert.ToDecimal(Sql("SELECT SUM(Total) FROM cashup_addin_calculated WHERE CompanyID = @c")));
+            Assert.Equal("0.00", F<Label>("lblCashUpTotCounted").Text);   // cleared for the next one
+
+            Tool("print_last_cashup");
+            Assert.Contains("[cashup] 1 row(s)", PrinterLog());
+        }
+
+        [Fact]
+        public void CashUpOfADayWithoutReceiptsSaves()
+        {
+            NewCashUp("75");
+            Assert.Equal(75m, Convert.ToDecimal(Sql("SELECT TotalCounted FROM cashup_addin WHERE CompanyID = @c")));
+        }
+
+        [Fact]
+        public void RenamedLabelAndToggledCardSignAreKeptAndUsed()
+        {
+            Menu("goto_new_cashup");
+            Label l = F<Label>("lblCashUp_CashVal1");
+            Call("lblCashUp_CashLabel_Click", l, EventArgs.Empty);
+            F<TextBox>("txtCashUp_CashConf").Text = "N$200";
+            Call("txtCashUp_CashConf_KeyDown", F<TextBox>("txtCashUp_CashConf"), new KeyEventArgs(Keys.Return));
+            Assert.Equal("N$200", l.Text);
+
+            Button sales = f.btnCashUp_CardsSales;
+            string before = sales.Text;
+            sales.PerformClick();
+            Assert.NotEqual(before, sales.Text);
+            Assert.Equal("N$200|" + sales.Text, Convert.ToString(Sql("SELECT CONCAT_WS('|', CashLabel1, CardsButtonSales) FROM cashup_addin_config WHERE CompanyID = @c")));
+            Leave("txtCashUp_CardSales", "10", "txtCashUp_Card_Leave");
+            Assert.Equal(sales.Text == "-" ? "-10.00" : "10.00", F<Label>("lblCashUp_TotCards").Text.Replace(" ", ""));
+            sales.PerformClick();                                  // back as it was
+        }
+
+        // --- 3. New deposit ---
+        [Fact]
+        public void DepositSavesOncePerDateAndPrintsTheLast()
+        {
+            Menu("goto_new_deposit");
+            F<DateTimePicker>("dtpDeposit_CashupDate").Value = Day;
+            F<DateTimePicker>("dtpDeposit_DepositDate").Value = Day.AddDays(1);
+            F<TextBox>("txtDepositNote").Text = "bank run";
+            Leave("txtDepositVal1", "300", "txtDepositVal_Leave");
+            Leave("txtDepositVal6", "2.50", "txtDepositVal_Leave");
+            Next();
+            Assert.Empty(messages);
+            Assert.Equal("302.50|bank run", Convert.ToString(Sql("SELECT CONCAT_WS('|', TotalDeposit, Note) FROM cashup_addin_deposit WHERE CompanyID = @c")));
+
+            F<DateTimePicker>("dtpDeposit_DepositDate").Value = Day.AddDays(1);
+            Leave("txtDepositVal1", "10", "txtDepositVal_Leave");
+            Next();
+            Assert.StartsWith("Deposit found", Assert.Single(messages));
+            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin_deposit WHERE CompanyID = @c")));
+
+            Tool("print_last_deposit");
+            Assert.Contains("[deposit] 1 row(s)", PrinterLog());
+        }
+
+        // --- 4. Cheques issued ---
+        [Fact]
+        public void ChequesSaveTheGridRowsOncePerCashUpDate()
+        {
+            Menu("goto_new_cheques");
+            F<DateTimePicker>("dtpCheques_CashUpDate").Value = Day;
+            f.grdCheques.Rows.Add("2011-02-03", "1001", "Supplier A", "100.00", "15.00", "115.00", "stock");
+            f.grdCheques.Rows.Add("2011-02-03", "1002", "Supplier B", "10.00", "1.50", "11.50", "wrong");
+            f.grdCheques.Rows.Add("2011-02-03", "1003", "Supplier C", "20.00", "3.00", "23.00", "rent");
+            f.grdCheques.CurrentCell = f.grdCheques[0, 1];
+            Call("RemoveSelectedChequeItem");
+            Next();
+            Assert.Empty(messages);
+            Assert.Equal("1001,1003", Convert.ToString(Sql("SELECT GROUP_CONCAT(ChequeNo ORDER BY ChequeNo) FROM cashup_addin_cheques WHERE CompanyID = @c AND DATE(CashUpDate) = @d")));
+
+            F<DateTimePicker>("dtpCheques_CashUpDate").Value = Day;
+            f.grdCheques.Rows.Add("2011-02-03", "1004", "Supplier D", "1.00", "0.00", "1.00", "x");
+            Next();
+            Assert.StartsWith("Cheque entries found", Assert.Single(messages));
+        }
+
+        // --- 5. Reports ---
+        [Theory]
+        [InlineData("goto_report_cashup", "grd_cashup")]
+        [InlineData("goto_report_cashup_list", "grd_cashup_list")]
+        [InlineData("goto_report_deposit", "grd_deposit")]
+        [InlineData("goto_report_bank", "grd_deposits")]
+        public void ReportsShowTheCompanysRows(string tag, string grid)
+        {
+            NewCashUp("50");
+            Sql("INSERT INTO cashup_addin_deposit SET CompanyID = @c, CashUpDate = @d, DepositDate = @d, TotalDeposit = 50");
+            Menu(tag);
+            Application.DoEvents();
+            Form preview = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.GetType().Namespace == "FastReport");
+            Assert.True(preview != null, string.Join(",", Application.OpenForms.Cast<Form>().Select(o => o.GetType().FullName)) + string.Join(";", messages));
+            var g = (DataGridView)preview.Controls.Find(grid, true).Single();
+            Assert.Equal(1, g.Rows.Count);
+        }
+
+        // --- 6. Previous cash-ups and deposits ---
+        [Fact]
+        public void PreviousCashUpLoadsForEditThenUpdatesOrIsRemoved()
+        {
+            NewCashUp("80");
+            NewCashUp("90", 1);
+            Menu("goto_previous_cashups");
+            Assert.Equal(2, f.grdTransSearch.Rows.Count);
+            F<TextBox>("txtTransSearch").Text = "no such cashup";
+            Call("txtTransSearch_KeyDown", F<TextBox>("txtTransSearch"), new KeyEventArgs(Keys.Enter));
+            Assert.Equal(0, f.grdTransSearch.Rows.Count);
+            F<TextBox>("txtTransSearch").Text = string.Empty;
+            Call("txtTransSearch_KeyDown", F<TextBox>("txtTransSearch"), new KeyEventArgs(Keys.Enter));
+
+            f.grdTransSearch.CurrentCell = f.grdTransSearch[0, 0];
+            Call("grdTransSearch_CellClick", f.grdTransSearch, new DataGridViewCellEventArgs(0, 0));
+            Assert.True(f.Rightflyout.Visible);
+            string id = f.Rightflyout.selTransID;
+            f.Rightflyout.btnEditTrans.PerformClick();
+            Assert.Equal(frmMain.transState.edit, f.CurrTransState);
+            Assert.NotEqual("0", F<TextBox>("txtCashUp_CashVal1").Text);
+            Leave("txtCashUp_CashVal1", "120", "txtCashUp_Cash_Leave");
+            Next();
+            Assert.Equal(120m, Convert.ToDecimal(Sql("SELECT TotalCounted FROM cashup_addin WHERE ID = " + id)));
+
+            f.grdTransSearch.CurrentCell = f.grdTransSearch[0, 0];
+            Call("grdTransSearch_CellClick", f.grdTransSearch, new DataGridViewCellEventArgs(0, 0));
+            f.Rightflyout.btnRemoveTrans.PerformClick();
+            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin WHERE ID = " + id)));
+            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin_calculated WHERE RelatedID = " + id)));
+            Call("txtTransSearch_KeyDown", F<TextBox>("txtTransSearch"), new KeyEventArgs(Keys.Enter));   // the list again after a removal
+            Assert.Equal(1, f.grdTransSearch.Rows.Count);
+        }
+
+        [Fact]
+        public void PreviousDepositLoadsForEditThenUpdatesOrIsRemoved()
+        {
+            Sql("INSERT INTO cashup_addin_deposit SET CompanyID = @c, CashUpDate = @d, DepositDate = @d, CashVal1 = 70, TotalDeposit = 70");
+            Menu("goto_previous_deposits");
+            Assert.Equal(1, f.grdTransSearch.Rows.Count);
+
+            f.grdTransSearch.CurrentCell = f.grdTransSearch[0, 0];
+            Call("grdTransSearch_CellClick", f.grdTransSearch, new DataGridViewCellEventArgs(0, 0));
+            f.Rightflyout.btnEditTrans.PerformClick();
+            Assert.Equal(frmMain.transState.edit, f.CurrTransState);
+            Assert.Equal("70.00", F<Label>("lblTotalDeposit").Text);
+            Leave("txtDepositVal2", "30", "txtDepositVal_Leave");
+            Next();
+            Assert.Equal(100m, Convert.ToDecimal(Sql("SELECT TotalDeposit FROM cashup_addin_deposit WHERE CompanyID = @c")));
+
+            Call("grdTransSearch_CellClick", f.grdTransSearch, new DataGridViewCellEventArgs(0, 0));
+            f.Rightflyout.btnRemoveTrans.PerformClick();
+            Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin_deposit WHERE CompanyID = @c")));
+        }
+    }
+}
