@@ -1,0 +1,375 @@
+extern alias Items;
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using frmMain = Items::Program.frmMain;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public class ItemsTests
+    {
+        static frmMain Start(string stockTakeMethod = "WallToWall")
+        {
+            TestDb.EnsureSetup();
+            // The report stand-in records previews instead of opening windows, in a folder of this run.
+            string logs = Path.Combine(Path.GetTempPath(), "items-tests");
+            if (Directory.Exists(logs)) Directory.Delete(logs, true);
+            Environment.SetEnvironmentVariable("POS_STUBS_DIR", logs);
+            Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", "1");
+            // The tests' own items (codes IT-...) from an earlier run are removed first.
+            Ui.Exec("DELETE FROM products WHERE ProductCode LIKE 'IT-%'; DELETE FROM item_maintenance WHERE ProductCode LIKE 'IT-%'; " +
+                "UPDATE items_config SET DefaultItemType = 'Choose', UseThisLabel = 'Item_Labels', ShowRetailPrice = 'Nothing', StockTakeMethod = '" + stockTakeMethod + "', StockTake_AfterSavingSheet = 'Do nothing'");
+            frmMain f = new frmMain();
+            Ui.Guard(f);
+            f.Show();
+            Ui.Pump();
+            // The templates ship beside Items.exe in Programs/ of the install folder that the form found.
+            string install = Ui.Get<string>(f, "pposInstallationPath");
+            foreach (string sub in new[] { "Reports", "Labels" })
+            {
+                Directory.CreateDirectory(Path.Combine(install, "Programs", sub));
+                foreach (string frx in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, sub), "*.frx"))
+                    File.Copy(frx, Path.Combine(install, "Programs", sub, Path.GetFileName(frx)), true);
+            }
+            return f;
+        }
+
+        static int Company(frmMain f) => Ui.Get<int>(f, "companyID");
+
+        static int AddProduct(frmMain f, string code, string description, decimal qty, decimal cost, string location = "")
+        {
+            int id = Convert.ToInt32(Ui.Scalar("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + Company(f)));
+            Ui.Exec(string.Format("INSERT INTO products SET CompanyID = {0}, ProductID = {1}, ProductCode = '{2}', Description = '{3}', QtyAvailable = {4}, CostPrice = {5}, SellingPrice = {5} * 1.25, VatRate = 15, SellingPriceIncl = {5} * 1.4375, IsProduct = 1, Location = '{6}', `Status` = 'Active'",
+                Company(f), id, code, description, qty, cost, location));
+            return id;
+        }
+
+        static T C<T>(frmMain f, string name) => Ui.Get<T>(f, name);
+
+        /// <summary>Closes the form; its item grid is emptied first, as its selection handler does not expect to run while the form is disposed.</summary>
+        static void End(frmMain f)
+        {
+            C<DataGridView>(f, "grdItemSearch").Rows.Clear();
+            f.Dispose();
+        }
+
+        /// <summary>Clicks the tile of the start menu with this tag.</summary>
+        static void Tile(frmMain f, string tag)
+        {
+            foreach (Control c in C<FlowLayoutPanel>(f, "flpMain").Controls)
+                if (c is Button && (string)c.Tag == tag) { Ui.Call(f, "BtnModel_Click", c, EventArgs.Empty); return; }
+            throw new InvalidOperationException("no tile " + tag);
+        }
+
+        /// <summary>Searches the item grid as the user does: a search mode from the drop-down, the text, Return.</summary>
+        static void Search(frmMain f, string mode, string text)
+        {
+            Ui.Call(f, "DropDownButton_Click", new Button { Tag = mode }, EventArgs.Empty);
+            C<TextBox>(f, "txtItemsSearch").Text = text;
+            Ui.Call(f, "TxtItemsSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
+        [Fact]
+        public void StartConnectsAndShowsTheTileMenu()
+        {
+            frmMain f = Start();
+            Assert.True(Ui.Get<bool>(f, "isConnected"));
+            Assert.Contains("Items", f.Text);
+            Tile(f, "goto_item_details");
+            Ui.Click(f, "BtnTools_Click");
+            Assert.True(C<Form>(f, "frmDropDownMenu").Visible);
+            Ui.Call(f, "DropDownButton_Click", new Button { Tag = "goto_main_menu" }, EventArgs.Empty);
+            Tile(f, "goto_stock_taking");
+            Assert.Equal("StockTake", Ui.Get<object>(f, "CurrTransType").ToString());
+            Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
+            Ui.Call(f, "TConnectionStatus_Tick", null, EventArgs.Empty);
+            Assert.True(Ui.Get<bool>(f, "isConnected"));
+            End(f);
+            // The screen it opens on comes from items_config.
+            Ui.Exec("UPDATE items_config SET DefaultItemType = 'ItemDetails'");
+            f = new frmMain();
+            f.Show();
+            Ui.Pump();
+            Assert.Equal("ItemDetails", Ui.Get<object>(f, "CurrTransType").ToString());
+            End(f);
+        }
+    
+        [Fact]
+        public void ItemDetailsAddEditAndRemove()
+        {
+            frmMain f = Start();
+            Tile(f, "goto_item_details");
+            C<RadioButton>(f, "btnAdd").Checked = true;
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "txtItemCode").Text = "IT-ADD1";
+            C<TextBox>(f, "txtDescription").Text = "Test added item";
+            C<TextBox>(f, "txtCostPrice").Text = "10.00";
+            C<TextBox>(f, "txtQty").Text = "3";
+            Ui.Click(f, "BtnNext_Click");
+            string where = " FROM products WHERE ProductCode = 'IT-ADD1' AND `Status` = 'Active' AND CompanyID = " + Company(f);
+            Assert.Equal(10m, Convert.ToDecimal(Ui.Scalar("SELECT CostPrice" + where)));
+            int id = Convert.ToInt32(Ui.Scalar("SELECT ProductID" + where));
+
+            Ui.Exec("DELETE FROM event_log WHERE ProductID = " + id + " AND CompanyID = " + Company(f));
+            Search(f, "itemcode_equals", "IT-ADD1");
+            Assert.Equal("Items found: 1", C<Label>(f, "lblItemsFound").Text);
+            C<RadioButton>(f, "btnEdit").Checked = true;
+            Ui.Click(f, "BtnEdit_Click");
+            C<TextBox>(f, "txtItemCode").Text = "IT-ADD2";
+            C<TextBox>(f, "txtQty").Text = "0";
+            Ui.Answer(f, "BtnMessageOK_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("IT-ADD2", Ui.Scalar("SELECT ProductCode FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
+            Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM event_log WHERE ProductID = " + id + " AND CompanyID = " + Company(f))));
+
+            C<RadioButton>(f, "btnRemove").Checked = true;
+            Ui.Click(f, "BtnRemove_Click");
+            Ui.Answer(f, "BtnMessageOK_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("InActive", Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
+            End(f);
+        }
+    
+        [Fact]
+        public void SearchByPurchaseInvoiceAndMainSupplier()
+        {
+            frmMain f = Start();
+            int id = AddProduct(f, "IT-SR1", "Test searched", 2, 5);
+            Ui.Exec(string.Format("DELETE FROM suppliers WHERE Name = 'IT-Supplier'; INSERT INTO suppliers SET CompanyID = {0}, SupplierID = 9101, Name = 'IT-Supplier', `Status` = 'Active'; " +
+                "UPDATE products SET MainSupplierID = '9101' WHERE ProductID = {1} AND CompanyID = {0}; " +
+                "DELETE FROM credit_purchases WHERE InvoiceNo = 'IT-INV1'; INSERT INTO credit_purchases SET CompanyID = {0}, TransID = 9101, InvoiceNo = 'IT-INV1'; " +
+                "DELETE FROM credit_purchases_items WHERE RelatedID = 9101; INSERT INTO credit_purchases_items SET CompanyID = {0}, RelatedID = 9101, ProductID = {1}, Qty = 4", Company(f), id));
+            Tile(f, "goto_item_details");
+            Search(f, "main_supplier", "IT-Supp");
+            Assert.Equal("Items found: 1", C<Label>(f, "lblItemsFound").Text);
+            Assert.Equal("IT-SR1", C<TextBox>(f, "txtItemCode").Text);
+            Search(f, "invoice_number", "IT-INV1");
+            Assert.Equal("Items found: 1", C<Label>(f, "lblItemsFound").Text);
+            Assert.Equal("IT-SR1", C<TextBox>(f, "txtItemCode").Text);
+            End(f);
+        }
+
+        [Fact]
+        public void QtyMaintenanceWritesTheReasonAndTheNewQty()
+        {
+            frmMain f = Start();
+            int id = AddProduct(f, "IT-MT1", "Test maintained", 7, 3);
+            Tile(f, "goto_maintenance");
+            Search(f, "itemcode_equals", "IT-MT1");
+            C<TextBox>(f, "txtMaintenanceQtyFound").Text = "5";
+            C<Button>(f, "btnMaintenanceReason").Text = "Damaged";
+            Ui.Click(f, "BtnNext_Click");
+            string where = " WHERE ProductID = " + id + " AND CompanyID = " + Company(f);
+            Assert.Equal(5m, Convert.ToDecimal(Ui.Scalar("SELECT QtyAvailable FROM products" + where)));
+            Assert.Equal("Damaged", Ui.Scalar("SELECT Reason FROM item_maintenance" + where + " AND QtyAvailable = 7 AND QtyFound = 5"));
+            End(f);
+        }
+
+        [Fact]
+        public void BulkChangeOnSelectedItemsWithAFilter()
+        {
+            frmMain f = Start();
+            int a = AddProduct(f, "IT-BK1", "Test bulk one", 1, 100, "IT-LOC1");
+            int b = AddProduct(f, "IT-BK2", "Test bulk two", 1, 100, "IT-LOC2");
+            Tile(f, "goto_bulk_changes");
+            Search(f, "itemcode_start", "IT-BK");
+            DataGridView grid = C<DataGridView>(f, "grdItemSearch");
+            C<RadioButton>(f, "optBulkSelItems").Checked = true;
+            grid.MultiSelect = true;
+            foreach (DataGridViewRow r in grid.Rows) r.Selected = true;
+            C<Button>(f, "btnBulkChange").Text = "Mark Up%";
+            C<TextBox>(f, "txtBulkTo").Text = "30";
+            C<Button>(f, "btnBulkWhere").Text = "Location";
+            C<Button>(f, "btnBulkEquals").Text = "IT-LOC1";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(130m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPrice FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
+            Assert.Equal(149.5m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPriceIncl FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
+            Assert.Equal(125m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPrice FROM products WHERE ProductID = " + b + " AND CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        [Fact]
+        public void LabelGeneratorFillsTheBatchAndPreviewsIt()
+        {
+            frmMain f = Start();
+            AddProduct(f, "IT-LB1", "Test label", 2, 8);
+            Tile(f, "goto_labels");
+            Search(f, "itemcode_equals", "IT-LB1");
+            Ui.Click(f, "BtnAddOne_Click");
+            C<TextBox>(f, "txtSkipLabels").Text = "1";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(3L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM label_generator_batch WHERE CompanyID = " + Company(f))));
+            string log = Ui.Log("preview.log");
+            Assert.Contains("[Batch] 3 row(s)", log);
+            Assert.Contains("IT-LB1", log);
+            End(f);
+        }
+
+        [Fact]
+        public void ItemSummaryReportOnF3()
+        {
+            frmMain f = Start();
+            AddProduct(f, "IT-RS1", "Test summary", 2, 8);
+            Tile(f, "goto_item_details");
+            Search(f, "itemcode_equals", "IT-RS1");
+            Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F3));
+            string log = Ui.Log("preview.log");
+            Assert.Contains("[products] 1 row(s)", log);
+            Assert.Contains("IT-RS1 | Test summary", log);
+            End(f);
+        }
+    
+        static decimal Qty(frmMain f, int id) => Convert.ToDecimal(Ui.Scalar("SELECT QtyAvailable FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
+
+        [Fact]
+        public void QtyConverterMovesStockToTheUnits()
+        {
+            frmMain f = Start();
+            int box = AddProduct(f, "IT-CV1", "Test box", 10, 120);
+            int unit = AddProduct(f, "IT-CV2", "Test unit", 1, 10);
+            Ui.Exec(string.Format("DELETE FROM convert_items WHERE CompanyID = {0} AND MainItemID = {1}; INSERT INTO convert_items SET CompanyID = {0}, MainItemID = {1}, ConvertItemID = {2}, QtyToConvert = 12", Company(f), box, unit));
+            Tile(f, "goto_qty_converter");
+            Search(f, "itemcode_equals", "IT-CV1");
+            C<TextBox>(f, "txtQtyToConvert").Text = "2";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(8m, Qty(f, box));
+            Assert.Equal(25m, Qty(f, unit));
+            Assert.Equal("Item Qty Converted", Ui.Scalar("SELECT Reason FROM item_maintenance WHERE ProductID = " + box + " AND CompanyID = " + Company(f)));
+            End(f);
+        }
+
+        [Fact]
+        public void ManufacturingUsesTheBillOfMaterials()
+        {
+            frmMain f = Start();
+            int made = AddProduct(f, "IT-MF1", "Test made", 1, 50);
+            int part = AddProduct(f, "IT-MF2", "Test part", 12, 5);
+            Ui.Exec(string.Format("DELETE FROM manufacture WHERE CompanyID = {0} AND ManufactureItemID = {1}; DELETE FROM manufacture_items WHERE CompanyID = {0} AND ManufactureItemID = {1}; " +
+                "INSERT INTO manufacture SET CompanyID = {0}, ManufactureItemID = {1}, LastManufactureDate = NOW(); INSERT INTO manufacture_items SET CompanyID = {0}, ManufactureItemID = {1}, LinkedItemID = {2}, LinkedItemQty = 2.5", Company(f), made, part));
+            Tile(f, "goto_manufacturing");
+            DataGridView bom = C<DataGridView>(f, "grdBOM");
+            foreach (DataGridViewRow r in bom.Rows) r.Selected = r.Cells[C<DataGridViewColumn>(f, "cBOM_MainItemID").Index].Value.ToString() == made.ToString();
+            C<TextBox>(f, "txtManufactureQty").Text = "4";
+            Ui.Answer(f, "BtnMessageOK_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(5m, Qty(f, made));
+            Assert.Equal(2m, Qty(f, part));
+            Assert.Equal(4m, Convert.ToDecimal(Ui.Scalar("SELECT LastManufactureQty FROM manufacture WHERE ManufactureItemID = " + made + " AND CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        [Fact]
+        public void StockTakeCountByProductSearch()
+        {
+            frmMain f = Start();
+            int a = AddProduct(f, "IT-ST1", "Test counted quince", 5, 2, "IT-SHELF");
+            AddProduct(f, "IT-ST2", "Test counted pear", 5, 2, "IT-SHELF");
+            Tile(f, "goto_stock_taking");
+            Ui.Call(f, "BtnStockTake_Click", new Button { Tag = "take_stock" }, EventArgs.Empty);
+            C<TextBox>(f, "txtStockTakeMethodValue").Text = "IT-SHELF";
+            Ui.Click(f, "BtnNext_Click");
+            // A code that matches no item exactly opens the product search; typing there narrows it.
+            Ui.Call(f, "FindItem", "IT-ST");
+            DataGridView found = C<DataGridView>(f, "grdProductSearch");
+            Assert.Equal(2, found.Rows.Count);
+            C<TextBox>(f, "txtItemSearch").Text = "quince";
+            Ui.Pump();
+            Assert.Equal(1, found.Rows.Count);
+            found.Rows[0].Selected = true;
+            Ui.Call(f, "TxtItemSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            DataGridView sheet = C<DataGridView>(f, "grdStockTake");
+            Assert.Equal("IT-ST1", sheet[C<DataGridViewColumn>(f, "cStockTake_ItemCode").Index, 0].Value);
+            sheet[C<DataGridViewColumn>(f, "cStockTake_QtyCounted").Index, 0].Value = "3";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(3m, Convert.ToDecimal(Ui.Scalar("SELECT QtyCounted FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        [Fact]
+        public void StockTakeBackupTransferAndRestoreByLocation()
+        {
+            frmMain f = Start("Location");
+            int a = AddProduct(f, "IT-SF1", "Test finalized", 5, 2, "IT-SHELF2");
+            int other = AddProduct(f, "IT-SF2", "Test elsewhere", 7, 2, "IT-SHELF3");
+            Ui.Exec("UPDATE products SET QtyCounted = 3 WHERE ProductID IN (" + a + ", " + other + ") AND CompanyID = " + Company(f));
+            Tile(f, "goto_stock_taking");
+            Ui.Call(f, "BtnStockTake_Click", new Button { Tag = "backup_qty" }, EventArgs.Empty);
+            foreach (string step in new[] { "transfer_qty", "restore_qty" })
+            {
+                Ui.Call(f, "BtnStockTake_Click", new Button { Tag = step }, EventArgs.Empty);
+                C<TextBox>(f, "txtStockTakeMethodValue").Text = "IT-SHELF2";
+                Ui.Answer(f, "BtnMessageOK_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal(step == "transfer_qty" ? 3m : 5m, Qty(f, a));
+                Assert.Equal(7m, Qty(f, other));
+            }
+            End(f);
+        }
+
+        [Fact]
+        public void StockTakeReportsComeFromTheDatabase()
+        {
+            frmMain f = Start();
+            AddProduct(f, "IT-SR1", "Test on sheet", 5, 2, "IT-SHELF4");
+            Ui.Exec("UPDATE products SET QtyCounted = 2 WHERE ProductCode = 'IT-SR1' AND CompanyID = " + Company(f));
+            Tile(f, "goto_stock_taking");
+            foreach (string report in new[] { "print_labels", "print_summary", "print_sheets", "variance_report" })
+                Ui.Call(f, "BtnStockTake_Click", new Button { Tag = report }, EventArgs.Empty);
+            string log = Ui.Log("preview.log");
+            Assert.Contains("report=Location Labels", log);
+            Assert.Contains("IT-SHELF4 | 1 | 2", log);
+            Assert.Contains("IT-SHELF4 | IT-SR1 | Test on sheet", log);
+            Assert.Contains("IT-SR1 | Test on sheet | 5.00 | 2.00 | -3.00", log);
+            End(f);
+        }
+    
+        [Fact]
+        public void ItemDetailsTabsAreSavedWithTheItem()
+        {
+            frmMain f = Start();
+            int id = AddProduct(f, "IT-TB1", "Test tabs", 0, 4);
+            int linked = AddProduct(f, "IT-TB2", "Test linked", 0, 1);
+            Tile(f, "goto_item_details");
+            Search(f, "itemcode_equals", "IT-TB1");
+            C<RadioButton>(f, "btnEdit").Checked = true;
+            Ui.Click(f, "BtnEdit_Click");
+            DataGridView alt = C<DataGridView>(f, "grdAltSupplierCodes");
+            alt[C<DataGridViewColumn>(f, "cAltSupplierCode").Index, alt.Rows.Add()].Value = "IT-ALT9";
+            DataGridView link = C<DataGridView>(f, "grdLinkedItems");
+            int r = link.Rows.Add();
+            link[C<DataGridViewColumn>(f, "cLink_ItemCode").Index, r].Value = "IT-TB2";
+            link[C<DataGridViewColumn>(f, "cLink_ItemID").Index, r].Value = linked.ToString();
+            link[C<DataGridViewColumn>(f, "cLink_QtyToLink").Index, r].Value = "2";
+            C<TextBox>(f, "TxtPriceExcl1").Text = "9.99";
+            C<TextBox>(f, "txtNote").Text = "Test note";
+            Ui.Click(f, "BtnNext_Click");
+            string where = " WHERE CompanyID = " + Company(f) + " AND ";
+            Assert.Equal(9.99m, Convert.ToDecimal(Ui.Scalar("SELECT PriceOverrideExcl1 FROM products" + where + "ProductID = " + id)));
+            Assert.Equal("Test note", Ui.Scalar("SELECT Note FROM products" + where + "ProductID = " + id));
+            Assert.Equal(2m, Convert.ToDecimal(Ui.Scalar("SELECT QtyToLink FROM linked_items" + where + "MainItemID = " + id + " AND LinkedItemID = " + linked)));
+            Search(f, "altcode_contains", "IT-ALT9");
+            Assert.Equal("IT-TB1", C<TextBox>(f, "txtItemCode").Text);
+            End(f);
+        }
+    
+        [Fact]
+        public void AddingADuplicateCodeIsRefused()
+        {
+            frmMain f = Start();
+            AddProduct(f, "IT-DUP1", "Test first", 0, 1);
+            Tile(f, "goto_item_details");
+            C<RadioButton>(f, "btnAdd").Checked = true;
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "txtItemCode").Text = "IT-DUP1";
+            C<TextBox>(f, "txtDescription").Text = "Test second";
+            string[] seen = Ui.Answer(f, "BtnMessageOK_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.StartsWith("Duplicate item code.", seen[0]);
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM products WHERE ProductCode = 'IT-DUP1' AND CompanyID = " + Company(f))));
+            End(f);
+        }
+    }
+}

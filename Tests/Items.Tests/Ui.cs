@@ -1,0 +1,88 @@
+// Drives Items' main form as a user would: private members by reflection, the message loop by
+// DoEvents, the form's own modal message and the report preview answered from a timer.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+
+namespace Tests
+{
+    static class Ui
+    {
+        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+
+        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+
+        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
+
+        public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
+
+        /// <summary>Runs a handler named like "BtnNext_Click" with no sender.</summary>
+        public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
+
+        public static void Pump(int ms = 300)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        /// <summary>Clicks handler (e.g. "BtnMessageOK_Click") on the next message the form shows; gives back its heading.</summary>
+        public static string[] Answer(Form form, string handler)
+        {
+            string[] seen = new string[1];
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                if (!Get<Form>(form, "FrmMessage").Visible) return;
+                t.Stop();
+                seen[0] = Get<Label>(form, "lblMessage").Text + " | " + Get<Label>(form, "lblSubMessage").Text;
+                Call(form, handler, null, EventArgs.Empty);
+            };
+            t.Start();
+            return seen;
+        }
+
+        /// <summary>Answers Cancel to a message nobody expected (shown for over a second), so a broken job fails its test instead of hanging the run.</summary>
+        public static void Guard(Form form)
+        {
+            int seen = 0;
+            Timer t = new Timer { Interval = 500 };
+            t.Tick += (s, e) =>
+            {
+                if (form.IsDisposed) { t.Stop(); return; }
+                if (!Get<Form>(form, "FrmMessage").Visible) { seen = 0; return; }
+                if (++seen < 3) return;
+                Console.WriteLine("Unexpected message: " + Get<Label>(form, "lblMessage").Text + " | " + Get<Label>(form, "lblSubMessage").Text);
+                Call(form, "BtnMessageCancel_Click", null, EventArgs.Empty);
+            };
+            t.Start();
+        }
+
+        /// <summary>What the report stand-in recorded in file (preview.log, printer.log) since the test began.</summary>
+        public static string Log(string file)
+        {
+            string path = Path.Combine(Environment.GetEnvironmentVariable("POS_STUBS_DIR"), file);
+            return File.Exists(path) ? File.ReadAllText(path) : string.Empty;
+        }
+
+        public static void Exec(string sql)
+        {
+            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
+            {
+                c.Open();
+                new MySqlCommand(sql, c).ExecuteNonQuery();
+            }
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
+            {
+                c.Open();
+                return new MySqlCommand(sql, c).ExecuteScalar();
+            }
+        }
+    }
+}
