@@ -57,14 +57,46 @@ namespace Tests
                     AppDomainSetup setup = setupNoCopy != null ? (AppDomainSetup)setupNoCopy.GetValue(AppDomain.CurrentDomain) : AppDomain.CurrentDomain.SetupInformation;
                     setup.ApplicationBase = baseDirectory + Path.DirectorySeparatorChar;
                 }
-                Exception error = null;
-                Thread thread = new Thread(() => { try { Setup(); } catch (Exception ex) { error = ex; } });
-                thread.SetApartmentState(ApartmentState.STA);
-                thread.Start();
-                thread.Join();
-                if (error != null) throw new Exception("TestDb.EnsureSetup failed: " + error.Message, error);
+                try { Ui(Setup); }
+                catch (Exception ex) { throw new Exception("TestDb.EnsureSetup failed: " + ex.Message, ex); }
                 setUp = true;
             }
+        }
+
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> uiWork = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static Thread uiThread;
+
+        /// <summary>
+        /// Runs the action on the one STA thread that every form of the test run lives on, with the
+        /// Windows Forms synchronization context that Application.Run would install (Mono binds
+        /// that context to the first thread that uses it, so background workers report back only
+        /// if all forms share this thread). Exceptions are rethrown to the caller.
+        /// </summary>
+        public static void Ui(Action action)
+        {
+            lock (uiWork)
+            {
+                if (uiThread == null)
+                {
+                    uiThread = new Thread(() =>
+                    {
+                        try { SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext()); }
+                        catch (Exception) { } // no display: each action then reports its own error
+                        foreach (Action work in uiWork.GetConsumingEnumerable()) work();
+                    });
+                    uiThread.SetApartmentState(ApartmentState.STA);
+                    uiThread.IsBackground = true;
+                    uiThread.Start();
+                }
+            }
+            if (Thread.CurrentThread == uiThread) { action(); return; }
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                uiWork.Add(() => { try { action(); } catch (Exception ex) { error = ex; } finally { done.Set(); } });
+                done.Wait();
+            }
+            if (error != null) throw new Exception(error.Message, error);
         }
 
         private static void Setup()
@@ -248,6 +280,8 @@ namespace Tests
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            bool shown = false;
+            DateTime since = DateTime.Now;
             timer.Tick += (s, e) =>
             {
                 foreach (Form box in new List<Form>(Application.OpenForms.Cast<Form>()))
@@ -257,9 +291,12 @@ namespace Tests
                         box.Close();
                     }
                 Form message = Get<Form>(navigator, "FrmMessage");
-                if (message.IsDisposed || !message.Visible) return;
-                texts.Add(Get<Label>(navigator, "LblMessage").Text + ": " + Get<Label>(navigator, "LblSubMessage").Text);
-                foreach (string name in new[] { buttonToPress ?? "BtnMessageOK", "BtnMessageOK", "BtnMessageCancel", "BtnMessageClose" })
+                if (message.IsDisposed || !message.Visible) { shown = false; return; }
+                if (!shown) { texts.Add(Get<Label>(navigator, "LblMessage").Text + ": " + Get<Label>(navigator, "LblSubMessage").Text); since = DateTime.Now; }
+                shown = true;
+                if (DateTime.Now - since > TimeSpan.FromSeconds(30)) { message.Hide(); return; }
+                // Close quits the application; a message with only Close waits for the program.
+                foreach (string name in new[] { buttonToPress ?? "BtnMessageOK", "BtnMessageOK", "BtnMessageCancel" })
                 {
                     Button button = Get<Button>(navigator, name);
                     if (button.Visible) { button.PerformClick(); break; }

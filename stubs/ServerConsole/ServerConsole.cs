@@ -14,8 +14,10 @@ namespace ServerConsole
     {
         private static int Main(string[] args)
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string db32 = Path.GetFullPath(Path.Combine(bin, ".."));
+            // Started as DB32\bin\ServerConsole.exe, Mono keeps the backslashes in the path and gives the
+            // install folder as BaseDirectory, so the folders come from the program's own path.
+            string bin = Path.GetDirectoryName(Path.GetFullPath(typeof(Program).Assembly.Location.Replace('\\', '/')));
+            string db32 = Path.GetDirectoryName(bin);
             string data = Path.Combine(db32, "data");
             string user = Environment.UserName;
 
