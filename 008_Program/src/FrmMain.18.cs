@@ -587,7 +587,7 @@ namespace Program
             if (drMySql.HasRows == true)
             {
                 drMySql.Read();
-                string _drawerType = drMySql.GetString("Drawer_Type");
+                string _drawerType = drMySql.GetString("DrawerType");
                 // This prints the drawer type held before this read, not the value in _drawerType.
                 Console.WriteLine("Cash drawer type:" + drawerType);
                 if (string.Compare(_drawerType, "none", true) == 0) drawerType = DrawerType.None;

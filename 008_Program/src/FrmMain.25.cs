@@ -103,11 +103,12 @@ namespace Program
                     if (string.Compare(tableName, "bookmarks", true) == 0 || string.Compare(tableName, "recurring", true) == 0)
                     {
                         this.clientID_Invoice = drMySql.GetInt32("Client_SupplierID");
-                        this.mainClientID_Invoice = drMySql.GetInt32("MainClient_SupplierID");
+                        // Only bookmarks keep the main client; a recurring entry has no such column.
+                        if (string.Compare(tableName, "bookmarks", true) == 0) this.mainClientID_Invoice = drMySql.GetInt32("MainClient_SupplierID");
                         this.clientNumber_Invoice = drMySql.GetString("Client_SupplierNumber");
                         this.clientName_Invoice = drMySql.GetString("Client_SupplierName");
                     }
-                    else if (string.Compare(tableName, "credit_sale", true) == 0 || string.Compare(tableName, "ibt", true) == 0 || string.Compare(tableName, "proforma_invoices", true) == 0 || string.Compare(tableName, "quotations", true) == 0)
+                    else if (string.Compare(tableName, "credit_sales", true) == 0 || string.Compare(tableName, "ibt", true) == 0 || string.Compare(tableName, "proforma_invoices", true) == 0 || string.Compare(tableName, "quotations", true) == 0)
                     {
                         this.mainClientID_Invoice = drMySql.GetInt32("MainClientID");
                         this.clientID_Invoice = drMySql.GetInt32("ClientID");                        
@@ -178,6 +179,7 @@ namespace Program
                     txtDeliveryAddress.Text = drMySql.GetString("DeliveryAddress");
                 }
                 drMySql.Close();
+                if (string.Compare(tableName, "recurring", true) == 0) this.mainClientID_Invoice = GetMainClientID(this.clientID_Invoice);
 
                 // On Add, a sales order is being converted, so only lines with an outstanding
                 // back-order (Qty - QtySold > 0) are loaded. On Edit every line is loaded so sold

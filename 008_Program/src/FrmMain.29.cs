@@ -64,7 +64,8 @@ namespace Program
                     btnUser.FlatAppearance.MouseOverBackColor = schemeMouseOver;
                     try
                     {
-                        string strPicturePath = pposInstallationPath + @"\Resources\Pictures\";
+                        // The native image loader (libgdiplus under Mono) takes no backslashes.
+                        string strPicturePath = (pposInstallationPath + @"\Resources\Pictures\").Replace('\\', Path.DirectorySeparatorChar);
                         
                         if (File.Exists(strPicturePath + drMySql.GetString("PictureName")))
                         {              

@@ -64,7 +64,7 @@ namespace Program
             try
             {
                 if (pictureName != null)
-                    return new Bitmap(pposInstallationPath + @"\Resources\Pictures\" + pictureName.ToString());
+                    return new Bitmap((pposInstallationPath + @"\Resources\Pictures\" + pictureName).Replace('\\', System.IO.Path.DirectorySeparatorChar));
             }
             catch
             {
@@ -192,7 +192,8 @@ namespace Program
             GrdTransSearch.RefreshEdit();
             TotalCheckedCheckBoxes = hCheckBox.Checked ? TotalCheckBoxes : 0;
             IsHeaderCheckBoxClicked = false;
-            CalcTotSelected();
+            // The recurring list holds the document type in the amount column: nothing to total.
+            if (transType != TransType.Recurring) CalcTotSelected();
         }
 
         private void RowCheckBoxClick(DataGridViewCheckBoxCell rCheckBox)
@@ -205,7 +206,7 @@ namespace Program
                     TotalCheckedCheckBoxes--;
 
                 HeaderCheckBox.Checked = TotalCheckedCheckBoxes == TotalCheckBoxes;
-                CalcTotSelected();
+                if (transType != TransType.Recurring) CalcTotSelected();
             }
         }
 

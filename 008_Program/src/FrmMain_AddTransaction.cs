@@ -178,6 +178,9 @@ namespace Program
                 }
                 if (transType == TransType.CashInvoice)
                     sbFields.AppendFormat("TotalPaid = '{0}', ", CalcTotPaid().ToString());
+                // A document converted from another (ExportTrans) keeps where it came from.
+                if (exportTransNo.Length > 0 && transType != TransType.IBT)
+                    sbFields.AppendFormat("ExportTransType = '{0}', ExportTransNo = '{1}', ", EscapeSqlText(exportTransType), EscapeSqlText(exportTransNo));
                 sbFields.AppendFormat("DeliveryAddress = '{0}'", EscapeSqlText(txtDeliveryAddress.Text));
                 sbMySql.AppendFormat("UPDATE {0} SET {1} WHERE TransID = {2} AND CompanyID = {3};", tableName, sbFields.ToString(), transID, companyID);
 

@@ -673,7 +673,7 @@ namespace Program
                     theTable = "credit_sales";
                     break;
                 case TransType.CreditNote:
-                    theTable = "cash_notes";
+                    theTable = "credit_notes";
                     break;
                 case TransType.ReceiptAccount:
                     theTable = "receipts";
@@ -704,7 +704,7 @@ namespace Program
                     theTable = "ibt";
                     break;
                 case TransType.IbtReturn:
-                    theTable = "ibt_return";
+                    theTable = "ibt_returns";
                     break;
             }
             cmmMySql.Parameters.Clear();
