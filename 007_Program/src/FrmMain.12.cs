@@ -239,7 +239,7 @@ namespace Program
                 {
                     drMySql.Read();
 
-                    string drawerType_str = drMySql.GetString("Drawer_Type");
+                    string drawerType_str = drMySql.GetString("DrawerType");
 
                     // This prints the drawerType field as it stood before this row is parsed, not
                     // the value read from the database.

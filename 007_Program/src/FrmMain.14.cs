@@ -668,6 +668,7 @@ namespace Program
                 // load.
                 if (GrdSuppliers.RowCount > 0)
                 {
+                    LblSupplierExist.Visible = false;
                     supplierState = SupplierState.Edit;
                     PrepareScreenLayout(ScreenLayout.SupplierInfo);
                     previousScreenLayout = ScreenLayout.SupplierSearch;

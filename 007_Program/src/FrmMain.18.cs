@@ -270,7 +270,7 @@ namespace Program
                     // The picture file name comes from the Tag; a missing or unreadable file is
                     // caught and replaced by the error image. The Bitmap keeps its file locked
                     // while it is displayed.
-                    picItem.Image = new Bitmap(pposInstallationPath + @"\Resources\Pictures\" + picItem.Tag.ToString());
+                    picItem.Image = new Bitmap((pposInstallationPath + @"\Resources\Pictures\" + picItem.Tag.ToString()).Replace('\\', Path.DirectorySeparatorChar));
                 }
                 else
                 {
@@ -329,7 +329,7 @@ namespace Program
             {
                 if (pic.Tag != null)
                 {
-                    pic.Image = new Bitmap(pposInstallationPath + @"\Resources\Pictures\" + pic.Tag.ToString());
+                    pic.Image = new Bitmap((pposInstallationPath + @"\Resources\Pictures\" + pic.Tag.ToString()).Replace('\\', Path.DirectorySeparatorChar));
                 }
                 else
                 {

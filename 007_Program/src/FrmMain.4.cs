@@ -68,7 +68,7 @@ namespace Program
                    string.Compare("cash_purchases", tableName, true) == 0)
           {
             TxtTrans_InvoiceNo.Text = drMySql.GetString("InvoiceNo");
-            DtpTrans_InvoiceDate.Text = drMySql.GetString("InvoiceDate");
+            DtpTrans_InvoiceDate.Value = drMySql.GetDateTime("InvoiceDate");
           }
           
           // A custom field with more than one configured line is edited through its button,

@@ -1,0 +1,676 @@
+extern alias PurchasesApp;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+using FrmMain = PurchasesApp::Program.FrmMain;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    public class PurchasesTests
+    {
+        const int Sup = 7101, Item = 7201;
+        const string Tables = "{0}cash_purchases{1}{0}cash_purchases_items{1}{0}credit_purchases{1}{0}credit_purchases_items{1}{0}purchase_orders{1}{0}purchase_orders_items{1}" +
+            "{0}cash_purchases_returns{1}{0}cash_purchases_returns_items{1}{0}debit_notes{1}{0}debit_notes_items{1}{0}payments{1}{0}creditor_journals{1}{0}claims{1}";
+
+        /// <summary>Creates the form as Main does, with the tests' own supplier (PT-...) and item (PT-ITEM) fresh.</summary>
+        static FrmMain Start(string afterCashPurchase = "", int sidePanel = 0)
+        {
+            TestDb.EnsureSetup();
+            Ui.Exec("DELETE FROM suppliers WHERE SupplierNumber LIKE 'PT-%' OR SupplierID = " + Sup + "; DELETE FROM emails_sent_history WHERE Recipient LIKE 'supplier@test.local%'; DELETE FROM products WHERE ProductCode LIKE 'PT-%' OR ProductID IN (" + Item + ", " + (Item + 1) + ");" +
+                "DELETE FROM item_maintenance WHERE ProductCode LIKE 'PT-%'; DELETE FROM alt_supplier_codes WHERE MainItemID = " + Item + ";" +
+                "UPDATE purchases_config SET AfterTransDo_CashPurchase = '" + afterCashPurchase + "', ShowSidePanelPicture = " + sidePanel +
+                ", ShowSidePanelItemDetails = " + sidePanel + ", ShowSidePanelAltItems = " + sidePanel + " WHERE CompanyID = 1;" + Tables.Replace("{0}", "DELETE FROM ").Replace("{1}", " WHERE SupplierID = " + Sup + ";") + "DELETE FROM bookmarks WHERE Client_SupplierID = " + Sup + ";" +
+                string.Format("INSERT INTO suppliers SET CompanyID = 1, SupplierID = {0}, SupplierNumber = 'PT-SUP', Name = 'Purchases Test Supplier', TaxOnInvoice = 'NoTax', Email = 'supplier@test.local', Status = 'Active';", Sup) +
+                // The company's e-mail settings point at the mail sink the e-mail test starts on 127.0.0.1:2607.
+                "UPDATE general_config SET EmailAddress = 'shop@test.local', EmailUserName = 'shop', EmailPassword = 'pw', EmailSMTPAddress = '127.0.0.1', EmailSMTPPort = '2607' WHERE CompanyID = 1;" +
+                string.Format("INSERT INTO products SET CompanyID = 1, ProductID = {0}, ProductCode = 'PT-ITEM', Description = 'Purchases Test Item', CostPrice = 10, SellingPrice = 20, VatRate = 15, QtyAvailable = 5, IsProduct = 1, Status = 'Active';", Item));
+            FrmMain f = new FrmMain();
+            Messages = Ui.Answer(f);
+            f.Show();
+            Ui.Pump();
+            AtStart = Messages.ToArray();
+            Messages.Clear();
+            return f;
+        }
+
+        /// <summary>The headings of the messages the form showed (each answered with OK), from the end of Start on; AtStart: those shown while it started.</summary>
+        static List<string> Messages;
+        static string[] AtStart;
+
+        static T C<T>(FrmMain f, string name) where T : Control => Ui.Get<T>(f, name);
+
+        static int Col(FrmMain f, string column) => Ui.Get<DataGridViewColumn>(f, column).Index;
+
+        /// <summary>Picks the tests' supplier on the supplier search and goes on.</summary>
+        static void ChooseSupplier(FrmMain f)
+        {
+            C<TextBox>(f, "TxtSupplierSearch").Text = "Purchases Test Supplier";
+            Ui.Call(f, "SearchForSuppliers");
+            DataGridView g = C<DataGridView>(f, "GrdSuppliers");
+            g.CurrentCell = g[Col(f, "cSupplierName"), 0];
+            Ui.Click(f, "BtnNext_Click");
+        }
+
+        /// <summary>Types the item code into the grid's row as a user would.</summary>
+        static void EnterItem(FrmMain f, string code, int row = 0)
+        {
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            // As GrdTrans_CellValueChanged does once the typed code is committed (Mono's grid re-enters
+            // that handler on EndEdit, so the code is set outside edit mode and looked up directly).
+            if (row == g.NewRowIndex) g.Rows.Add();
+            g.CurrentCell = g[Col(f, "cItemCode"), row];
+            g[Col(f, "cItemCode"), row].Value = code;
+            Ui.Call(f, "FindItem", code);
+            Ui.Pump();
+        }
+
+        /// <summary>Pays the amount on the payment screen and goes on.</summary>
+        static void Pay(FrmMain f, string amount)
+        {
+            DataGridView pay = C<DataGridView>(f, "GrdPayments");
+            pay[Col(f, "cPaymentsAmountPaid"), 0].Value = amount;
+            Ui.Call(f, "GrdPayments_CellEndEdit", pay, new DataGridViewCellEventArgs(Col(f, "cPaymentsAmountPaid"), 0));
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+        }
+
+        /// <summary>A cash purchase (goto = "GotoCashPurchase") or account purchase ("GotoAccountPurchase") of one PT-ITEM at 10.00 (the supplier charges no tax).</summary>
+        static void Purchase(FrmMain f, string goTo, string invoiceNo)
+        {
+            Ui.Call(f, goTo);
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = invoiceNo;
+            Ui.Click(f, "BtnNext_Click");
+            if (goTo == "GotoCashPurchase") Pay(f, "10.00");
+            else Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+        }
+
+        /// <summary>Finds the purchase on the return screen (cash return or debit note), returns one of it and goes on.</summary>
+        static void ReturnOne(FrmMain f, string goTo, string invoiceNo)
+        {
+            Ui.Call(f, goTo);
+            C<TextBox>(f, "TxtTransSearch").Text = invoiceNo;
+            Ui.Call(f, "TxtTransSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            DataGridView s = C<DataGridView>(f, "GrdTransSearch");
+            s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
+            Ui.Click(f, "BtnNext_Click");
+            DataGridView r = C<DataGridView>(f, "grdTransReturn");
+            r.CurrentCell = r[Col(f, "cTransReturnQtyToReturn"), 0];
+            r.CurrentCell.Value = "1";
+            Ui.Call(f, "GrdTransReturn_CellEndEdit", r, new DataGridViewCellEventArgs(Col(f, "cTransReturnQtyToReturn"), 0));
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+        }
+
+        static decimal Dec(string sql) => Convert.ToDecimal(Ui.Scalar(sql));
+
+        static decimal Qty() => Dec("SELECT QtyAvailable FROM products WHERE CompanyID = 1 AND ProductID = " + Item);
+
+        [Fact]
+        public void StartConnectsLoadsTheConfigAndShowsTheMenu()
+        {
+            FrmMain f = Start();
+            Assert.Empty(AtStart);
+            Assert.True(Ui.Get<bool>(f, "isConnected"));
+            Assert.Contains("Purchases", f.Text);
+            Assert.True(C<FlowLayoutPanel>(f, "FlpMainMenu").Controls.Count > 0);
+            Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
+            Ui.Click(f, "TConnectionStatus_Tick");
+            Assert.True(Ui.Get<bool>(f, "isConnected"));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void CashPurchaseAddsStockAndPays()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV1");
+            Assert.Empty(msgs);
+            Assert.Equal(6m, Qty());
+            Assert.Equal(10m, Dec("SELECT TotalIncl FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV1' AND SupplierID = " + Sup));
+            Assert.Equal(-10m, Dec("SELECT SUM(AmountPaid) FROM payments WHERE CompanyID = 1 AND IsForAccount = 0 AND SupplierID = " + Sup));
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM cash_purchases_items WHERE CompanyID = 1 AND ProductID = " + Item)));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void CashReturnTakesTheItemBackOut()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV5");
+            ReturnOne(f, "GotoCashPurchaseReturn", "PT-INV5");
+            Assert.Empty(msgs);
+            Assert.Equal(5m, Qty());
+            Assert.Equal(10m, Dec("SELECT TotalIncl FROM cash_purchases_returns WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(1m, Dec("SELECT RelCashPurchaseReturnQtys FROM cash_purchases_items WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void DebitNoteTakesTheItemBackOutAndLowersWhatIsOwed()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoAccountPurchase", "PT-INV6");
+            ReturnOne(f, "GotoDebitNote", "PT-INV6");
+            Assert.Empty(msgs);
+            Assert.Equal(5m, Qty());
+            Assert.Equal(10m, Dec("SELECT TotalIncl FROM debit_notes WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(0m, Dec("SELECT TotalDue FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AccountPurchaseWithItsDetailsRaisesWhatIsOwed()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoAccountPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Ui.Click(f, "BtnTransDetails_Click");
+            C<TextBox>(f, "txtFlyOutStatementNote").Text = "PT note";
+            C<TextBox>(f, "txtCustom1").Text = "PT-REF";
+            Ui.Click(f, "BtnNext_Click");
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV2";
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(msgs);
+            Assert.Equal("GRV - PT note|PT-REF", Ui.Scalar("SELECT CONCAT(StatementNote, '|', Custom1) FROM credit_purchases WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(10m, Dec("SELECT TotalIncl FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV2' AND SupplierID = " + Sup));
+            Assert.Equal(10m, Dec("SELECT TotalDue FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(6m, Qty());
+            f.Dispose();
+        }
+
+        [Fact]
+        public void PurchaseOrderIsSavedAndItsItemsAreImportedIntoAPurchase()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoPurchaseOrder");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(msgs);
+            string where = " FROM purchase_orders_items WHERE CompanyID = 1 AND SupplierID = " + Sup;
+            Assert.Equal(1m, Convert.ToDecimal(Ui.Scalar("SELECT Qty" + where)));
+            Assert.Equal(5m, Qty());
+
+            // The order's items come into a cash purchase for the same supplier; paying marks them received.
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            Ui.Call(f, "GetItemsOnOrderForCurrentSupplier");
+            DataGridView s = C<DataGridView>(f, "GrdItemSearch");
+            Assert.Equal(1, s.RowCount);
+            s.CurrentCell = s[0, 0];
+            s.Rows[0].Selected = true;
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("PT-ITEM", C<DataGridView>(f, "GrdTrans")[Col(f, "cItemCode"), 0].Value);
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV3";
+            Ui.Click(f, "BtnNext_Click");
+            Pay(f, "10.00");
+            Assert.Empty(msgs);
+            Assert.Equal(1m, Convert.ToDecimal(Ui.Scalar("SELECT QtyPurchased" + where)));
+            f.Dispose();
+        }
+
+        static void Menu(FrmMain f, string tag) => Ui.Call(f, "DropDownButton_Click", new Button { Tag = tag }, EventArgs.Empty);
+
+        [Fact]
+        public void SupplierPaymentFiltersByAgeAndPaysTheTickedInvoice()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoAccountPurchase", "PT-INV7");
+            Ui.Call(f, "GotoPayment");
+            ChooseSupplier(f);
+            DataGridView s = C<DataGridView>(f, "GrdTransSearch");
+            Assert.Equal(1, s.RowCount);
+            Menu(f, "pmnt_30");
+            Assert.Equal(0, s.RowCount);
+            Menu(f, "pmnt_current");
+            Assert.Equal(1, s.RowCount);
+            s[Col(f, "cTransSearchCheck"), 0].Value = true;
+            Ui.Pump();
+            Assert.Equal("10.00", C<Label>(f, "LblTransSearchTotDue").Text.Trim());
+            Ui.Click(f, "BtnNext_Click");
+            Pay(f, "10.00");
+            Assert.Empty(msgs);
+            Assert.Equal(0m, Dec("SELECT TotalDue FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(10m, Dec("SELECT TotalPaid FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV7' AND SupplierID = " + Sup));
+            Assert.Equal(10m, Dec("SELECT SUM(AmountPaid) FROM payments WHERE CompanyID = 1 AND IsForAccount = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void CtrlJOpensTheCreditorJournalWhichChangesWhatIsOwed()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.J));
+            Assert.Equal("Journal", Ui.Get<object>(f, "transType").ToString());
+            ChooseSupplier(f);
+            C<TextBox>(f, "TxtJournal_Amount").Text = "25.00";
+            C<TextBox>(f, "TxtJournal_Reason").Text = "Test journal";
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(msgs);
+            Assert.Equal(25m, Dec("SELECT Amount FROM creditor_journals WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(25m, Dec("SELECT TotalDue FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        /// <summary>Searches the item search screen for the tests' item and selects it.</summary>
+        static void FindTestItem(FrmMain f)
+        {
+            C<TextBox>(f, "TxtItemSearch").Text = "PT-ITEM";
+            Ui.Call(f, "SearchForItemFromItemSearch");
+            DataGridView s = C<DataGridView>(f, "GrdItemSearch");
+            s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];
+            s.Rows[0].Selected = true;
+        }
+
+        [Fact]
+        public void NewClaimTakesStockOutAndFinalizingPutsItBack()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoClaim");
+            Ui.Click(f, "BtnClaim_ChooseSupplier_Click");
+            ChooseSupplier(f);
+            Ui.Click(f, "BtnClaim_ChooseItem_Click");
+            FindTestItem(f);
+            Ui.Click(f, "BtnNext_Click");
+            C<TextBox>(f, "TxtClaim_Qty").Text = "2";
+            Ui.Click(f, "TxtClaim_Qty_Leave");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Equal(3m, Qty());
+            Assert.Equal(20m, Dec("SELECT TotalCost FROM claims WHERE CompanyID = 1 AND IsFinalized = 0 AND SupplierID = " + Sup));
+
+            Ui.Call(f, "GotoFinalizeClaim");
+            DataGridView s = C<DataGridView>(f, "GrdTransSearch");
+            int row = -1;
+            foreach (DataGridViewRow r in s.Rows) if (Convert.ToInt32(r.Cells[Col(f, "cTransSearchSupplierID")].Value) == Sup) row = r.Index;
+            s.CurrentCell = s[Col(f, "cTransSearchDocNo"), row];
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(msgs);
+            Assert.Equal(5m, Qty());
+            Assert.Equal(1m, Dec("SELECT IsFinalized FROM claims WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        static string StubLog(string name) =>
+            Path.Combine(Environment.GetEnvironmentVariable("POS_STUBS_DIR") ?? Path.Combine(Path.GetTempPath(), "pos-stubs"), name);
+
+        /// <summary>Opens previous transactions (Ctrl+T), picks the type from the selection menu, searches and selects the first row.</summary>
+        static void FindPrevious(FrmMain f, string menuTag, string search)
+        {
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.T));
+            Menu(f, menuTag);
+            C<TextBox>(f, "TxtTransSearch").Text = search;
+            Ui.Call(f, "TxtTransSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            DataGridView s = C<DataGridView>(f, "GrdTransSearch");
+            s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
+            Ui.Call(f, "ShowTransOptions");
+        }
+
+        [Fact]
+        public void PreviousPurchaseIsFoundPreviewedPrintedAndSavedAsPdf()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV8");
+            int id = Convert.ToInt32(Ui.Scalar("SELECT TransID FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV8' AND SupplierID = " + Sup));
+            FindPrevious(f, "prev_cash_purchases", "PT-INV8");
+            Assert.Equal(1, C<DataGridView>(f, "GrdTransSearch").RowCount);
+            Assert.Equal(id, Ui.Get<int>(f, "selTransID"));
+
+            Dictionary<string, int> shown = Ui.ClosePreview();
+            Ui.Click(f, "BtnTransPreview_Click");
+            Assert.Equal(1, shown["grd_trans_items"]);
+
+            long before = PrintedSoFar();
+            Ui.Click(f, "BtnTransPrint_Click");
+            string printed = File.ReadAllText(StubLog("printer.log")).Substring((int)before);
+            Assert.Contains("report=Cash Purchase #" + id, printed);
+            Assert.Contains("PT-INV8", printed);
+
+            string pdf = Path.Combine(TestDb.InstallDir, "Export", "CashPurchase_" + id + ".pdf");
+            File.Delete(pdf);
+            Ui.Click(f, "BtnTransSaveToPDF_Click");
+            Assert.True(File.Exists(pdf));
+            Assert.Empty(msgs);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void PurchaseOrderIsExportedToAPurchaseThenDeleted()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoPurchaseOrder");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-PO9";
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            FindPrevious(f, "prev_purchase_orders", "Purchases Test Supplier");
+            Ui.Click(f, "BtnTransExport_Click");
+            Ui.Click(f, "BtnExport_AccPurchase_Click");
+            Assert.Equal("CreditPurchase", Ui.Get<object>(f, "transType").ToString());
+            Assert.Equal("PT-ITEM", C<DataGridView>(f, "GrdTrans")[Col(f, "cItemCode"), 0].Value);
+
+            FindPrevious(f, "prev_purchase_orders", "Purchases Test Supplier");
+            Ui.Click(f, "BtnTransDelete_Click");
+            Ui.Pump();
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM purchase_orders WHERE CompanyID = 1 AND SupplierID = " + Sup)));
+            Assert.Equal(new[] { "Confirm removal" }, msgs.ToArray());
+            f.Dispose();
+        }
+
+        [Fact]
+        public void BookmarkIsParkedTakenBackAndRemoved()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.B));
+            string where = " FROM bookmarks WHERE CompanyID = 1 AND Client_SupplierID = " + Sup;
+            int id = Convert.ToInt32(Ui.Scalar("SELECT TransID" + where));
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM bookmarks_items WHERE CompanyID = 1 AND RelatedID = " + id)));
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            Assert.Equal("", g[Col(f, "cItemCode"), 0].EditedFormattedValue);
+
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.B));
+            DataGridView s = C<DataGridView>(f, "GrdTransSearch");
+            s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("PT-ITEM", g[Col(f, "cItemCode"), 0].Value);
+
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.Shift | Keys.B));
+            s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
+            Ui.Click(f, "BtnRemove_Click");
+            Ui.Pump();
+            Assert.Equal(new[] { "Confirm Removal of Bookmark" }, msgs.ToArray());
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*)" + where)));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void SupplierIsAddedRenamedIntoItsPurchasesAndRemoved()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV10");
+            Ui.Call(f, "GotoCashPurchase");
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "TxtSupplierNumber").Text = "PT-SUP2";
+            C<TextBox>(f, "TxtSupplierName").Text = "Purchases Test Supplier Two";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("NoTax", Ui.Scalar("SELECT TaxOnInvoice FROM suppliers WHERE CompanyID = 1 AND SupplierNumber = 'PT-SUP2'"));
+            Ui.Click(f, "BtnPrev_Click");
+
+            C<TextBox>(f, "TxtSupplierSearch").Text = "Purchases Test Supplier";
+            Ui.Call(f, "SearchForSuppliers");
+            DataGridView g = C<DataGridView>(f, "GrdSuppliers");
+            foreach (DataGridViewRow r in g.Rows)
+                if (r.Cells[Col(f, "cSupplierNumber")].Value.ToString() == "PT-SUP") g.CurrentCell = r.Cells[Col(f, "cSupplierName")];
+            Ui.Click(f, "BtnEdit_Click");
+            C<TextBox>(f, "TxtSupplierName").Text = "Purchases Test Supplier Renamed";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("Purchases Test Supplier Renamed", Ui.Scalar("SELECT Name FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal("Purchases Test Supplier Renamed", Ui.Scalar("SELECT SupplierName FROM cash_purchases WHERE CompanyID = 1 AND SupplierID = " + Sup));
+
+            foreach (DataGridViewRow r in g.Rows)
+                if (r.Cells[Col(f, "cSupplierNumber")].Value.ToString() == "PT-SUP2") { g.CurrentCell = r.Cells[Col(f, "cSupplierName")]; r.Selected = true; }
+            Ui.Click(f, "BtnRemove_Click");
+            Ui.Pump();
+            Assert.Equal(new[] { "Confirm Removal of Supplier" }, msgs.ToArray());
+            Assert.Equal("InActive", Ui.Scalar("SELECT `Status` FROM suppliers WHERE CompanyID = 1 AND SupplierNumber = 'PT-SUP2'"));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void ItemIsAddedWithItsPricesWorkedOutEditedAndRemoved()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            Ui.Click(f, "BtnItemSearch_Click");
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "TxtItemCode").Text = "PT-ITEM2";
+            C<TextBox>(f, "TxtDescription").Text = "Purchases Test Item Two";
+            C<TextBox>(f, "TxtVAT").Text = "15";
+            C<TextBox>(f, "TxtCostPrice").Text = "40";
+            C<TextBox>(f, "TxtMup").Text = "50";
+            Ui.Click(f, "TxtMup_Leave");
+            Assert.Equal("60.00", C<TextBox>(f, "TxtSellingPrice").Text);
+            Assert.Equal("69.00", C<TextBox>(f, "TxtSellingIncl").Text);
+            Ui.Click(f, "BtnNext_Click");
+            string where = " FROM products WHERE CompanyID = 1 AND ProductCode = 'PT-ITEM2'";
+            Assert.Equal(60m, Dec("SELECT SellingPrice" + where));
+            Ui.Click(f, "BtnPrev_Click");
+
+            C<TextBox>(f, "TxtItemSearch").Text = "PT-ITEM2";
+            Ui.Call(f, "SearchForItemFromItemSearch");
+            DataGridView s = C<DataGridView>(f, "GrdItemSearch");
+            s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];
+            s.Rows[0].Selected = true;
+            Ui.Click(f, "BtnEdit_Click");
+            C<TextBox>(f, "TxtSellingPrice").Text = "80";
+            Ui.Click(f, "TxtSellingPrice_Leave");
+            Assert.Equal("100.00", C<TextBox>(f, "TxtMup").Text);
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(80m, Dec("SELECT SellingPrice" + where));
+
+            s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];
+            s.Rows[0].Selected = true;
+            Ui.Click(f, "BtnRemove_Click");
+            Ui.Pump();
+            Assert.Equal("InActive", Ui.Scalar("SELECT `Status`" + where));
+            Assert.Single(msgs);
+            f.Dispose();
+        }
+
+        static string Printed(long from) => File.ReadAllText(StubLog("printer.log")).Substring((int)from);
+
+        static long PrintedSoFar() => File.Exists(StubLog("printer.log")) ? new FileInfo(StubLog("printer.log")).Length : 0;
+
+        [Fact]
+        public void AfterTheTransactionItAsksToPrintSavesOffersEmailAndF4PrintsAgain()
+        {
+            FrmMain f = Start("askToPrint,save,email");
+            List<string> msgs = Messages;
+            File.Delete(Path.Combine(TestDb.InstallDir, "Export", "CashPurchase_" + Ui.Scalar("SELECT IFNULL(MAX(TransID) + 1, 1) FROM cash_purchases WHERE CompanyID = 1") + ".pdf"));
+            long from = PrintedSoFar();
+            Purchase(f, "GotoCashPurchase", "PT-INV11");
+            int id = Convert.ToInt32(Ui.Scalar("SELECT TransID FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV11' AND SupplierID = " + Sup));
+            Assert.Contains("report=Cash Purchase #" + id, Printed(from));
+            Assert.True(File.Exists(Path.Combine(TestDb.InstallDir, "Export", "CashPurchase_" + id + ".pdf")));
+            Assert.Equal(new[] { "Print document?" }, msgs.ToArray());
+            Assert.Same(Ui.Get<TabPage>(f, "TabPage_EmailTo"), C<TabControl>(f, "TabControl").SelectedTab);
+            Assert.Equal("supplier@test.local", C<TextBox>(f, "txtEmailTo").Text);
+
+            from = PrintedSoFar();
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.F4));
+            Assert.Contains("report=Cash Purchase #" + id, Printed(from));
+            Assert.Single(msgs);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void PrinterAndSlipSizeOverrideAreUsedForTheNextPrint()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV12");
+            FindPrevious(f, "prev_cash_purchases", "PT-INV12");
+            Ui.Click(f, "BtnTransOverridePrinter_Click");
+            Ui.Click(f, "BtnPrinterOverride_Printer_Click");
+            Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Test Printer" }, EventArgs.Empty);
+            Ui.Click(f, "BtnPrinterOverride_Size_Click");
+            Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  A5" }, EventArgs.Empty);
+            Ui.Click(f, "BtnTransPrint_Click");
+            Assert.Equal(new[] { "Report loading failed" }, msgs.ToArray());
+            Assert.Contains("Cash_Purchase_A5.frx", Ui.Get<Label>(f, "lblSubMessage").Text);
+
+            long from = PrintedSoFar();
+            Ui.Click(f, "BtnPrinterOverride_Size_Click");
+            Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  A4" }, EventArgs.Empty);
+            Ui.Click(f, "BtnTransPrint_Click");
+            Assert.Contains("printer=Test Printer", Printed(from));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void F3ShowsTheItemSummaryOfTheCurrentLine()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            C<DataGridView>(f, "GrdTrans").CurrentCell = C<DataGridView>(f, "GrdTrans")[Col(f, "cItemCode"), 0];
+            Dictionary<string, int> shown = Ui.ClosePreview();
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.F3));
+            Assert.Empty(msgs);
+            Assert.Equal(1, shown["grd_products"]);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void PreviousPurchaseIsEmailedToTheSupplierWithItsPdf()
+        {
+            // The mail sink of stubs/ stands for the company's mail server.
+            string mail = Path.Combine(Path.GetTempPath(), "purchases-tests-mail");
+            if (Directory.Exists(mail)) Directory.Delete(mail, true);
+            Process sink = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(TestDb.InstallDir, "..", "stubs", "MailSink", "bin", "Debug", "MailSink.exe") + "\" 2607 \"" + mail + "\"") { UseShellExecute = false });
+            System.Threading.Thread.Sleep(1500);
+            // On the suite's one UI thread, where the mail client's completion is posted back.
+            TestDb.EnsureSetup();
+            try
+            {
+                TestDb.Ui(() =>
+                {
+                    FrmMain f = Start();
+                    List<string> msgs = Messages;
+                    Purchase(f, "GotoCashPurchase", "PT-INV13");
+                    FindPrevious(f, "prev_cash_purchases", "PT-INV13");
+                    int id = Ui.Get<int>(f, "selTransID");
+                    Ui.Click(f, "BtnTransEmail_Click");
+                    Assert.Equal("supplier@test.local", C<TextBox>(f, "txtEmailTo").Text);
+                    // As BtnNext_Click on the e-mail screen does once its internet check (a request to microsoft.com) passes.
+                    Ui.Call(f, "SendEmail");
+                    string sent = "SELECT COUNT(*) FROM emails_sent_history WHERE Failed = 0 AND Recipient LIKE 'supplier@test.local%'";
+                    for (int i = 0; i < 50 && Convert.ToInt64(Ui.Scalar(sent)) == 0; i++) Ui.Pump();
+                    Assert.Empty(msgs);
+                    Assert.Equal(1L, Convert.ToInt64(Ui.Scalar(sent)));
+                    string eml = File.ReadAllText(Directory.GetFiles(mail)[0]);
+                    Assert.Contains("X-Sink-To: <supplier@test.local>", eml);
+                    Assert.Contains("Cash_Purchase_" + id + ".pdf", eml);
+                    f.Dispose();
+                });
+            }
+            finally { sink.Kill(); }
+        }
+
+        [Fact]
+        public void ASecondPurchaseWithTheSameInvoiceNumberIsFlaggedAndRenamed()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV14");
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV14";
+            Ui.Click(f, "TxtInvoiceNo_Leave");
+            Ui.Pump();
+            Assert.Equal(new[] { "Previous transaction found" }, msgs.ToArray());
+            Assert.Equal("PT-INV14_1", C<TextBox>(f, "TxtTrans_InvoiceNo").Text);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void EditedCashPurchaseMovesTheStockByTheDifference()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV15");
+            FindPrevious(f, "prev_cash_purchases", "PT-INV15");
+            Ui.Click(f, "BtnTransEdit_Click");
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            Assert.Equal("PT-ITEM", g[Col(f, "cItemCode"), 0].Value);
+            g.CurrentCell = g[Col(f, "cQty"), 0];
+            Ui.Set(f, "prevQty", "1");
+            g.CurrentCell.Value = "2";
+            Ui.Call(f, "GrdTrans_CellEndEdit", g, new DataGridViewCellEventArgs(Col(f, "cQty"), 0));
+            Ui.Click(f, "BtnNext_Click");
+            Pay(f, "20.00");
+            Assert.Empty(msgs);
+            Assert.Equal(7m, Qty());
+            Assert.Equal(20m, Dec("SELECT TotalIncl FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV15' AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void F6ListsTheItemsPurchaseHistory()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV16");
+            Purchase(f, "GotoAccountPurchase", "PT-INV17");
+            Ui.Call(f, "GotoCashPurchase");
+            EnterItem(f, "PT-ITEM");
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.F6));
+            Assert.Empty(msgs);
+            Assert.Equal("ItemHistory", Ui.Get<object>(f, "transType").ToString());
+            Assert.Equal(2, C<DataGridView>(f, "GrdTransSearch").RowCount);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void SidePanelShowsThePictureQtyOnOrderAndAlternativeItems()
+        {
+            string pictures = Path.Combine(TestDb.InstallDir, "Resources", "Pictures");
+            Directory.CreateDirectory(pictures);
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(2, 2)) b.Save(Path.Combine(pictures, "pt-item.png"));
+            FrmMain f = Start(sidePanel: 1);
+            Ui.Exec(string.Format("UPDATE products SET PictureName = 'pt-item.png' WHERE CompanyID = 1 AND ProductID = {0};" +
+                "INSERT INTO products SET CompanyID = 1, ProductID = {1}, ProductCode = 'PT-ALT', Description = 'Alternative', QtyAvailable = 4, IsProduct = 1, Status = 'Active';" +
+                "INSERT INTO alt_supplier_codes SET CompanyID = 1, MainItemID = {0}, AltCode = 'PT-ALT';" +
+                "INSERT INTO purchase_orders_items SET CompanyID = 1, SupplierID = {2}, ProductID = {0}, RelatedID = 0, Qty = 3, QtyPurchased = 0, Status = 'Active'", Item, Item + 1, Sup));
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Assert.Empty(msgs);
+            Assert.Contains("Qty on Purchase Order: 3", C<Label>(f, "lblItemDetails").Text);
+            DataGridView alt = C<DataGridView>(f, "grdAltItems");
+            Assert.Equal("PT-ALT", alt[Col(f, "cSidePanelItemCode"), 0].Value);
+            PictureBox pic = C<PictureBox>(f, "picItem");
+            Assert.NotSame(pic.ErrorImage, pic.Image);
+            f.Dispose();
+        }
+    }
+}
