@@ -21,6 +21,7 @@ namespace Tests
         static FrmMain Start(string afterCashPurchase = "", int sidePanel = 0)
         {
             TestDb.EnsureSetup();
+            Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", null);   // these tests read the report stand-in's window
             Ui.Exec("DELETE FROM suppliers WHERE SupplierNumber LIKE 'PT-%' OR SupplierID = " + Sup + "; DELETE FROM emails_sent_history WHERE Recipient LIKE 'supplier@test.local%'; DELETE FROM products WHERE ProductCode LIKE 'PT-%' OR ProductID IN (" + Item + ", " + (Item + 1) + ");" +
                 "DELETE FROM item_maintenance WHERE ProductCode LIKE 'PT-%'; DELETE FROM alt_supplier_codes WHERE MainItemID = " + Item + ";" +
                 "UPDATE purchases_config SET AfterTransDo_CashPurchase = '" + afterCashPurchase + "', ShowSidePanelPicture = " + sidePanel +
