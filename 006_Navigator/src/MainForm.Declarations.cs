@@ -601,21 +601,6 @@ namespace Navigator
         #endregion
     }
 
-    static class Encryption128bit
-    {
-        /// <summary>
-        /// The MD5 hash of the input as 32 lower-case hex digits, the form the users table keeps.
-        /// </summary>
-        public static string GetMd5Hash(MD5 md5Hash, string input)
-        {
-            byte[] data = md5Hash.ComputeHash(Encoding.UTF8.GetBytes(input));
-            StringBuilder sBuilder = new StringBuilder();
-            for (int i = 0; i < data.Length; i++)
-                sBuilder.Append(data[i].ToString("x2"));
-            return sBuilder.ToString();
-        }
-    }
-
     static class Experiments
     {
         [DllImport("kernel32.dll", SetLastError = true)]

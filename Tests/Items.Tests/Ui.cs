@@ -9,25 +9,8 @@ using MySql.Data.MySqlClient;
 
 namespace Tests
 {
-    static class Ui
+    static partial class Ui
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
-
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
-
-        public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
-
-        /// <summary>Runs a handler named like "BtnNext_Click" with no sender.</summary>
-        public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
-
-        public static void Pump(int ms = 300)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-        }
-
         /// <summary>Clicks handler (e.g. "BtnMessageOK_Click") on the next message the form shows; gives back its heading.</summary>
         public static string[] Answer(Form form, string handler)
         {
@@ -65,24 +48,6 @@ namespace Tests
         {
             string path = Path.Combine(Environment.GetEnvironmentVariable("POS_STUBS_DIR"), file);
             return File.Exists(path) ? File.ReadAllText(path) : string.Empty;
-        }
-
-        public static void Exec(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        public static object Scalar(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                return new MySqlCommand(sql, c).ExecuteScalar();
-            }
         }
     }
 }

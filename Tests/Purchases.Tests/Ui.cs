@@ -8,25 +8,8 @@ using MySql.Data.MySqlClient;
 
 namespace Tests
 {
-    static class Ui
+    static partial class Ui
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
-
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
-
-        public static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, All).Invoke(o, args);
-
-        /// <summary>Calls a handler that takes (sender, EventArgs).</summary>
-        public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
-
-        public static void Pump(int ms = 200)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-        }
-
         /// <summary>Answers every message the form shows with OK (or with the next of answers) and keeps the headings.</summary>
         public static List<string> Answer(Form form, params string[] answers)
         {
@@ -70,24 +53,6 @@ namespace Tests
             {
                 if (c is DataGridView g) rows[g.Name] = g.RowCount;
                 Collect(c, rows);
-            }
-        }
-
-        public static void Exec(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        public static object Scalar(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                return new MySqlCommand(sql, c).ExecuteScalar();
             }
         }
     }

@@ -8,23 +8,8 @@ using MySql.Data.MySqlClient;
 
 namespace Tests
 {
-    static class Ui
+    static partial class Ui
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
-        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
-
-        public static object Call(object o, string name, params object[] args) =>
-            Array.Find(o.GetType().GetMethods(All), m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
-
-        public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
-
-        public static void Pump(int ms = 200)
-        {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
-        }
-
         /// <summary>Headings of the messages the form showed; each is answered with its OK button.</summary>
         public static List<string> Messages = new List<string>();
 
@@ -39,24 +24,6 @@ namespace Tests
                 Click(form, "BtnMessageOK_Click");
             };
             t.Start();
-        }
-
-        public static void Exec(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
-            }
-        }
-
-        public static object Scalar(string sql)
-        {
-            using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                return new MySqlCommand(sql, c).ExecuteScalar();
-            }
         }
     }
 }
