@@ -401,8 +401,8 @@ namespace Program
                             TransID INT(10) UNSIGNED NOT NULL DEFAULT 0,
                             TransType VARCHAR(150) NOT NULL,
                             ClientID INT(10) UNSIGNED NOT NULL DEFAULT 0,
-                            ClientNumber VARCHAR(45) NOT NULL,
-                            ClientName VARCHAR(150) NOT NULL,
+                            ClientNumber VARCHAR(45) NOT NULL DEFAULT '',
+                            ClientName VARCHAR(150) NOT NULL DEFAULT '',
                             SalesRep VARCHAR(45) NOT NULL);
                             INSERT INTO item_history (Date, UnitExcl, UnitIncl, Qty, TransID, TransType, ClientID, SalesRep) 
                             SELECT `Date`, TotalSellingExcl/Qty AS UnitExcl, TotalSellingIncl/Qty AS UnitIncl, Qty, RelatedID, 'Cash Invoice' AS TransType, ClientID, SalesRep 

@@ -258,7 +258,7 @@ namespace Program
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
                 this.GrdTrans.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_Description)
+            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_Description || (Control)this.TabControl.SelectedTab == (Control)this.TabPage_Password)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
                 this.GrdTrans.Focus();

@@ -1296,6 +1296,7 @@ namespace Program
                     // asked for it: a price edit opens the cell, and an item removal is logged and
                     // the row deleted.
                     isPasswordCorrect = true;
+                    PrepareScreenLayout(ScreenLayout.TransCommon);
 
                     if (passwordOverrideReason == PasswordOverrideReason.PriceChange)
                     {

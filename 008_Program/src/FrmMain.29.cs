@@ -555,7 +555,7 @@ namespace Program
             string strQueryPromotion = "If(date_format(NOW(),'%Y-%m-%d %H:%i') BETWEEN date_format(PromotionFromDate,'%Y-%m-%d %H:%i') AND date_format(PromotionToDate,'%Y-%m-%d %H:%i'), PromotionPriceIncl, 0) as PriceInclOnPromotion";
             FillItemSearchGrid(string.Format(@"SELECT {2}, p.ProductCode, p.Description, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, 
                                             p.VatRate, i.Qty, p.QtyAvailable, p.IsProduct, p.ProductID, p.MaxDiscount, p.IsNegativeItem, 
-                                            i.RelatedID, p.PictureName, p.Note, p.Weight, p.UnitOfMeasure 
+                                            i.RelatedID, p.PictureName, p.Note, p.Weight, p.UnitOfMeasure, p.SubDescription, p.ChangePrice, p.ChangeDescription, p.AddToCurrentDescription, p.MinGP 
                                             FROM products p, sales_orders_items i 
                                             WHERE (p.CompanyID = {0} AND i.CompanyID = {0}) AND i.ClientID = {1} AND p.ProductID = i.ProductID 
                                             ORDER BY i.RelatedID, p.Description DESC", companyID, clientID_Invoice, strQueryPromotion ));

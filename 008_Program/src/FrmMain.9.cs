@@ -276,7 +276,6 @@ namespace Program
                         GrdTrans.Rows.Insert(curRowIndex);
                         GrdTrans[cProductID.Index, curRowIndex].Value = $"{drMySql.GetString("LinkedItemID")}";
                         GrdTrans[cDescription.Index, curRowIndex].Value = $"{drMySql.GetString("Description")}";
-                        GrdTrans[cSubDescription.Index, curRowIndex].Value = $"{drMySql.GetString("SubDescription")}";
                         qtyToLink = drMySql.GetDecimal("QtyToLink");
                         if (qtyToLink != 0) GrdTrans[cQty.Index, curRowIndex].Value = $"{FormatQty(qtyToLink)}";
                         curRowIndex = curRowIndex + 1;
@@ -367,6 +366,7 @@ namespace Program
 
                                 GrdTrans[cItemCode.Index, i].Value = $"{drMySql.GetString("ProductCode")}";
                                 GrdTrans[cDescription.Index, i].Value = $"{drMySql.GetString("Description")}";
+                                GrdTrans[cSubDescription.Index, i].Value = $"{drMySql.GetString("SubDescription")}";
 
                                 int ItemIsNegativeItem = drMySql.GetInt32("isNegativeItem");
 

@@ -24,7 +24,7 @@ namespace Program
                 case Keys.Add:
                     if (TabControl.SelectedTab == TabPage_TransMain)
                     {
-                        if (GrdTrans.ContainsFocus & GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
+                        if (GrdTrans.ContainsFocus && GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
                         {
                             if (GrdTrans.IsCurrentCellInEditMode == false)
                             {
@@ -89,7 +89,7 @@ namespace Program
                 case Keys.OemMinus:
                     if (TabControl.SelectedTab == TabPage_TransMain)
                     {
-                        if (GrdTrans.ContainsFocus & GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
+                        if (GrdTrans.ContainsFocus && GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
                         {
                             if (GrdTrans.IsCurrentCellInEditMode == false)
                             {
@@ -215,7 +215,7 @@ namespace Program
                 case Keys.Return:
                     if (TabControl.SelectedTab == TabPage_TransMain)
                     {
-                        if (GrdTrans.Focused & GrdTrans.CurrentCell.IsInEditMode == false & GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
+                        if (GrdTrans.Focused && GrdTrans.CurrentCell.IsInEditMode == false && GrdTrans.CurrentCell.ColumnIndex == cItemCode.Index)
                         {
                             BtnNavBar_Next.PerformClick();
                         }

@@ -25,7 +25,9 @@ namespace Tests
             // The tests' own items and clients (codes S8-...) from an earlier run are removed first.
             Ui.Exec("DELETE FROM products WHERE ProductCode LIKE 'S8-%'; DELETE FROM clients WHERE ClientNumber LIKE 'S8-%'; " +
                 "UPDATE sales_config SET AfterTransDo_CashInvoice = '', AfterTransDo_AccInvoice = ''; UPDATE general_config SET CashDrawerType = 'None', CashDrawerSlipPrinter = ''; " +
-                "UPDATE workstation_config SET DrawerType = 'None'; " + config);
+                "UPDATE workstation_config SET DrawerType = 'None'; UPDATE sales_config SET PriceEmbeddedPrefix = '', PriceOverridePassword = ''; " +
+                "UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'; DELETE l FROM linked_items l LEFT JOIN products p ON p.ProductID = l.MainItemID " +
+                "WHERE l.MainItemID >= 800000 AND p.ProductID IS NULL; DELETE a FROM alt_supplier_codes a LEFT JOIN products p ON p.ProductID = a.MainItemID WHERE a.MainItemID >= 800000 AND p.ProductID IS NULL; " + config);
             Ui.Messages.Clear();
             FrmMain f = new FrmMain();
             Ui.WatchMessages(f);
@@ -49,7 +51,7 @@ namespace Tests
         {
             // A number from 800000 on that no earlier document uses, so this client starts with nothing owing.
             int id = Convert.ToInt32(Ui.Scalar("SELECT GREATEST(IFNULL(MAX(ClientID) + 1, 0), 800000) FROM (SELECT ClientID FROM clients UNION ALL SELECT ClientID FROM credit_sales " +
-                "UNION ALL SELECT ClientID FROM receipts UNION ALL SELECT ClientID FROM debtor_journals UNION ALL SELECT ClientID FROM deposits UNION ALL SELECT Client_SupplierID FROM recurring) c"));
+                "UNION ALL SELECT ClientID FROM receipts UNION ALL SELECT ClientID FROM debtor_journals UNION ALL SELECT ClientID FROM deposits UNION ALL SELECT ClientID FROM sales_orders UNION ALL SELECT Client_SupplierID FROM recurring) c"));
             Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = {1}, ClientNumber = '{2}', Name = 'Client {2}', CreditLimit = 10000, `Status` = 'Active'", Company(f), id, number));
             return id;
         }
@@ -433,7 +435,10 @@ namespace Tests
         }
     
         [Fact]
-        public void SaleIsSavedAsPdfEmailedAndReprintedWithThePrinterOverride()
+        public void SaleIsSavedAsPdfEmailedAndReprintedWithThePrinterOverride() => TestDb.Ui(SaleIsSavedAsPdfEmailedAndReprinted);
+
+        /// <summary>Runs on the UI thread of the test run, where the mail's send-completed callback is posted.</summary>
+        void SaleIsSavedAsPdfEmailedAndReprinted()
         {
             FrmMain f = Start("UPDATE sales_config SET AfterTransDo_CashInvoice = 'save'; UPDATE general_config SET EmailAddress = 'shop@example.com', " +
                 "EmailUserName = 'shop', EmailPassword = 'secret', EmailSMTPAddress = '127.0.0.1', EmailSMTPPort = '2608'");
@@ -465,6 +470,9 @@ namespace Tests
                 string sent = File.ReadAllText(Directory.GetFiles(mail)[0]);
                 Assert.Contains("X-Sink-To: <client@example.com>", sent);
                 Assert.Contains("Cash_Invoice_" + invoice + ".pdf", sent);
+                // The send-completed callback writes the history row.
+                for (int i = 0; i < 50 && Convert.ToInt32(Value("SELECT COUNT(*) FROM emails_sent_history WHERE CompanyID = @C AND TransID = " + invoice + " AND TransType = 'Cash Invoice'", f)) == 0; i++) Ui.Pump();
+                Assert.Equal("client@example.com; ", Value("SELECT Recipient FROM emails_sent_history WHERE CompanyID = @C AND TransID = " + invoice + " AND TransType = 'Cash Invoice' AND Failed = 0 ORDER BY ID DESC LIMIT 1", f));
 
                 // Printer and slip-size override, then F4 reprints the last cash invoice as a copy.
                 Menu(f, "override");
@@ -557,9 +565,24 @@ namespace Tests
                 Ui.Call(f, "LogOff");
                 Assert.Equal(C<TabPage>(f, "TabPage_UserLogin"), Page(f));
                 Assert.Contains("Manager", C<FlowLayoutPanel>(f, "flpUsers").Controls.Cast<Control>().Select(c => c.Text));
+
+                // A user with a password (kept as its MD5 hash, as the Navigator saves it) logs in only with the right one.
+                Ui.Exec("UPDATE users SET UserName = 'S8 User', Password = MD5('s8pw') WHERE CompanyID = 1 AND UserID = 20");
+                Ui.Call(f, "LogOff");
+                Button user = C<FlowLayoutPanel>(f, "flpUsers").Controls.OfType<Button>().Single(b => b.Text == "S8 User");
+                Ui.Call(f, "BtnUser_Click", user, EventArgs.Empty);
+                C<TextBox>(f, "txtUserLogin_Password").Text = "wrong";
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_UserLogin"), Page(f));
+                C<TextBox>(f, "txtUserLogin_Password").Text = "s8pw";
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_MainMenu"), Page(f));
+                Assert.Equal("S8 User", C<string>(f, "currentUserName"));
+                Assert.False(C<bool>(f, "isManager"));
             }
             finally
             {
+                Ui.Exec("UPDATE users SET UserName = 'not in use', Password = '' WHERE CompanyID = 1 AND UserID = 20 AND UserName = 'S8 User'");
                 Ui.Exec("UPDATE companies SET IsMultiUser = 0 WHERE ID = 1; DELETE FROM workstation_state WHERE ComputerName = '" + Environment.MachineName + "'");
                 f?.Dispose();
             }
@@ -622,6 +645,291 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-NEW", C<DataGridView>(f, "GrdTrans")[C<DataGridViewColumn>(f, "cItemCode").Index, 0].EditedFormattedValue.ToString());
                 Assert.Equal(23m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
+            }
+            finally { f.Dispose(); }
+        }
+
+        /// <summary>Opens the listed document on the return screen and returns one of its first line.</summary>
+        static void ReturnOne(FrmMain f, string docNo)
+        {
+            DataGridView search = C<DataGridView>(f, "GrdTransSearch");
+            int col = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
+            while (search[col, row].Value.ToString() != docNo) row++;
+            search.CurrentCell = search[col, row];
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(C<TabPage>(f, "TabPage_TransReturn"), Page(f));
+            DataGridView ret = C<DataGridView>(f, "grdTransReturn");
+            int qty = C<DataGridViewColumn>(f, "cTransReturnQtyToReturn").Index;
+            ret.CurrentCell = ret[qty, 0];
+            ret[qty, 0].Value = "1";
+            Ui.Call(f, "GrdTransReturn_CellEndEdit", ret, new DataGridViewCellEventArgs(qty, 0));
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void CreditNoteIbtReturnAndDepositRefundGoBackOnTheAccount()
+        {
+            FrmMain f = Start();
+            try
+            {
+                int productID = AddProduct(f, "S8-RET", 5, 10);
+                int clientID = AddClient(f, "S8-RET1");
+                AccountSale(f, "S8-RET1", "S8-RET");
+                object invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f);
+                Ui.Call(f, "GotoCreditNote");
+                ReturnOne(f, invoice.ToString());
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_notes WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCreditNoteQtys FROM credit_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
+                Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
+
+                Ui.Call(f, "GotoIBT");
+                if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-RET1");
+                Sell(f, "S8-RET");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                object ibt = Value("SELECT MAX(TransID) FROM ibt WHERE CompanyID = @C AND ClientID = " + clientID, f);
+                Ui.Call(f, "GotoIBTReturn");
+                ReturnOne(f, ibt.ToString());
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelIBTreturnQtys FROM ibt_items WHERE CompanyID = @C AND RelatedID = " + ibt, f)));
+                Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
+
+                Ui.Call(f, "GotoDeposit");
+                Ui.Click(f, "BtnDeposit_ChooseClient_Click");
+                ChooseClient(f, "S8-RET1");
+                C<TextBox>(f, "txtDeposit_Amount").Text = "30.00";
+                C<TextBox>(f, "txtDeposit_ContactNo").Text = "555";
+                C<TextBox>(f, "txtDeposit_IDNo").Text = "ID1";
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                object receipt = Value("SELECT RelRcptID FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f);
+                Ui.Call(f, "GotoDepositRefund");
+                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
+                int col = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
+                while (list[col, row].Value.ToString() != receipt.ToString()) row++;
+                list.CurrentCell = list[col, row];
+                list.Rows[row].Selected = true;
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_TransConfirm"), Page(f));
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(1, Convert.ToInt32(Value("SELECT IsRefunded FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(-30m, Convert.ToDecimal(Value("SELECT AmountPaid FROM receipts WHERE IsForDeposit = 1 AND CompanyID = @C AND ClientID = " + clientID + " ORDER BY ID DESC LIMIT 1", f)));
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void PreviousAccountInvoiceIsEditedAndTheItemHistoryListsIt()
+        {
+            FrmMain f = Start();
+            try
+            {
+                int productID = AddProduct(f, "S8-EDT", 5, 10);
+                int clientID = AddClient(f, "S8-EDT1");
+                AccountSale(f, "S8-EDT1", "S8-EDT");
+                string invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
+
+                Key(f, Keys.Control | Keys.T);
+                Menu(f, "prev_acc_invoices");
+                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
+                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
+                while (list[docNo, row].Value.ToString() != invoice) row++;
+                list.CurrentCell = list[docNo, row];
+                list.Rows[row].Selected = true;
+                Ui.Call(f, "ShowTransOptions");
+                Ui.Click(f, "BtnTransEdit_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                g.CurrentCell = g[C<DataGridViewColumn>(f, "cItemCode").Index, 0];
+                Ui.Call(f, "ChangeItemQty", true);
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(46m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND TransID = " + invoice, f)));
+                Assert.Equal(46m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(3m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
+
+                // F3 on the item of a new sale for the client lists the invoice it was sold on.
+                Ui.Call(f, "GotoAccountInvoice");
+                if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-EDT1");
+                Sell(f, "S8-EDT");
+                g.CurrentCell = g[C<DataGridViewColumn>(f, "cItemCode").Index, 0];
+                Key(f, Keys.F3);
+                Assert.Equal(C<TabPage>(f, "TabPage_TransSearch"), Page(f));
+                Assert.Contains(invoice, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[docNo].Value?.ToString()));
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void AlternativeCodePriceEmbeddedBarcodeAndLinkedItemsFillTheGrid()
+        {
+            FrmMain f = Start("UPDATE sales_config SET PriceEmbeddedPrefix = 'S8-P', ItemCodeLength = 7; UPDATE general_config SET LinkedItemsOptions = 'Show linked items'");
+            try
+            {
+                int alt = AddProduct(f, "S8-ALT", 5, 10);
+                AddProduct(f, "S8-PEMB", 5, 1);
+                int main = AddProduct(f, "S8-LNK", 5, 10), linked = AddProduct(f, "S8-LNKD", 5, 4);
+                Ui.Exec("INSERT INTO alt_supplier_codes SET CompanyID = " + Company(f) + ", MainItemID = " + alt + ", AltCode = 'S8-ALTCODE'; " +
+                    "INSERT INTO linked_items SET CompanyID = " + Company(f) + ", MainItemID = " + main + ", LinkedItemID = " + linked + ", QtyToLink = 2");
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-ALTCODE");
+                Sell(f, "S8-PEMB012345");
+                Sell(f, "S8-LNK");
+                Assert.Empty(Ui.Messages);
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                int code = C<DataGridViewColumn>(f, "cItemCode").Index, price = C<DataGridViewColumn>(f, "cUnitPrice").Index, qty = C<DataGridViewColumn>(f, "cQty").Index;
+                Assert.Equal("S8-ALT", g[code, 0].Value);
+                Assert.Equal("S8-PEMB", g[code, 1].Value);
+                Assert.Equal(12.34m, Convert.ToDecimal(g[price, 1].Value.ToString().Replace(" ", "")));
+                Assert.Equal("S8-LNK", g[code, 2].Value);
+                Assert.Equal("S8-LNKD", g[code, 3].Value);
+                Assert.Equal(2m, Convert.ToDecimal(g[qty, 3].Value));
+                Assert.Equal(23m + 12.34m + 23m + 2 * 9.2m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
+            }
+            finally { Ui.Exec("UPDATE sales_config SET PriceEmbeddedPrefix = ''; UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'"); f.Dispose(); }
+        }
+
+        [Fact]
+        public void DescriptionOverridePasswordStartOverAndItemsOnOrder()
+        {
+            FrmMain f = Start("UPDATE sales_config SET PriceOverridePassword = 'S8pw'");
+            try
+            {
+                AddProduct(f, "S8-GRD", 5, 10);
+                AddClient(f, "S8-GRD1");
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                int code = C<DataGridViewColumn>(f, "cItemCode").Index, description = C<DataGridViewColumn>(f, "cDescription").Index;
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-GRD");
+                // A user who may only add to a description gets its screen on F2.
+                TestDb.Set(f, "changeDescription", false);
+                g.CurrentCell = g[code, 0];
+                Key(f, Keys.F2);
+                Assert.Equal(C<TabPage>(f, "TabPage_Description"), Page(f));
+                C<TextBox>(f, "txtFlyOutDescription").Text = "blue";
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal("Test S8-GRD blue", g[description, 0].Value);
+
+                // A user who may not remove lines needs the override password, and the removal is logged.
+                TestDb.Set(f, "doGridItemRemoval", false);
+                Key(f, Keys.F5);
+                Assert.Equal(C<TabPage>(f, "TabPage_Password"), Page(f));
+                C<TextBox>(f, "txtPassword").Text = "S8pw";
+                string logged = "SELECT COUNT(*) FROM event_log WHERE CompanyID = @C AND Event = 'Item: S8-GRD - Test S8-GRD blue -> was removed by user using override password.'";
+                int before = Convert.ToInt32(Value(logged, f));
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());
+                Assert.Equal(before + 1, Convert.ToInt32(Value(logged, f)));
+
+                // F5 starts the sale over.
+                TestDb.Set(f, "doGridItemRemoval", true);
+                Sell(f, "S8-GRD");
+                Key(f, Keys.F5);
+                Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());
+
+                // The client's sales order lines are imported into an account invoice.
+                Ui.Call(f, "GotoSalesOrder");
+                ChooseClient(f, "S8-GRD1");
+                Sell(f, "S8-GRD");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                Ui.Call(f, "GotoAccountInvoice");
+                if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-GRD1");
+                g.CurrentCell = g[code, 0];
+                Menu(f, "import_orders");
+                Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
+                DataGridView items = C<DataGridView>(f, "GrdItemSearch");
+                Assert.Equal(1, items.RowCount);
+                items.Rows[0].Selected = true;
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
+                Assert.Equal("S8-GRD", g[code, 0].EditedFormattedValue.ToString());
+                Assert.Empty(Ui.Messages);
+            }
+            finally { Ui.Exec("UPDATE sales_config SET PriceOverridePassword = ''"); f.Dispose(); }
+        }
+
+        [Fact]
+        public void PickingSlipIsPrintedAfterTheInvoiceAndThePreviewShowsIt()
+        {
+            FrmMain f = Start("UPDATE sales_config SET AfterTransDo_AccInvoice = 'printPickingSlip'");
+            try
+            {
+                AddProduct(f, "S8-PCK", 5, 10);
+                int clientID = AddClient(f, "S8-PCK1");
+                AccountSale(f, "S8-PCK1", "S8-PCK");
+                Assert.Empty(Ui.Messages);
+                string invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
+                string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
+                Assert.Contains("Picking_Slip_A4.frx", printed);
+                Assert.Contains("Test S8-PCK", printed);
+
+                Key(f, Keys.Control | Keys.T);
+                Menu(f, "prev_acc_invoices");
+                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
+                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
+                while (list[docNo, row].Value.ToString() != invoice) row++;
+                list.CurrentCell = list[docNo, row];
+                list.Rows[row].Selected = true;
+                Ui.Call(f, "ShowTransOptions");
+                Ui.Click(f, "BtnTransPreview_Click");
+                string preview = File.ReadAllText(Path.Combine(Logs, "preview.log"));
+                Assert.Contains("Credit_Invoice_A4.frx", preview);
+                Assert.Contains("Client S8-PCK1", preview);
+                Assert.Contains("Test S8-PCK", preview);
+            }
+            finally { f.Dispose(); }
+        }
+
+        [Fact]
+        public void ItemIsSearchedEditedAndDeactivatedAndClientDeactivated()
+        {
+            FrmMain f = Start();
+            try
+            {
+                int productID = AddProduct(f, "S8-ITM", 0, 10);
+                int clientID = AddClient(f, "S8-ITM1");
+                Ui.Call(f, "GotoCashInvoice");
+                Ui.Click(f, "BtnTrans_ItemSearch_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
+                C<TextBox>(f, "TxtItemSearch").Text = "S8-ITM";
+                Ui.Pump(1000);
+                DataGridView items = C<DataGridView>(f, "GrdItemSearch");
+                Assert.Equal(1, items.RowCount);
+                items.CurrentCell = items[C<DataGridViewColumn>(f, "cSearchItemCode").Index, 0];
+                items.Rows[0].Selected = true;
+                Ui.Click(f, "BtnEdit_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_ItemDetails"), Page(f));
+                C<TextBox>(f, "TxtDescription").Text = "S8 edited item";
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                Assert.Equal("S8 edited item", Value("SELECT Description FROM products WHERE ProductID = " + productID, f));
+                Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
+                items.CurrentCell = items[C<DataGridViewColumn>(f, "cSearchItemCode").Index, 0];
+                items.Rows[0].Selected = true;
+                Ui.Click(f, "BtnRemove_Click");
+                Assert.Equal("InActive", Value("SELECT `Status` FROM products WHERE ProductID = " + productID, f));
+
+                Ui.Call(f, "GotoAccountInvoice");
+                C<TextBox>(f, "txtClientSearch").Text = "S8-ITM1";
+                Ui.Call(f, "SearchForClients");
+                DataGridView clients = C<DataGridView>(f, "grdClients");
+                Assert.Equal(1, clients.RowCount);
+                clients.CurrentCell = clients[0, 0];
+                clients.Rows[0].Selected = true;
+                Ui.Click(f, "BtnRemove_Click");
+                Assert.Equal("InActive", Value("SELECT `Status` FROM clients WHERE ClientID = " + clientID, f));
+                Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Confirm Removal")));
             }
             finally { f.Dispose(); }
         }
