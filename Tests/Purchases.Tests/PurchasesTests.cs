@@ -532,15 +532,11 @@ namespace Tests
             Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Test Printer" }, EventArgs.Empty);
             Ui.Click(f, "BtnPrinterOverride_Size_Click");
             Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  A5" }, EventArgs.Empty);
-            Ui.Click(f, "BtnTransPrint_Click");
-            Assert.Equal(new[] { "Report loading failed" }, msgs.ToArray());
-            Assert.Contains("Cash_Purchase_A5.frx", Ui.Get<Label>(f, "lblSubMessage").Text);
-
             long from = PrintedSoFar();
-            Ui.Click(f, "BtnPrinterOverride_Size_Click");
-            Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  A4" }, EventArgs.Empty);
             Ui.Click(f, "BtnTransPrint_Click");
+            Assert.Empty(msgs);
             Assert.Contains("printer=Test Printer", Printed(from));
+            Assert.Contains("Cash_Purchase_A5.frx", Printed(from));
             f.Dispose();
         }
 
