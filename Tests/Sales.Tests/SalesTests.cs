@@ -228,19 +228,7 @@ namespace Tests
                 int invoice = CashSale(f, "S8-REF");
                 Assert.Equal(4m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Ui.Call(f, "GotoRefund");
-                DataGridView search = C<DataGridView>(f, "GrdTransSearch");
-                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
-                while (search[docNo, row].Value.ToString() != invoice.ToString()) row++;
-                search.CurrentCell = search[docNo, row];
-                Ui.Click(f, "BtnNext_Click");
-                Assert.Equal(C<TabPage>(f, "TabPage_TransReturn"), Page(f));
-                DataGridView ret = C<DataGridView>(f, "grdTransReturn");
-                int qty = C<DataGridViewColumn>(f, "cTransReturnQtyToReturn").Index;
-                ret.CurrentCell = ret[qty, 0];
-                ret[qty, 0].Value = "1";
-                Ui.Call(f, "GrdTransReturn_CellEndEdit", ret, new DataGridViewCellEventArgs(qty, 0));
-                Ui.Click(f, "BtnNext_Click");
-                Ui.Pump();
+                ReturnOne(f, invoice.ToString());
                 Assert.Empty(Ui.Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM cash_refunds WHERE CompanyID = @C ORDER BY TransID DESC LIMIT 1", f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
@@ -401,12 +389,7 @@ namespace Tests
 
                 Key(f, Keys.Control | Keys.T);
                 Menu(f, "prev_quotations");
-                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
-                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index;
-                int row = 0;
-                while (list[docNo, row].Value.ToString() != quote.ToString()) row++;
-                list.CurrentCell = list[docNo, row];
-                list.Rows[row].Selected = true;
+                SelectListed(f, quote.ToString());
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransExport_Click");
                 Ui.Click(f, "BtnExport_CashInvoice_Click");
@@ -421,10 +404,7 @@ namespace Tests
 
                 Key(f, Keys.Control | Keys.T);
                 Menu(f, "prev_quotations");
-                row = 0;
-                while (list[docNo, row].Value.ToString() != quote.ToString()) row++;
-                list.CurrentCell = list[docNo, row];
-                list.Rows[row].Selected = true;
+                SelectListed(f, quote.ToString());
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransDelete_Click");
                 Ui.Pump();
@@ -454,11 +434,7 @@ namespace Tests
 
                 Key(f, Keys.Control | Keys.T);
                 Menu(f, "prev_cash_invoices");
-                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
-                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
-                while (list[docNo, row].Value.ToString() != invoice.ToString()) row++;
-                list.CurrentCell = list[docNo, row];
-                list.Rows[row].Selected = true;
+                SelectListed(f, invoice.ToString());
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransEmail_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_EmailTo"), Page(f));
@@ -649,13 +625,20 @@ namespace Tests
             finally { f.Dispose(); }
         }
 
+        /// <summary>Selects the document numbered docNo in the list of transactions.</summary>
+        static void SelectListed(FrmMain f, string docNo)
+        {
+            DataGridView list = C<DataGridView>(f, "GrdTransSearch");
+            int col = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
+            while (list[col, row].Value.ToString() != docNo) row++;
+            list.CurrentCell = list[col, row];
+            list.Rows[row].Selected = true;
+        }
+
         /// <summary>Opens the listed document on the return screen and returns one of its first line.</summary>
         static void ReturnOne(FrmMain f, string docNo)
         {
-            DataGridView search = C<DataGridView>(f, "GrdTransSearch");
-            int col = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
-            while (search[col, row].Value.ToString() != docNo) row++;
-            search.CurrentCell = search[col, row];
+            SelectListed(f, docNo);
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(C<TabPage>(f, "TabPage_TransReturn"), Page(f));
             DataGridView ret = C<DataGridView>(f, "grdTransReturn");
@@ -709,11 +692,7 @@ namespace Tests
                 Ui.Pump();
                 object receipt = Value("SELECT RelRcptID FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoDepositRefund");
-                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
-                int col = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
-                while (list[col, row].Value.ToString() != receipt.ToString()) row++;
-                list.CurrentCell = list[col, row];
-                list.Rows[row].Selected = true;
+                SelectListed(f, receipt.ToString());
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_TransConfirm"), Page(f));
                 Ui.Click(f, "BtnNext_Click");
@@ -738,11 +717,7 @@ namespace Tests
 
                 Key(f, Keys.Control | Keys.T);
                 Menu(f, "prev_acc_invoices");
-                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
-                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
-                while (list[docNo, row].Value.ToString() != invoice) row++;
-                list.CurrentCell = list[docNo, row];
-                list.Rows[row].Selected = true;
+                SelectListed(f, invoice);
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransEdit_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
@@ -764,7 +739,8 @@ namespace Tests
                 g.CurrentCell = g[C<DataGridViewColumn>(f, "cItemCode").Index, 0];
                 Key(f, Keys.F3);
                 Assert.Equal(C<TabPage>(f, "TabPage_TransSearch"), Page(f));
-                Assert.Contains(invoice, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[docNo].Value?.ToString()));
+                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index;
+                Assert.Contains(invoice, C<DataGridView>(f, "GrdTransSearch").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[docNo].Value?.ToString()));
             }
             finally { f.Dispose(); }
         }
@@ -876,11 +852,7 @@ namespace Tests
 
                 Key(f, Keys.Control | Keys.T);
                 Menu(f, "prev_acc_invoices");
-                DataGridView list = C<DataGridView>(f, "GrdTransSearch");
-                int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, row = 0;
-                while (list[docNo, row].Value.ToString() != invoice) row++;
-                list.CurrentCell = list[docNo, row];
-                list.Rows[row].Selected = true;
+                SelectListed(f, invoice);
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransPreview_Click");
                 string preview = File.ReadAllText(Path.Combine(Logs, "preview.log"));
