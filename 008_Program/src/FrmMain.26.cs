@@ -34,7 +34,6 @@ namespace Program
             Cursor = Cursors.WaitCursor;
 
             StringBuilder sbMySql = new StringBuilder();
-            StringBuilder sbItemsMySql = new StringBuilder();
             StringBuilder sbReceiptsMySql = new StringBuilder();
             StringBuilder sbLinkedItems = new StringBuilder();
             StringBuilder sbHistory = new StringBuilder();
@@ -46,7 +45,6 @@ namespace Program
                 //-------------
                 //Add To Stock
                 //-------------
-                decimal totalCost = 0;
                 decimal totProfit = 0;
                 if (transType == TransType.CreditInvoice || transType == TransType.CashInvoice || transType == TransType.IBT)
                 {
@@ -128,129 +126,7 @@ namespace Program
                 //-------------
                 if (GrdTrans.RowCount > 1)
                 {
-                    foreach (DataGridViewRow row in GrdTrans.Rows)
-                    {
-                        if (GrdTrans[cItemCode.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
-                        {
-                            sbItemsMySql.AppendFormat("INSERT INTO {0}_items SET RelatedID = '{1}', ", tableName, selTransID);
-                            sbItemsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
-                            sbItemsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
-                            sbItemsMySql.AppendFormat("ProductID = '{0}', ", EscapeSqlText(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()));
-                            sbItemsMySql.AppendFormat("SalesRep = '{0}', ", isMultiUser ? EscapeSqlText(currentUserName) : string.Empty);
-                            sbItemsMySql.AppendFormat("Date = '{0}', ", origTransDate);
-                            sbItemsMySql.AppendFormat("IsProduct = {0}, ", SqlNumber(GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString()));
-                            sbItemsMySql.AppendFormat("ProductCode = '{0}', ", EscapeSqlText(GrdTrans[cItemCode.Index, row.Index].EditedFormattedValue.ToString()));
-                            sbItemsMySql.AppendFormat("Description = '{0}', ", EscapeSqlText(GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString()));
-                            sbItemsMySql.AppendFormat("SubDescription = '{0}', ", EscapeSqlText(GrdTrans[cSubDescription.Index, row.Index].EditedFormattedValue.ToString()));
-                            sbItemsMySql.AppendFormat("Qty = {0}, ", SqlNumber(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            sbItemsMySql.AppendFormat("QtyAvailable = {0}, ", SqlNumber(GrdTrans[cQtyAvailable.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            sbItemsMySql.AppendFormat("Weight = {0}, ", SqlNumber(GrdTrans[cWeight.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            sbItemsMySql.AppendFormat("UnitOfMeasure = '{0}', ", EscapeSqlText(GrdTrans[cUOM.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            if (tableName == "sales_orders")
-                            {
-                                sbItemsMySql.AppendFormat("QtySold = {0}, ", SqlNumber(GrdTrans[cQtySold.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            }
-                            totalCost = Convert.ToDecimal(GrdTrans[cCostPrice.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) * Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""));
-                            totProfit += totalCost;
-                            if (transType == TransType.IBT)
-                                sbItemsMySql.AppendFormat("TotalCost = {0};\r\n", totalCost.ToString());
-                            else
-                            {
-                                sbItemsMySql.AppendFormat("TotalCost = {0}, ", totalCost.ToString());
-                                sbItemsMySql.AppendFormat("OrigUnitPrice = {0}, ", SqlNumber(GrdTrans[cOrigUnitPrice.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                                if (GrdTrans[cDiscount.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
-                                    sbItemsMySql.AppendFormat("Discount = {0}, ", SqlNumber(GrdTrans[cDiscount.Index, row.Index].EditedFormattedValue.ToString()));
-                                if (confShowExcl)
-                                {
-                                    sbItemsMySql.AppendFormat("TotalSellingExcl = {0}, ", SqlNumber(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                                    sbItemsMySql.AppendFormat("TotalSellingIncl = {0}, ", (Convert.ToDecimal(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) + Convert.ToDecimal(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""))).ToString());
-                                }
-                                else
-                                {
-                                    sbItemsMySql.AppendFormat("TotalSellingExcl = {0}, ", (Convert.ToDecimal(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) - Convert.ToDecimal(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""))).ToString());
-                                    sbItemsMySql.AppendFormat("TotalSellingIncl = {0}, ", SqlNumber(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                                } 
-                                sbItemsMySql.AppendFormat("IsOnPromotion = {0}, ", SqlNumber(GrdTrans[cIsOnPromotion.Index, row.Index].EditedFormattedValue.ToString()));
-                                sbItemsMySql.AppendFormat("TotalVAT = {0};\r\n", SqlNumber(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            }
-
-                            Console.WriteLine(sbItemsMySql.ToString());
-
-                            #region New Stock to Linked Items
-                            if (transType == TransType.CreditInvoice | transType == TransType.CashInvoice | transType == TransType.IBT)
-                            {
-                                #region Main Item
-                                if (string.Compare(GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString(), "1", true) == 0)
-                                {
-                                    sbMySql.AppendFormat("UPDATE products SET QtyAvailable = QtyAvailable - {0} WHERE ProductID = {1} AND CompanyID = {2};", Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")), SqlNumber(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()), companyID);
-                                }
-
-                                #endregion
-
-                                #region Linked Item(s)
-                                if (linkedItemsOptions == LinkedItemsOptions.Hide)
-                                {
-                                    cmmMySql.CommandText = string.Format("SELECT p.ProductID, p.ProductCode, p.Description, p.QtyAvailable, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, p.IsProduct, l.QtyToLink FROM products p, linked_items l WHERE (p.CompanyID = {0} AND l.CompanyID = {0}) AND (p.ProductID = l.LinkedItemID) AND l.MainItemID = {1} AND Status = 'Active'", companyID, SqlNumber(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()));
-                                    drMySql = cmmMySql.ExecuteReader();
-                                    bool hasRows2 = false;
-                                    if (drMySql.HasRows)
-                                    {
-                                        hasRows2 = true;
-                                        while (drMySql.Read())
-                                        {
-                                            Console.WriteLine("EditTransaction - EditLinkedItemsToDataTransTypele: " + drMySql.GetString("ProductCode"));
-                                            linkedItems.Rows.Add(new object[] { drMySql.GetString("ProductID"), drMySql.GetDecimal("QtyToLink") * Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")), drMySql.GetString("ProductCode"), drMySql.GetString("Description"), drMySql.GetString("CostPrice"), drMySql.GetString("SellingPrice"), drMySql.GetString("SellingPriceIncl"), drMySql.GetDecimal("QtyAvailable"), drMySql.GetString("IsProduct") });
-                                        }
-                                    }
-                                    drMySql.Close();
-
-                                    if (hasRows2 == true)
-                                    {
-                                        foreach (DataRow dr in linkedItems.Rows)
-                                        {
-                                            Console.WriteLine("EditTransaction - EditItemToLinkedHistory_StringBuilder: " + (string)dr["ProductCode"]);
-                                            sbMySql.AppendFormat("UPDATE products SET QtyAvailable = QtyAvailable - {0} WHERE CompanyID = {1} AND ProductID = {2};\r\n", (decimal)dr["QtyToLink"], companyID, (string)dr["LinkedItemID"]);
-
-                                            sbHistory.Append("INSERT INTO item_maintenance SET ");
-                                            sbHistory.AppendFormat("ProductID = '{0}', ", (string)dr["LinkedItemID"]);
-                                            sbHistory.AppendFormat("ProductCode = '{0}', ", EscapeSqlText((string)dr["ProductCode"]));
-                                            sbHistory.AppendFormat("Description = '{0}', ", EscapeSqlText((string)dr["Description"]));
-                                            sbHistory.AppendFormat("CostPrice = -{0}, ", (string)dr["CostPrice"]);
-                                            sbHistory.AppendFormat("SellingPrice = -{0}, ", (string)dr["SellingPrice"]);
-                                            sbHistory.AppendFormat("SellingPriceIncl = -{0}, ", (string)dr["SellingPriceIncl"]);
-                                            sbHistory.AppendFormat("QtyAvailable = {0}, ", (decimal)dr["QtyAvailable"]);
-                                            sbHistory.AppendFormat("QtyFound = {0}, ", (decimal)dr["QtyAvailable"] - (decimal)dr["QtyToLink"]);
-                                            sbHistory.AppendFormat("IsProduct = {0}, ", (string)dr["IsProduct"]);
-                                            sbHistory.AppendFormat("CompanyID = '{0}', ", companyID);
-                                            sbHistory.AppendFormat("Reason = 'Linked Item - {0}', ", tableName);
-                                            sbHistory.AppendFormat("Note = '{0}', ", selTransID.ToString());
-                                            sbHistory.AppendFormat("`Date` = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                                            sbHistory.AppendFormat("`User` = '{0}';\r\n", isMultiUser ? EscapeSqlText(currentUserName) : string.Empty);
-                                        }
-                                        sbMySql.Append(sbHistory.ToString());
-                                        sbHistory.Clear();
-                                        linkedItems.Clear();
-                                    }
-
-                                }
-                                #endregion
-                            }
-                            #endregion
-                        }
-                        else if (GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString() == string.Empty & GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
-                        {
-                            sbItemsMySql.AppendFormat("INSERT INTO {0}_items SET RelatedID = '{1}', ", tableName, selTransID);
-                            sbItemsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
-                            sbItemsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
-                            sbItemsMySql.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                            if (transType == TransType.SalesOrder)
-                            {
-                                sbItemsMySql.Append("QtySold = -1, ");
-                            }
-                            sbItemsMySql.AppendFormat("Description = '{0}';\r\n", EscapeSqlText(GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString()));
-                        }
-                    }
-                    sbMySql.Append(sbItemsMySql.ToString());
+                    totProfit = AppendTransItems(sbMySql, transType, tableName, selTransID, origTransDate, tableName == "sales_orders");
                 }
 
                 sbReceiptsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
@@ -387,6 +263,141 @@ namespace Program
             this.WindowState = FormWindowState.Minimized;
         }
 
+        /// <summary>
+        /// Adds the grid's lines to the document transID of tableName (items, and for invoices and
+        /// IBTs the stock of products and their linked items); returns their total cost. Saving a
+        /// new document and saving an edited one both go through here.
+        /// </summary>
+        private decimal AppendTransItems(StringBuilder sbMySql, TransType transType, string tableName, int transID, string itemDate, bool keepQtySold)
+        {
+            StringBuilder sbItemsMySql = new StringBuilder();
+            StringBuilder sbHistory = new StringBuilder();
+            decimal totProfit = 0;
+            foreach (DataGridViewRow row in GrdTrans.Rows)
+            {
+                if (GrdTrans[cItemCode.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
+                {
+                    sbItemsMySql.AppendFormat("INSERT INTO {0}_items SET RelatedID = '{1}', ", tableName, transID);
+                    sbItemsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
+                    sbItemsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
+                    sbItemsMySql.AppendFormat("ProductID = '{0}', ", EscapeSqlText(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()));
+                    sbItemsMySql.AppendFormat("SalesRep = '{0}', ", isMultiUser ? EscapeSqlText(currentUserName) : string.Empty);
+                    sbItemsMySql.AppendFormat("Date = '{0}', ", itemDate);
+                    sbItemsMySql.AppendFormat("IsProduct = {0}, ", SqlNumber(GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString()));
+                    sbItemsMySql.AppendFormat("ProductCode = '{0}', ", EscapeSqlText(GrdTrans[cItemCode.Index, row.Index].EditedFormattedValue.ToString()));
+                    sbItemsMySql.AppendFormat("Description = '{0}', ", EscapeSqlText(GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString()));
+                    sbItemsMySql.AppendFormat("SubDescription = '{0}', ", EscapeSqlText(GrdTrans[cSubDescription.Index, row.Index].EditedFormattedValue.ToString()));
+                    sbItemsMySql.AppendFormat("Qty = {0}, ", SqlNumber(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                    sbItemsMySql.AppendFormat("QtyAvailable = {0}, ", SqlNumber(GrdTrans[cQtyAvailable.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                    sbItemsMySql.AppendFormat("Weight = {0}, ", SqlNumber(GrdTrans[cWeight.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                    sbItemsMySql.AppendFormat("UnitOfMeasure = '{0}', ", EscapeSqlText(GrdTrans[cUOM.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                    if (keepQtySold)
+                    {
+                        sbItemsMySql.AppendFormat("QtySold = {0}, ", SqlNumber(GrdTrans[cQtySold.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                    }
+                    decimal totalCost = Convert.ToDecimal(GrdTrans[cCostPrice.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) * Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""));
+                    totProfit += totalCost;
+                    if (transType == TransType.IBT)
+                        sbItemsMySql.AppendFormat("TotalCost = {0};\r\n", totalCost.ToString());
+                    else
+                    {
+                        sbItemsMySql.AppendFormat("TotalCost = {0}, ", totalCost.ToString());
+                        sbItemsMySql.AppendFormat("OrigUnitPrice = {0}, ", SqlNumber(GrdTrans[cOrigUnitPrice.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                        if (GrdTrans[cDiscount.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
+                            sbItemsMySql.AppendFormat("Discount = {0}, ", SqlNumber(GrdTrans[cDiscount.Index, row.Index].EditedFormattedValue.ToString()));
+                        if (confShowExcl)
+                        {
+                            sbItemsMySql.AppendFormat("TotalSellingExcl = {0}, ", SqlNumber(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                            sbItemsMySql.AppendFormat("TotalSellingIncl = {0}, ", (Convert.ToDecimal(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) + Convert.ToDecimal(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""))).ToString());
+                        }
+                        else
+                        {
+                            sbItemsMySql.AppendFormat("TotalSellingExcl = {0}, ", (Convert.ToDecimal(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) - Convert.ToDecimal(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""))).ToString());
+                            sbItemsMySql.AppendFormat("TotalSellingIncl = {0}, ", SqlNumber(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                        } 
+                        sbItemsMySql.AppendFormat("IsOnPromotion = {0}, ", SqlNumber(GrdTrans[cIsOnPromotion.Index, row.Index].EditedFormattedValue.ToString()));
+                        sbItemsMySql.AppendFormat("TotalVAT = {0};\r\n", SqlNumber(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                    }
+
+                    Console.WriteLine(sbItemsMySql.ToString());
+
+                    #region New Stock to Linked Items
+                    if (transType == TransType.CreditInvoice | transType == TransType.CashInvoice | transType == TransType.IBT)
+                    {
+                        #region Main Item
+                        if (string.Compare(GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString(), "1", true) == 0)
+                        {
+                            sbMySql.AppendFormat("UPDATE products SET QtyAvailable = QtyAvailable - {0} WHERE ProductID = {1} AND CompanyID = {2};", Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")), SqlNumber(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()), companyID);
+                        }
+
+                        #endregion
+
+                        #region Linked Item(s)
+                        if (linkedItemsOptions == LinkedItemsOptions.Hide)
+                        {
+                            cmmMySql.CommandText = string.Format("SELECT p.ProductID, p.ProductCode, p.Description, p.QtyAvailable, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, p.IsProduct, l.QtyToLink FROM products p, linked_items l WHERE (p.CompanyID = {0} AND l.CompanyID = {0}) AND (p.ProductID = l.LinkedItemID) AND l.MainItemID = {1} AND Status = 'Active'", companyID, SqlNumber(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()));
+                            drMySql = cmmMySql.ExecuteReader();
+                            bool hasRows2 = false;
+                            if (drMySql.HasRows)
+                            {
+                                hasRows2 = true;
+                                while (drMySql.Read())
+                                {
+                                    Console.WriteLine("EditTransaction - EditLinkedItemsToDataTransTypele: " + drMySql.GetString("ProductCode"));
+                                    linkedItems.Rows.Add(new object[] { drMySql.GetString("ProductID"), drMySql.GetDecimal("QtyToLink") * Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")), drMySql.GetString("ProductCode"), drMySql.GetString("Description"), drMySql.GetString("CostPrice"), drMySql.GetString("SellingPrice"), drMySql.GetString("SellingPriceIncl"), drMySql.GetDecimal("QtyAvailable"), drMySql.GetString("IsProduct") });
+                                }
+                            }
+                            drMySql.Close();
+
+                            if (hasRows2 == true)
+                            {
+                                foreach (DataRow dr in linkedItems.Rows)
+                                {
+                                    Console.WriteLine("EditTransaction - EditItemToLinkedHistory_StringBuilder: " + (string)dr["ProductCode"]);
+                                    sbMySql.AppendFormat("UPDATE products SET QtyAvailable = QtyAvailable - {0} WHERE CompanyID = {1} AND ProductID = {2};\r\n", (decimal)dr["QtyToLink"], companyID, (string)dr["LinkedItemID"]);
+
+                                    sbHistory.Append("INSERT INTO item_maintenance SET ");
+                                    sbHistory.AppendFormat("ProductID = '{0}', ", (string)dr["LinkedItemID"]);
+                                    sbHistory.AppendFormat("ProductCode = '{0}', ", EscapeSqlText((string)dr["ProductCode"]));
+                                    sbHistory.AppendFormat("Description = '{0}', ", EscapeSqlText((string)dr["Description"]));
+                                    sbHistory.AppendFormat("CostPrice = -{0}, ", (string)dr["CostPrice"]);
+                                    sbHistory.AppendFormat("SellingPrice = -{0}, ", (string)dr["SellingPrice"]);
+                                    sbHistory.AppendFormat("SellingPriceIncl = -{0}, ", (string)dr["SellingPriceIncl"]);
+                                    sbHistory.AppendFormat("QtyAvailable = {0}, ", (decimal)dr["QtyAvailable"]);
+                                    sbHistory.AppendFormat("QtyFound = {0}, ", (decimal)dr["QtyAvailable"] - (decimal)dr["QtyToLink"]);
+                                    sbHistory.AppendFormat("IsProduct = {0}, ", (string)dr["IsProduct"]);
+                                    sbHistory.AppendFormat("CompanyID = '{0}', ", companyID);
+                                    sbHistory.AppendFormat("Reason = 'Linked Item - {0}', ", tableName);
+                                    sbHistory.AppendFormat("Note = '{0}', ", transID.ToString());
+                                    sbHistory.AppendFormat("`Date` = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                                    sbHistory.AppendFormat("`User` = '{0}';\r\n", isMultiUser ? EscapeSqlText(currentUserName) : string.Empty);
+                                }
+                                sbMySql.Append(sbHistory.ToString());
+                                sbHistory.Clear();
+                                linkedItems.Clear();
+                            }
+
+                        }
+                        #endregion
+                    }
+                    #endregion
+                }
+                else if (GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString() == string.Empty & GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
+                {
+                    sbItemsMySql.AppendFormat("INSERT INTO {0}_items SET RelatedID = '{1}', ", tableName, transID);
+                    sbItemsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
+                    sbItemsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
+                    sbItemsMySql.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                    if (transType == TransType.SalesOrder)
+                    {
+                        sbItemsMySql.Append("QtySold = -1, ");
+                    }
+                    sbItemsMySql.AppendFormat("Description = '{0}';\r\n", EscapeSqlText(GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString()));
+                }
+            }
+            sbMySql.Append(sbItemsMySql.ToString());
+            return totProfit;
+        }
     }
 
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -22,9 +21,7 @@ namespace Program
 
             StringBuilder sbMySql = new StringBuilder();
             StringBuilder sbFields = new StringBuilder();
-            StringBuilder sbItemsMySql = new StringBuilder();
             StringBuilder sbReceiptsMySql = new StringBuilder();
-            StringBuilder sbHistory = new StringBuilder();
 
             cmmMySql.Parameters.Clear();
             cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1}", tableName, companyID);
@@ -38,8 +35,6 @@ namespace Program
             try
             {
                 bool movesStock = transType == TransType.CreditInvoice || transType == TransType.CashInvoice || transType == TransType.IBT;
-                decimal totProfit = 0;
-
                 //-------------
                 //Client dates and balance
                 //-------------
@@ -52,98 +47,7 @@ namespace Program
                             SqlNumber(LblTrans_Total.Text.Replace(" ", "")), clientID_Invoice, companyID);
                 }
 
-                //-------------
-                //Items
-                //-------------
-                foreach (DataGridViewRow row in GrdTrans.Rows)
-                {
-                    if (GrdTrans[cItemCode.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
-                    {
-                        sbItemsMySql.AppendFormat("INSERT INTO {0}_items SET RelatedID = '{1}', ", tableName, transID);
-                        sbItemsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
-                        sbItemsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
-                        sbItemsMySql.AppendFormat("ProductID = '{0}', ", EscapeSqlText(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()));
-                        sbItemsMySql.AppendFormat("SalesRep = '{0}', ", isMultiUser ? EscapeSqlText(currentUserName) : string.Empty);
-                        sbItemsMySql.AppendFormat("Date = '{0}', ", transDate);
-                        sbItemsMySql.AppendFormat("IsProduct = {0}, ", SqlNumber(GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString()));
-                        sbItemsMySql.AppendFormat("ProductCode = '{0}', ", EscapeSqlText(GrdTrans[cItemCode.Index, row.Index].EditedFormattedValue.ToString()));
-                        sbItemsMySql.AppendFormat("Description = '{0}', ", EscapeSqlText(GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString()));
-                        sbItemsMySql.AppendFormat("SubDescription = '{0}', ", EscapeSqlText(GrdTrans[cSubDescription.Index, row.Index].EditedFormattedValue.ToString()));
-                        sbItemsMySql.AppendFormat("Qty = {0}, ", SqlNumber(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                        sbItemsMySql.AppendFormat("QtyAvailable = {0}, ", SqlNumber(GrdTrans[cQtyAvailable.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                        sbItemsMySql.AppendFormat("Weight = {0}, ", SqlNumber(GrdTrans[cWeight.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                        sbItemsMySql.AppendFormat("UnitOfMeasure = '{0}', ", EscapeSqlText(GrdTrans[cUOM.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                        if (transType == TransType.SalesOrder)
-                            sbItemsMySql.Append("QtySold = 0, ");
-                        decimal totalCost = Convert.ToDecimal(GrdTrans[cCostPrice.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) * Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""));
-                        totProfit += totalCost;
-                        if (transType == TransType.IBT)
-                            sbItemsMySql.AppendFormat("TotalCost = {0};\r\n", totalCost.ToString());
-                        else
-                        {
-                            sbItemsMySql.AppendFormat("TotalCost = {0}, ", totalCost.ToString());
-                            sbItemsMySql.AppendFormat("OrigUnitPrice = {0}, ", SqlNumber(GrdTrans[cOrigUnitPrice.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                            if (GrdTrans[cDiscount.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
-                                sbItemsMySql.AppendFormat("Discount = {0}, ", SqlNumber(GrdTrans[cDiscount.Index, row.Index].EditedFormattedValue.ToString()));
-                            decimal total = Convert.ToDecimal(GrdTrans[cTotal.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""));
-                            decimal totTax = Convert.ToDecimal(GrdTrans[cTotTax.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", ""));
-                            sbItemsMySql.AppendFormat("TotalSellingExcl = {0}, ", (confShowExcl ? total : total - totTax).ToString());
-                            sbItemsMySql.AppendFormat("TotalSellingIncl = {0}, ", (confShowExcl ? total + totTax : total).ToString());
-                            sbItemsMySql.AppendFormat("IsOnPromotion = {0}, ", SqlNumber(GrdTrans[cIsOnPromotion.Index, row.Index].EditedFormattedValue.ToString()));
-                            sbItemsMySql.AppendFormat("TotalVAT = {0};\r\n", totTax.ToString());
-                        }
-
-                        if (movesStock)
-                        {
-                            if (string.Compare(GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString(), "1", true) == 0)
-                                sbMySql.AppendFormat("UPDATE products SET QtyAvailable = QtyAvailable - {0} WHERE ProductID = {1} AND CompanyID = {2};", SqlNumber(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")), SqlNumber(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()), companyID);
-
-                            if (linkedItemsOptions == LinkedItemsOptions.Hide)
-                            {
-                                cmmMySql.CommandText = string.Format("SELECT p.ProductID, p.ProductCode, p.Description, p.QtyAvailable, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, p.IsProduct, l.QtyToLink FROM products p, linked_items l WHERE (p.CompanyID = {0} AND l.CompanyID = {0}) AND (p.ProductID = l.LinkedItemID) AND l.MainItemID = {1} AND Status = 'Active'", companyID, SqlNumber(GrdTrans[cProductID.Index, row.Index].EditedFormattedValue.ToString()));
-                                drMySql = cmmMySql.ExecuteReader();
-                                while (drMySql.Read())
-                                    linkedItems.Rows.Add(new object[] { drMySql.GetString("ProductID"), drMySql.GetDecimal("QtyToLink") * Convert.ToDecimal(GrdTrans[cQty.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")), drMySql.GetString("ProductCode"), drMySql.GetString("Description"), drMySql.GetString("CostPrice"), drMySql.GetString("SellingPrice"), drMySql.GetString("SellingPriceIncl"), drMySql.GetDecimal("QtyAvailable"), drMySql.GetString("IsProduct") });
-                                drMySql.Close();
-
-                                foreach (DataRow dr in linkedItems.Rows)
-                                {
-                                    sbMySql.AppendFormat("UPDATE products SET QtyAvailable = QtyAvailable - {0} WHERE CompanyID = {1} AND ProductID = {2};\r\n", (decimal)dr["QtyToLink"], companyID, (string)dr["LinkedItemID"]);
-
-                                    sbHistory.Append("INSERT INTO item_maintenance SET ");
-                                    sbHistory.AppendFormat("ProductID = '{0}', ", (string)dr["LinkedItemID"]);
-                                    sbHistory.AppendFormat("ProductCode = '{0}', ", EscapeSqlText((string)dr["ProductCode"]));
-                                    sbHistory.AppendFormat("Description = '{0}', ", EscapeSqlText((string)dr["Description"]));
-                                    sbHistory.AppendFormat("CostPrice = -{0}, ", (string)dr["CostPrice"]);
-                                    sbHistory.AppendFormat("SellingPrice = -{0}, ", (string)dr["SellingPrice"]);
-                                    sbHistory.AppendFormat("SellingPriceIncl = -{0}, ", (string)dr["SellingPriceIncl"]);
-                                    sbHistory.AppendFormat("QtyAvailable = {0}, ", (decimal)dr["QtyAvailable"]);
-                                    sbHistory.AppendFormat("QtyFound = {0}, ", (decimal)dr["QtyAvailable"] - (decimal)dr["QtyToLink"]);
-                                    sbHistory.AppendFormat("IsProduct = {0}, ", (string)dr["IsProduct"]);
-                                    sbHistory.AppendFormat("CompanyID = '{0}', ", companyID);
-                                    sbHistory.AppendFormat("Reason = 'Linked Item - {0}', ", tableName);
-                                    sbHistory.AppendFormat("Note = '{0}', ", transID);
-                                    sbHistory.AppendFormat("`Date` = '{0}', ", transDate);
-                                    sbHistory.AppendFormat("`User` = '{0}';\r\n", isMultiUser ? EscapeSqlText(currentUserName) : string.Empty);
-                                }
-                                sbMySql.Append(sbHistory.ToString());
-                                sbHistory.Clear();
-                                linkedItems.Clear();
-                            }
-                        }
-                    }
-                    else if (GrdTrans[cIsProduct.Index, row.Index].EditedFormattedValue.ToString() == string.Empty & GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString().Length > 0)
-                    {
-                        sbItemsMySql.AppendFormat("INSERT INTO {0}_items SET RelatedID = '{1}', ", tableName, transID);
-                        sbItemsMySql.AppendFormat("CompanyID = '{0}', ", companyID);
-                        sbItemsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
-                        sbItemsMySql.AppendFormat("Date = '{0}', ", transDate);
-                        if (transType == TransType.SalesOrder)
-                            sbItemsMySql.Append("QtySold = -1, ");
-                        sbItemsMySql.AppendFormat("Description = '{0}';\r\n", EscapeSqlText(GrdTrans[cDescription.Index, row.Index].EditedFormattedValue.ToString()));
-                    }
-                }
-                sbMySql.Append(sbItemsMySql.ToString());
+                decimal totProfit = AppendTransItems(sbMySql, transType, tableName, transID, transDate, false);
 
                 //-------------
                 //Header
