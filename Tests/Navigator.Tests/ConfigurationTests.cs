@@ -20,32 +20,32 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    TestDb.Call(form, "ConfigureCompanies");
-                    TestDb.Call(form, "BtnAdd_Click", null, EventArgs.Empty);
-                    TestDb.Get<TextBox>(form, "txtCompanyName").Text = "Second Co";
-                    for (int i = 0; i < 6; i++) TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "ConfigureCompanies");
+                    Ui.Call(form, "BtnAdd_Click", null, EventArgs.Empty);
+                    Ui.Get<TextBox>(form, "txtCompanyName").Text = "Second Co";
+                    for (int i = 0; i < 6; i++) Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Assert.Equal("pCompanies", Navigator.Page(form));
                     long id = Convert.ToInt64(Navigator.Scalar("SELECT ID FROM companies WHERE Name = 'Second Co' AND Status = 'Active'"));
                     Assert.Equal(1L, Navigator.Scalar("SELECT COUNT(*) FROM sales_config WHERE CompanyID = " + id));
 
                     // Change company: the menu then works on the chosen one.
-                    ListView companies = TestDb.Get<ListView>(form, "lvCompanies");
-                    TestDb.Call(form, "ChangeCompany");
+                    ListView companies = Ui.Get<ListView>(form, "lvCompanies");
+                    Ui.Call(form, "ChangeCompany");
                     companies.Items.Cast<ListViewItem>().First(c => c.Text == id.ToString()).Selected = true;
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
-                    Assert.Equal((int)id, TestDb.Get<int>(form, "currentCompanyID"));
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Assert.Equal((int)id, Ui.Get<int>(form, "currentCompanyID"));
                     Assert.Equal("pMenu", Navigator.Page(form));
 
-                    TestDb.Call(form, "ConfigureCompanies");
+                    Ui.Call(form, "ConfigureCompanies");
                     companies.Items.Cast<ListViewItem>().First(c => c.Text == id.ToString()).Selected = true;
-                    TestDb.Call(form, "BtnConfCompany_CompanyDetails_Click", null, EventArgs.Empty);
-                    TestDb.Get<TextBox>(form, "txtCompanyName").Text = "Second Co Renamed";
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "BtnConfCompany_CompanyDetails_Click", null, EventArgs.Empty);
+                    Ui.Get<TextBox>(form, "txtCompanyName").Text = "Second Co Renamed";
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Assert.Equal("Second Co Renamed", Navigator.Scalar("SELECT Name FROM companies WHERE ID = " + id));
 
-                    TestDb.Call(form, "ConfigureCompanies");
+                    Ui.Call(form, "ConfigureCompanies");
                     companies.Items.Cast<ListViewItem>().First(c => c.Text == id.ToString()).Selected = true;
-                    TestDb.Call(form, "BtnRemove_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "BtnRemove_Click", null, EventArgs.Empty);
                     Assert.Equal("InActive", Navigator.Scalar("SELECT Status FROM companies WHERE ID = " + id));
                 }
                 finally
@@ -67,19 +67,19 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    TestDb.Call(form, "LoadSalesOptions", TestDb.CompanyID);
-                    TestDb.Get<Button>(form, "btnItemCodeLength").Text = "5";
-                    TestDb.Get<Button>(form, "btnConfSales_UnderCost").Text = "Prevent";
-                    TestDb.Get<List<string>>(form, "ListCustom1RequiredFor").Add("SalesOrder");
-                    TestDb.Get<TextBox>(form, "txtConfCustomValue1").Text = "x";
-                    TestDb.Call(form, "SaveSalesOptions", false, TestDb.CompanyID);
+                    Ui.Call(form, "LoadSalesOptions", TestDb.CompanyID);
+                    Ui.Get<Button>(form, "btnItemCodeLength").Text = "5";
+                    Ui.Get<Button>(form, "btnConfSales_UnderCost").Text = "Prevent";
+                    Ui.Get<List<string>>(form, "ListCustom1RequiredFor").Add("SalesOrder");
+                    Ui.Get<TextBox>(form, "txtConfCustomValue1").Text = "x";
+                    Ui.Call(form, "SaveSalesOptions", false, TestDb.CompanyID);
                     Assert.Equal(5L, Convert.ToInt64(Navigator.Scalar("SELECT ItemCodeLength FROM sales_config WHERE CompanyID = 1")));
                     Assert.Equal("prevent", Navigator.Scalar("SELECT SellingUnderCostOption FROM sales_config WHERE CompanyID = 1"));
                     Assert.Equal("SalesOrder", Navigator.Scalar("SELECT CustomRequired1 FROM sales_config WHERE CompanyID = 1"));
-                    TestDb.Get<Button>(form, "btnItemCodeLength").Text = "9";
-                    TestDb.Call(form, "LoadSalesOptions", TestDb.CompanyID);
-                    Assert.Equal("5", TestDb.Get<Button>(form, "btnItemCodeLength").Text);
-                    Assert.Equal("Prevent", TestDb.Get<Button>(form, "btnConfSales_UnderCost").Text);
+                    Ui.Get<Button>(form, "btnItemCodeLength").Text = "9";
+                    Ui.Call(form, "LoadSalesOptions", TestDb.CompanyID);
+                    Assert.Equal("5", Ui.Get<Button>(form, "btnItemCodeLength").Text);
+                    Assert.Equal("Prevent", Ui.Get<Button>(form, "btnConfSales_UnderCost").Text);
                 }
                 finally
                 {
@@ -98,16 +98,16 @@ namespace Tests
                 string weight = (string)Navigator.Scalar("SELECT ItemWeightMeasuredIn FROM items_config WHERE CompanyID = 1");
                 try
                 {
-                    TestDb.Call(form, "ConfigureCompanies");
-                    TestDb.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == "1").Selected = true;
-                    TestDb.Call(form, "BtnConfCompany_ItemsOptions_Click", null, EventArgs.Empty);
-                    TestDb.Get<Button>(form, "btnConfItemWeight").Text = "lb";
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "ConfigureCompanies");
+                    Ui.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == "1").Selected = true;
+                    Ui.Call(form, "BtnConfCompany_ItemsOptions_Click", null, EventArgs.Empty);
+                    Ui.Get<Button>(form, "btnConfItemWeight").Text = "lb";
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Assert.Equal("lb", Navigator.Scalar("SELECT ItemWeightMeasuredIn FROM items_config WHERE CompanyID = 1"));
 
-                    TestDb.Call(form, "BtnConfCompany_ClientsOptions_Click", null, EventArgs.Empty);
-                    TestDb.Get<TextBox>(form, "TxtConfAreaDefaultName").Text = "Suburb";
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "BtnConfCompany_ClientsOptions_Click", null, EventArgs.Empty);
+                    Ui.Get<TextBox>(form, "TxtConfAreaDefaultName").Text = "Suburb";
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Assert.Empty(messages);
                     Assert.Equal("Suburb", Navigator.Scalar("SELECT AreaDefaultName FROM clients_config WHERE CompanyID = 1"));
                 }
@@ -129,16 +129,16 @@ namespace Tests
                 string before = (string)Navigator.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1");
                 try
                 {
-                    TestDb.Call(form, "LoadGeneralOptions", TestDb.CompanyID);
-                    TestDb.Get<TextBox>(form, "txtConfEmailAddress").Text = "shop@example.test";
-                    TestDb.Get<CheckBox>(form, "chkAutoBackup").Checked = true;
-                    TestDb.Get<Button>(form, "btnAutoBackup").Text = "  7:00 PM";
-                    TestDb.Call(form, "SaveGeneralOptions", false, TestDb.CompanyID);
+                    Ui.Call(form, "LoadGeneralOptions", TestDb.CompanyID);
+                    Ui.Get<TextBox>(form, "txtConfEmailAddress").Text = "shop@example.test";
+                    Ui.Get<CheckBox>(form, "chkAutoBackup").Checked = true;
+                    Ui.Get<Button>(form, "btnAutoBackup").Text = "  7:00 PM";
+                    Ui.Call(form, "SaveGeneralOptions", false, TestDb.CompanyID);
                     Assert.Equal("shop@example.test", Navigator.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1"));
-                    TestDb.Get<TextBox>(form, "txtConfEmailAddress").Text = string.Empty;
-                    TestDb.Call(form, "LoadGeneralOptions", TestDb.CompanyID);
-                    Assert.Equal("shop@example.test", TestDb.Get<TextBox>(form, "txtConfEmailAddress").Text);
-                    Assert.True(TestDb.Get<CheckBox>(form, "chkAutoBackup").Checked);
+                    Ui.Get<TextBox>(form, "txtConfEmailAddress").Text = string.Empty;
+                    Ui.Call(form, "LoadGeneralOptions", TestDb.CompanyID);
+                    Assert.Equal("shop@example.test", Ui.Get<TextBox>(form, "txtConfEmailAddress").Text);
+                    Assert.True(Ui.Get<CheckBox>(form, "chkAutoBackup").Checked);
                 }
                 finally
                 {
@@ -156,16 +156,16 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    TestDb.Call(form, "ConfigureCompanies");
-                    TestDb.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == "1").Selected = true;
-                    TestDb.Call(form, "BtnConfCompany_UsersOptions_Click", null, EventArgs.Empty);
-                    ListView users = TestDb.Get<ListView>(form, "LvConfUsersList");
-                    ListViewItem cashier = users.Items.Cast<ListViewItem>().First(u => u.SubItems[users.Columns.IndexOf(TestDb.Get<ColumnHeader>(form, "cUserID"))].Text == "2");
+                    Ui.Call(form, "ConfigureCompanies");
+                    Ui.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == "1").Selected = true;
+                    Ui.Call(form, "BtnConfCompany_UsersOptions_Click", null, EventArgs.Empty);
+                    ListView users = Ui.Get<ListView>(form, "LvConfUsersList");
+                    ListViewItem cashier = users.Items.Cast<ListViewItem>().First(u => u.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cUserID"))].Text == "2");
                     cashier.Text = "Cashier";
-                    cashier.SubItems[users.Columns.IndexOf(TestDb.Get<ColumnHeader>(form, "cPassword"))].Text = "pw1";
-                    cashier.SubItems[users.Columns.IndexOf(TestDb.Get<ColumnHeader>(form, "cProgramsToUse"))].Text = "Sales|";
-                    cashier.SubItems[users.Columns.IndexOf(TestDb.Get<ColumnHeader>(form, "cUserRights"))].Text = "2Allow Cash Sales|";
-                    TestDb.Call(form, "SaveAllUsers", TestDb.CompanyID);
+                    cashier.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cPassword"))].Text = "pw1";
+                    cashier.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cProgramsToUse"))].Text = "Sales|";
+                    cashier.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cUserRights"))].Text = "2Allow Cash Sales|";
+                    Ui.Call(form, "SaveAllUsers", TestDb.CompanyID);
                     Assert.Empty(messages);
                     Assert.Equal(Navigator.Md5("pw1"), Navigator.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 2"));
                     Assert.Equal("Sales|", Navigator.Scalar("SELECT ProgramsToUse FROM users WHERE CompanyID = 1 AND UserName = 'Cashier'"));
@@ -188,15 +188,15 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    TestDb.Get<Button>(form, "btnConfDrawer_Type").Text = TestDb.Get<string>(form, "conf_DrawerTypeRJ11");
-                    TestDb.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text = "Slip Printer";
-                    TestDb.Call(form, "SaveWorkstationConfig", TestDb.CompanyID);
+                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeRJ11");
+                    Ui.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text = "Slip Printer";
+                    Ui.Call(form, "SaveWorkstationConfig", TestDb.CompanyID);
                     Assert.Empty(messages);
                     Assert.Equal("rj11", Navigator.Scalar("SELECT DrawerType FROM workstation_config WHERE CompanyID = 1 AND ComputerName = '" + Environment.MachineName + "'"));
-                    TestDb.Get<Button>(form, "btnConfDrawer_Type").Text = string.Empty;
-                    TestDb.Call(form, "LoadWorkstationConfig", TestDb.CompanyID);
-                    Assert.Equal(TestDb.Get<string>(form, "conf_DrawerTypeRJ11"), TestDb.Get<Button>(form, "btnConfDrawer_Type").Text);
-                    Assert.Equal("Slip Printer", TestDb.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text);
+                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = string.Empty;
+                    Ui.Call(form, "LoadWorkstationConfig", TestDb.CompanyID);
+                    Assert.Equal(Ui.Get<string>(form, "conf_DrawerTypeRJ11"), Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
+                    Assert.Equal("Slip Printer", Ui.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text);
                 }
                 finally { Navigator.Close(form); }
             });
@@ -211,24 +211,24 @@ namespace Tests
                 try
                 {
                     int before = Navigator.Log("drawer.log").Split('\n').Length;
-                    TestDb.Get<Button>(form, "btnConfDrawer_Type").Text = TestDb.Get<string>(form, "conf_DrawerTypeUSB_1");
-                    TestDb.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
+                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeUSB_1");
+                    Ui.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
                     Assert.Empty(messages);
                     string[] calls = Navigator.Log("drawer.log").Split('\n').Skip(before - 1).ToArray();
                     Assert.Contains(calls, l => l.Contains("OpenUSB"));
                     Assert.Equal(8, calls.Count(l => l.Contains("DrawerOpen")));
 
                     // A drawer on the slip printer's RJ11 port gets the codes as a raw printer string.
-                    TestDb.Get<Button>(form, "btnConfDrawer_Type").Text = TestDb.Get<string>(form, "conf_DrawerTypeRJ11");
-                    TestDb.Get<Button>(form, "btnConfDrawerSlipPrinter").Text = "Slip1";
-                    TestDb.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
+                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeRJ11");
+                    Ui.Get<Button>(form, "btnConfDrawerSlipPrinter").Text = "Slip1";
+                    Ui.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
                     Assert.Empty(messages);
                     Assert.Contains("RAW printer=Slip1", Navigator.Log("printer.log"));
 
-                    TestDb.Get<TextBox>(form, "txtConfDrawerCode1").Text = "99";
-                    TestDb.Call(form, "BtnConfDrawerReset_Click", null, EventArgs.Empty);
-                    Assert.Equal("27", TestDb.Get<TextBox>(form, "txtConfDrawerCode1").Text);
-                    Assert.Equal(TestDb.Get<string>(form, "conf_DrawerTypeNone"), TestDb.Get<Button>(form, "btnConfDrawer_Type").Text);
+                    Ui.Get<TextBox>(form, "txtConfDrawerCode1").Text = "99";
+                    Ui.Call(form, "BtnConfDrawerReset_Click", null, EventArgs.Empty);
+                    Assert.Equal("27", Ui.Get<TextBox>(form, "txtConfDrawerCode1").Text);
+                    Assert.Equal(Ui.Get<string>(form, "conf_DrawerTypeNone"), Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
                 }
                 finally { Navigator.Close(form); }
             });
@@ -244,26 +244,26 @@ namespace Tests
                 try
                 {
                     // Tools > Connections > Add.
-                    TestDb.Set(form, "connState", Enum.Parse(TestDb.Get<object>(form, "connState").GetType(), "Configure"));
-                    TestDb.Call(form, "SetNavBarState", Enum.Parse(form.GetType().GetNestedType("NavBarStates", System.Reflection.BindingFlags.NonPublic), "ConfConnections"));
-                    TestDb.Call(form, "LoadConnections");
-                    TestDb.Call(form, "BtnAdd_Click", null, EventArgs.Empty);
-                    TestDb.Get<TextBox>(form, "txtConnName").Text = "Local test";
-                    TestDb.Get<TextBox>(form, "txtLoginIP").Text = "localhost";
-                    TestDb.Get<TextBox>(form, "txtLoginPort").Text = TestDb.Port;
-                    TestDb.Get<TextBox>(form, "txtLoginUserName").Text = TestDb.User;
-                    TestDb.Get<TextBox>(form, "txtLoginPassword").Text = TestDb.Password;
-                    TestDb.Get<TextBox>(form, "txtLoginDatabaseName").Text = TestDb.Database;
-                    TestDb.Get<TextBox>(form, "txtLoginCompanyNumber").Text = TestDb.CompanyID.ToString();
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Ui.Set(form, "connState", Enum.Parse(Ui.Get<object>(form, "connState").GetType(), "Configure"));
+                    Ui.Call(form, "SetNavBarState", Enum.Parse(form.GetType().GetNestedType("NavBarStates", System.Reflection.BindingFlags.NonPublic), "ConfConnections"));
+                    Ui.Call(form, "LoadConnections");
+                    Ui.Call(form, "BtnAdd_Click", null, EventArgs.Empty);
+                    Ui.Get<TextBox>(form, "txtConnName").Text = "Local test";
+                    Ui.Get<TextBox>(form, "txtLoginIP").Text = "localhost";
+                    Ui.Get<TextBox>(form, "txtLoginPort").Text = TestDb.Port;
+                    Ui.Get<TextBox>(form, "txtLoginUserName").Text = TestDb.User;
+                    Ui.Get<TextBox>(form, "txtLoginPassword").Text = TestDb.Password;
+                    Ui.Get<TextBox>(form, "txtLoginDatabaseName").Text = TestDb.Database;
+                    Ui.Get<TextBox>(form, "txtLoginCompanyNumber").Text = TestDb.CompanyID.ToString();
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Assert.Contains("Local test", File.ReadAllText(connections));
 
                     // Tools > Connect To...
-                    TestDb.Set(form, "connState", Enum.Parse(TestDb.Get<object>(form, "connState").GetType(), "Change"));
-                    TestDb.Call(form, "LoadConnections");
-                    TestDb.Get<ListView>(form, "lvConnections").Items.Cast<ListViewItem>().First(c => c.Text == "Local test").Selected = true;
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
-                    Assert.Equal("localhost", TestDb.Get<string>(form, "serverName"));
+                    Ui.Set(form, "connState", Enum.Parse(Ui.Get<object>(form, "connState").GetType(), "Change"));
+                    Ui.Call(form, "LoadConnections");
+                    Ui.Get<ListView>(form, "lvConnections").Items.Cast<ListViewItem>().First(c => c.Text == "Local test").Selected = true;
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Assert.Equal("localhost", Ui.Get<string>(form, "serverName"));
                     Assert.Contains("<ip>localhost</ip>", File.ReadAllText(Path.Combine(Navigator.Here, "Session.xml")));
                     Assert.Equal("pMenu", Navigator.Page(form));
                 }
@@ -287,20 +287,20 @@ namespace Tests
                 try
                 {
                     if (File.Exists(dump)) File.Delete(dump);
-                    TestDb.Set(form, "lastBackupFolder", folder);
-                    TestDb.Get<CheckBox>(form, "chkDoCompleteBackup").Checked = false;
+                    Ui.Set(form, "lastBackupFolder", folder);
+                    Ui.Get<CheckBox>(form, "chkDoCompleteBackup").Checked = false;
                     // The auto-backup timer backs up when the clock reaches the chosen time.
-                    TestDb.Set(form, "autoBackupInterval", "  " + DateTime.Now.ToString("h:mm tt"));
-                    TestDb.Call(form, "TimerAutoBackup_Tick", null, EventArgs.Empty);
-                    Assert.True(Wait.Until(() => !TestDb.Get<BackgroundWorker>(form, "bwExport").IsBusy && messages.Count > 0 || File.Exists(dump) && !TestDb.Get<BackgroundWorker>(form, "bwExport").IsBusy));
+                    Ui.Set(form, "autoBackupInterval", "  " + DateTime.Now.ToString("h:mm tt"));
+                    Ui.Call(form, "TimerAutoBackup_Tick", null, EventArgs.Empty);
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy && messages.Count > 0 || File.Exists(dump) && !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy));
                     Assert.Empty(messages);
                     Assert.Contains("companies", File.ReadAllText(dump));
 
                     Navigator.Execute("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try");
-                    TestDb.Set(form, "databaseName", "nav_restore_try");
-                    TestDb.Set(form, "restoreFileName", dump);
-                    TestDb.Call(form, "RestoreDatabase");
-                    Assert.True(Wait.Until(() => !TestDb.Get<BackgroundWorker>(form, "bwImport").IsBusy));
+                    Ui.Set(form, "databaseName", "nav_restore_try");
+                    Ui.Set(form, "restoreFileName", dump);
+                    Ui.Call(form, "RestoreDatabase");
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy));
                     Assert.Empty(messages);
                     Assert.Equal(TestDb.CompanyName, Navigator.Scalar("SELECT Name FROM nav_restore_try.companies WHERE ID = 1"));
                 }
@@ -322,15 +322,15 @@ namespace Tests
                 try
                 {
                     // Opening the dashboard starts its timer and the first background refresh.
-                    TestDb.Call(form, "ShowDashboard");
-                    Assert.True(TestDb.Get<Timer>(form, "TimerDashBoard").Enabled);
-                    Assert.True(Wait.Until(() => !TestDb.Get<BackgroundWorker>(form, "bwDashBoard").IsBusy));
+                    Ui.Call(form, "ShowDashboard");
+                    Assert.True(Ui.Get<Timer>(form, "TimerDashBoard").Enabled);
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwDashBoard").IsBusy));
                     Assert.Empty(messages);
                     string open = "FROM {0} WHERE CompanyID = 1 AND TotalExcl <> 0 AND `Status` = 'Active'";
-                    Assert.Equal(Navigator.Scalar("SELECT COUNT(TransID) " + string.Format(open, "sales_orders")).ToString(), TestDb.Get<Label>(form, "lblDashB_Other_OutstandingSalesOrders").Text);
-                    Assert.Equal(Navigator.Scalar("SELECT COUNT(TransID) " + string.Format(open, "purchase_orders")).ToString(), TestDb.Get<Label>(form, "lblDashB_Other_OutstandingPurchaseOrders").Text);
+                    Assert.Equal(Navigator.Scalar("SELECT COUNT(TransID) " + string.Format(open, "sales_orders")).ToString(), Ui.Get<Label>(form, "lblDashB_Other_OutstandingSalesOrders").Text);
+                    Assert.Equal(Navigator.Scalar("SELECT COUNT(TransID) " + string.Format(open, "purchase_orders")).ToString(), Ui.Get<Label>(form, "lblDashB_Other_OutstandingPurchaseOrders").Text);
                     // Its report button opens the report on the orders.
-                    TestDb.Call(form, "BtnDashB_Other_OutstandingSalesOrders_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "BtnDashB_Other_OutstandingSalesOrders_Click", null, EventArgs.Empty);
                     Assert.Contains("990001", Navigator.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
                 }
                 finally
@@ -350,15 +350,15 @@ namespace Tests
                 string key = (string)Navigator.Scalar("SELECT `Key` FROM license");
                 try
                 {
-                    TestDb.Call(form, "ShowLicenseScreen", true);
+                    Ui.Call(form, "ShowLicenseScreen", true);
                     Assert.Equal("pLicense", Navigator.Page(form));
-                    Assert.Equal("20", TestDb.Get<Label>(form, "LblDevicesLicensed").Text);
-                    TestDb.Get<TextBox>(form, "TxtLicenseKey1").Text = "1111";
-                    TestDb.Get<TextBox>(form, "TxtLicenseKey2").Text = "2222";
-                    TestDb.Get<TextBox>(form, "TxtLicenseKey3").Text = "3333";
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Assert.Equal("20", Ui.Get<Label>(form, "LblDevicesLicensed").Text);
+                    Ui.Get<TextBox>(form, "TxtLicenseKey1").Text = "1111";
+                    Ui.Get<TextBox>(form, "TxtLicenseKey2").Text = "2222";
+                    Ui.Get<TextBox>(form, "TxtLicenseKey3").Text = "3333";
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
                     Assert.Equal(key, Navigator.Scalar("SELECT `Key` FROM license"));
-                    TestDb.Call(form, "BtnLicence_Print_Click", null, EventArgs.Empty);
+                    Ui.Call(form, "BtnLicence_Print_Click", null, EventArgs.Empty);
                     Assert.Contains(TestDb.CompanyName, Navigator.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
                 }
                 finally { Navigator.Close(form); }

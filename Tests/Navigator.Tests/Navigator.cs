@@ -61,7 +61,7 @@ namespace Tests
                 return string.Concat(System.Linq.Enumerable.Select(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)), b => b.ToString("x2")));
         }
 
-        public static string Page(Form form) => TestDb.Get<TabControl>(form, "tabMain").SelectedTab.Name;
+        public static string Page(Form form) => Ui.Get<TabControl>(form, "tabMain").SelectedTab.Name;
 
         public static object Scalar(string sql)
         {

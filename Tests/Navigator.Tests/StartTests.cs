@@ -22,9 +22,9 @@ namespace Tests
                 {
                     Assert.Empty(messages);
                     Assert.Equal("pMenu", Navigator.Page(form));
-                    Assert.Equal(TestDb.CompanyID, TestDb.Get<int>(form, "currentCompanyID"));
+                    Assert.Equal(TestDb.CompanyID, Ui.Get<int>(form, "currentCompanyID"));
                     // One button for each Programs/*.exe.
-                    Assert.Contains(TestDb.Get<FlowLayoutPanel>(form, "flpMain").Controls.Cast<Control>(), c => c.Text.Trim() == "Fake");
+                    Assert.Contains(Ui.Get<FlowLayoutPanel>(form, "flpMain").Controls.Cast<Control>(), c => c.Text.Trim() == "Fake");
                 }
                 finally { Navigator.Close(form); File.Delete(Path.Combine(Navigator.Here, "Programs", "Fake.exe")); }
             });
@@ -46,11 +46,11 @@ namespace Tests
                     Application.DoEvents();
                     Assert.Contains(messages, m => m.StartsWith("Can't connect"));
                     Assert.Equal("pConnectionLogin", Navigator.Page(form));
-                    Assert.Equal("3399", TestDb.Get<TextBox>(form, "txtLoginPort").Text);
+                    Assert.Equal("3399", Ui.Get<TextBox>(form, "txtLoginPort").Text);
                     // Corrected details reconnect.
-                    TestDb.Get<TextBox>(form, "txtLoginPort").Text = TestDb.Port;
-                    TestDb.Call(form, "BtnNext_Click", null, EventArgs.Empty);
-                    Assert.True(TestDb.Get<bool>(form, "isConnected"), string.Join(" / ", messages));
+                    Ui.Get<TextBox>(form, "txtLoginPort").Text = TestDb.Port;
+                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Assert.True(Ui.Get<bool>(form, "isConnected"), string.Join(" / ", messages));
                     Assert.Equal("pMenu", Navigator.Page(form));
                 }
                 finally { Navigator.Close(form); }
@@ -66,15 +66,15 @@ namespace Tests
                 Navigator.Execute("INSERT INTO users SET CompanyID = 1, UserID = 99, UserName = 'LoginTest', Password = @p0", Navigator.Md5("secret"));
                 try
                 {
-                    TestDb.Call(form, "ShowUserLoginScreen");
-                    Button user = TestDb.Get<FlowLayoutPanel>(form, "flpUsers").Controls.Cast<Button>().First(b => b.Text == "LoginTest");
+                    Ui.Call(form, "ShowUserLoginScreen");
+                    Button user = Ui.Get<FlowLayoutPanel>(form, "flpUsers").Controls.Cast<Button>().First(b => b.Text == "LoginTest");
                     user.PerformClick();
-                    TestDb.Get<TextBox>(form, "txtUserLogin_Password").Text = "wrong";
-                    TestDb.Call(form, "VerifyUserLogin");
-                    Assert.True(TestDb.Get<Label>(form, "lblUserLoginError").Visible);
-                    TestDb.Get<TextBox>(form, "txtUserLogin_Password").Text = "secret";
-                    TestDb.Call(form, "VerifyUserLogin");
-                    Assert.Equal("LoginTest", TestDb.Get<string>(form, "userLoggedIn"));
+                    Ui.Get<TextBox>(form, "txtUserLogin_Password").Text = "wrong";
+                    Ui.Call(form, "VerifyUserLogin");
+                    Assert.True(Ui.Get<Label>(form, "lblUserLoginError").Visible);
+                    Ui.Get<TextBox>(form, "txtUserLogin_Password").Text = "secret";
+                    Ui.Call(form, "VerifyUserLogin");
+                    Assert.Equal("LoginTest", Ui.Get<string>(form, "userLoggedIn"));
                     Assert.Equal("LoginTest", Navigator.Scalar("SELECT LastUserName FROM workstation_state WHERE CompanyID = 1 ORDER BY ID DESC LIMIT 1"));
                 }
                 finally
@@ -93,15 +93,15 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    Timer monitor = TestDb.Get<Timer>(form, "tConnectionStatus");
+                    Timer monitor = Ui.Get<Timer>(form, "tConnectionStatus");
                     monitor.Interval = 200;
                     monitor.Start();
-                    TestDb.Get<MySql.Data.MySqlClient.MySqlConnection>(form, "cnnMySql").Close();
+                    Ui.Get<MySql.Data.MySqlClient.MySqlConnection>(form, "cnnMySql").Close();
                     // The lost-connection message stays up until the monitor's next tick reconnects.
-                    TestDb.Call(form, "TimerConnectionStatus_Tick", null, EventArgs.Empty);
+                    Ui.Call(form, "TimerConnectionStatus_Tick", null, EventArgs.Empty);
                     Assert.Contains(messages, m => m.StartsWith("Connection with database is lost!"));
-                    Assert.True(TestDb.Get<bool>(form, "isConnected"));
-                    Assert.Equal(System.Data.ConnectionState.Open, TestDb.Get<MySql.Data.MySqlClient.MySqlConnection>(form, "cnnMySql").State);
+                    Assert.True(Ui.Get<bool>(form, "isConnected"));
+                    Assert.Equal(System.Data.ConnectionState.Open, Ui.Get<MySql.Data.MySqlClient.MySqlConnection>(form, "cnnMySql").State);
                 }
                 finally { Navigator.Close(form); }
             });
@@ -115,10 +115,10 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    TestDb.Call(form, "ShowInfo");
+                    Ui.Call(form, "ShowInfo");
                     Assert.Equal("pInfo", Navigator.Page(form));
-                    Assert.Equal("20", TestDb.Get<Label>(form, "lblLicensedDevices").Text.TrimStart('0'));
-                    TestDb.Call(form, "SaveCurrentUser");
+                    Assert.Equal("20", Ui.Get<Label>(form, "lblLicensedDevices").Text.TrimStart('0'));
+                    Ui.Call(form, "SaveCurrentUser");
                     File.WriteAllText(Path.Combine(Navigator.Here, "Session.xml"), "<Session />");
                     form.Close();
                     Assert.Contains(messages, m => m.StartsWith("Close QUALALIA"));
@@ -140,12 +140,12 @@ namespace Tests
                 try
                 {
                     // The code's own key format, dated yesterday: no licence is granted by it.
-                    TestDb.Call(form, "UpdateLicenseKey", DateTime.Now.AddDays(-1), "20");
+                    Ui.Call(form, "UpdateLicenseKey", DateTime.Now.AddDays(-1), "20");
                     Navigator.Close(form);
                     expired = Navigator.Start(out messages);
                     Assert.Contains(messages, m => m.StartsWith("License expired"));
                     Assert.Equal("pLicense", Navigator.Page(expired));
-                    Assert.Empty(TestDb.Get<FlowLayoutPanel>(expired, "flpMain").Controls);
+                    Assert.Empty(Ui.Get<FlowLayoutPanel>(expired, "flpMain").Controls);
                 }
                 finally
                 {

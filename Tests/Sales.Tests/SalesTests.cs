@@ -787,7 +787,7 @@ namespace Tests
                 Ui.Call(f, "GotoCashInvoice");
                 Sell(f, "S8-GRD");
                 // A user who may only add to a description gets its screen on F2.
-                TestDb.Set(f, "changeDescription", false);
+                Ui.Set(f, "changeDescription", false);
                 g.CurrentCell = g[code, 0];
                 Key(f, Keys.F2);
                 Assert.Equal(C<TabPage>(f, "TabPage_Description"), Page(f));
@@ -796,7 +796,7 @@ namespace Tests
                 Assert.Equal("Test S8-GRD blue", g[description, 0].Value);
 
                 // A user who may not remove lines needs the override password, and the removal is logged.
-                TestDb.Set(f, "doGridItemRemoval", false);
+                Ui.Set(f, "doGridItemRemoval", false);
                 Key(f, Keys.F5);
                 Assert.Equal(C<TabPage>(f, "TabPage_Password"), Page(f));
                 C<TextBox>(f, "txtPassword").Text = "S8pw";
@@ -807,7 +807,7 @@ namespace Tests
                 Assert.Equal(before + 1, Convert.ToInt32(Value(logged, f)));
 
                 // F5 starts the sale over.
-                TestDb.Set(f, "doGridItemRemoval", true);
+                Ui.Set(f, "doGridItemRemoval", true);
                 Sell(f, "S8-GRD");
                 Key(f, Keys.F5);
                 Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());

@@ -11,6 +11,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -237,39 +238,10 @@ namespace Tests
         }
 
         #region Driving a form through its private members
-        public static T Get<T>(object target, string name)
-        {
-            return (T)Field(target.GetType(), name).GetValue(target);
-        }
-
-        public static void Set(object target, string name, object value)
-        {
-            Field(target.GetType(), name).SetValue(target, value);
-        }
-
-        public static object Call(object target, string name, params object[] args)
-        {
-            MethodInfo method = null;
-            foreach (MethodInfo m in target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
-                if (m.Name == name && m.GetParameters().Length == args.Length) method = m;
-            try { return method.Invoke(target, args); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
-        }
-
         public static void Click(object target, string buttonName)
         {
             Get<Button>(target, buttonName).PerformClick();
             Application.DoEvents();
-        }
-
-        private static FieldInfo Field(Type type, string name)
-        {
-            for (Type t = type; t != null; t = t.BaseType)
-            {
-                FieldInfo field = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (field != null) return field;
-            }
-            throw new MissingFieldException(type.Name, name);
         }
 
         /// <summary>

@@ -11,12 +11,27 @@ namespace Tests
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
-        public static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, All).GetValue(o);
+        public static T Get<T>(object o, string name) => (T)Field(o.GetType(), name).GetValue(o);
 
-        public static void Set(object o, string name, object value) => o.GetType().GetField(name, All).SetValue(o, value);
+        public static void Set(object o, string name, object value) => Field(o.GetType(), name).SetValue(o, value);
 
-        public static object Call(object o, string name, params object[] args) =>
-            Array.Find(o.GetType().GetMethods(All), m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args);
+        /// <summary>Runs the method with as many parameters as args; an exception it throws is thrown as it is.</summary>
+        public static object Call(object o, string name, params object[] args)
+        {
+            try { return Array.Find(o.GetType().GetMethods(All), m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>The field of that name on the type or on one of its base types.</summary>
+        public static FieldInfo Field(Type type, string name)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, All);
+                if (field != null) return field;
+            }
+            throw new MissingFieldException(type.Name, name);
+        }
 
         /// <summary>Runs a handler named like "BtnNext_Click" with no sender.</summary>
         public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
