@@ -42,12 +42,5 @@ namespace Tests
             };
             t.Start();
         }
-
-        /// <summary>What the report stand-in recorded in file (preview.log, printer.log) since the test began.</summary>
-        public static string Log(string file)
-        {
-            string path = Path.Combine(Environment.GetEnvironmentVariable("POS_STUBS_DIR"), file);
-            return File.Exists(path) ? File.ReadAllText(path) : string.Empty;
-        }
     }
 }

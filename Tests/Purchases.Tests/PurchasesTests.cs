@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 using FrmMain = PurchasesApp::Program.FrmMain;
@@ -39,7 +40,7 @@ namespace Tests
             return f;
         }
 
-        /// <summary>The headings of the messages the form showed (each answered with OK), from the end of Start on; AtStart: those shown while it started.</summary>
+        /// <summary>What the messages the form showed said ("heading: sub-heading") (each answered with OK), from the end of Start on; AtStart: those shown while it started.</summary>
         static List<string> Messages;
         static string[] AtStart;
 
@@ -383,7 +384,7 @@ namespace Tests
             Ui.Click(f, "BtnTransDelete_Click");
             Ui.Pump();
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM purchase_orders WHERE CompanyID = 1 AND SupplierID = " + Sup)));
-            Assert.Equal(new[] { "Confirm removal" }, msgs.ToArray());
+            Assert.Equal(new[] { "Confirm removal" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
             f.Dispose();
         }
 
@@ -412,7 +413,7 @@ namespace Tests
             s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
             Ui.Click(f, "BtnRemove_Click");
             Ui.Pump();
-            Assert.Equal(new[] { "Confirm Removal of Bookmark" }, msgs.ToArray());
+            Assert.Equal(new[] { "Confirm Removal of Bookmark" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*)" + where)));
             f.Dispose();
         }
@@ -446,7 +447,7 @@ namespace Tests
                 if (r.Cells[Col(f, "cSupplierNumber")].Value.ToString() == "PT-SUP2") { g.CurrentCell = r.Cells[Col(f, "cSupplierName")]; r.Selected = true; }
             Ui.Click(f, "BtnRemove_Click");
             Ui.Pump();
-            Assert.Equal(new[] { "Confirm Removal of Supplier" }, msgs.ToArray());
+            Assert.Equal(new[] { "Confirm Removal of Supplier" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
             Assert.Equal("InActive", Ui.Scalar("SELECT `Status` FROM suppliers WHERE CompanyID = 1 AND SupplierNumber = 'PT-SUP2'"));
             f.Dispose();
         }
@@ -509,7 +510,7 @@ namespace Tests
             int id = Convert.ToInt32(Ui.Scalar("SELECT TransID FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV11' AND SupplierID = " + Sup));
             Assert.Contains("report=Cash Purchase #" + id, Printed(from));
             Assert.True(File.Exists(Path.Combine(TestDb.InstallDir, "Export", "CashPurchase_" + id + ".pdf")));
-            Assert.Equal(new[] { "Print document?" }, msgs.ToArray());
+            Assert.Equal(new[] { "Print document?" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
             Assert.Same(Ui.Get<TabPage>(f, "TabPage_EmailTo"), C<TabControl>(f, "TabControl").SelectedTab);
             Assert.Equal("supplier@test.local", C<TextBox>(f, "txtEmailTo").Text);
 
@@ -603,7 +604,7 @@ namespace Tests
             C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV14";
             Ui.Click(f, "TxtInvoiceNo_Leave");
             Ui.Pump();
-            Assert.Equal(new[] { "Previous transaction found" }, msgs.ToArray());
+            Assert.Equal(new[] { "Previous transaction found" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
             Assert.Equal("PT-INV14_1", C<TextBox>(f, "TxtTrans_InvoiceNo").Text);
             f.Dispose();
         }

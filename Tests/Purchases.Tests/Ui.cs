@@ -10,23 +10,6 @@ namespace Tests
 {
     static partial class Ui
     {
-        /// <summary>Answers every message the form shows with OK (or with the next of answers) and keeps the headings.</summary>
-        public static List<string> Answer(Form form, params string[] answers)
-        {
-            List<string> seen = new List<string>();
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                if (form.IsDisposed) { t.Stop(); return; }
-                if (!Get<Form>(form, "frmMessage").Visible) return;
-                seen.Add(Get<Label>(form, "lblMessage").Text);
-                string handler = seen.Count <= answers.Length ? answers[seen.Count - 1] : "BtnMessageOK_Click";
-                Call(form, handler, null, EventArgs.Empty);
-            };
-            t.Start();
-            return seen;
-        }
-
         /// <summary>Closes the report stand-in's preview when it opens and gives back the row counts of its data grids.</summary>
         public static Dictionary<string, int> ClosePreview()
         {

@@ -21,7 +21,8 @@ namespace Tests
         public const string Port = "3306";
         public const string User = "pos";
         public const string Password = "pos";
-        public const string Database = "pos_test";
+        /// <summary>$POS_TEST_DB, else pos_test: a database of its own for a second checkout tested beside this one.</summary>
+        public static readonly string Database = Environment.GetEnvironmentVariable("POS_TEST_DB") ?? "pos_test";
 
         /// <summary>The company, and its user, that the first-time setup makes.</summary>
         public const int CompanyID = 1;

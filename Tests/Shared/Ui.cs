@@ -1,6 +1,10 @@
 // Drives a part's main form as a user would: private members by reflection, the message loop by
-// DoEvents; and plain SQL on the tests' database. Each test project adds its own message answering.
+// DoEvents, the form's own modal messages answered from a timer; the stand-ins' logs; and plain SQL
+// on the tests' database.
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
@@ -42,12 +46,15 @@ namespace Tests
             while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
-        public static void Exec(string sql)
+        /// <summary>Runs sql with values as @p0, @p1, ...</summary>
+        public static void Exec(string sql, params object[] values)
         {
             using (MySqlConnection c = new MySqlConnection(TestDb.ConnectionString))
             {
                 c.Open();
-                new MySqlCommand(sql, c).ExecuteNonQuery();
+                MySqlCommand cmd = new MySqlCommand(sql, c);
+                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                cmd.ExecuteNonQuery();
             }
         }
 
@@ -58,6 +65,47 @@ namespace Tests
                 c.Open();
                 return new MySqlCommand(sql, c).ExecuteScalar();
             }
+        }
+   
+        /// <summary>
+        /// Answers the modal messages that form shows in its message form (FrmMessage) from a timer,
+        /// as a user would: the n-th message with the n-th of buttons (e.g. "BtnMessageCancel"), any
+        /// later one with OK, or Cancel where OK is hidden; Mono's MessageBox windows are closed.
+        /// Gives back what each said, "heading: sub-heading" (MessageBox: "MessageBox: text").
+        /// </summary>
+        public static List<string> Answer(Form form, params string[] buttons)
+        {
+            List<string> seen = new List<string>();
+            Timer t = new Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    seen.Add("MessageBox: " + Field(box.GetType(), "msgbox_text").GetValue(box));
+                    box.Close();
+                }
+                if (form.IsDisposed) { t.Dispose(); return; }
+                Form message = Member<Form>(form, "FrmMessage");
+                if (message == null || message.IsDisposed || !message.Visible) return;
+                seen.Add(Member<Label>(form, "lblMessage").Text + ": " + Member<Label>(form, "lblSubMessage").Text);
+                string answer = seen.Count <= buttons.Length ? buttons[seen.Count - 1] : "BtnMessageOK";
+                Button button = Member<Button>(form, answer);
+                if (!button.Visible) button = Member<Button>(form, "BtnMessageCancel");
+                button.PerformClick();
+            };
+            t.Start();
+            return seen;
+        }
+
+        /// <summary>The field of that name, whatever its case (the parts write FrmMessage, frmMessage, lblMessage, LblMessage...).</summary>
+        static T Member<T>(object o, string name) => (T)o.GetType().GetFields(All).First(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase)).GetValue(o);
+
+        /// <summary>What the stand-ins recorded in file (preview.log, printer.log, drawer.log) in $POS_STUBS_DIR, else /tmp/pos-stubs.</summary>
+        public static string Log(string file)
+        {
+            string dir = Environment.GetEnvironmentVariable("POS_STUBS_DIR");
+            string path = Path.Combine(string.IsNullOrEmpty(dir) ? Path.Combine(Path.GetTempPath(), "pos-stubs") : dir, file);
+            return File.Exists(path) ? File.ReadAllText(path) : string.Empty;
         }
     }
 }
