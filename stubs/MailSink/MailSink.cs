@@ -1,6 +1,8 @@
 // Stand-in SMTP server (a mail sink) for the e-mail jobs: listens on 127.0.0.1, accepts every message
 // (any AUTH LOGIN/PLAIN login; no TLS) and saves each one as <time>-<n>.eml, with X-Sink-From and
-// X-Sink-To lines for the envelope, in the folder given.
+// X-Sink-To lines for the envelope, in the folder given. A client that speaks first with an HTTP
+// request (an SMTP client waits for the greeting) gets "200 OK": the e-mail screens' internet check
+// (the programs' InternetCheckAddress setting) is pointed here, at http://127.0.0.1:<port>/.
 // Usage: mono MailSink.exe [port=2525] [folder=$POS_STUBS_DIR/mail, else /tmp/pos-stubs/mail]
 using System;
 using System.IO;
@@ -42,6 +44,14 @@ namespace MailSink
                 using (StreamReader r = new StreamReader(ns, new UTF8Encoding(false)))
                 using (StreamWriter w = new StreamWriter(ns, new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true })
                 {
+                    if (client.Client.Poll(300000, SelectMode.SelectRead) && client.Available > 0)
+                    {
+                        string request = r.ReadLine() ?? string.Empty;
+                        while (!string.IsNullOrEmpty(r.ReadLine())) { }
+                        Console.WriteLine("http: " + request);
+                        w.Write("HTTP/1.1 200 OK\r\nContent-Length: 2\r\nConnection: close\r\n\r\nOK");
+                        return;
+                    }
                     w.WriteLine("220 localhost MailSink ready");
                     string from = string.Empty;
                     StringBuilder to = new StringBuilder();
