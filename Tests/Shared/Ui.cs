@@ -70,12 +70,15 @@ namespace Tests
         /// <summary>
         /// Answers the modal messages that form shows in its message form (FrmMessage) from a timer,
         /// as a user would: the n-th message with the n-th of buttons (e.g. "BtnMessageCancel"), any
-        /// later one with OK, or Cancel where OK is hidden; Mono's MessageBox windows are closed.
+        /// later one with OK, or Cancel where OK is hidden (one with Close only is left to the program);
+        /// Mono's MessageBox windows are closed.
         /// Gives back what each said, "heading: sub-heading" (MessageBox: "MessageBox: text").
         /// </summary>
         public static List<string> Answer(Form form, params string[] buttons)
         {
             List<string> seen = new List<string>();
+            int answered = 0;
+            bool waiting = false;
             Timer t = new Timer { Interval = 50 };
             t.Tick += (s, e) =>
             {
@@ -86,11 +89,15 @@ namespace Tests
                 }
                 if (form.IsDisposed) { t.Dispose(); return; }
                 Form message = Member<Form>(form, "FrmMessage");
-                if (message == null || message.IsDisposed || !message.Visible) return;
+                if (message.IsDisposed || !message.Visible) { waiting = false; return; }
+                if (waiting) return;
                 seen.Add(Member<Label>(form, "lblMessage").Text + ": " + Member<Label>(form, "lblSubMessage").Text);
-                string answer = seen.Count <= buttons.Length ? buttons[seen.Count - 1] : "BtnMessageOK";
+                answered++;
+                string answer = answered <= buttons.Length ? buttons[answered - 1] : "BtnMessageOK";
                 Button button = Member<Button>(form, answer);
                 if (!button.Visible) button = Member<Button>(form, "BtnMessageCancel");
+                // A message with only Close (which quits) waits for the program to take it away.
+                waiting = !button.Visible;
                 button.PerformClick();
             };
             t.Start();
