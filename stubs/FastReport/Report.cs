@@ -135,12 +135,6 @@ namespace FastReport
             p.Value = value;
         }
 
-        public object GetParameterValue(string complexName)
-        {
-            Parameter p = Dictionary.Parameters.FindByName(complexName);
-            return p == null ? null : (p.Value ?? Evaluate(p.Expression, 0));
-        }
-
         /// <summary>[Name] = report parameter, "text" = string, else the text itself.</summary>
         private object Evaluate(string expression, int depth)
         {
@@ -234,12 +228,6 @@ namespace FastReport
             if (!IsPrepared) Prepare();
             string path = StandInLog.LocalPath(fileName);
             using (FileStream fs = File.Create(path)) export.Export(this, fs);
-        }
-
-        public void Export(ExportBase export, Stream stream)
-        {
-            if (!IsPrepared) Prepare();
-            export.Export(this, stream);
         }
 
         public void Design() { Design(true); }
