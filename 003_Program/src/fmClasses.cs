@@ -138,7 +138,7 @@ namespace Program
             TransDate date NOT NULL default '2000-01-01',
             ClientID INT(10) UNSIGNED NOT NULL DEFAULT 0,
             ClientName VARCHAR(150) NOT NULL,
-            InterestOver VARCHAR(45) NOT NULL DEFAULT '',
+            InterestOver VARCHAR(45) NOT NULL,
             InterestValue DECIMAL(10,2) NOT NULL DEFAULT 0.00,
             CompanyID INT(10) UNSIGNED NOT NULL DEFAULT 0,
             TotalDue DECIMAL(10,2) NOT NULL DEFAULT 0.00);
