@@ -323,6 +323,8 @@ namespace Program
                         // client's name and number, so a rename or renumber must be written into
                         // them as well. A new client has no documents yet.
                         UpdateTransactions(clientID);
+                        origClientNumber = TxtClientNumber.Text;
+                        origClientName = txtClientName.Text;
                         ShowNotification(string.Format("Client - {0} updated", txtClientName.Text), string.Empty, NotificationColor.Green);
                         UpdateClientSearch(clientID);
                     }

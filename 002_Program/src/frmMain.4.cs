@@ -97,6 +97,7 @@ namespace Program
     private void BtnMessageCancel_Click(object sender, EventArgs e)
     {
       msgReturn = MessageReturn.Cancel;
+      FrmMessage.DialogResult = DialogResult.Cancel;
       FrmMessage.Hide();
     }
 
@@ -112,6 +113,7 @@ namespace Program
     private void BtnMessageOK_Click(object sender, EventArgs e)
     {
       msgReturn = MessageReturn.OK;
+      FrmMessage.DialogResult = DialogResult.OK;
       FrmMessage.Hide();
       this.Focus();
     }
@@ -241,6 +243,7 @@ namespace Program
           // The flag is set only after Open succeeds, so a failed attempt leaves it false and the
           // next tick tries again.
           isConnected = true;
+          FrmMessage.DialogResult = DialogResult.Cancel;
           FrmMessage.Hide();
         }
       }
@@ -249,11 +252,12 @@ namespace Program
         isConnected = false;
 
         // The warning is not shown again while one is already up, and not at all while minimized;
-        // ShowDialog blocks, so this stops modal boxes from stacking on each tick.
+        // ShowDialog blocks, so this stops modal boxes from stacking on each tick. It is shown after
+        // this Tick returns, so that the later ticks that reconnect are raised while it is up.
         if (FrmMessage.Visible == false && WindowState != FormWindowState.Minimized)
         {
-          ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS",
-                      string.Empty, string.Empty, false, false, true, MessageColor.Red);
+          BeginInvoke((MethodInvoker)(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS",
+                      string.Empty, string.Empty, false, false, true, MessageColor.Red)));
         }
       }
     }
@@ -520,6 +524,7 @@ namespace Program
         else
         {
           msgReturn = MessageReturn.NA;
+          FrmMessage.DialogResult = DialogResult.Cancel;
           FrmMessage.Hide();
 
         }

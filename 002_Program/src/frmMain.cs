@@ -586,6 +586,7 @@ namespace Program {
             chkIsMainAccount.Checked = false;
             // ErrorImage serves as the placeholder when no client picture is loaded.
             picItem.Image = picItem.ErrorImage;
+            picItem.Tag = null;
         }
 
         private void LoadSelectedClientDetails(int clientID) {

@@ -1984,10 +1984,10 @@ public void SetButtonBarState(btnBarStates state)
         }
 
         /// <summary>
-        /// Probes the connection every tick and reconnects when the last probe failed. Windows
-        /// Forms timers keep ticking while ShowMessage's modal dialog is open. So a tick that
-        /// reconnects calls FrmMessage.Hide(), which ends that dialog; this is how the "connection
-        /// lost" message closes itself.
+        /// Probes the connection every tick and reconnects when the last probe failed. The
+        /// "connection lost" message is shown after the Tick returns, so the timer keeps ticking
+        /// while its modal dialog is open. A tick that reconnects ends that dialog; this is how the
+        /// message closes itself.
         /// </summary>
         private void tConnectionStatus_Tick(object sender, EventArgs e)
         {
@@ -2009,6 +2009,7 @@ public void SetButtonBarState(btnBarStates state)
                     cnnMySql.Open();
                     cmmMySql.Connection = cnnMySql;
                     isConnected = true;
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                 }
             }
@@ -2019,7 +2020,7 @@ public void SetButtonBarState(btnBarStates state)
                 // isn't minimized, so repeated failing ticks never stack dialogs.
                 if (!FrmMessage.Visible && !(this.WindowState == FormWindowState.Minimized))
                 {
-                    ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    BeginInvoke((MethodInvoker)(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
             }
         }
@@ -2192,6 +2193,7 @@ public void SetButtonBarState(btnBarStates state)
             {
                 case Keys.Escape:
                     msgReturn = MessageReturn.NA;
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                     break;
             }
@@ -2200,8 +2202,9 @@ public void SetButtonBarState(btnBarStates state)
         private void btnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
-            // Hiding a form shown with ShowDialog ends its modal loop, so ShowMessage returns
+            // Setting DialogResult ends the modal loop of ShowDialog, so ShowMessage returns
             // right after this.
+            FrmMessage.DialogResult = DialogResult.OK;
             FrmMessage.Hide();
             if (Rightflyout.Visible)
                 Rightflyout.Focus();
@@ -2212,6 +2215,7 @@ public void SetButtonBarState(btnBarStates state)
         private void btnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            FrmMessage.DialogResult = DialogResult.Cancel;
             FrmMessage.Hide();
         }
 

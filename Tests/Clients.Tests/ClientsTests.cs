@@ -2,6 +2,7 @@ extern alias Clients;
 using System;
 using System.IO;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using frmMain = Clients::Program.frmMain;
 
@@ -90,26 +91,82 @@ namespace Tests
             f.Dispose();
         }
 
+        static void Find(frmMain f, string text)
+        {
+            f.txtClientSearch.Text = text;
+            Ui.Call(f, "TxtClientSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+        }
+
         [Fact]
-        public void RemoveIsRefusedWhileOwingElseMarksInActive()
+        public void ANewClientAfterOneWithAPictureHasNone()
+        {
+            frmMain f = Start();
+            Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9041, ClientNumber = 'T-N1', Name = 'Pictured', PictureName = 't-old.png'", Company(f)));
+            Find(f, "T-N1");
+            AddClient(f, "T-N2", "Unpictured");
+            Assert.Equal("", Ui.Scalar("SELECT PictureName FROM clients WHERE ClientNumber = 'T-N2' AND CompanyID = " + Company(f)));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AfterAnEditTheClientsOwnNewNumberIsNoDuplicate()
+        {
+            frmMain f = Start();
+            Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9051, ClientNumber = 'T-E1', Name = 'Renumbered'", Company(f)));
+            Find(f, "T-E1");
+            Ui.Get<RadioButton>(f, "BtnNavBar_Edit").PerformClick();
+            f.TxtClientNumber.Text = "T-E2";
+            f.BtnNavBar_Next.PerformClick();
+            Ui.Call(f, "TxtClientNumber_Leave", null, EventArgs.Empty);
+            Assert.False(f.lblClientExist.Visible);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void RemoveIsRefusedWhileOwingElseAskedAndMarksInActive()
         {
             frmMain f = Start();
             Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9011, ClientNumber = 'T-R1', Name = 'Owing', TotalDue = 50; " +
                 "INSERT INTO clients SET CompanyID = {0}, ClientID = 9012, ClientNumber = 'T-R2', Name = 'Settled'", Company(f)));
-            f.txtClientSearch.Text = "T-R";
-            Ui.Call(f, "TxtClientSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Pick(f, "BtnClientSearch_Click", "Everything containing");
+            Find(f, "T-R");
+            string status = "SELECT GROUP_CONCAT(Status ORDER BY ClientID) FROM clients WHERE ClientID IN (9011, 9012) AND CompanyID = " + Company(f);
 
-            var refused = Ui.Answer(f, "BtnMessageOK_Click");
-            Ui.Call(f, "BtnRemove_Click", null, EventArgs.Empty);
-            Assert.Equal("This client has a balance of 50.00", refused[0]);
-            Assert.Equal("Active", Ui.Scalar("SELECT Status FROM clients WHERE ClientID = 9011 AND CompanyID = " + Company(f)));
-
+            // Answered OK, then Cancel, then OK: each message gives its own answer, and after one
+            // the form and its drop-down menu take clicks again.
+            RadioButton remove = Ui.Get<RadioButton>(f, "BtnNavBar_Remove");
+            var seen = Ui.Answer(f, "BtnMessageOK", "BtnMessageCancel");
+            remove.PerformClick();
+            Assert.True(f.Enabled && Ui.Get<Form>(f, "frmDropDownMenu").Enabled, "the form is enabled after a message");
             f.grdClientSearch.CurrentCell = f.grdClientSearch[2, 1];
-            var confirm = Ui.Answer(f, "BtnMessageOK_Click");
-            Ui.Call(f, "BtnRemove_Click", null, EventArgs.Empty);
-            Assert.Equal("Confirm Removal of Client", confirm[0]);
-            Assert.Equal("InActive", Ui.Scalar("SELECT Status FROM clients WHERE ClientID = 9012 AND CompanyID = " + Company(f)));
+            remove.PerformClick();
+            Assert.Equal("Active,Active", Ui.Scalar(status));
+            remove.PerformClick();
+            Assert.Equal("Active,InActive", Ui.Scalar(status));
+            Assert.Equal(new[] { "This client has a balance of 50.00: Settle this amount with a payment or a journal then try again.",
+                "Confirm Removal of Client: This will remove `Settled`.", "Confirm Removal of Client: This will remove `Settled`." }, seen);
             Assert.Equal(1, f.grdClientSearch.RowCount);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AKilledConnectionIsMadeAgainAndItsMessageGoes()
+        {
+            frmMain f = Start();
+            var seen = Ui.Answer(f);
+            Ui.Exec("KILL " + Ui.Get<MySqlConnection>(f, "cnnMySql").ServerThread);
+            Form message = Ui.Get<Form>(f, "FrmMessage");
+            // The watchdog ticks every 5 s: one shows the message, a later one connects again. A
+            // message still up after 20 s is closed, so that the test fails instead of waiting.
+            bool stuck = false;
+            Timer limit = new Timer { Interval = 20000, Enabled = true };
+            limit.Tick += (s, e) => { limit.Stop(); stuck = message.Visible; message.Close(); };
+            for (int i = 0; i < 100 && (seen.Count == 0 || message.Visible); i++) Ui.Pump(250);
+            limit.Dispose();
+            Assert.Equal("Connection with database is lost!", seen[0].Split(':')[0]);
+            Assert.False(stuck || message.Visible, "the message goes when the connection is made again");
+            Assert.True(f.Enabled);
+            Assert.True(Ui.Get<bool>(f, "isConnected"));
             f.Dispose();
         }
 

@@ -1,6 +1,8 @@
 extern alias DebtorInterest;
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using frmMain = DebtorInterest::Program.frmMain;
 using frmFlyOut = DebtorInterest::Program.frmFlyOut;
@@ -99,15 +101,40 @@ namespace Tests
             string journals = "SELECT COUNT(*) FROM debtor_journals WHERE (ClientName LIKE 'T-%' OR ClientName = '') AND CompanyID = " + f.companyID;
             long before = Convert.ToInt64(Ui.Scalar(journals));
 
-            for (int post = 1; post <= 2; post++)
+            // No, then Yes and OK twice: each message gives its own answer, and after one the form
+            // takes clicks again.
+            Button post = Ui.Get<Button>(f, "btnPostInterest");
+            var seen = Ui.Answer(f, "BtnMessageCancel");
+            for (int posted = 0; posted <= 2; posted++)
             {
-                var seen = Ui.Answer(f, "btnMessageOK_Click", 2);
-                Ui.Call(f, "btnPostInterest_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "Post Interest", "Interest added to overdue accounts" }, seen);
-                Assert.Equal(before + post, Convert.ToInt64(Ui.Scalar(journals)));
+                post.PerformClick();
+                Assert.True(f.Enabled, "the form is enabled after a message");
+                Assert.Equal(before + posted, Convert.ToInt64(Ui.Scalar(journals)));
             }
+            Assert.Equal(new[] { "Post Interest", "Post Interest", "Interest added to overdue accounts", "Post Interest", "Interest added to overdue accounts" }, seen.Select(m => m.Split(':')[0]));
             Assert.Equal("40.00", Ui.Scalar("SELECT SUM(Amount) FROM debtor_journals WHERE ClientID = 9201 AND CompanyID = " + f.companyID).ToString());
             Assert.Equal("40.00", Ui.Scalar("SELECT TotalDue FROM clients WHERE ClientID = 9201 AND CompanyID = " + f.companyID).ToString());
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AKilledConnectionIsMadeAgainAndItsMessageGoes()
+        {
+            frmMain f = Start();
+            var seen = Ui.Answer(f);
+            Ui.Exec("KILL " + Ui.Get<MySqlConnection>(f, "cnnMySql").ServerThread);
+            Form message = Ui.Get<Form>(f, "FrmMessage");
+            // The watchdog ticks every 5 s: one shows the message, a later one connects again. A
+            // message still up after 20 s is closed, so that the test fails instead of waiting.
+            bool stuck = false;
+            Timer limit = new Timer { Interval = 20000, Enabled = true };
+            limit.Tick += (s, e) => { limit.Stop(); stuck = message.Visible; message.Close(); };
+            for (int i = 0; i < 100 && (seen.Count == 0 || message.Visible); i++) Ui.Pump(250);
+            limit.Dispose();
+            Assert.Equal("Connection with database is lost!", seen[0].Split(':')[0]);
+            Assert.False(stuck || message.Visible, "the message goes when the connection is made again");
+            Assert.True(f.Enabled);
+            Assert.True(Ui.Get<bool>(f, "isConnected"));
             f.Dispose();
         }
 
