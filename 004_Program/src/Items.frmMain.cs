@@ -347,6 +347,9 @@ namespace Program
         /// </summary>
         private void GrdAltSupplierCodes_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono reads a code typed into the new row as empty until it adds the row, after this
+            // event, so there the checks below run once the row is added (with no sender).
+            if (sender != null && e.RowIndex == grdAltSupplierCodes.NewRowIndex) { BeginInvoke(new Action(() => GrdAltSupplierCodes_CellEndEdit(null, e))); return; }
             if (grdAltSupplierCodes[cAltSupplierCode.Index, e.RowIndex].EditedFormattedValue.ToString().Length == 0)
             {
                 // The edit is cancelled before the old value is written, so the emptied text is
@@ -586,7 +589,7 @@ namespace Program
             {
                 string OrigFilePath = string.Empty;
                 string FileName = string.Empty;
-                string pictureFolder = pposInstallationPath + "\\Resources\\Pictures\\";
+                string pictureFolder = Path.Combine(pposInstallationPath, "Resources", "Pictures") + Path.DirectorySeparatorChar;
 
                 open.InitialDirectory = pposInstallationPath + "\\Resources\\Pictures";
                 open.DefaultExt = ".jpg";

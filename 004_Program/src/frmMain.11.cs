@@ -98,7 +98,7 @@ namespace Program
                     cmmMySql.ExecuteNonQuery();
                 }
 
-                string columnPriceToPrint = ", '0' AS SellingPrice";
+                string columnPriceToPrint = ", '' AS SellingPrice";
                 if (showRetailPrice == "Exclusive") columnPriceToPrint = ", SellingPrice";
                 else if (showRetailPrice == "Inclusive") columnPriceToPrint = ", SellingPriceIncl";
 
@@ -181,7 +181,7 @@ namespace Program
 
                             itemCode = drMySql.GetString(0);
                             itemDescr = drMySql.GetString(1);
-                            // Column 2 is either the chosen price column or the '0'
+                            // Column 2 is either the chosen price column or the empty ''
                             // placeholder set above, so it can always be read as a string.
                             itemRetailPrice = drMySql.GetString(2);
                             if (SelectFields1.Length > 0)
@@ -426,16 +426,25 @@ namespace Program
             return LinkedItemCost;
         }
 
+        bool isEndingGridEdit = false;
+
         private void GrdLinkedItems_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // The lookup only runs when the user typed into the code cell. Values set from code
             // happen outside edit mode and so do not trigger another lookup.
-            if (e.ColumnIndex == cLink_ItemCode.Index & e.RowIndex >= 0 & grdLinkedItems.IsCurrentCellInEditMode)
+            if (e.ColumnIndex == cLink_ItemCode.Index & e.RowIndex >= 0 & grdLinkedItems.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
-                // The edit is committed first so the lookup reads the typed code rather than the
-                // old value.
+                // The typed code is read before the edit is committed: Mono raises this event
+                // before it stores the typed text in Value, after Enter has already moved to the
+                // next row, and again from inside EndEdit while the cell is still in edit mode
+                // (the flag, which the stock-take, converter and manufacture grids share, keeps
+                // that inner call from looping). The item goes to the edited row.
+                string typedCode = grdLinkedItems[cLink_ItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 grdLinkedItems.EndEdit();
-                FindProductItem(grdLinkedItems[cLink_ItemCode.Index, e.RowIndex].Value.ToString());
+                grdLinkedItems.CurrentCell = grdLinkedItems[cLink_ItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                FindProductItem(typedCode);
             }
         }
 

@@ -203,8 +203,8 @@ namespace Program
             else if (closeButtonVissible)
                 btnMessageClose.TabIndex = 0;
 
-            // ShowDialog returns once the handlers call Hide(), so the same form instance is
-            // reused for every message.
+            // ShowDialog returns once the handlers set DialogResult and call Hide(), so the same
+            // form instance is reused for every message.
             FrmMessage.ShowDialog(this);
             btnMessageOK.Select();
             Focus();
@@ -232,6 +232,7 @@ namespace Program
                     else
                     {
                         msgReturn = MessageReturn.NA;
+                        FrmMessage.DialogResult = DialogResult.Cancel;
                         FrmMessage.Hide();
                         break;
                     }
@@ -242,6 +243,7 @@ namespace Program
         private void BtnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
+            FrmMessage.DialogResult = DialogResult.OK;
             FrmMessage.Hide();
             Focus();
         }
@@ -249,6 +251,7 @@ namespace Program
         private void BtnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            FrmMessage.DialogResult = DialogResult.Cancel;
             FrmMessage.Hide();
         }
 
@@ -759,11 +762,15 @@ namespace Program
         {
             // Looks the item up only when the code changed through the user's edit, not when it
             // was set by code, so filling the row from FindConvertItem does not retrigger itself.
-            // EndEdit commits the text before it is read.
-            if (e.ColumnIndex == cConvertItemCode.Index & e.RowIndex >= 0 & grdQtyConverter.IsCurrentCellInEditMode)
+            // The typed text is read before EndEdit commits it (see GrdLinkedItems_CellValueChanged).
+            if (e.ColumnIndex == cConvertItemCode.Index & e.RowIndex >= 0 & grdQtyConverter.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
+                string typedCode = grdQtyConverter[cConvertItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 grdQtyConverter.EndEdit();
-                FindConvertItem(grdQtyConverter[cConvertItemCode.Index, e.RowIndex].Value.ToString());
+                grdQtyConverter.CurrentCell = grdQtyConverter[cConvertItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                FindConvertItem(typedCode);
             }
         }
         #endregion

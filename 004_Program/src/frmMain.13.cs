@@ -238,6 +238,7 @@ namespace Program
             txtCaseQty.Text = "1";
             txtWeight.Text = "0.00";
             btnMainSupplier.Text = string.Empty;
+            btnMainSupplier.Tag = string.Empty;
             chkNegativeItem.Checked = false;
             chkHideFromSales.Checked = false;
             chkHideFromPurchases.Checked = false;
@@ -673,7 +674,7 @@ namespace Program
                 {
                     // Pictures are loaded from the Resources\Pictures folder under the install
                     // path; a missing or unreadable file falls back to ErrorImage in the catch.
-                    picItem.Image = new System.Drawing.Bitmap(pposInstallationPath + @"\Resources\Pictures\" + picItem.Tag.ToString());
+                    picItem.Image = new System.Drawing.Bitmap(System.IO.Path.Combine(pposInstallationPath, "Resources", "Pictures", picItem.Tag.ToString()));
                 }
                 else
                 {

@@ -190,12 +190,16 @@ namespace Program {
     /*************************/
     void GrdManufacturing_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
       if (e.ColumnIndex == cManufactureItem_Code.Index) {
-        if (e.RowIndex >= 0 && grdManufactureItem.IsCurrentCellInEditMode) {
-          // Commit the edit first so the cell's Value holds the typed code before it is looked up.
+        if (e.RowIndex >= 0 && grdManufactureItem.IsCurrentCellInEditMode && !isEndingGridEdit) {
+          // The typed code is read before EndEdit commits it (see GrdLinkedItems_CellValueChanged).
+          string typedCode = grdManufactureItem[cManufactureItem_Code.Index, e.RowIndex].EditedFormattedValue.ToString();
+          isEndingGridEdit = true;
           grdManufactureItem.EndEdit();
+          grdManufactureItem.CurrentCell = grdManufactureItem[cManufactureItem_Code.Index, e.RowIndex];
+          isEndingGridEdit = false;
           // Only react to typing in the code cell; values set in code, as LoadManufactureItems
           // does, also raise this event and must not trigger a lookup.
-          FindManufactureItem(grdManufactureItem[cManufactureItem_Code.Index, e.RowIndex].Value.ToString());
+          FindManufactureItem(typedCode);
           lblManufactureEstimatedCost.Text = FormatToDecimal(CalcTotEstimatedCost().ToString(), 2, false);
         }
       }

@@ -256,6 +256,36 @@ namespace Program
                         else if (stockTakeMethod == StockTakeMethod.SubCategory) Filter = String.Format(" AND SubCategory = '{0}'", MethodValue);
                     }
 
+                    // Each product whose quantity the transfer below changes gets one
+                    // item_maintenance row with its old and its counted quantity, written before
+                    // QtyAvailable is overwritten.
+                    cmmMySql.CommandText = "SELECT ProductID, ProductCode, Description, IF(QtyCounted > QtyAvailable, CostPrice, CostPrice * -1), SellingPrice, SellingPriceIncl, QtyAvailable, QtyCounted, ";
+
+                    StringBuilder sbSetString = new StringBuilder();
+                    sbSetString.Append("IsProduct, CompanyID, @Reason, @Date, @User, Location, SubLocation, Category, SubCategory ");
+                    sbSetString.AppendFormat("FROM products WHERE CompanyID = @CompanyID{0} AND QtyAvailable <> QtyCounted", Filter);
+
+                    cmmMySql.CommandText = String.Format("INSERT INTO item_maintenance (ProductID, ProductCode, Description, CostPrice, SellingPrice, SellingPriceIncl, QtyAvailable, QtyFound, " +
+                        "IsProduct, CompanyID, Reason, `Date`, `User`, Location, SubLocation, Category, SubCategory) {0}{1}", cmmMySql.CommandText, sbSetString.ToString());
+                    // Parameters are cleared before use and again in finally. The command is
+                    // shared, so leftover parameters would be sent along with later statements.
+                    cmmMySql.Parameters.Clear();
+                    try
+                    {
+                        cmmMySql.Parameters.AddWithValue("@CompanyID", companyID);
+                        cmmMySql.Parameters.AddWithValue("@Reason", "Stock Take");
+                        // The date is written as text in MySQL DATETIME format, using the local clock
+                        // of this PC.
+                        cmmMySql.Parameters.AddWithValue("@Date", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        // In single-user mode the user field is always stored empty.
+                        cmmMySql.Parameters.AddWithValue("@User", isMultiUser ? currentUserName ?? String.Empty : String.Empty);
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    finally
+                    {
+                        cmmMySql.Parameters.Clear();
+                    }
+
                     // This overwrites the available quantity with the counted quantity. Only
                     // QtyBackup keeps the old figures, so a backup should be taken before this
                     // runs if a restore is to be possible.
@@ -600,10 +630,18 @@ namespace Program
         {
             // The check only reacts to edits made by the user. Values written by code while no
             // cell is being edited do not start a lookup.
-            if (e.ColumnIndex == cStockTake_ItemCode.Index & e.RowIndex >= 0 & grdStockTake.IsCurrentCellInEditMode)
+            // The typed text is read before EndEdit commits it (see GrdLinkedItems_CellValueChanged).
+            if (e.ColumnIndex == cStockTake_ItemCode.Index & e.RowIndex >= 0 & grdStockTake.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
+                string typedCode = grdStockTake[cStockTake_ItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 grdStockTake.EndEdit();
-                FindItem(grdStockTake[cStockTake_ItemCode.Index, grdStockTake.CurrentCell.RowIndex].Value.ToString());
+                grdStockTake.CurrentCell = grdStockTake[cStockTake_ItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                // The lookup waits until Mono has finished with the key, which would otherwise turn
+                // the new-row placeholder into a blank row where the product search leaves the
+                // cursor, and then runs on the edited row.
+                BeginInvoke(new Action(() => { grdStockTake.CurrentCell = grdStockTake[cStockTake_ItemCode.Index, e.RowIndex]; FindItem(typedCode); }));
             }
         }
 

@@ -57,15 +57,9 @@ namespace Program
                     txtItemSearch.Text = itemCode;
                     // Removes the stock-take row the code was typed into. The user picks the real
                     // item from the search grid, so that row would otherwise be left holding an
-                    // unresolved code.
+                    // unresolved code. The cursor is left on the new-row placeholder, where the
+                    // item chosen in the search is added.
                     RemoveSelectedGridItem();
-
-                    // After the removal, the cursor moves back one row unless only the new-row
-                    // placeholder is left.
-                    if (grdStockTake.Rows.Count == 1)
-                        grdStockTake.CurrentCell = grdStockTake[cStockTake_ItemCode.Index, grdStockTake.CurrentRow.Index];
-                    else
-                        grdStockTake.CurrentCell = grdStockTake[cStockTake_ItemCode.Index, grdStockTake.CurrentRow.Index - 1];
                     prdFound = true;
                     // The previous transaction type is kept so the screen can go back once the
                     // product search is closed.

@@ -601,7 +601,6 @@ this.grdProductSearch.Size = new System.Drawing.Size(899, 477);
 this.grdProductSearch.StandardTab = true;
 this.grdProductSearch.TabIndex = 1;
 this.grdProductSearch.SelectionChanged += new System.EventHandler(this.GrdProductSearch_SelectionChanged);
-this.grdProductSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.GrdProductSearch_KeyDown);
 this.grdProductSearch.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.GrdProductSearch_MouseDoubleClick);
 // 
 // cSearchItemCode
@@ -669,7 +668,6 @@ this.txtItemSearch.Name = "txtItemSearch";
 this.txtItemSearch.Size = new System.Drawing.Size(229, 27);
 this.txtItemSearch.TabIndex = 0;
 this.txtItemSearch.TextChanged += new System.EventHandler(this.TxtItemSearch_TextChanged);
-this.txtItemSearch.KeyDown += new System.Windows.Forms.KeyEventHandler(this.TxtItemSearch_KeyDown);
 // 
 // pLocation
 // 

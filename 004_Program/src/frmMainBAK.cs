@@ -332,6 +332,7 @@ namespace Program
 
                     cmmMySql.Connection = cnnMySql;
                     isConnected = true;
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                 }
             }
@@ -340,10 +341,11 @@ namespace Program
                 isConnected = false;
 
                 // The warning is shown once, not on every failing tick, and not while the window
-                // is minimised.
+                // is minimised. It is shown after this tick returns: Mono raises no further tick
+                // while this one runs, and those ticks reconnect.
                 if (FrmMessage.Visible == false && WindowState != FormWindowState.Minimized)
                 {
-                    ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    BeginInvoke(new Action(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
                 
             }

@@ -1,7 +1,10 @@
 extern alias Items;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using frmMain = Items::Program.frmMain;
 
@@ -11,7 +14,10 @@ namespace Tests
 {
     public class ItemsTests
     {
-        static frmMain Start(string stockTakeMethod = "WallToWall")
+        /// <summary>What the form's messages said ("heading: sub-heading"); Start answers them with answers in turn, then OK.</summary>
+        static List<string> seen;
+
+        static frmMain Start(string stockTakeMethod = "WallToWall", params string[] answers)
         {
             TestDb.EnsureSetup();
             // The report stand-in records previews instead of opening windows, in a folder of this run.
@@ -21,9 +27,9 @@ namespace Tests
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", "1");
             // The tests' own items (codes IT-...) from an earlier run are removed first.
             Ui.Exec("DELETE FROM products WHERE ProductCode LIKE 'IT-%'; DELETE FROM item_maintenance WHERE ProductCode LIKE 'IT-%'; " +
-                "UPDATE items_config SET DefaultItemType = 'Choose', UseThisLabel = 'Item_Labels', ShowRetailPrice = 'Nothing', StockTakeMethod = '" + stockTakeMethod + "', StockTake_AfterSavingSheet = 'Do nothing'");
+                "UPDATE items_config SET DefaultItemType = 'Choose', UseThisLabel = 'A4_4X11_Labels_With_Barcode', ShowRetailPrice = 'Nothing', StockTakeMethod = '" + stockTakeMethod + "', StockTake_AfterSavingSheet = 'Do nothing'");
             frmMain f = new frmMain();
-            Ui.Guard(f);
+            seen = Ui.Answer(f, answers);
             f.Show();
             Ui.Pump();
             // The templates ship beside Items.exe in Programs/ of the install folder that the form found.
@@ -56,12 +62,23 @@ namespace Tests
             f.Dispose();
         }
 
-        /// <summary>Clicks the tile of the start menu with this tag.</summary>
-        static void Tile(frmMain f, string tag)
+        /// <summary>Clicks the button with this tag on the start menu (or the stock-take menu, or the drop-down menu).</summary>
+        static void Tile(frmMain f, string tag, string panel = "flpMain")
         {
-            foreach (Control c in C<FlowLayoutPanel>(f, "flpMain").Controls)
-                if (c is Button && (string)c.Tag == tag) { Ui.Call(f, "BtnModel_Click", c, EventArgs.Empty); return; }
+            foreach (Control c in C<FlowLayoutPanel>(f, panel).Controls)
+                if (c is Button && (string)c.Tag == tag) { ((Button)c).PerformClick(); Ui.Pump(50); return; }
             throw new InvalidOperationException("no tile " + tag);
+        }
+
+        /// <summary>Types text into the grid's cell and ends the edit, as Return does on the grid's last line.</summary>
+        static void Type(frmMain f, string grid, string column, int row, string text)
+        {
+            DataGridView g = C<DataGridView>(f, grid);
+            g.CurrentCell = g[C<DataGridViewColumn>(f, column).Index, row];
+            g.BeginEdit(false);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Ui.Pump(100);
         }
 
         /// <summary>Searches the item grid as the user does: a search mode from the drop-down, the text, Return.</summary>
@@ -79,9 +96,9 @@ namespace Tests
             Assert.True(Ui.Get<bool>(f, "isConnected"));
             Assert.Contains("Items", f.Text);
             Tile(f, "goto_item_details");
-            Ui.Click(f, "BtnTools_Click");
+            C<Button>(f, "btnTools").PerformClick();
             Assert.True(C<Form>(f, "frmDropDownMenu").Visible);
-            Ui.Call(f, "DropDownButton_Click", new Button { Tag = "goto_main_menu" }, EventArgs.Empty);
+            C<Button>(f, "btnPrev").PerformClick();
             Tile(f, "goto_stock_taking");
             Assert.Equal("StockTake", Ui.Get<object>(f, "CurrTransType").ToString());
             Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
@@ -100,7 +117,7 @@ namespace Tests
         [Fact]
         public void ItemDetailsAddEditAndRemove()
         {
-            frmMain f = Start();
+            frmMain f = Start("WallToWall", "BtnMessageOK", "BtnMessageCancel");
             Tile(f, "goto_item_details");
             C<RadioButton>(f, "btnAdd").Checked = true;
             Ui.Click(f, "BtnAdd_Click");
@@ -120,16 +137,22 @@ namespace Tests
             Ui.Click(f, "BtnEdit_Click");
             C<TextBox>(f, "txtItemCode").Text = "IT-ADD2";
             C<TextBox>(f, "txtQty").Text = "0";
-            Ui.Answer(f, "BtnMessageOK_Click");
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal("IT-ADD2", Ui.Scalar("SELECT ProductCode FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
             Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM event_log WHERE ProductID = " + id + " AND CompanyID = " + Company(f))));
 
+            // Removal asks first: Cancel keeps the item, OK removes it, and the form and its menus take input again.
             C<RadioButton>(f, "btnRemove").Checked = true;
             Ui.Click(f, "BtnRemove_Click");
-            Ui.Answer(f, "BtnMessageOK_Click");
-            Ui.Click(f, "BtnNext_Click");
-            Assert.Equal("InActive", Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
+            foreach (string status in new[] { "Active", "InActive" })
+            {
+                C<Button>(f, "btnNext").PerformClick();
+                Assert.Equal(status, Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
+            }
+            Assert.Equal(2, seen.Count(m => m.StartsWith("Confirm Removal")));
+            Assert.True(f.Enabled);
+            C<Button>(f, "btnTools").PerformClick();
+            Assert.True(C<Form>(f, "frmDropDownMenu").Visible && C<Form>(f, "frmDropDownMenu").Enabled);
             End(f);
         }
     
@@ -143,12 +166,20 @@ namespace Tests
                 "DELETE FROM credit_purchases WHERE InvoiceNo = 'IT-INV1'; INSERT INTO credit_purchases SET CompanyID = {0}, TransID = 9101, InvoiceNo = 'IT-INV1'; " +
                 "DELETE FROM credit_purchases_items WHERE RelatedID = 9101; INSERT INTO credit_purchases_items SET CompanyID = {0}, RelatedID = 9101, ProductID = {1}, Qty = 4", Company(f), id));
             Tile(f, "goto_item_details");
+            C<TextBox>(f, "txtItemsSearch").Text = "IT-SR";
             Search(f, "main_supplier", "IT-Supp");
             Assert.Equal("Items found: 1", C<Label>(f, "lblItemsFound").Text);
             Assert.Equal("IT-SR1", C<TextBox>(f, "txtItemCode").Text);
             Search(f, "invoice_number", "IT-INV1");
             Assert.Equal("Items found: 1", C<Label>(f, "lblItemsFound").Text);
             Assert.Equal("IT-SR1", C<TextBox>(f, "txtItemCode").Text);
+            // An item added next has no main supplier of its own.
+            C<RadioButton>(f, "btnAdd").Checked = true;
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "txtItemCode").Text = "IT-SR2";
+            C<TextBox>(f, "txtDescription").Text = "Test added after";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT MainSupplierID FROM products WHERE ProductCode = 'IT-SR2' AND CompanyID = " + Company(f))));
             End(f);
         }
 
@@ -253,7 +284,6 @@ namespace Tests
             DataGridView bom = C<DataGridView>(f, "grdBOM");
             foreach (DataGridViewRow r in bom.Rows) r.Selected = r.Cells[C<DataGridViewColumn>(f, "cBOM_MainItemID").Index].Value.ToString() == made.ToString();
             C<TextBox>(f, "txtManufactureQty").Text = "4";
-            Ui.Answer(f, "BtnMessageOK_Click");
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(5m, Qty(f, made));
             Assert.Equal(2m, Qty(f, part));
@@ -268,23 +298,23 @@ namespace Tests
             int a = AddProduct(f, "IT-ST1", "Test counted quince", 5, 2, "IT-SHELF");
             AddProduct(f, "IT-ST2", "Test counted pear", 5, 2, "IT-SHELF");
             Tile(f, "goto_stock_taking");
-            Ui.Call(f, "BtnStockTake_Click", new Button { Tag = "take_stock" }, EventArgs.Empty);
+            Tile(f, "take_stock", "flpStockTakeMenu");
             C<TextBox>(f, "txtStockTakeMethodValue").Text = "IT-SHELF";
             Ui.Click(f, "BtnNext_Click");
-            // A code that matches no item exactly opens the product search; typing there narrows it.
-            Ui.Call(f, "FindItem", "IT-ST");
+            // A code typed on the sheet is looked up; one that matches no item exactly opens the
+            // product search, where typing narrows the list and Next adds the item as a new line.
+            Type(f, "grdStockTake", "cStockTake_ItemCode", 0, "IT-ST2");
+            Type(f, "grdStockTake", "cStockTake_QtyCounted", 0, "4");
+            Type(f, "grdStockTake", "cStockTake_ItemCode", 1, "IT-ST");
             DataGridView found = C<DataGridView>(f, "grdProductSearch");
             Assert.Equal(2, found.Rows.Count);
             C<TextBox>(f, "txtItemSearch").Text = "quince";
             Ui.Pump();
             Assert.Equal(1, found.Rows.Count);
-            found.Rows[0].Selected = true;
-            Ui.Call(f, "TxtItemSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
-            DataGridView sheet = C<DataGridView>(f, "grdStockTake");
-            Assert.Equal("IT-ST1", sheet[C<DataGridViewColumn>(f, "cStockTake_ItemCode").Index, 0].Value);
-            sheet[C<DataGridViewColumn>(f, "cStockTake_QtyCounted").Index, 0].Value = "3";
-            Ui.Click(f, "BtnNext_Click");
-            Assert.Equal(3m, Convert.ToDecimal(Ui.Scalar("SELECT QtyCounted FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
+            C<Button>(f, "btnNext").PerformClick();
+            Type(f, "grdStockTake", "cStockTake_QtyCounted", 1, "3");
+            C<Button>(f, "btnNext").PerformClick();
+            Assert.Equal("3.00 4.00", Ui.Scalar("SELECT GROUP_CONCAT(QtyCounted ORDER BY ProductCode SEPARATOR ' ') FROM products WHERE ProductCode LIKE 'IT-ST%' AND CompanyID = " + Company(f)));
             End(f);
         }
 
@@ -296,16 +326,18 @@ namespace Tests
             int other = AddProduct(f, "IT-SF2", "Test elsewhere", 7, 2, "IT-SHELF3");
             Ui.Exec("UPDATE products SET QtyCounted = 3 WHERE ProductID IN (" + a + ", " + other + ") AND CompanyID = " + Company(f));
             Tile(f, "goto_stock_taking");
-            Ui.Call(f, "BtnStockTake_Click", new Button { Tag = "backup_qty" }, EventArgs.Empty);
+            Tile(f, "backup_qty", "flpStockTakeMenu");
             foreach (string step in new[] { "transfer_qty", "restore_qty" })
             {
-                Ui.Call(f, "BtnStockTake_Click", new Button { Tag = step }, EventArgs.Empty);
+                Tile(f, step, "flpStockTakeMenu");
                 C<TextBox>(f, "txtStockTakeMethodValue").Text = "IT-SHELF2";
-                Ui.Answer(f, "BtnMessageOK_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal(step == "transfer_qty" ? 3m : 5m, Qty(f, a));
                 Assert.Equal(7m, Qty(f, other));
+                C<Button>(f, "btnPrev").PerformClick();
             }
+            // The transfer logged the old and the counted qty of the one product it changed.
+            Assert.Equal("IT-SF1 5.00 3.00 Stock Take", Ui.Scalar("SELECT GROUP_CONCAT(ProductCode, ' ', QtyAvailable, ' ', QtyFound, ' ', Reason) FROM item_maintenance WHERE ProductCode LIKE 'IT-SF%'"));
             End(f);
         }
 
@@ -317,7 +349,7 @@ namespace Tests
             Ui.Exec("UPDATE products SET QtyCounted = 2 WHERE ProductCode = 'IT-SR1' AND CompanyID = " + Company(f));
             Tile(f, "goto_stock_taking");
             foreach (string report in new[] { "print_labels", "print_summary", "print_sheets", "variance_report" })
-                Ui.Call(f, "BtnStockTake_Click", new Button { Tag = report }, EventArgs.Empty);
+                Tile(f, report, "flpStockTakeMenu");
             string log = Ui.Log("preview.log");
             Assert.Contains("report=Location Labels", log);
             Assert.Contains("IT-SHELF4 | 1 | 2", log);
@@ -336,13 +368,9 @@ namespace Tests
             Search(f, "itemcode_equals", "IT-TB1");
             C<RadioButton>(f, "btnEdit").Checked = true;
             Ui.Click(f, "BtnEdit_Click");
-            DataGridView alt = C<DataGridView>(f, "grdAltSupplierCodes");
-            alt[C<DataGridViewColumn>(f, "cAltSupplierCode").Index, alt.Rows.Add()].Value = "IT-ALT9";
-            DataGridView link = C<DataGridView>(f, "grdLinkedItems");
-            int r = link.Rows.Add();
-            link[C<DataGridViewColumn>(f, "cLink_ItemCode").Index, r].Value = "IT-TB2";
-            link[C<DataGridViewColumn>(f, "cLink_ItemID").Index, r].Value = linked.ToString();
-            link[C<DataGridViewColumn>(f, "cLink_QtyToLink").Index, r].Value = "2";
+            Type(f, "grdAltSupplierCodes", "cAltSupplierCode", 0, "IT-ALT9");
+            Type(f, "grdLinkedItems", "cLink_ItemCode", 0, "IT-TB2");
+            Type(f, "grdLinkedItems", "cLink_QtyToLink", 0, "2");
             C<TextBox>(f, "TxtPriceExcl1").Text = "9.99";
             C<TextBox>(f, "txtNote").Text = "Test note";
             Ui.Click(f, "BtnNext_Click");
@@ -365,10 +393,62 @@ namespace Tests
             Ui.Click(f, "BtnAdd_Click");
             C<TextBox>(f, "txtItemCode").Text = "IT-DUP1";
             C<TextBox>(f, "txtDescription").Text = "Test second";
-            string[] seen = Ui.Answer(f, "BtnMessageOK_Click");
             Ui.Click(f, "BtnNext_Click");
             Assert.StartsWith("Duplicate item code.", seen[0]);
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM products WHERE ProductCode = 'IT-DUP1' AND CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        [Fact]
+        public void PictureChosenForAnItemIsSavedAndShown()
+        {
+            frmMain f = Start();
+            AddProduct(f, "IT-PC1", "Test picture", 0, 1);
+            string picture = Path.Combine(Path.GetTempPath(), "it-picture.png");
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(3, 2)) b.Save(picture, System.Drawing.Imaging.ImageFormat.Png);
+            // The install folder holds Resources/Pictures, which the Navigator's build ships.
+            Directory.CreateDirectory(Path.Combine(Ui.Get<string>(f, "pposInstallationPath"), "Resources", "Pictures"));
+            Tile(f, "goto_item_details");
+            Search(f, "itemcode_equals", "IT-PC1");
+            C<RadioButton>(f, "btnEdit").Checked = true;
+            Ui.Click(f, "BtnEdit_Click");
+            C<Button>(f, "btnTabOptions").PerformClick();
+            Tile(f, "picture", "flpDropDownMenu");
+            // The file dialog is answered as a user does: the file's name typed, then Open.
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(d => d.Controls.OfType<ComboBox>().Any());
+                if (dialog == null) return;
+                t.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = picture;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            t.Start();
+            C<Button>(f, "btnPicAssign").PerformClick();
+            t.Dispose();
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("it-picture.png", Ui.Scalar("SELECT PictureName FROM products WHERE ProductCode = 'IT-PC1' AND CompanyID = " + Company(f)));
+            Search(f, "itemcode_equals", "IT-PC1");
+            Assert.Equal(3, C<PictureBox>(f, "picItem").Image.Width);
+            End(f);
+        }
+
+        [Fact]
+        public void ReconnectsByItselfWhenTheConnectionIsLost()
+        {
+            frmMain f = Start();
+            Form message = C<Form>(f, "FrmMessage");
+            Ui.Exec("KILL " + C<MySqlConnection>(f, "cnnMySql").ServerThread);
+            // Ends the message after 20 s should the program not take it away, so that a failing run ends.
+            Timer deadline = new Timer { Interval = 20000 };
+            deadline.Tick += (s, e) => { deadline.Stop(); message.DialogResult = DialogResult.Abort; };
+            deadline.Start();
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < end && !(seen.Count > 0 && Ui.Get<bool>(f, "isConnected") && !message.Visible)) Ui.Pump(100);
+            deadline.Dispose();
+            Assert.StartsWith("Connection with database is lost!", Assert.Single(seen));
+            Assert.True(Ui.Get<bool>(f, "isConnected") && !message.Visible && f.Enabled);
             End(f);
         }
     }
