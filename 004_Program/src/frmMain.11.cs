@@ -435,10 +435,10 @@ namespace Program
             if (e.ColumnIndex == cLink_ItemCode.Index & e.RowIndex >= 0 & grdLinkedItems.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
                 // The typed code is read before the edit is committed: Mono raises this event
-                // before it stores the typed text in Value, after Enter has already moved to the
-                // next row, and again from inside EndEdit while the cell is still in edit mode
-                // (the flag, which the stock-take, converter and manufacture grids share, keeps
-                // that inner call from looping). The item goes to the edited row.
+                // from inside EndEdit before it stores the typed text in Value, and again from the
+                // EndEdit below while the cell is still in edit mode (the flag, which the
+                // stock-take, converter and manufacture grids share, keeps that inner call from
+                // looping). The item goes to the edited row, not to the new row EndEdit moved to.
                 string typedCode = grdLinkedItems[cLink_ItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
                 isEndingGridEdit = true;
                 grdLinkedItems.EndEdit();

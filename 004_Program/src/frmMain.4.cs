@@ -638,9 +638,9 @@ namespace Program
                 grdStockTake.EndEdit();
                 grdStockTake.CurrentCell = grdStockTake[cStockTake_ItemCode.Index, e.RowIndex];
                 isEndingGridEdit = false;
-                // The lookup waits until Mono has finished with the key, which would otherwise turn
-                // the new-row placeholder into a blank row where the product search leaves the
-                // cursor, and then runs on the edited row.
+                // The lookup runs on the edited row once Mono has finished with the key: the
+                // product search leaves the cursor on the new-row placeholder, which Mono's
+                // EndEdit would otherwise still turn into a blank row.
                 BeginInvoke(new Action(() => { grdStockTake.CurrentCell = grdStockTake[cStockTake_ItemCode.Index, e.RowIndex]; FindItem(typedCode); }));
             }
         }

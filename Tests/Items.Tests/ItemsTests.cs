@@ -295,7 +295,7 @@ namespace Tests
         public void StockTakeCountByProductSearch()
         {
             frmMain f = Start();
-            int a = AddProduct(f, "IT-ST1", "Test counted quince", 5, 2, "IT-SHELF");
+            AddProduct(f, "IT-ST1", "Test counted quince", 5, 2, "IT-SHELF");
             AddProduct(f, "IT-ST2", "Test counted pear", 5, 2, "IT-SHELF");
             Tile(f, "goto_stock_taking");
             Tile(f, "take_stock", "flpStockTakeMenu");
