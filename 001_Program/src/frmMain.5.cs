@@ -410,8 +410,8 @@ namespace Program
             | System.Windows.Forms.AnchorStyles.Right)));
             this.tlpCashUp.ColumnCount = 4;
             this.tlpCashUp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tlpCashUp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 47.07692F));
-            this.tlpCashUp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 52.92308F));
+            this.tlpCashUp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 42F));
+            this.tlpCashUp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 58F));
             this.tlpCashUp.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 54F));
             this.tlpCashUp.Controls.Add(this.tlpCashUpSummary, 1, 0);
             this.tlpCashUp.Controls.Add(this.tlpCashUpDetails, 2, 0);
@@ -2013,7 +2013,7 @@ namespace Program
             this.tlpDeposit1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tlpDeposit1.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlpDeposit1.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tlpDeposit1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlpDeposit1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpDeposit1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
             this.tlpDeposit1.Size = new System.Drawing.Size(402, 477);
             this.tlpDeposit1.TabIndex = 2;

@@ -261,10 +261,10 @@ namespace Program
             }
             else if (tabMain.SelectedTab == pCheques)  
             {
-                // A grid of two rows whose first cell is blank counts as empty. With a single "&",
+                // A grid of one or two rows whose first cell is blank counts as empty. With a single "&",
                 // the first cell is read whatever the row count, so the grid must always hold at
                 // least one row.
-                if (grdCheques.RowCount == 2 & grdCheques[0, 0].EditedFormattedValue.ToString().Length == 0)
+                if (grdCheques.RowCount <= 2 & grdCheques[0, 0].EditedFormattedValue.ToString().Length == 0)
                 {
                     ShowMessage("Nothing to save", "It appears there are no cheques specified to save", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                 }
@@ -512,6 +512,7 @@ namespace Program
                     cnnMySql.Open();
                     cmmMySql.Connection = cnnMySql;
                     isConnected = true;
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                 }
             }
@@ -519,10 +520,11 @@ namespace Program
             {
                 isConnected = false;
                 // The warning is shown only once while it stays visible, and not while the window
-                // is minimized. It has no buttons, so it closes only on reconnect.
+                // is minimized. It has no buttons, so it closes only on reconnect. It is shown after
+                // the Tick returns, so the timer keeps ticking and reconnects while it is up.
                 if (!FrmMessage.Visible && WindowState != FormWindowState.Minimized)
                 {
-                    ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    BeginInvoke((MethodInvoker)(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
             }
         }

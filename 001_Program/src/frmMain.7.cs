@@ -241,8 +241,9 @@ namespace Program
             FrmMessage.Width = this.Width;
             FrmMessage.Left = this.Left;
             FrmMessage.Top = this.Height / 2 - FrmMessage.Height / 2;
-            // The owner is this form, so the dialog stays in front of it. Hide, not Close, ends
-            // the modal loop, which lets the same FrmMessage be shown again on the next call.
+            // The owner is this form, so the dialog stays in front of it. The handlers end the
+            // modal loop by setting DialogResult and hide it, not Close, which lets the same
+            // FrmMessage be shown again on the next call.
             FrmMessage.ShowDialog(this);
             btnMessageOK.Select();
 
@@ -268,6 +269,7 @@ namespace Program
             {
                 case Keys.Escape:
                     msgReturn = MessageReturn.NA;
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                     break;
                 default:
@@ -282,6 +284,7 @@ namespace Program
         private void btnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
+            FrmMessage.DialogResult = DialogResult.OK;
             FrmMessage.Hide();
 
             if (Rightflyout.Visible)
@@ -293,6 +296,7 @@ namespace Program
         private void btnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            FrmMessage.DialogResult = DialogResult.Cancel;
             FrmMessage.Hide();
         }
 

@@ -458,7 +458,7 @@ namespace Program
             AddPopupButton("  All", string.Empty, btnCashUp_User.Width, false, true);
 
             cmmMySql.CommandText = string.Format(
-                "SELECT UserName FROM `users` WHERE CompanyID = {0} AND UserName <> 'not in use' ",
+                "SELECT UserName FROM `Users` WHERE CompanyID = {0} AND UserName <> 'not in use' ",
                 companyID);
             drMySql = cmmMySql.ExecuteReader();
             if (drMySql.HasRows)

@@ -1,11 +1,12 @@
 extern alias CashUp;
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using frmMain = CashUp::Program.frmMain;
 
 namespace Tests
@@ -17,27 +18,31 @@ namespace Tests
         // Dates no other data uses, so each job's rows are the test's own.
         static readonly DateTime Day = new DateTime(2011, 2, 3, 10, 0, 0);
         static readonly string StubsDir = Path.Combine(Path.GetTempPath(), "cashup-tests-stubs");
-        readonly frmMain f;
-        readonly Timer answer = new Timer();
-        readonly System.Collections.Generic.List<string> messages = new System.Collections.Generic.List<string>();
+        frmMain f;
+        List<string> messages;
 
         public CashUpTests()
         {
             TestDb.EnsureSetup();
             Environment.SetEnvironmentVariable("POS_STUBS_DIR", StubsDir);
             if (Directory.Exists(StubsDir)) Directory.Delete(StubsDir, true);
+            Start();
+            foreach (string t in new[] { "cashup_addin", "cashup_addin_calculated", "cashup_addin_deposit", "cashup_addin_cheques" })
+                Exec("DELETE FROM " + t + " WHERE CompanyID = @p0", f.companyID);
+            Exec("DELETE FROM receipts WHERE CompanyID = @p0 AND DATE(`Date`) = @p1", f.companyID, Day.Date);
+        }
+
+        /// <summary>Starts the program as Main does; its messages are answered with the given buttons, then OK.</summary>
+        void Start(params string[] buttons)
+        {
             f = new frmMain();
-            AnswerMessages();
+            messages = Answer(f, buttons);
             f.Show();
             Application.DoEvents();
-            foreach (string t in new[] { "cashup_addin", "cashup_addin_calculated", "cashup_addin_deposit", "cashup_addin_cheques" })
-                Sql("DELETE FROM " + t + " WHERE CompanyID = @c");
-            Sql("DELETE FROM receipts WHERE CompanyID = @c AND DATE(`Date`) = @d");
         }
 
         public void Dispose()
         {
-            answer.Stop();
             F<Timer>("tConnectionStatus").Stop();
             foreach (Form o in Application.OpenForms.Cast<Form>().Where(o => o != f).ToList()) o.Dispose();
             f.Dispose();
@@ -45,44 +50,17 @@ namespace Tests
         }
 
         // --- helpers ---
-        static FieldInfo Fi(string n) => typeof(frmMain).GetField(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-        T F<T>(string n) => (T)Fi(n).GetValue(f);
-        object Call(string n, params object[] a) => typeof(frmMain).GetMethod(n, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(f, a);
+        T F<T>(string n) => Get<T>(f, n);
+        object Call(string n, params object[] a) => Ui.Call(f, n, a);
+        object Sql(string sql) => Scalar(sql.Replace("@c", f.companyID.ToString()).Replace("@d", $"'{Day:yyyy-MM-dd}'"));
         void Leave(string box, string text, string handler) { F<TextBox>(box).Text = text; Call(handler, F<TextBox>(box), EventArgs.Empty); }
         void Menu(string tag) => F<FlowLayoutPanel>("flpMain").Controls.OfType<Button>().First(b => (string)b.Tag == tag).PerformClick();
-        void Next() => Call("btnNext_Click", f.btnNext, EventArgs.Empty);
+        void Next() => f.btnNext.PerformClick();
         void Tool(string tag)
         {
-            Call("btnTools_Click", null, EventArgs.Empty);
+            F<Button>("btnTools").PerformClick();
             F<FlowLayoutPanel>("flpMenu").Controls.OfType<Button>().First(b => (string)b.Tag == tag).PerformClick();
         }
-
-        object Sql(string sql)
-        {
-            using (var c = new MySqlConnection(TestDb.ConnectionString))
-            {
-                c.Open();
-                var cmd = new MySqlCommand(sql, c);
-                cmd.Parameters.AddWithValue("@c", f.companyID);
-                cmd.Parameters.AddWithValue("@d", Day.ToString("yyyy-MM-dd"));
-                return cmd.ExecuteScalar();
-            }
-        }
-
-        /// <summary>Presses OK on every message the form shows (they are modal) and keeps their texts.</summary>
-        void AnswerMessages()
-        {
-            answer.Interval = 50;
-            answer.Tick += (s, e) =>
-            {
-                if (!F<Form>("FrmMessage").Visible) return;
-                messages.Add(F<Label>("lblMessage").Text + ": " + F<Label>("lblSubMessage").Text);
-                F<Button>("btnMessageOK").PerformClick();
-            };
-            answer.Start();
-        }
-
-        string PrinterLog() => File.Exists(Path.Combine(StubsDir, "printer.log")) ? File.ReadAllText(Path.Combine(StubsDir, "printer.log")) : string.Empty;
 
         void NewCashUp(string cash, int day = 0)
         {
@@ -137,7 +115,7 @@ namespace Tests
             Assert.Equal("0.00", F<Label>("lblCashUpTotCounted").Text);   // cleared for the next one
 
             Tool("print_last_cashup");
-            Assert.Contains("[cashup] 1 row(s)", PrinterLog());
+            Assert.Contains("[cashup] 1 row(s)", Log("printer.log"));
         }
 
         [Fact]
@@ -188,7 +166,7 @@ namespace Tests
             Assert.Equal(1L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin_deposit WHERE CompanyID = @c")));
 
             Tool("print_last_deposit");
-            Assert.Contains("[deposit] 1 row(s)", PrinterLog());
+            Assert.Contains("[deposit] 1 row(s)", Log("printer.log"));
         }
 
         // --- 4. Cheques issued ---
@@ -210,6 +188,14 @@ namespace Tests
             f.grdCheques.Rows.Add("2011-02-03", "1004", "Supplier D", "1.00", "0.00", "1.00", "x");
             Next();
             Assert.StartsWith("Cheque entries found", Assert.Single(messages));
+        }
+
+        [Fact]
+        public void ChequesWithAnEmptyGridAreNothingToSave()
+        {
+            Menu("goto_new_cheques");
+            Next();
+            Assert.StartsWith("Nothing to save", Assert.Single(messages));
         }
 
         // --- 5. Reports ---
@@ -284,5 +270,61 @@ namespace Tests
             f.Rightflyout.btnRemoveTrans.PerformClick();
             Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin_deposit WHERE CompanyID = @c")));
         }
+
+        // --- 7. Layout, messages and the connection watchdog under Mono ---
+        [Fact]
+        public void CashUpAndDepositScreensShowTheirBoxesAndLabelsWhole()
+        {
+            foreach (string screen in new[] { "goto_new_cashup", "goto_new_deposit" })
+            {
+                Menu(screen);
+                Pump();
+                var shown = new List<Control> { F<TabControl>("tabMain").SelectedTab };
+                for (int i = 0; i < shown.Count; i++) shown.AddRange(shown[i].Controls.Cast<Control>().Where(c => c.Visible));
+                foreach (Control c in shown.Where(c => c is Label || c is TextBox))
+                {
+                    Control area = c.Parent;
+                    while (!(area is ScrollableControl s && s.AutoScroll) && !(area is TabPage)) area = area.Parent;
+                    Rectangle box = c.Parent.RectangleToScreen(c.Bounds), visible = area.RectangleToScreen(area.ClientRectangle);
+                    Assert.True(box.Left >= visible.Left && box.Right <= visible.Right && c.Height >= c.PreferredSize.Height, screen + ": " + c.Name + " " + box + " in " + visible);
+                }
+                F<Button>("btnPrev").PerformClick();
+            }
+        }
+
+        [Fact]
+        public void RemovalAnsweredNoThenYesKeepsThenRemovesAndLeavesTheWindowAndMenuEnabled()
+        {
+            Sql("INSERT INTO cashup_addin SET CompanyID = @c, `Date` = @d, TotalCounted = 80");
+            Dispose();
+            Start("btnMessageCancel");
+            Menu("goto_previous_cashups");
+            for (int i = 0; i < 2; i++)
+            {
+                Call("grdTransSearch_CellClick", f.grdTransSearch, new DataGridViewCellEventArgs(0, 0));
+                f.Rightflyout.btnRemoveTrans.PerformClick();
+                Assert.Equal(1 - i, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin WHERE CompanyID = @c")));
+            }
+            Assert.Equal(2, messages.Count);
+            F<Button>("btnPrev").PerformClick();
+            Menu("goto_new_deposit");
+            F<Button>("btnTools").PerformClick();
+            Assert.True(Enabled(f) && Enabled(F<Form>("frmPopupMenu")));
+        }
+
+        [Fact]
+        public void AKilledConnectionIsToldAndReconnectsByItself()
+        {
+            int id = f.cnnMySql.ServerThread;
+            Exec("KILL " + id);
+            for (int i = 0; i < 150 && (messages.Count == 0 || F<Form>("FrmMessage").Visible); i++) Pump(100);
+            Assert.StartsWith("Connection with database is lost!", Assert.Single(messages));
+            Assert.False(F<Form>("FrmMessage").Visible);
+            Assert.True(F<bool>("isConnected") && f.cnnMySql.ServerThread != id && Enabled(f));
+        }
+
+        /// <summary>Whether the window takes clicks and keys: Mono disables the other windows' handles while a modal form is up.</summary>
+        static bool Enabled(Control c) => c.Enabled && (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
+            .GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { c.Handle });
     }
 }
