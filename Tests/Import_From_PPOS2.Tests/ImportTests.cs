@@ -2,10 +2,9 @@ extern alias ImportFromPPOS2;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static Tests.Ui;
 using ImportForm = ImportFromPPOS2::Program.frmMain;
 
 namespace Tests
@@ -83,63 +82,44 @@ namespace Tests
             sql.Add($"UPDATE {OldDatabase}.credit_sale_items SET ProductCode = 'P-A'");
             sql.Add($"INSERT INTO {OldDatabase}.credit_sale (Prefix) VALUES ('B')");
             sql.Add($"INSERT INTO {OldDatabase}.credit_sale_items (Prefix, ProductCode) VALUES ('B', 'P-B')");
-            Execute(sql.ToArray());
+            sql.ForEach(statement => Exec(statement));
         }
 
-        static void Execute(params string[] statements)
-        {
-            using (var cnn = new MySqlConnection(TestDb.ConnectionString))
-            {
-                cnn.Open();
-                foreach (string statement in statements)
-                    new MySqlCommand(statement, cnn).ExecuteNonQuery();
-            }
-        }
-
-        static object Scalar(string sql, int companyID)
-        {
-            using (var cnn = new MySqlConnection(TestDb.ConnectionString))
-            {
-                cnn.Open();
-                var cmm = new MySqlCommand(sql, cnn);
-                cmm.Parameters.AddWithValue("@companyID", companyID);
-                return cmm.ExecuteScalar();
-            }
-        }
-
-        static object Field(object form, string name) =>
-            typeof(ImportForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-
-        /// <summary>Starts the add-in as Main does, presses Next and answers every message with OK,
-        /// returning the messages shown. Rows the import adds to this database are removed after
-        /// the check has read them.</summary>
-        static List<string> RunImport(Action<int, Dictionary<string, long>> check)
+        /// <summary>Starts the add-in as Main does, its messages answered with the given buttons, then OK.</summary>
+        static ImportForm Start(out List<string> messages, params string[] buttons)
         {
             TestDb.EnsureSetup();
-            var maxIDs = NewTables.ToDictionary(t => t, t => Convert.ToInt64(Scalar($"SELECT IFNULL(MAX(ID), 0) FROM {t}", 0)));
-            var messages = new List<string>();
             var form = new ImportForm();
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                if (!((Form)Field(form, "FrmMessage")).Visible) return;
-                messages.Add(((Label)Field(form, "lblMessage")).Text + ": " + ((Label)Field(form, "lblSubMessage")).Text);
-                typeof(ImportForm).GetMethod("btnMessageOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
-            };
-            timer.Start();
+            messages = Answer(form, buttons);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Stop(ImportForm form)
+        {
+            Get<Timer>(form, "tConnectionStatus").Stop();
+            if (!form.IsDisposed) form.Hide();
+        }
+
+        /// <summary>Presses Next (the import) and answers every message with OK, returning the
+        /// messages shown. Rows the import adds to this database are removed after the check has
+        /// read them.</summary>
+        static List<string> RunImport(Action<ImportForm, Dictionary<string, long>> check)
+        {
+            TestDb.EnsureSetup();
+            var maxIDs = NewTables.ToDictionary(t => t, t => Convert.ToInt64(Scalar($"SELECT IFNULL(MAX(ID), 0) FROM {t}")));
+            ImportForm form = Start(out List<string> messages);
             try
             {
-                form.Show();
                 form.btnNext.PerformClick();
-                check(form.companyID, maxIDs);
+                check(form, maxIDs);
             }
             finally
             {
-                timer.Stop();
-                form.Hide();
-                ((Timer)Field(form, "tConnectionStatus")).Stop();
-                foreach (var t in maxIDs) Execute($"DELETE FROM {t.Key} WHERE ID > {t.Value}");
-                Execute("DROP DATABASE IF EXISTS " + OldDatabase);
+                Stop(form);
+                foreach (var t in maxIDs) Exec($"DELETE FROM {t.Key} WHERE ID > {t.Value}");
+                Exec("DROP DATABASE IF EXISTS " + OldDatabase);
             }
             return messages;
         }
@@ -148,15 +128,19 @@ namespace Tests
         public void ImportCopiesTheOldDatabaseIntoTheCompany()
         {
             MakeOldDatabase();
-            var messages = RunImport((companyID, before) =>
+            var messages = RunImport((form, before) =>
             {
+                int companyID = form.companyID;
                 foreach (string table in NewTables)
-                    Assert.True(Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM {table} WHERE CompanyID = @companyID AND ID > {before[table]}", companyID)) > 0, table + " got no rows");
+                    Assert.True(Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM {table} WHERE CompanyID = {companyID} AND ID > {before[table]}")) > 0, table + " got no rows");
                 // Both credit sales had DocNo 1: after renumbering each keeps its own item.
                 Assert.Equal("A:P-A,B:P-B", Scalar("SELECT GROUP_CONCAT(s.ComputerName, ':', i.ProductCode ORDER BY s.ComputerName) " +
-                    $"FROM credit_sales s, credit_sales_items i WHERE s.CompanyID = @companyID AND i.CompanyID = @companyID AND i.RelatedID = s.TransID AND s.ID > {before["credit_sales"]} AND i.ID > {before["credit_sales_items"]}", companyID));
+                    $"FROM credit_sales s, credit_sales_items i WHERE s.CompanyID = {companyID} AND i.CompanyID = {companyID} AND i.RelatedID = s.TransID AND s.ID > {before["credit_sales"]} AND i.ID > {before["credit_sales_items"]}"));
                 // The creditor's opening balances follow the imported creditor journal's TransID.
-                Assert.Equal(1L, Convert.ToInt64(Scalar($"SELECT COUNT(*) = COUNT(DISTINCT TransID) FROM creditor_journals WHERE CompanyID = @companyID AND ID > {before["creditor_journals"]}", companyID)));
+                Assert.Equal(1L, Convert.ToInt64(Scalar($"SELECT COUNT(*) = COUNT(DISTINCT TransID) FROM creditor_journals WHERE CompanyID = {companyID} AND ID > {before["creditor_journals"]}")));
+                // Cash purchases, their returns and items point at the cash supplier as stored: 5000 + its old ID (1).
+                Assert.Equal("5001", Scalar("SELECT GROUP_CONCAT(DISTINCT SupplierID) FROM (" + string.Join(" UNION ALL ", new[] { "cash_purchases", "cash_purchases_items", "cash_purchases_returns", "cash_purchases_returns_items" }
+                    .Select(t => $"SELECT SupplierID FROM {t} WHERE CompanyID = {companyID} AND ID > {before[t]}")) + ") x"));
             });
             Assert.Equal(new[] { "Import completed" }, messages.Select(m => m.Split(':')[0]));
         }
@@ -165,12 +149,59 @@ namespace Tests
         public void AMissingSourceTableStopsTheImportAtItsStep()
         {
             MakeOldDatabase(leaveOut: "ibt_return");
-            var messages = RunImport((companyID, before) =>
-                Assert.Equal(1L, Convert.ToInt64(Scalar($"SELECT COUNT(*) FROM ibt WHERE CompanyID = @companyID AND ID > {before["ibt"]}", companyID))));
+            var messages = RunImport((form, before) =>
+                Assert.Equal(1L, Convert.ToInt64(Scalar($"SELECT COUNT(*) FROM ibt WHERE CompanyID = {form.companyID} AND ID > {before["ibt"]}"))));
             // The renumbering steps report their own errors and go on; the import step stops the run.
             Assert.Equal(new[] { "Problem preparing source tables - ibt_return_items", "Problem preparing source tables - ibt_return",
                 "Import stopped at" }, messages.Select(m => m.Split(':')[0]));
             Assert.StartsWith("Import stopped at: Transfer returns: Error Message:", messages[2]);
         }
+
+        [Fact]
+        public void AMissingOldDatabaseIsToldWithItsWholeHeading()
+        {
+            Exec("DROP DATABASE IF EXISTS " + OldDatabase);
+            var messages = RunImport((form, before) =>
+            {
+                Label heading = Get<Label>(form, "lblMessage");
+                Assert.True(heading.Width >= heading.PreferredWidth, heading.Width + " < " + heading.PreferredWidth);
+            });
+            Assert.StartsWith("Cannot open the PPOS2 database: ", Assert.Single(messages));
+        }
+
+        [Fact]
+        public void CloseAnsweredCancelThenProceedKeepsThenClosesAndLeavesTheWindowEnabled()
+        {
+            ImportForm form = Start(out List<string> messages, "btnMessageCancel");
+            try
+            {
+                Get<Button>(form, "btnPrev").PerformClick();
+                Assert.True(form.Visible && Enabled(form));
+                Get<Button>(form, "btnPrev").PerformClick();
+                Assert.Equal(new[] { "Close Program", "Close Program" }, messages.Select(m => m.Split(':')[0]));
+                Assert.True(form.IsDisposed);
+            }
+            finally { Stop(form); }
+        }
+
+        [Fact]
+        public void AKilledConnectionIsToldAndReconnectsByItself()
+        {
+            ImportForm form = Start(out List<string> messages);
+            try
+            {
+                int id = form.cnnMySql.ServerThread;
+                Exec("KILL " + id);
+                for (int i = 0; i < 150 && (messages.Count == 0 || Get<Form>(form, "FrmMessage").Visible); i++) Pump(100);
+                Assert.StartsWith("Connection with database is lost!", Assert.Single(messages));
+                Assert.False(Get<Form>(form, "FrmMessage").Visible);
+                Assert.True(Get<bool>(form, "isConnected") && form.cnnMySql.ServerThread != id && Enabled(form));
+            }
+            finally { Stop(form); }
+        }
+
+        /// <summary>Whether the window takes clicks and keys: Mono disables the other windows' handles while a modal form is up.</summary>
+        static bool Enabled(Control c) => c.Enabled && (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
+            .GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { c.Handle });
     }
 }

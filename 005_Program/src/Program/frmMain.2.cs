@@ -492,7 +492,7 @@ namespace Program
                     {
                         strImport.AppendFormat("('{0}', ", rdImport.GetDateTime("Date").ToString("yyyy-MM-dd HH:mm:ss"));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("RelatedID")));
-                        strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SupplierID")));
+                        strImport.AppendFormat("'{0}', ", (5000 + rdImport.GetInt32("SupplierID")).ToString());
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("ProductID")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("IsProduct")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("ProductCode")));
@@ -543,7 +543,7 @@ namespace Program
                     {
                         strImport.AppendFormat("('{0}', ", rdImport.GetDateTime("Date").ToString("yyyy-MM-dd HH:mm:ss"));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("User")));
-                        strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SupplierID")));
+                        strImport.AppendFormat("'{0}', ", (5000 + rdImport.GetInt32("SupplierID")).ToString());
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SupplierName")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SlipNote")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("Custom1")));

@@ -49,7 +49,7 @@ namespace Program
                         // Every text value is escaped and wrapped in single quotes because the
                         // statement is built by concatenation, not parameters.
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("User")));
-                        strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SupplierID")));
+                        strImport.AppendFormat("'{0}', ", (5000 + rdImport.GetInt32("SupplierID")).ToString());
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SupplierName")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SlipNote")));
                         // Totals are read with GetString and inserted as quoted strings; MySQL
@@ -119,7 +119,7 @@ namespace Program
                     {
                         strImport.AppendFormat("('{0}', ", rdImport.GetDateTime("Date").ToString("yyyy-MM-dd HH:mm:ss"));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("RelatedID")));
-                        strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("SupplierID")));
+                        strImport.AppendFormat("'{0}', ", (5000 + rdImport.GetInt32("SupplierID")).ToString());
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("ProductID")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("IsProduct")));
                         strImport.AppendFormat("'{0}', ", MySqlHelper.EscapeString(rdImport.GetString("ProductCode")));

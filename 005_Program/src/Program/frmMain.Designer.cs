@@ -228,6 +228,7 @@ namespace Program
 
                     isConnected = true;
 
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                     frmMask.Hide();
                 }
@@ -236,7 +237,7 @@ namespace Program
             {
                 if (!frmMask.Visible && this.WindowState != FormWindowState.Minimized)
                 {
-                    ShowMessage(MessageLocations.Middle, "Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    BeginInvoke((MethodInvoker)(() => ShowMessage(MessageLocations.Middle, "Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
                 isConnected = false;
             }
@@ -317,6 +318,7 @@ namespace Program
 
             lblMessage.Anchor = AnchorStyles.Left;
             lblMessage.AutoSize = true;
+            tlpMessage.SetColumnSpan(lblMessage, 2);
             lblMessage.Font = new System.Drawing.Font("Segoe UI", 20F);
             lblMessage.ForeColor = System.Drawing.Color.WhiteSmoke;
             lblMessage.Location = new System.Drawing.Point(123, 71);
@@ -441,6 +443,7 @@ namespace Program
         void btnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
+            FrmMessage.DialogResult = DialogResult.OK;
             FrmMessage.Hide();
             frmMask.Hide();
         }
@@ -448,6 +451,7 @@ namespace Program
         void btnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            FrmMessage.DialogResult = DialogResult.Cancel;
             FrmMessage.Hide();
             frmMask.Hide();
         }
