@@ -25,6 +25,7 @@ namespace Tests
         {
             TestDb.EnsureSetup();
             Environment.SetEnvironmentVariable("POS_STUBS_DIR", StubsDir);
+            Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", null);   // the report tests read the stand-in's window
             if (Directory.Exists(StubsDir)) Directory.Delete(StubsDir, true);
             Start();
             foreach (string t in new[] { "cashup_addin", "cashup_addin_calculated", "cashup_addin_deposit", "cashup_addin_cheques" })
@@ -322,9 +323,5 @@ namespace Tests
             Assert.False(F<Form>("FrmMessage").Visible);
             Assert.True(F<bool>("isConnected") && f.cnnMySql.ServerThread != id && Enabled(f));
         }
-
-        /// <summary>Whether the window takes clicks and keys: Mono disables the other windows' handles while a modal form is up.</summary>
-        static bool Enabled(Control c) => c.Enabled && (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
-            .GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { c.Handle });
     }
 }

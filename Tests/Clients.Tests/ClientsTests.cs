@@ -137,7 +137,7 @@ namespace Tests
             RadioButton remove = Ui.Get<RadioButton>(f, "BtnNavBar_Remove");
             var seen = Ui.Answer(f, "BtnMessageOK", "BtnMessageCancel");
             remove.PerformClick();
-            Assert.True(f.Enabled && Ui.Get<Form>(f, "frmDropDownMenu").Enabled, "the form is enabled after a message");
+            Assert.True(Ui.Enabled(f) && Ui.Enabled(Ui.Get<Form>(f, "frmDropDownMenu")), "the form is enabled after a message");
             f.grdClientSearch.CurrentCell = f.grdClientSearch[2, 1];
             remove.PerformClick();
             Assert.Equal("Active,Active", Ui.Scalar(status));
@@ -165,7 +165,7 @@ namespace Tests
             limit.Dispose();
             Assert.Equal("Connection with database is lost!", seen[0].Split(':')[0]);
             Assert.False(stuck || message.Visible, "the message goes when the connection is made again");
-            Assert.True(f.Enabled);
+            Assert.True(Ui.Enabled(f));
             Assert.True(Ui.Get<bool>(f, "isConnected"));
             f.Dispose();
         }

@@ -108,7 +108,7 @@ namespace Tests
             for (int posted = 0; posted <= 2; posted++)
             {
                 post.PerformClick();
-                Assert.True(f.Enabled, "the form is enabled after a message");
+                Assert.True(Ui.Enabled(f), "the form is enabled after a message");
                 Assert.Equal(before + posted, Convert.ToInt64(Ui.Scalar(journals)));
             }
             Assert.Equal(new[] { "Post Interest", "Post Interest", "Interest added to overdue accounts", "Post Interest", "Interest added to overdue accounts" }, seen.Select(m => m.Split(':')[0]));
@@ -133,7 +133,7 @@ namespace Tests
             limit.Dispose();
             Assert.Equal("Connection with database is lost!", seen[0].Split(':')[0]);
             Assert.False(stuck || message.Visible, "the message goes when the connection is made again");
-            Assert.True(f.Enabled);
+            Assert.True(Ui.Enabled(f));
             Assert.True(Ui.Get<bool>(f, "isConnected"));
             f.Dispose();
         }

@@ -199,9 +199,5 @@ namespace Tests
             }
             finally { Stop(form); }
         }
-
-        /// <summary>Whether the window takes clicks and keys: Mono disables the other windows' handles while a modal form is up.</summary>
-        static bool Enabled(Control c) => c.Enabled && (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
-            .GetMethod("IsEnabled", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { c.Handle });
     }
 }

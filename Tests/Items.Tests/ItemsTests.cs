@@ -150,9 +150,9 @@ namespace Tests
                 Assert.Equal(status, Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
             }
             Assert.Equal(2, seen.Count(m => m.StartsWith("Confirm Removal")));
-            Assert.True(f.Enabled);
+            Assert.True(Ui.Enabled(f));
             C<Button>(f, "btnTools").PerformClick();
-            Assert.True(C<Form>(f, "frmDropDownMenu").Visible && C<Form>(f, "frmDropDownMenu").Enabled);
+            Assert.True(C<Form>(f, "frmDropDownMenu").Visible && Ui.Enabled(C<Form>(f, "frmDropDownMenu")));
             End(f);
         }
     
@@ -448,7 +448,7 @@ namespace Tests
             while (DateTime.Now < end && !(seen.Count > 0 && Ui.Get<bool>(f, "isConnected") && !message.Visible)) Ui.Pump(100);
             deadline.Dispose();
             Assert.StartsWith("Connection with database is lost!", Assert.Single(seen));
-            Assert.True(Ui.Get<bool>(f, "isConnected") && !message.Visible && f.Enabled);
+            Assert.True(Ui.Get<bool>(f, "isConnected") && !message.Visible && Ui.Enabled(f));
             End(f);
         }
     }

@@ -104,6 +104,10 @@ namespace Tests
             return seen;
         }
 
+        /// <summary>Whether the window takes clicks and keys: Mono disables the other windows' handles while a modal form is up.</summary>
+        public static bool Enabled(Control c) => c.Enabled && (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
+            .GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { c.Handle });
+
         /// <summary>The field of that name, whatever its case (the parts write FrmMessage, frmMessage, lblMessage, LblMessage...).</summary>
         static T Member<T>(object o, string name) => (T)o.GetType().GetFields(All).First(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase)).GetValue(o);
 
