@@ -39,7 +39,7 @@ namespace Program
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 			this.tlpMain.AutoScroll = true;
-			this.tlpMain.AutoSize = true;
+			this.tlpMain.AutoSize = false;
 			this.tlpMain.ColumnCount = 9;
 			this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 3.526453F));
 			this.tlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20.50994F));

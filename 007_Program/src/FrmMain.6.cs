@@ -383,14 +383,22 @@ namespace Program {
             }
         }
 
+        bool isEndingGridEdit = false;
+
         private void GrdTrans_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             // This reacts only to user edits of the item code in a real row, not to values set by
             // code while the cell is not in edit mode.
-            if (e.ColumnIndex == cItemCode.Index & e.RowIndex >= 0 & GrdTrans.IsCurrentCellInEditMode) {
-                // The edit is committed first so the cell's Value holds the typed code before the
-                // lookup.
+            if (e.ColumnIndex == cItemCode.Index & e.RowIndex >= 0 & GrdTrans.IsCurrentCellInEditMode & !isEndingGridEdit) {
+                // The typed code is read before the edit is committed: Mono raises this event
+                // before it stores the typed text in Value, after Enter has already moved to the
+                // next row, and again from inside EndEdit while the cell is still in edit mode
+                // (the flag keeps that inner call from looping). The item goes to the edited row.
+                string typedCode = GrdTrans[cItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 GrdTrans.EndEdit();
-                FindItem(GrdTrans[cItemCode.Index, GrdTrans.CurrentCell.RowIndex].Value.ToString());
+                GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                FindItem(typedCode);
             }
         }
 

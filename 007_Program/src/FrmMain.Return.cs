@@ -58,12 +58,16 @@ namespace Program
 
         private void GrdTransReturn_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == cTransReturnItemCode.Index & e.RowIndex >= 0 & grdTransReturn.IsCurrentCellInEditMode)
+            if (e.ColumnIndex == cTransReturnItemCode.Index & e.RowIndex >= 0 & grdTransReturn.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
+                // As in GrdTrans_CellValueChanged: the typed code is read before the edit is
+                // committed, and the flag keeps Mono's call from inside EndEdit from looping.
+                string typedCode = grdTransReturn[cTransReturnItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 grdTransReturn.EndEdit();
-                // The edit is committed first so the lookup reads the typed code rather than the
-                // old value.
-                FindReturnItem(grdTransReturn[cTransReturnItemCode.Index, grdTransReturn.CurrentCell.RowIndex].Value.ToString());
+                grdTransReturn.CurrentCell = grdTransReturn[cTransReturnItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                FindReturnItem(typedCode);
             }
         }
 
