@@ -201,6 +201,7 @@ namespace Program
                     else
                     {
                         msgReturn = MessageReturn.NA;
+                        frmMessage.DialogResult = DialogResult.Cancel;
                         frmMessage.Hide();
                     }
                     break;
@@ -210,12 +211,14 @@ namespace Program
         private void BtnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
+            frmMessage.DialogResult = DialogResult.OK;
             frmMessage.Hide();
         }
 
         private void BtnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            frmMessage.DialogResult = DialogResult.Cancel;
             frmMessage.Hide();
         }
 
@@ -280,12 +283,12 @@ namespace Program
                 // matches code, description or order number.
                 if (TxtItemSearch.Text.Length == 0)
                 {
-                    FillItemSearchGrid(string.Format("SELECT p.ProductCode, p.Description, p.CostPrice, p.SellingPrice, p.VatRate, i.Qty, p.IsProduct, p.ProductID, p.MaxDiscount, p.IsNegativeItem, p.PictureName, p.Note, p.QtyAvailable, p.ChangePrice, p.ChangeDescription, p.AddToCurrentDescription, i.RelatedID FROM products p, purchase_orders_items i WHERE (p.CompanyID = {0} AND i.CompanyID = {0}) AND i.SupplierID = {1} AND p.ProductID = i.ProductID ORDER BY i.RelatedID, p.Description DESC",
+                    FillItemSearchGrid(string.Format("SELECT p.ProductCode, p.Description, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, p.VatRate, i.Qty, p.IsProduct, p.ProductID, p.MaxDiscount, p.IsNegativeItem, p.PictureName, p.Note, p.QtyAvailable, p.ChangePrice, p.ChangeDescription, p.AddToCurrentDescription, i.RelatedID FROM products p, purchase_orders_items i WHERE (p.CompanyID = {0} AND i.CompanyID = {0}) AND i.SupplierID = {1} AND p.ProductID = i.ProductID ORDER BY i.RelatedID, p.Description DESC",
                                                      companyID, supplierID_Purchase));
                 }
                 else
                 {
-                    FillItemSearchGrid(string.Format("SELECT p.ProductCode, p.Description, p.CostPrice, p.SellingPrice, p.VatRate, i.Qty, p.IsProduct, p.ProductID, p.MaxDiscount, p.IsNegativeItem, p.PictureName, p.Note, p.QtyAvailable, p.ChangePrice, p.ChangeDescription, p.AddToCurrentDescription, i.RelatedID FROM products p, purchase_orders_items i WHERE (p.CompanyID = {0} AND i.CompanyID = {0}) AND i.SupplierID = {1} AND p.ProductID = i.ProductID  AND (i.ProductCode LIKE '%{2}%' OR i.Description LIKE '%{2}%' OR i.RelatedID LIKE '%{2}%') ORDER BY i.RelatedID, p.Description DESC",
+                    FillItemSearchGrid(string.Format("SELECT p.ProductCode, p.Description, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, p.VatRate, i.Qty, p.IsProduct, p.ProductID, p.MaxDiscount, p.IsNegativeItem, p.PictureName, p.Note, p.QtyAvailable, p.ChangePrice, p.ChangeDescription, p.AddToCurrentDescription, i.RelatedID FROM products p, purchase_orders_items i WHERE (p.CompanyID = {0} AND i.CompanyID = {0}) AND i.SupplierID = {1} AND p.ProductID = i.ProductID  AND (i.ProductCode LIKE '%{2}%' OR i.Description LIKE '%{2}%' OR i.RelatedID LIKE '%{2}%') ORDER BY i.RelatedID, p.Description DESC",
                                                       companyID, supplierID_Purchase, searchText));
 
                 }

@@ -319,7 +319,9 @@ namespace Program {
                     // The flag is set only after Open succeeds, so a failed reconnect leaves
                     // isConnected false and the next tick tries again.
                     isConnected = true;
-                    // This hides the connection lost message shown by an earlier failed tick.
+                    // This hides the connection lost message shown by an earlier failed tick, ended
+                    // as its buttons end it so that the form is enabled again.
+                    if (frmMessage.Visible) frmMessage.DialogResult = DialogResult.Cancel;
                     frmMessage.Hide();
                 }
             }
@@ -329,7 +331,8 @@ namespace Program {
                 // minimized, so each failed tick does not stack another popup.
                 if (frmMessage.Visible || this.WindowState == FormWindowState.Minimized) { 
                 } else {
-                    ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    // Shown after this tick returns, so that later ticks run and reconnect while it is up.
+                    BeginInvoke((Action)(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
             }
         }
