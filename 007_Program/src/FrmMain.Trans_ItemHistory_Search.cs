@@ -60,8 +60,9 @@ namespace Program
         private void TxtTransSearch_TextChanged(object sender, EventArgs e)
         {
             // Text changes fire only while the search tab is selected, so typing in the box while
-            // another tab is visible never starts a query.
-            if (TabControl.SelectedTab == TabPage_TransSearch)
+            // another tab is visible never starts a query; nor does clearing the box that the
+            // payment's list of transactions due hides.
+            if (TabControl.SelectedTab == TabPage_TransSearch & TxtTransSearch.Visible)
             {
                 // Begin the transaction search
                 BuildTransSearchQueryFromTextSearch();
