@@ -505,6 +505,8 @@ namespace Program
             supplierName_Return = string.Empty;
             supplierNumber_Return = string.Empty;
             supplierRelatedInvoiceNumber_Return = string.Empty;
+            // The bookmark taken back ends with the transaction.
+            selBookmarkID = 0;
         }
 
 

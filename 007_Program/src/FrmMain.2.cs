@@ -215,9 +215,9 @@ namespace Program
             else
             {
                 int transID = 0;
-                // selTransID is read before AddBookmark and reset to 0 afterwards, so this copy is
-                // what decides between the "added" and "updated" wording.
-                int isNew = selTransID;
+                // selBookmarkID (the bookmark taken back, if any) decides between the "added" and
+                // "updated" wording.
+                int isNew = selBookmarkID;
 
                 string result = AddBookmark();
                 // AddBookmark reports success as "|" followed by the bookmark TransID, and
@@ -259,7 +259,7 @@ namespace Program
             else if (transType == TransType.PurchaseOrder) sTransType = "Purchase Order";
 
             // Check if new or Update then populate new entry to start StringBuilder
-            if (selTransID == 0)
+            if (selBookmarkID == 0)
             {
                 // A new TransID is the highest one for this company plus one, or 1 when the
                 // company has no bookmarks yet. It is read before the transaction begins.
@@ -272,7 +272,7 @@ namespace Program
             }
             else
             {
-                transID = selTransID;
+                transID = selBookmarkID;
             }
 
             MySqlTransaction vt = mySqlConnection.BeginTransaction();
@@ -342,8 +342,8 @@ namespace Program
                 sbBookmark.AppendFormat("UPDATE bookmarks SET {0} WHERE TransID = {1} AND CompanyID = {2};\r\n", sbBookmarkFields.ToString(), transID, companyID);
                 // An existing bookmark has all its item rows removed so the grid can be written
                 // back in full. Rows deleted in the grid therefore do not survive.
-                if (selTransID > 0)
-                    sbBookmark.AppendFormat("DELETE FROM bookmarks_items WHERE RelatedID = '{0}' AND CompanyID = {1};\r\n", selTransID, companyID);
+                if (selBookmarkID > 0)
+                    sbBookmark.AppendFormat("DELETE FROM bookmarks_items WHERE RelatedID = '{0}' AND CompanyID = {1};\r\n", selBookmarkID, companyID);
 
                 #endregion
 
