@@ -454,6 +454,8 @@ namespace Program
                 GrdTransSearch.CurrentCell.RowIndex].Value))))
             {
                 PrintDocument(transType);
+                // As after every other print, the override does not carry into the next one.
+                ResetPrinterOverride();
             }
         }
 

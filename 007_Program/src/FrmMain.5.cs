@@ -564,9 +564,9 @@ namespace Program
 		}
 
 		/// <summary>
-		/// Returns the printer name to use. The override button text comes first. Next, the
-		/// configured name is used, except that a value equal to useDefaultPrinterString (ignoring
-		/// case) means the Windows default printer. If no printer is marked as default, that choice
+		/// Returns the printer name to use. The override button text comes first, else the
+		/// configured name; either equal to useDefaultPrinterString (ignoring case) means the
+		/// Windows default printer. If no printer is marked as default, that choice
 		/// is an empty string.
 		/// </summary>
 		private string SetPrinterToUse(string printTo)
@@ -586,15 +586,13 @@ namespace Program
 
 			if (BtnPrinterOverride_Printer.Text.Length > 0)
 			{
-				targetPrinter = BtnPrinterOverride_Printer.Text;
+				printTo = BtnPrinterOverride_Printer.Text;
 			}
+
+			if (string.Compare(printTo, useDefaultPrinterString, true) == 0)
+				targetPrinter = defaultPrinter;
 			else
-			{
-				if (string.Compare(printTo, useDefaultPrinterString, true) == 0)
-					targetPrinter = defaultPrinter;
-				else
-					targetPrinter = printTo;
-			}
+				targetPrinter = printTo;
 
 			return targetPrinter;
 		}
