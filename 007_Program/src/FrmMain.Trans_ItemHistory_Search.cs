@@ -273,7 +273,7 @@ namespace Program
                             TransID INT(10) UNSIGNED NOT NULL DEFAULT 0,
                             TransType VARCHAR(150) NOT NULL,
                             SupplierID INT(10) UNSIGNED NOT NULL DEFAULT 0,
-                            SupplierName VARCHAR(150) NOT NULL DEFAULT '',
+                            SupplierName VARCHAR(150) NOT NULL,
                             User VARCHAR(45) NOT NULL);
                             INSERT INTO item_history (Date, UnitExcl, UnitIncl, Qty, TransID, TransType, SupplierID, User) 
                             SELECT `Date`, TotalExcl/Qty AS UnitExcl, TotalIncl/Qty AS UnitIncl, Qty, RelatedID, 'Cash Purchase' AS TransType, SupplierID, User 
