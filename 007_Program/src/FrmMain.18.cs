@@ -703,7 +703,8 @@ namespace Program
         }
 
         /// <summary>
-        /// Returns true only when microsoft.com answers with 200 within 10 s; any exception counts
+        /// Returns true only when the address of the InternetCheckAddress setting (the .exe.config's
+        /// appSettings, else microsoft.com) answers with 200 within 10 s; any exception counts
         /// as offline. The response is never disposed.
         /// </summary>
         private static bool IsConnectedToInternet
@@ -712,7 +713,7 @@ namespace Program
             {
                 try
                 {
-                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://www.microsoft.com");
+                    HttpWebRequest request = (HttpWebRequest)WebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["InternetCheckAddress"] ?? "http://www.microsoft.com");
                     request.Timeout = 10000; // 10s timeout (10000ms)
                     HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                     if (response.StatusCode == HttpStatusCode.OK) // if access granted
