@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using FrmMain = PurchasesApp::Program.FrmMain;
 
@@ -18,21 +19,22 @@ namespace Tests
         const string Tables = "{0}cash_purchases{1}{0}cash_purchases_items{1}{0}credit_purchases{1}{0}credit_purchases_items{1}{0}purchase_orders{1}{0}purchase_orders_items{1}" +
             "{0}cash_purchases_returns{1}{0}cash_purchases_returns_items{1}{0}debit_notes{1}{0}debit_notes_items{1}{0}payments{1}{0}creditor_journals{1}{0}claims{1}";
 
-        /// <summary>Creates the form as Main does, with the tests' own supplier (PT-...) and item (PT-ITEM) fresh.</summary>
-        static FrmMain Start(string afterCashPurchase = "", int sidePanel = 0)
+        /// <summary>Creates the form as Main does, with the tests' own supplier (PT-...) and item (PT-ITEM) fresh;
+        /// its messages are answered with answers in turn (Ui.Answer), then OK.</summary>
+        static FrmMain Start(string afterCashPurchase = "", int sidePanel = 0, params string[] answers)
         {
             TestDb.EnsureSetup();
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", null);   // these tests read the report stand-in's window
             Ui.Exec("DELETE FROM suppliers WHERE SupplierNumber LIKE 'PT-%' OR SupplierID = " + Sup + "; DELETE FROM emails_sent_history WHERE Recipient LIKE 'supplier@test.local%'; DELETE FROM products WHERE ProductCode LIKE 'PT-%' OR ProductID IN (" + Item + ", " + (Item + 1) + ");" +
                 "DELETE FROM item_maintenance WHERE ProductCode LIKE 'PT-%'; DELETE FROM alt_supplier_codes WHERE MainItemID = " + Item + ";" +
                 "UPDATE purchases_config SET AfterTransDo_CashPurchase = '" + afterCashPurchase + "', ShowSidePanelPicture = " + sidePanel +
-                ", ShowSidePanelItemDetails = " + sidePanel + ", ShowSidePanelAltItems = " + sidePanel + " WHERE CompanyID = 1;" + Tables.Replace("{0}", "DELETE FROM ").Replace("{1}", " WHERE SupplierID = " + Sup + ";") + "DELETE FROM bookmarks WHERE Client_SupplierID = " + Sup + ";" +
+                ", ShowSidePanelItemDetails = " + sidePanel + ", ShowSidePanelAltItems = " + sidePanel + " WHERE CompanyID = 1;" + Tables.Replace("{0}", "DELETE FROM ").Replace("{1}", " WHERE SupplierID = " + Sup + ";") + "DELETE FROM bookmarks WHERE Client_SupplierID = " + Sup + "; DELETE FROM bookmarks_items WHERE Client_SupplierID = " + Sup + ";" +
                 string.Format("INSERT INTO suppliers SET CompanyID = 1, SupplierID = {0}, SupplierNumber = 'PT-SUP', Name = 'Purchases Test Supplier', TaxOnInvoice = 'NoTax', Email = 'supplier@test.local', Status = 'Active';", Sup) +
                 // The company's e-mail settings point at the mail sink the e-mail test starts on 127.0.0.1:2607.
                 "UPDATE general_config SET EmailAddress = 'shop@test.local', EmailUserName = 'shop', EmailPassword = 'pw', EmailSMTPAddress = '127.0.0.1', EmailSMTPPort = '2607' WHERE CompanyID = 1;" +
                 string.Format("INSERT INTO products SET CompanyID = 1, ProductID = {0}, ProductCode = 'PT-ITEM', Description = 'Purchases Test Item', CostPrice = 10, SellingPrice = 20, VatRate = 15, QtyAvailable = 5, IsProduct = 1, Status = 'Active';", Item));
             FrmMain f = new FrmMain();
-            Messages = Ui.Answer(f);
+            Messages = Ui.Answer(f, answers);
             f.Show();
             Ui.Pump();
             AtStart = Messages.ToArray();
@@ -58,25 +60,24 @@ namespace Tests
             Ui.Click(f, "BtnNext_Click");
         }
 
-        /// <summary>Types the item code into the grid's row as a user would.</summary>
-        static void EnterItem(FrmMain f, string code, int row = 0)
+        /// <summary>Types text into the grid's cell as a user does: the cell goes into edit mode, takes the text, and Enter is pressed.</summary>
+        static void Type(DataGridView g, int column, int row, string text)
         {
-            DataGridView g = C<DataGridView>(f, "GrdTrans");
-            // As GrdTrans_CellValueChanged does once the typed code is committed (Mono's grid re-enters
-            // that handler on EndEdit, so the code is set outside edit mode and looked up directly).
-            if (row == g.NewRowIndex) g.Rows.Add();
-            g.CurrentCell = g[Col(f, "cItemCode"), row];
-            g[Col(f, "cItemCode"), row].Value = code;
-            Ui.Call(f, "FindItem", code);
+            g.Focus();
+            g.CurrentCell = g[column, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            Ui.Call(g, "ProcessDialogKey", Keys.Enter);
             Ui.Pump();
         }
+
+        /// <summary>Types the item code into the purchase grid's row.</summary>
+        static void EnterItem(FrmMain f, string code, int row = 0) => Type(C<DataGridView>(f, "GrdTrans"), Col(f, "cItemCode"), row, code);
 
         /// <summary>Pays the amount on the payment screen and goes on.</summary>
         static void Pay(FrmMain f, string amount)
         {
-            DataGridView pay = C<DataGridView>(f, "GrdPayments");
-            pay[Col(f, "cPaymentsAmountPaid"), 0].Value = amount;
-            Ui.Call(f, "GrdPayments_CellEndEdit", pay, new DataGridViewCellEventArgs(Col(f, "cPaymentsAmountPaid"), 0));
+            Type(C<DataGridView>(f, "GrdPayments"), Col(f, "cPaymentsAmountPaid"), 0, amount);
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
         }
@@ -103,10 +104,7 @@ namespace Tests
             DataGridView s = C<DataGridView>(f, "GrdTransSearch");
             s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
             Ui.Click(f, "BtnNext_Click");
-            DataGridView r = C<DataGridView>(f, "grdTransReturn");
-            r.CurrentCell = r[Col(f, "cTransReturnQtyToReturn"), 0];
-            r.CurrentCell.Value = "1";
-            Ui.Call(f, "GrdTransReturn_CellEndEdit", r, new DataGridViewCellEventArgs(Col(f, "cTransReturnQtyToReturn"), 0));
+            Type(C<DataGridView>(f, "grdTransReturn"), Col(f, "cTransReturnQtyToReturn"), 0, "1");
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
         }
@@ -126,6 +124,56 @@ namespace Tests
             Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
             Ui.Click(f, "TConnectionStatus_Tick");
             Assert.True(Ui.Get<bool>(f, "isConnected"));
+            f.Dispose();
+        }
+
+        static string[] Headings(List<string> messages) => messages.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray();
+
+        [Fact]
+        public void AfterAMessageTheFormAndItsMenusTakeInputAndEachMessageGivesItsOwnAnswer()
+        {
+            FrmMain f = Start("", 0, "BtnMessageCancel");
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoCashPurchase");
+            DataGridView g = C<DataGridView>(f, "GrdSuppliers");
+            foreach (DataGridViewRow r in g.Rows)
+                if (r.Cells[Col(f, "cSupplierNumber")].Value.ToString() == "PT-SUP") { g.CurrentCell = r.Cells[Col(f, "cSupplierName")]; r.Selected = true; }
+            string status = "SELECT `Status` FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup;
+            C<Button>(f, "BtnNavBar_Remove").PerformClick();   // answered Cancel
+            Ui.Pump();
+            Assert.Equal("Active", Ui.Scalar(status));
+            Assert.True(f.Enabled);
+            C<Button>(f, "BtnNavBar_Remove").PerformClick();   // answered OK
+            Ui.Pump();
+            Assert.Equal("InActive", Ui.Scalar(status));
+            Assert.Equal(new[] { "Confirm Removal of Supplier", "Confirm Removal of Supplier" }, Headings(msgs));
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.T));
+            Choose(f, "BtnTransSearchSelection", "Account Purchases");
+            Assert.True(f.Enabled && Ui.Get<Form>(f, "frmDropDownMenu").Enabled);
+            Assert.Equal("CreditPurchase", Ui.Get<object>(f, "transType").ToString());
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AfterItsConnectionIsKilledItSaysSoAndReconnectsByItself()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            MySqlConnection connection = Ui.Get<MySqlConnection>(f, "mySqlConnection");
+            int killed = connection.ServerThread;
+            Ui.Exec("KILL " + killed);
+            Form message = Ui.Get<Form>(f, "frmMessage");
+            // Should the program not take its message away, it is ended after 30 s so that the test ends (and fails).
+            bool ended = false;
+            Timer guard = new Timer { Interval = 30000 };
+            guard.Tick += (s, e) => { guard.Dispose(); ended = true; message.DialogResult = DialogResult.Cancel; };
+            guard.Start();
+            for (int i = 0; i < 100 && (msgs.Count == 0 || message.Visible); i++) Ui.Pump(200);
+            guard.Dispose();
+            Assert.Equal(new[] { "Connection with database is lost!" }, Headings(msgs));
+            Assert.False(ended || message.Visible);
+            Assert.True(f.Enabled && Ui.Get<bool>(f, "isConnected"));
+            Assert.NotEqual(killed, connection.ServerThread);
             f.Dispose();
         }
 
@@ -179,7 +227,10 @@ namespace Tests
             Ui.Call(f, "GotoAccountPurchase");
             ChooseSupplier(f);
             EnterItem(f, "PT-ITEM");
-            Ui.Click(f, "BtnTransDetails_Click");
+            // The transaction screen shows whole in the window, down to its Details button.
+            Button details = C<Button>(f, "BtnTrans_Details");
+            Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(details.RectangleToScreen(details.ClientRectangle))));
+            details.PerformClick();
             C<TextBox>(f, "txtFlyOutStatementNote").Text = "PT note";
             C<TextBox>(f, "txtCustom1").Text = "PT-REF";
             Ui.Click(f, "BtnNext_Click");
@@ -214,7 +265,8 @@ namespace Tests
             // The order's items come into a cash purchase for the same supplier; paying marks them received.
             Ui.Call(f, "GotoCashPurchase");
             ChooseSupplier(f);
-            Ui.Call(f, "GetItemsOnOrderForCurrentSupplier");
+            C<TextBox>(f, "TxtItemSearch").Text = "PT";   // as left by an earlier item search
+            Choose(f, "BtnNavBar_Tools", "Import items on Order");
             DataGridView s = C<DataGridView>(f, "GrdItemSearch");
             Assert.Equal(1, s.RowCount);
             s.CurrentCell = s[0, 0];
@@ -229,7 +281,13 @@ namespace Tests
             f.Dispose();
         }
 
-        static void Menu(FrmMain f, string tag) => Ui.Call(f, "DropDownButton_Click", new Button { Tag = tag }, EventArgs.Empty);
+        /// <summary>Presses the button named caller and, in the drop-down menu it opens, the item whose text starts with item.</summary>
+        static void Choose(FrmMain f, string caller, string item)
+        {
+            C<Button>(f, caller).PerformClick();
+            Ui.Get<FlowLayoutPanel>(f, "flpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim().StartsWith(item)).PerformClick();
+            Ui.Pump();
+        }
 
         [Fact]
         public void SupplierPaymentFiltersByAgeAndPaysTheTickedInvoice()
@@ -237,13 +295,15 @@ namespace Tests
             FrmMain f = Start();
             List<string> msgs = Messages;
             Purchase(f, "GotoAccountPurchase", "PT-INV7");
+            C<TextBox>(f, "TxtTransSearch").Text = "PT";   // as left by an earlier search of previous transactions
             Ui.Call(f, "GotoPayment");
             ChooseSupplier(f);
+            Ui.Pump();
             DataGridView s = C<DataGridView>(f, "GrdTransSearch");
             Assert.Equal(1, s.RowCount);
-            Menu(f, "pmnt_30");
+            Choose(f, "BtnTransSearchSelection", "Show 30 Days");
             Assert.Equal(0, s.RowCount);
-            Menu(f, "pmnt_current");
+            Choose(f, "BtnTransSearchSelection", "Show Current");
             Assert.Equal(1, s.RowCount);
             s[Col(f, "cTransSearchCheck"), 0].Value = true;
             Ui.Pump();
@@ -319,14 +379,11 @@ namespace Tests
             f.Dispose();
         }
 
-        static string StubLog(string name) =>
-            Path.Combine(Environment.GetEnvironmentVariable("POS_STUBS_DIR") ?? Path.Combine(Path.GetTempPath(), "pos-stubs"), name);
-
         /// <summary>Opens previous transactions (Ctrl+T), picks the type from the selection menu, searches and selects the first row.</summary>
-        static void FindPrevious(FrmMain f, string menuTag, string search)
+        static void FindPrevious(FrmMain f, string type, string search)
         {
             Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.Control | Keys.T));
-            Menu(f, menuTag);
+            Choose(f, "BtnTransSearchSelection", type);
             C<TextBox>(f, "TxtTransSearch").Text = search;
             Ui.Call(f, "TxtTransSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
             DataGridView s = C<DataGridView>(f, "GrdTransSearch");
@@ -341,7 +398,7 @@ namespace Tests
             List<string> msgs = Messages;
             Purchase(f, "GotoCashPurchase", "PT-INV8");
             int id = Convert.ToInt32(Ui.Scalar("SELECT TransID FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV8' AND SupplierID = " + Sup));
-            FindPrevious(f, "prev_cash_purchases", "PT-INV8");
+            FindPrevious(f, "Cash Purchase", "PT-INV8");
             Assert.Equal(1, C<DataGridView>(f, "GrdTransSearch").RowCount);
             Assert.Equal(id, Ui.Get<int>(f, "selTransID"));
 
@@ -349,9 +406,9 @@ namespace Tests
             Ui.Click(f, "BtnTransPreview_Click");
             Assert.Equal(1, shown["grd_trans_items"]);
 
-            long before = PrintedSoFar();
+            int before = PrintedSoFar();
             Ui.Click(f, "BtnTransPrint_Click");
-            string printed = File.ReadAllText(StubLog("printer.log")).Substring((int)before);
+            string printed = Printed(before);
             Assert.Contains("report=Cash Purchase #" + id, printed);
             Assert.Contains("PT-INV8", printed);
 
@@ -374,17 +431,17 @@ namespace Tests
             C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-PO9";
             Ui.Click(f, "BtnNext_Click");
             Ui.Click(f, "BtnNext_Click");
-            FindPrevious(f, "prev_purchase_orders", "Purchases Test Supplier");
+            FindPrevious(f, "Purchase Orders", "Purchases Test Supplier");
             Ui.Click(f, "BtnTransExport_Click");
             Ui.Click(f, "BtnExport_AccPurchase_Click");
             Assert.Equal("CreditPurchase", Ui.Get<object>(f, "transType").ToString());
             Assert.Equal("PT-ITEM", C<DataGridView>(f, "GrdTrans")[Col(f, "cItemCode"), 0].Value);
 
-            FindPrevious(f, "prev_purchase_orders", "Purchases Test Supplier");
+            FindPrevious(f, "Purchase Orders", "Purchases Test Supplier");
             Ui.Click(f, "BtnTransDelete_Click");
             Ui.Pump();
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM purchase_orders WHERE CompanyID = 1 AND SupplierID = " + Sup)));
-            Assert.Equal(new[] { "Confirm removal" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
+            Assert.Equal(new[] { "Confirm removal" }, Headings(msgs));
             f.Dispose();
         }
 
@@ -393,6 +450,8 @@ namespace Tests
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
+            Purchase(f, "GotoCashPurchase", "PT-INV18");
+            FindPrevious(f, "Cash Purchase", "PT-INV18");   // a picked document is no bookmark to update
             Ui.Call(f, "GotoCashPurchase");
             ChooseSupplier(f);
             EnterItem(f, "PT-ITEM");
@@ -413,7 +472,7 @@ namespace Tests
             s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
             Ui.Click(f, "BtnRemove_Click");
             Ui.Pump();
-            Assert.Equal(new[] { "Confirm Removal of Bookmark" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
+            Assert.Equal(new[] { "Confirm Removal of Bookmark" }, Headings(msgs));
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*)" + where)));
             f.Dispose();
         }
@@ -447,7 +506,7 @@ namespace Tests
                 if (r.Cells[Col(f, "cSupplierNumber")].Value.ToString() == "PT-SUP2") { g.CurrentCell = r.Cells[Col(f, "cSupplierName")]; r.Selected = true; }
             Ui.Click(f, "BtnRemove_Click");
             Ui.Pump();
-            Assert.Equal(new[] { "Confirm Removal of Supplier" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
+            Assert.Equal(new[] { "Confirm Removal of Supplier" }, Headings(msgs));
             Assert.Equal("InActive", Ui.Scalar("SELECT `Status` FROM suppliers WHERE CompanyID = 1 AND SupplierNumber = 'PT-SUP2'"));
             f.Dispose();
         }
@@ -495,9 +554,9 @@ namespace Tests
             f.Dispose();
         }
 
-        static string Printed(long from) => File.ReadAllText(StubLog("printer.log")).Substring((int)from);
+        static string Printed(int from) => Ui.Log("printer.log").Substring(from);
 
-        static long PrintedSoFar() => File.Exists(StubLog("printer.log")) ? new FileInfo(StubLog("printer.log")).Length : 0;
+        static int PrintedSoFar() => Ui.Log("printer.log").Length;
 
         [Fact]
         public void AfterTheTransactionItAsksToPrintSavesOffersEmailAndF4PrintsAgain()
@@ -505,12 +564,12 @@ namespace Tests
             FrmMain f = Start("askToPrint,save,email");
             List<string> msgs = Messages;
             File.Delete(Path.Combine(TestDb.InstallDir, "Export", "CashPurchase_" + Ui.Scalar("SELECT IFNULL(MAX(TransID) + 1, 1) FROM cash_purchases WHERE CompanyID = 1") + ".pdf"));
-            long from = PrintedSoFar();
+            int from = PrintedSoFar();
             Purchase(f, "GotoCashPurchase", "PT-INV11");
             int id = Convert.ToInt32(Ui.Scalar("SELECT TransID FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV11' AND SupplierID = " + Sup));
             Assert.Contains("report=Cash Purchase #" + id, Printed(from));
             Assert.True(File.Exists(Path.Combine(TestDb.InstallDir, "Export", "CashPurchase_" + id + ".pdf")));
-            Assert.Equal(new[] { "Print document?" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
+            Assert.Equal(new[] { "Print document?" }, Headings(msgs));
             Assert.Same(Ui.Get<TabPage>(f, "TabPage_EmailTo"), C<TabControl>(f, "TabControl").SelectedTab);
             Assert.Equal("supplier@test.local", C<TextBox>(f, "txtEmailTo").Text);
 
@@ -522,22 +581,25 @@ namespace Tests
         }
 
         [Fact]
-        public void PrinterAndSlipSizeOverrideAreUsedForTheNextPrint()
+        public void PrinterAndSlipSizeOverrideAreUsedForTheNextPrintOnly()
         {
-            FrmMain f = Start();
+            FrmMain f = Start("print");
             List<string> msgs = Messages;
             Purchase(f, "GotoCashPurchase", "PT-INV12");
-            FindPrevious(f, "prev_cash_purchases", "PT-INV12");
-            Ui.Click(f, "BtnTransOverridePrinter_Click");
-            Ui.Click(f, "BtnPrinterOverride_Printer_Click");
-            Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Test Printer" }, EventArgs.Empty);
-            Ui.Click(f, "BtnPrinterOverride_Size_Click");
-            Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  A5" }, EventArgs.Empty);
-            long from = PrintedSoFar();
-            Ui.Click(f, "BtnTransPrint_Click");
-            Assert.Empty(msgs);
-            Assert.Contains("printer=Test Printer", Printed(from));
+            FindPrevious(f, "Cash Purchase", "PT-INV12");
+            C<Button>(f, "BtnTransOverridePrinter").PerformClick();
+            Choose(f, "BtnPrinterOverride_Printer", "Use Default Printer");
+            Choose(f, "BtnPrinterOverride_Size", "A5");
+            C<Button>(f, "BtnNavBar_Previous").PerformClick();
+            int from = PrintedSoFar();
+            C<Button>(f, "BtnTransPrint").PerformClick();
+            // "Use Default Printer" is the default printer (none under the tests), not a printer of that name.
+            Assert.Contains("printer=(default printer)", Printed(from));
             Assert.Contains("Cash_Purchase_A5.frx", Printed(from));
+            from = PrintedSoFar();
+            Purchase(f, "GotoCashPurchase", "PT-INV19");
+            Assert.Contains("Cash_Purchase_A4.frx", Printed(from));
+            Assert.Empty(msgs);
             f.Dispose();
         }
 
@@ -574,12 +636,12 @@ namespace Tests
                     FrmMain f = Start();
                     List<string> msgs = Messages;
                     Purchase(f, "GotoCashPurchase", "PT-INV13");
-                    FindPrevious(f, "prev_cash_purchases", "PT-INV13");
+                    FindPrevious(f, "Cash Purchase", "PT-INV13");
                     int id = Ui.Get<int>(f, "selTransID");
-                    Ui.Click(f, "BtnTransEmail_Click");
+                    C<Button>(f, "BtnTransEmail").PerformClick();
                     Assert.Equal("supplier@test.local", C<TextBox>(f, "txtEmailTo").Text);
-                    // As BtnNext_Click on the e-mail screen does once its internet check (a request to microsoft.com) passes.
-                    Ui.Call(f, "SendEmail");
+                    // Send: its internet check asks the sink too (InternetCheckAddress in Purchases.Tests.dll.config).
+                    C<Button>(f, "BtnNavBar_Next").PerformClick();
                     string sent = "SELECT COUNT(*) FROM emails_sent_history WHERE Failed = 0 AND Recipient LIKE 'supplier@test.local%'";
                     for (int i = 0; i < 50 && Convert.ToInt64(Ui.Scalar(sent)) == 0; i++) Ui.Pump();
                     Assert.Empty(msgs);
@@ -604,7 +666,7 @@ namespace Tests
             C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV14";
             Ui.Click(f, "TxtInvoiceNo_Leave");
             Ui.Pump();
-            Assert.Equal(new[] { "Previous transaction found" }, msgs.Select(m => m.Split(new[] { ": " }, 2, StringSplitOptions.None)[0]).ToArray());
+            Assert.Equal(new[] { "Previous transaction found" }, Headings(msgs));
             Assert.Equal("PT-INV14_1", C<TextBox>(f, "TxtTrans_InvoiceNo").Text);
             f.Dispose();
         }
@@ -615,14 +677,11 @@ namespace Tests
             FrmMain f = Start();
             List<string> msgs = Messages;
             Purchase(f, "GotoCashPurchase", "PT-INV15");
-            FindPrevious(f, "prev_cash_purchases", "PT-INV15");
+            FindPrevious(f, "Cash Purchase", "PT-INV15");
             Ui.Click(f, "BtnTransEdit_Click");
             DataGridView g = C<DataGridView>(f, "GrdTrans");
             Assert.Equal("PT-ITEM", g[Col(f, "cItemCode"), 0].Value);
-            g.CurrentCell = g[Col(f, "cQty"), 0];
-            Ui.Set(f, "prevQty", "1");
-            g.CurrentCell.Value = "2";
-            Ui.Call(f, "GrdTrans_CellEndEdit", g, new DataGridViewCellEventArgs(Col(f, "cQty"), 0));
+            Type(g, Col(f, "cQty"), 0, "2");
             Ui.Click(f, "BtnNext_Click");
             Pay(f, "20.00");
             Assert.Empty(msgs);
@@ -639,6 +698,7 @@ namespace Tests
             Purchase(f, "GotoCashPurchase", "PT-INV16");
             Purchase(f, "GotoAccountPurchase", "PT-INV17");
             Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
             EnterItem(f, "PT-ITEM");
             Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.F6));
             Assert.Empty(msgs);

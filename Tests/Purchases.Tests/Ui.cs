@@ -1,10 +1,6 @@
-// Drives Purchases' main form as a user would: private members by reflection, the message loop by
-// DoEvents, and the form's own modal messages answered from a timer.
-using System;
+// Purchases' own addition to the shared Ui helpers (Tests/Shared/Ui.cs): reading the report stand-in's preview window.
 using System.Collections.Generic;
-using System.Reflection;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 
 namespace Tests
 {
