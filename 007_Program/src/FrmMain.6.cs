@@ -319,7 +319,9 @@ namespace Program {
                     // The flag is set only after Open succeeds, so a failed reconnect leaves
                     // isConnected false and the next tick tries again.
                     isConnected = true;
-                    // This hides the connection lost message shown by an earlier failed tick.
+                    // This hides the connection lost message shown by an earlier failed tick, ended
+                    // as its buttons end it so that the form is enabled again.
+                    if (frmMessage.Visible) frmMessage.DialogResult = DialogResult.Cancel;
                     frmMessage.Hide();
                 }
             }
@@ -329,7 +331,8 @@ namespace Program {
                 // minimized, so each failed tick does not stack another popup.
                 if (frmMessage.Visible || this.WindowState == FormWindowState.Minimized) { 
                 } else {
-                    ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    // Shown after this tick returns, so that later ticks run and reconnect while it is up.
+                    BeginInvoke((Action)(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
             }
         }
@@ -383,14 +386,22 @@ namespace Program {
             }
         }
 
+        bool isEndingGridEdit = false;
+
         private void GrdTrans_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             // This reacts only to user edits of the item code in a real row, not to values set by
             // code while the cell is not in edit mode.
-            if (e.ColumnIndex == cItemCode.Index & e.RowIndex >= 0 & GrdTrans.IsCurrentCellInEditMode) {
-                // The edit is committed first so the cell's Value holds the typed code before the
-                // lookup.
+            if (e.ColumnIndex == cItemCode.Index & e.RowIndex >= 0 & GrdTrans.IsCurrentCellInEditMode & !isEndingGridEdit) {
+                // The typed code is read before the edit is committed: Mono raises this event
+                // before it stores the typed text in Value, after Enter has already moved to the
+                // next row, and again from inside EndEdit while the cell is still in edit mode
+                // (the flag keeps that inner call from looping). The item goes to the edited row.
+                string typedCode = GrdTrans[cItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                isEndingGridEdit = true;
                 GrdTrans.EndEdit();
-                FindItem(GrdTrans[cItemCode.Index, GrdTrans.CurrentCell.RowIndex].Value.ToString());
+                GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, e.RowIndex];
+                isEndingGridEdit = false;
+                FindItem(typedCode);
             }
         }
 

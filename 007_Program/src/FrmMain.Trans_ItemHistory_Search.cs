@@ -60,8 +60,9 @@ namespace Program
         private void TxtTransSearch_TextChanged(object sender, EventArgs e)
         {
             // Text changes fire only while the search tab is selected, so typing in the box while
-            // another tab is visible never starts a query.
-            if (TabControl.SelectedTab == TabPage_TransSearch)
+            // another tab is visible never starts a query; nor does clearing the box that the
+            // payment's list of transactions due hides.
+            if (TabControl.SelectedTab == TabPage_TransSearch & TxtTransSearch.Visible)
             {
                 // Begin the transaction search
                 BuildTransSearchQueryFromTextSearch();
@@ -272,7 +273,7 @@ namespace Program
                             TransID INT(10) UNSIGNED NOT NULL DEFAULT 0,
                             TransType VARCHAR(150) NOT NULL,
                             SupplierID INT(10) UNSIGNED NOT NULL DEFAULT 0,
-                            SupplierName VARCHAR(150) NOT NULL DEFAULT '',
+                            SupplierName VARCHAR(150) NOT NULL,
                             User VARCHAR(45) NOT NULL);
                             INSERT INTO item_history (Date, UnitExcl, UnitIncl, Qty, TransID, TransType, SupplierID, User) 
                             SELECT `Date`, TotalExcl/Qty AS UnitExcl, TotalIncl/Qty AS UnitIncl, Qty, RelatedID, 'Cash Purchase' AS TransType, SupplierID, User 
