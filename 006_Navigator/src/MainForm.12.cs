@@ -369,6 +369,8 @@ namespace Navigator
                                 {
                                     this.Cursor = Cursors.Default;
                                     ShowConnectionErrorMessage(success);
+                                    // Back to the details, to correct them and try again.
+                                    SetNavBarState(NavBarStates.Login);
                                 }
                             }
                             else //local

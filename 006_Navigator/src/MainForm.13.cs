@@ -242,6 +242,7 @@ namespace Navigator
                     else
                     {
                         msgReturn = MessageReturn.NA;
+                        FrmMessage.DialogResult = DialogResult.Cancel;
                         FrmMessage.Hide();
                     }
                     break;
@@ -251,12 +252,15 @@ namespace Navigator
         private void BtnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
+            // Ends the modal loop, so the owner is enabled again (hiding alone does not under Mono).
+            FrmMessage.DialogResult = DialogResult.OK;
             FrmMessage.Hide();
         }
 
         private void BtnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            FrmMessage.DialogResult = DialogResult.Cancel;
             FrmMessage.Hide();
         }
 

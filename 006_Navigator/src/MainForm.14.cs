@@ -248,6 +248,12 @@ namespace Navigator
         private bool suspendConnectionMonitor = false;
         #endregion
 
+        /// <summary>
+        /// The programs StartProgram started, which CloseOpenPrograms closes too: under Mono every
+        /// program's process carries the runtime's name, not the program's.
+        /// </summary>
+        private List<System.Diagnostics.Process> startedPrograms = new List<System.Diagnostics.Process>();
+
         #region Variables for Messages
         /// <summary>
         /// This form is public so that code outside MainForm can show or position the shared

@@ -455,6 +455,8 @@ namespace Navigator
                     p.CloseMainWindow();
                 }
             }
+            foreach (Process p in startedPrograms)
+                if (!p.HasExited) p.CloseMainWindow();
 
             // The portable database server is left running while the company is being switched.
             if (chkIsPortableDatabase.Checked & !changingCompany) //Stop MySql of the portable DB

@@ -710,8 +710,10 @@ namespace Navigator
             this.tlpDashboard.ColumnCount = 10;
             this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 2.289377F));
             this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 17.58242F));
-            this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            // Fixed widths for the GP% button and its label: Mono widens an AutoSize column to the
+            // captions that span it until the value columns have no room left.
+            this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 89F));
+            this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 131F));
             this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 18.31502F));
             this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 9.157509F));
             this.tlpDashboard.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 4.578754F));

@@ -664,7 +664,8 @@ namespace Navigator
 
                 //check whether the program is already running
                 bool exists = false;
-                foreach (System.Diagnostics.Process proc in System.Diagnostics.Process.GetProcesses())
+                // Only the processes of that name: reading every process's name fails for one that ends meanwhile.
+                foreach (System.Diagnostics.Process proc in System.Diagnostics.Process.GetProcessesByName(Path.GetFileNameWithoutExtension(fullPath)))
                 {
                     if (proc.ProcessName == Path.GetFileNameWithoutExtension(fullPath))
                     {
@@ -683,7 +684,7 @@ namespace Navigator
                 if (!exists)
                 {
                     // no, it's not, start it
-                    program.Start();
+                    if (program.Start()) startedPrograms.Add(program);
                 }
 
                 this.Cursor = Cursors.Default;

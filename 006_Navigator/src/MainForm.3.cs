@@ -296,8 +296,8 @@ namespace Navigator
 						// Not Manager Selected.
 						
 						// Clear items on list
-						foreach (int itemIndex in lstConfUsersAvailablePrograms.CheckedIndices)
-							lstConfUsersAvailablePrograms.SetItemChecked(itemIndex, false);
+						for (int i = 0; i <= lstConfUsersAvailablePrograms.Items.Count - 1; i++)
+							lstConfUsersAvailablePrograms.SetItemChecked(i, false);
 	
 						// Mark the programs to which user has access
 						string[] programs = LvConfUsersList.SelectedItems[0].SubItems[LvConfUsersList.Columns.IndexOf(cProgramsToUse)].Text.Split(new char[] {'|'});
@@ -525,7 +525,8 @@ namespace Navigator
 					if (lstConfUsersAvailablePrograms.Items.Count > 0) {
 						ppos = string.Empty;
 						for (int i = 0; i < lstConfUsersAvailablePrograms.Items.Count; i++) {
-							if (lstConfUsersAvailablePrograms.GetItemChecked(i) || ((e.Index == i) & (e.NewValue == CheckState.Checked)))
+							// The changing item's state is still the old one: its new state counts.
+							if ((e.Index != i && lstConfUsersAvailablePrograms.GetItemChecked(i)) || ((e.Index == i) & (e.NewValue == CheckState.Checked)))
 								ppos = ppos + lstConfUsersAvailablePrograms.Items[i] + '|';
 						}
 					}

@@ -42,6 +42,7 @@ namespace Navigator
                         cmmMySql.Connection = cnnMySql;
                         isConnected = true;
                         // The lost-connection message is hidden once the connection is back.
+                        FrmMessage.DialogResult = DialogResult.OK;
                         FrmMessage.Hide();
                     }
                 }
@@ -53,7 +54,9 @@ namespace Navigator
                     // ticks do not stack dialogs.
                     if (!FrmMessage.Visible && !(WindowState == FormWindowState.Minimized))
                     {
-                        ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away when then connection is restored, or click Close to quit QUALALIA", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                        // Shown after this tick returns: the timer is not raised again while its
+                        // Tick runs, and a later tick reconnects.
+                        BeginInvoke(new Action(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away when then connection is restored, or click Close to quit QUALALIA", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                     }
                     suspendConnectionMonitor = false;
                 }

@@ -619,6 +619,11 @@ namespace Navigator
                         case "dashboard":
                             ShowDashboard();
                             break;
+                        case "dashb_gp":
+                            // The dashboard's GP%: shown on its button, and the figures counted again.
+                            CallingControl.Text = ((Button)sender).Text.Trim();
+                            if (bwDashBoard.IsBusy == false) bwDashBoard.RunWorkerAsync();
+                            break;
                         case "change_connection":
                             connState = ConnectionState.Change;
                             SetNavBarState(NavBarStates.ChangeConnection);

@@ -137,8 +137,11 @@ namespace Navigator
 
         private void LoadSalesOptions(int companyID)
         {
-            cmmMySql.CommandText = string.Format("SELECT * FROM sales_config WHERE CompanyID = {0}", companyID.ToString());
+            cmmMySql.Parameters.Clear();
+            cmmMySql.CommandText = "SELECT * FROM sales_config WHERE CompanyID = @CompanyID";
+            cmmMySql.Parameters.AddWithValue("@CompanyID", companyID);
             drMySql = cmmMySql.ExecuteReader();
+            cmmMySql.Parameters.Clear();
             if (drMySql.HasRows) {
                 drMySql.Read();
 
@@ -218,8 +221,11 @@ namespace Navigator
 
         private void LoadPurchasesOptions(int companyID)
         {
-            cmmMySql.CommandText = string.Format("SELECT * FROM purchases_config WHERE CompanyID = {0}", companyID.ToString());
+            cmmMySql.Parameters.Clear();
+            cmmMySql.CommandText = "SELECT * FROM purchases_config WHERE CompanyID = @CompanyID";
+            cmmMySql.Parameters.AddWithValue("@CompanyID", companyID);
             drMySql = cmmMySql.ExecuteReader();
+            cmmMySql.Parameters.Clear();
             if (drMySql.HasRows) {
                 drMySql.Read();
 

@@ -809,7 +809,6 @@ namespace Navigator
         private void BtnConfCompany_PurchasesOptions_Click(object sender, EventArgs e)
         {
             LoadPurchasesOptions(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
-            // A workstation keeps its own drawer and printers, saved by SaveWorkstationConfig.
             if (!IsServer()) LoadWorkstationConfig(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
             SetNavBarState(NavBarStates.Conf_PurchaseOptions);
             btnConfPurchase_DefaultTrans.Focus();
@@ -825,7 +824,6 @@ namespace Navigator
         private void BtnConfCompany_GeneralOptions_Click(object sender, EventArgs e)
         {
             LoadGeneralOptions(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
-            // A workstation keeps its own drawer and printers, saved by SaveWorkstationConfig.
             if (!IsServer()) LoadWorkstationConfig(Convert.ToInt32(lvCompanies.SelectedItems[0].Text));
             SetNavBarState(NavBarStates.Conf_GeneralOptions);
             btnConfEmailAccounts.Focus();
