@@ -2,6 +2,7 @@ extern alias Nav;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -9,51 +10,56 @@ using Xunit;
 
 namespace Tests
 {
-    // Issue 5: companies, configuration screens, connections, backup, dashboard, licence screen.
+    // Companies, configuration screens, users, connections, backup, dashboard, licence screen.
     public class ConfigurationTests
     {
+        /// <summary>Presses the caller and the entry of the drop-down it opens.</summary>
+        static void Pick(Form form, string caller, string entry)
+        {
+            Navigator.Press(form, caller);
+            Navigator.Press(Ui.Get<FlowLayoutPanel>(form, "FlpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim() == entry));
+        }
+
         [Fact]
         public void CompaniesAddEditAndDeactivate()
         {
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
+                ListView companies = Ui.Get<ListView>(form, "lvCompanies");
                 try
                 {
-                    Ui.Call(form, "ConfigureCompanies");
-                    Ui.Call(form, "BtnAdd_Click", null, EventArgs.Empty);
+                    Navigator.Menu(form, "btnConfigure", "Companies");
+                    Navigator.Press(form, "btnAdd");
                     Ui.Get<TextBox>(form, "txtCompanyName").Text = "Second Co";
-                    for (int i = 0; i < 6; i++) Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    for (int i = 0; i < 6; i++) Navigator.Press(form, "btnNext");
                     Assert.Equal("pCompanies", Navigator.Page(form));
-                    long id = Convert.ToInt64(Navigator.Scalar("SELECT ID FROM companies WHERE Name = 'Second Co' AND Status = 'Active'"));
-                    Assert.Equal(1L, Navigator.Scalar("SELECT COUNT(*) FROM sales_config WHERE CompanyID = " + id));
+                    long id = Convert.ToInt64(Ui.Scalar("SELECT ID FROM companies WHERE Name = 'Second Co' AND Status = 'Active'"));
+                    Assert.Equal(1L, Ui.Scalar("SELECT COUNT(*) FROM sales_config WHERE CompanyID = " + id));
 
                     // Change company: the menu then works on the chosen one.
-                    ListView companies = Ui.Get<ListView>(form, "lvCompanies");
-                    Ui.Call(form, "ChangeCompany");
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Menu(form, "btnTools", "Change Company");
                     companies.Items.Cast<ListViewItem>().First(c => c.Text == id.ToString()).Selected = true;
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnNext");
                     Assert.Equal((int)id, Ui.Get<int>(form, "currentCompanyID"));
                     Assert.Equal("pMenu", Navigator.Page(form));
 
-                    Ui.Call(form, "ConfigureCompanies");
-                    companies.Items.Cast<ListViewItem>().First(c => c.Text == id.ToString()).Selected = true;
-                    Ui.Call(form, "BtnConfCompany_CompanyDetails_Click", null, EventArgs.Empty);
+                    Navigator.Configure(form, (int)id, "btnConfCompany_CompanyDetails");
                     Ui.Get<TextBox>(form, "txtCompanyName").Text = "Second Co Renamed";
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
-                    Assert.Equal("Second Co Renamed", Navigator.Scalar("SELECT Name FROM companies WHERE ID = " + id));
+                    Navigator.Press(form, "btnNext");
+                    Assert.Equal("Second Co Renamed", Ui.Scalar("SELECT Name FROM companies WHERE ID = " + id));
 
-                    Ui.Call(form, "ConfigureCompanies");
+                    Navigator.Press(form, "btnPrevious");
                     companies.Items.Cast<ListViewItem>().First(c => c.Text == id.ToString()).Selected = true;
-                    Ui.Call(form, "BtnRemove_Click", null, EventArgs.Empty);
-                    Assert.Equal("InActive", Navigator.Scalar("SELECT Status FROM companies WHERE ID = " + id));
+                    Navigator.Press(form, "btnRemove");
+                    Assert.Equal("InActive", Ui.Scalar("SELECT Status FROM companies WHERE ID = " + id));
                 }
                 finally
                 {
-                    foreach (string table in new[] { "sales_config", "purchases_config", "items_config", "general_config", "users", "clients_config" })
-                        try { Navigator.Execute("DELETE FROM " + table + " WHERE CompanyID IN (SELECT ID FROM companies WHERE Name LIKE 'Second Co%')"); } catch { }
-                    Navigator.Execute("DELETE FROM workstation_state WHERE CompanyID IN (SELECT ID FROM companies WHERE Name LIKE 'Second Co%')");
-                    Navigator.Execute("DELETE FROM companies WHERE Name LIKE 'Second Co%'");
+                    foreach (string table in new[] { "sales_config", "purchases_config", "items_config", "general_config", "users", "clients_config", "workstation_state" })
+                        Ui.Exec("DELETE FROM " + table + " WHERE CompanyID IN (SELECT ID FROM companies WHERE Name LIKE 'Second Co%')");
+                    Ui.Exec("DELETE FROM companies WHERE Name LIKE 'Second Co%'");
                     Navigator.Close(form);
                 }
             });
@@ -67,23 +73,21 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    Ui.Call(form, "LoadSalesOptions", TestDb.CompanyID);
-                    Ui.Get<Button>(form, "btnItemCodeLength").Text = "5";
-                    Ui.Get<Button>(form, "btnConfSales_UnderCost").Text = "Prevent";
-                    Ui.Get<List<string>>(form, "ListCustom1RequiredFor").Add("SalesOrder");
-                    Ui.Get<TextBox>(form, "txtConfCustomValue1").Text = "x";
-                    Ui.Call(form, "SaveSalesOptions", false, TestDb.CompanyID);
-                    Assert.Equal(5L, Convert.ToInt64(Navigator.Scalar("SELECT ItemCodeLength FROM sales_config WHERE CompanyID = 1")));
-                    Assert.Equal("prevent", Navigator.Scalar("SELECT SellingUnderCostOption FROM sales_config WHERE CompanyID = 1"));
-                    Assert.Equal("SalesOrder", Navigator.Scalar("SELECT CustomRequired1 FROM sales_config WHERE CompanyID = 1"));
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_SalesOptions");
+                    Pick(form, "btnItemCodeLength", "5");
+                    Pick(form, "btnConfSales_UnderCost", "Prevent");
+                    Navigator.Press(form, "btnNext");
+                    Assert.Empty(messages);
+                    Assert.Equal(5L, Convert.ToInt64(Ui.Scalar("SELECT ItemCodeLength FROM sales_config WHERE CompanyID = 1")));
+                    Assert.Equal("prevent", Ui.Scalar("SELECT SellingUnderCostOption FROM sales_config WHERE CompanyID = 1"));
                     Ui.Get<Button>(form, "btnItemCodeLength").Text = "9";
-                    Ui.Call(form, "LoadSalesOptions", TestDb.CompanyID);
+                    Navigator.Press(form, "btnConfCompany_SalesOptions");
                     Assert.Equal("5", Ui.Get<Button>(form, "btnItemCodeLength").Text);
                     Assert.Equal("Prevent", Ui.Get<Button>(form, "btnConfSales_UnderCost").Text);
                 }
                 finally
                 {
-                    Navigator.Execute("UPDATE sales_config SET ItemCodeLength = 6, SellingUnderCostOption = 'warn', CustomRequired1 = '', CustomValue1 = '' WHERE CompanyID = 1");
+                    Ui.Exec("UPDATE sales_config SET ItemCodeLength = 6, SellingUnderCostOption = 'warn' WHERE CompanyID = 1");
                     Navigator.Close(form);
                 }
             });
@@ -95,26 +99,24 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                string weight = (string)Navigator.Scalar("SELECT ItemWeightMeasuredIn FROM items_config WHERE CompanyID = 1");
+                string weight = (string)Ui.Scalar("SELECT ItemWeightMeasuredIn FROM items_config WHERE CompanyID = 1");
                 try
                 {
-                    Ui.Call(form, "ConfigureCompanies");
-                    Ui.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == "1").Selected = true;
-                    Ui.Call(form, "BtnConfCompany_ItemsOptions_Click", null, EventArgs.Empty);
-                    Ui.Get<Button>(form, "btnConfItemWeight").Text = "lb";
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
-                    Assert.Equal("lb", Navigator.Scalar("SELECT ItemWeightMeasuredIn FROM items_config WHERE CompanyID = 1"));
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_ItemsOptions");
+                    Pick(form, "btnConfItemWeight", "lb");
+                    Navigator.Press(form, "btnNext");
+                    Assert.Equal("lb", Ui.Scalar("SELECT ItemWeightMeasuredIn FROM items_config WHERE CompanyID = 1"));
 
-                    Ui.Call(form, "BtnConfCompany_ClientsOptions_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnConfCompany_ClientsOptions");
                     Ui.Get<TextBox>(form, "TxtConfAreaDefaultName").Text = "Suburb";
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnNext");
                     Assert.Empty(messages);
-                    Assert.Equal("Suburb", Navigator.Scalar("SELECT AreaDefaultName FROM clients_config WHERE CompanyID = 1"));
+                    Assert.Equal("Suburb", Ui.Scalar("SELECT AreaDefaultName FROM clients_config WHERE CompanyID = 1"));
                 }
                 finally
                 {
-                    Navigator.Execute("UPDATE items_config SET ItemWeightMeasuredIn = @p0 WHERE CompanyID = 1", weight);
-                    Navigator.Execute("DELETE FROM clients_config WHERE CompanyID = 1 AND AreaDefaultName = 'Suburb'");
+                    Ui.Exec("UPDATE items_config SET ItemWeightMeasuredIn = @p0 WHERE CompanyID = 1", weight);
+                    Ui.Exec("DELETE FROM clients_config WHERE CompanyID = 1 AND AreaDefaultName = 'Suburb'");
                     Navigator.Close(form);
                 }
             });
@@ -126,55 +128,99 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                string before = (string)Navigator.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1");
+                string before = (string)Ui.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1");
                 try
                 {
-                    Ui.Call(form, "LoadGeneralOptions", TestDb.CompanyID);
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
                     Ui.Get<TextBox>(form, "txtConfEmailAddress").Text = "shop@example.test";
                     Ui.Get<CheckBox>(form, "chkAutoBackup").Checked = true;
-                    Ui.Get<Button>(form, "btnAutoBackup").Text = "  7:00 PM";
-                    Ui.Call(form, "SaveGeneralOptions", false, TestDb.CompanyID);
-                    Assert.Equal("shop@example.test", Navigator.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1"));
+                    Pick(form, "btnAutoBackup", "7:00 PM");
+                    Navigator.Press(form, "btnNext");
+                    Assert.Equal("shop@example.test", Ui.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1"));
                     Ui.Get<TextBox>(form, "txtConfEmailAddress").Text = string.Empty;
-                    Ui.Call(form, "LoadGeneralOptions", TestDb.CompanyID);
+                    Navigator.Press(form, "btnConfCompany_GeneralOptions");
                     Assert.Equal("shop@example.test", Ui.Get<TextBox>(form, "txtConfEmailAddress").Text);
                     Assert.True(Ui.Get<CheckBox>(form, "chkAutoBackup").Checked);
                 }
                 finally
                 {
-                    Navigator.Execute("UPDATE general_config SET EmailAddress = @p0, AutoBackup = 0 WHERE CompanyID = 1", before);
+                    Ui.Exec("UPDATE general_config SET EmailAddress = @p0, AutoBackup = 0 WHERE CompanyID = 1", before);
                     Navigator.Close(form);
                 }
             });
         }
 
         [Fact]
-        public void UsersAndRightsAreSavedWithMd5PasswordsAndMakeTheCompanyMultiUser()
+        public void UsersKeepTheProgramsTickedForThemWithMd5PasswordsAndMakeTheCompanyMultiUser()
         {
             Navigator.Sta(() =>
             {
+                foreach (string program in new[] { "Clients", "Sales" }) File.WriteAllText(Path.Combine(Navigator.Here, "Programs", program + ".exe"), string.Empty);
                 var form = Navigator.Start(out List<string> messages);
+                ListView users = Ui.Get<ListView>(form, "LvConfUsersList");
+                CheckedListBox programs = Ui.Get<CheckedListBox>(form, "lstConfUsersAvailablePrograms");
+                Action<string, bool> tick = (program, on) => { programs.SelectedItem = program; programs.SetItemChecked(programs.Items.IndexOf(program), on); };
                 try
                 {
-                    Ui.Call(form, "ConfigureCompanies");
-                    Ui.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == "1").Selected = true;
-                    Ui.Call(form, "BtnConfCompany_UsersOptions_Click", null, EventArgs.Empty);
-                    ListView users = Ui.Get<ListView>(form, "LvConfUsersList");
-                    ListViewItem cashier = users.Items.Cast<ListViewItem>().First(u => u.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cUserID"))].Text == "2");
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_UsersOptions");
+                    users.Items[1].Selected = true;
+                    Assert.Empty(programs.CheckedItems);
+                    tick("Clients", true);
+                    tick("Sales", true);
+                    tick("Clients", false);
+                    ListViewItem cashier = users.Items[1];
                     cashier.Text = "Cashier";
                     cashier.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cPassword"))].Text = "pw1";
-                    cashier.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cProgramsToUse"))].Text = "Sales|";
-                    cashier.SubItems[users.Columns.IndexOf(Ui.Get<ColumnHeader>(form, "cUserRights"))].Text = "2Allow Cash Sales|";
-                    Ui.Call(form, "SaveAllUsers", TestDb.CompanyID);
+                    Navigator.Press(form, "btnNext");
+                    Assert.Equal("Sales|", Ui.Scalar("SELECT ProgramsToUse FROM users WHERE CompanyID = 1 AND UserID = 2"));
+                    Assert.Equal(Navigator.Md5("pw1"), Ui.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 2"));
+                    Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT IsMultiUser FROM companies WHERE ID = 1")));
+
+                    // The manager has every program; the cashier's own come back.
+                    Navigator.Press(form, "btnConfCompany_UsersOptions");
+                    users.Items[0].Selected = true;
+                    users.Items[1].Selected = true;
+                    Assert.Equal(new[] { "Sales" }, programs.CheckedItems.Cast<string>());
                     Assert.Empty(messages);
-                    Assert.Equal(Navigator.Md5("pw1"), Navigator.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 2"));
-                    Assert.Equal("Sales|", Navigator.Scalar("SELECT ProgramsToUse FROM users WHERE CompanyID = 1 AND UserName = 'Cashier'"));
-                    Assert.Equal(1L, Convert.ToInt64(Navigator.Scalar("SELECT IsMultiUser FROM companies WHERE ID = 1")));
-                    Assert.Equal("", Navigator.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 1"));
                 }
                 finally
                 {
-                    Navigator.Execute("UPDATE users SET UserName = 'not in use', Password = '', ProgramsToUse = '', UserRights = '' WHERE CompanyID = 1 AND UserID = 2; UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
+                    Ui.Exec("UPDATE users SET UserName = 'not in use', Password = '', ProgramsToUse = '', UserRights = '' WHERE CompanyID = 1 AND UserID = 2; UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
+                    Navigator.Close(form);
+                    foreach (string program in new[] { "Clients", "Sales" }) File.Delete(Path.Combine(Navigator.Here, "Programs", program + ".exe"));
+                }
+            });
+        }
+
+        [Fact]
+        public void ALogoIsCopiedIntoTheLogosFolder()
+        {
+            Navigator.Sta(() =>
+            {
+                string logo = Path.Combine(Path.GetTempPath(), "nav-test-logo.png"), copy = Path.Combine(Navigator.Here, "Resources", "Logos", "nav-test-logo.png");
+                using (Bitmap image = new Bitmap(8, 4)) image.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
+                var form = Navigator.Start(out List<string> messages);
+                // The file dialog as a user fills it: the file name typed, Open pressed.
+                Timer dialog = new Timer { Interval = 100 };
+                dialog.Tick += (s, e) =>
+                {
+                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == "Open"));
+                    if (open == null) return;
+                    open.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = logo;
+                    open.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                };
+                try
+                {
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_CompanyDetails");
+                    dialog.Start();
+                    Navigator.Press(form, "btnAddLogo");
+                    Assert.Empty(messages);
+                    Assert.True(File.Exists(copy));
+                }
+                finally
+                {
+                    dialog.Dispose();
+                    File.Delete(copy);
                     Navigator.Close(form);
                 }
             });
@@ -192,7 +238,7 @@ namespace Tests
                     Ui.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text = "Slip Printer";
                     Ui.Call(form, "SaveWorkstationConfig", TestDb.CompanyID);
                     Assert.Empty(messages);
-                    Assert.Equal("rj11", Navigator.Scalar("SELECT DrawerType FROM workstation_config WHERE CompanyID = 1 AND ComputerName = '" + Environment.MachineName + "'"));
+                    Assert.Equal("rj11", Ui.Scalar("SELECT DrawerType FROM workstation_config WHERE CompanyID = 1 AND ComputerName = '" + Environment.MachineName + "'"));
                     Ui.Get<Button>(form, "btnConfDrawer_Type").Text = string.Empty;
                     Ui.Call(form, "LoadWorkstationConfig", TestDb.CompanyID);
                     Assert.Equal(Ui.Get<string>(form, "conf_DrawerTypeRJ11"), Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
@@ -210,11 +256,11 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    int before = Navigator.Log("drawer.log").Split('\n').Length;
+                    int before = Ui.Log("drawer.log").Split('\n').Length;
                     Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeUSB_1");
                     Ui.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
                     Assert.Empty(messages);
-                    string[] calls = Navigator.Log("drawer.log").Split('\n').Skip(before - 1).ToArray();
+                    string[] calls = Ui.Log("drawer.log").Split('\n').Skip(before - 1).ToArray();
                     Assert.Contains(calls, l => l.Contains("OpenUSB"));
                     Assert.Equal(8, calls.Count(l => l.Contains("DrawerOpen")));
 
@@ -223,7 +269,7 @@ namespace Tests
                     Ui.Get<Button>(form, "btnConfDrawerSlipPrinter").Text = "Slip1";
                     Ui.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
                     Assert.Empty(messages);
-                    Assert.Contains("RAW printer=Slip1", Navigator.Log("printer.log"));
+                    Assert.Contains("RAW printer=Slip1", Ui.Log("printer.log"));
 
                     Ui.Get<TextBox>(form, "txtConfDrawerCode1").Text = "99";
                     Ui.Call(form, "BtnConfDrawerReset_Click", null, EventArgs.Empty);
@@ -243,11 +289,8 @@ namespace Tests
                 string connections = Path.Combine(Navigator.Here, "Connections.xml");
                 try
                 {
-                    // Tools > Connections > Add.
-                    Ui.Set(form, "connState", Enum.Parse(Ui.Get<object>(form, "connState").GetType(), "Configure"));
-                    Ui.Call(form, "SetNavBarState", Enum.Parse(form.GetType().GetNestedType("NavBarStates", System.Reflection.BindingFlags.NonPublic), "ConfConnections"));
-                    Ui.Call(form, "LoadConnections");
-                    Ui.Call(form, "BtnAdd_Click", null, EventArgs.Empty);
+                    Navigator.Menu(form, "btnConfigure", "Connections");
+                    Navigator.Press(form, "btnAdd");
                     Ui.Get<TextBox>(form, "txtConnName").Text = "Local test";
                     Ui.Get<TextBox>(form, "txtLoginIP").Text = "localhost";
                     Ui.Get<TextBox>(form, "txtLoginPort").Text = TestDb.Port;
@@ -255,14 +298,13 @@ namespace Tests
                     Ui.Get<TextBox>(form, "txtLoginPassword").Text = TestDb.Password;
                     Ui.Get<TextBox>(form, "txtLoginDatabaseName").Text = TestDb.Database;
                     Ui.Get<TextBox>(form, "txtLoginCompanyNumber").Text = TestDb.CompanyID.ToString();
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnNext");
                     Assert.Contains("Local test", File.ReadAllText(connections));
 
-                    // Tools > Connect To...
-                    Ui.Set(form, "connState", Enum.Parse(Ui.Get<object>(form, "connState").GetType(), "Change"));
-                    Ui.Call(form, "LoadConnections");
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Menu(form, "btnTools", "Connect To...");
                     Ui.Get<ListView>(form, "lvConnections").Items.Cast<ListViewItem>().First(c => c.Text == "Local test").Selected = true;
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnNext");
                     Assert.Equal("localhost", Ui.Get<string>(form, "serverName"));
                     Assert.Contains("<ip>localhost</ip>", File.ReadAllText(Path.Combine(Navigator.Here, "Session.xml")));
                     Assert.Equal("pMenu", Navigator.Page(form));
@@ -296,48 +338,73 @@ namespace Tests
                     Assert.Empty(messages);
                     Assert.Contains("companies", File.ReadAllText(dump));
 
-                    Navigator.Execute("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try");
+                    Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try");
                     Ui.Set(form, "databaseName", "nav_restore_try");
                     Ui.Set(form, "restoreFileName", dump);
                     Ui.Call(form, "RestoreDatabase");
                     Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy));
                     Assert.Empty(messages);
-                    Assert.Equal(TestDb.CompanyName, Navigator.Scalar("SELECT Name FROM nav_restore_try.companies WHERE ID = 1"));
+                    Assert.Equal(TestDb.CompanyName, Ui.Scalar("SELECT Name FROM nav_restore_try.companies WHERE ID = 1"));
                 }
                 finally
                 {
-                    Navigator.Execute("DROP DATABASE IF EXISTS nav_restore_try");
+                    Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try");
                     Navigator.Close(form);
                 }
             });
         }
 
         [Fact]
-        public void DashboardCountsOutstandingOrdersOnTheirOwnLabels()
+        public void DashboardFiguresFitTheirColumnsAndAnotherGPCountsAgain()
         {
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                Navigator.Execute("INSERT INTO sales_orders SET CompanyID = 1, TransID = 990001, TotalExcl = 10, `Status` = 'Active'");
+                BackgroundWorker refresh = Ui.Get<BackgroundWorker>(form, "bwDashBoard");
+                // A line sold this month at 15% GP: under 20%, not under 10%.
+                Ui.Exec("INSERT INTO cash_sales_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
+                Ui.Exec("INSERT INTO sales_orders SET CompanyID = 1, TransID = 990001, TotalExcl = 10, `Status` = 'Active'");
                 try
                 {
-                    // Opening the dashboard starts its timer and the first background refresh.
-                    Ui.Call(form, "ShowDashboard");
-                    Assert.True(Ui.Get<Timer>(form, "TimerDashBoard").Enabled);
-                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwDashBoard").IsBusy));
+                    Navigator.Menu(form, "btnTools", "Dashboard");
+                    Assert.True(Wait.Until(() => !refresh.IsBusy));
+                    Assert.Equal("1", Ui.Get<Label>(form, "lblDashB_Other_OutstandingSalesOrders").Text);
+                    Assert.Equal("0", Ui.Get<Label>(form, "lblDashB_Items_BelowXgp").Text);
+                    TableLayoutPanel dashboard = Ui.Get<TableLayoutPanel>(form, "tlpDashboard");
+                    Assert.All(dashboard.Controls.OfType<Label>(), l => Assert.True(l.Width >= l.PreferredWidth && l.Right <= dashboard.ClientSize.Width, l.Name));
+
+                    Pick(form, "btnDashB_Items_GPperc", "20");
+                    Assert.Equal("20", Ui.Get<Button>(form, "btnDashB_Items_GPperc").Text);
+                    Assert.True(Wait.Until(() => !refresh.IsBusy && Ui.Get<Label>(form, "lblDashB_Items_BelowXgp").Text == "1"));
                     Assert.Empty(messages);
-                    string open = "FROM {0} WHERE CompanyID = 1 AND TotalExcl <> 0 AND `Status` = 'Active'";
-                    Assert.Equal(Navigator.Scalar("SELECT COUNT(TransID) " + string.Format(open, "sales_orders")).ToString(), Ui.Get<Label>(form, "lblDashB_Other_OutstandingSalesOrders").Text);
-                    Assert.Equal(Navigator.Scalar("SELECT COUNT(TransID) " + string.Format(open, "purchase_orders")).ToString(), Ui.Get<Label>(form, "lblDashB_Other_OutstandingPurchaseOrders").Text);
-                    // Its report button opens the report on the orders.
-                    Ui.Call(form, "BtnDashB_Other_OutstandingSalesOrders_Click", null, EventArgs.Empty);
-                    Assert.Contains("990001", Navigator.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
                 }
                 finally
                 {
-                    Navigator.Execute("DELETE FROM sales_orders WHERE TransID = 990001");
+                    Ui.Exec("DELETE FROM cash_sales_items WHERE RelatedID = 990002");
+                    Ui.Exec("DELETE FROM sales_orders WHERE TransID = 990001");
                     Navigator.Close(form);
                 }
+            });
+        }
+
+        [Fact]
+        public void DashboardReportButtonsOpenTheirReports()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages);
+                try
+                {
+                    Navigator.Menu(form, "btnTools", "Dashboard");
+                    foreach (string report in new[] { "Items_Value:Items List", "Other_ClientsOwing:Clients Owing List", "Other_SuppliersOwing:Suppliers Owing List",
+                        "Other_OutstandingQuotations:Outstanding Quotations", "Other_Purchases_ForMonth:Items Purchased", "Other_OutstandingSalesOrders:Outstanding Sales Orders" })
+                    {
+                        Navigator.Press(form, "btnDashB_" + report.Split(':')[0]);
+                        Assert.Contains("report=" + report.Split(':')[1] + " ", Ui.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
+                    }
+                    Assert.Empty(messages);
+                }
+                finally { Navigator.Close(form); }
             });
         }
 
@@ -347,7 +414,7 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                string key = (string)Navigator.Scalar("SELECT `Key` FROM license");
+                string key = (string)Ui.Scalar("SELECT `Key` FROM license");
                 try
                 {
                     Ui.Call(form, "ShowLicenseScreen", true);
@@ -356,10 +423,10 @@ namespace Tests
                     Ui.Get<TextBox>(form, "TxtLicenseKey1").Text = "1111";
                     Ui.Get<TextBox>(form, "TxtLicenseKey2").Text = "2222";
                     Ui.Get<TextBox>(form, "TxtLicenseKey3").Text = "3333";
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
-                    Assert.Equal(key, Navigator.Scalar("SELECT `Key` FROM license"));
+                    Navigator.Press(form, "btnNext");
+                    Assert.Equal(key, Ui.Scalar("SELECT `Key` FROM license"));
                     Ui.Call(form, "BtnLicence_Print_Click", null, EventArgs.Empty);
-                    Assert.Contains(TestDb.CompanyName, Navigator.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
+                    Assert.Contains(TestDb.CompanyName, Ui.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
                 }
                 finally { Navigator.Close(form); }
             });

@@ -2,9 +2,9 @@ extern alias Nav;
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -13,32 +13,29 @@ namespace Tests
 {
     /// <summary>
     /// Starts Navigator.exe's MainForm as Main does, from the folder the tests run in, with the
-    /// Configuration.xml that the first-time setup wrote.
+    /// Configuration.xml that the first-time setup wrote, and presses its buttons.
     /// </summary>
     static class Navigator
     {
         public static string Here => AppDomain.CurrentDomain.BaseDirectory;
-        public static string StandIns => Path.Combine(Here, "stand-ins");
-
-        /// <summary>What a stand-in recorded in its log (empty if nothing).</summary>
-        public static string Log(string file) => File.Exists(Path.Combine(StandIns, file)) ? File.ReadAllText(Path.Combine(StandIns, file)) : string.Empty;
 
         public static void Sta(Action action) => TestDb.Ui(action);
 
-        public static Nav::Navigator.MainForm Start(out List<string> messages)
+        /// <summary>Its messages are answered with answers first (Ui.Answer), then OK.</summary>
+        public static Nav::Navigator.MainForm Start(out List<string> messages, params string[] answers)
         {
             TestDb.EnsureSetup();
             // The report and device stand-ins record what they were given, and open no window
             // (process-wide settings, put back in Close for the parts tested after these).
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", "1");
-            Environment.SetEnvironmentVariable("POS_STUBS_DIR", StandIns);
-            Directory.CreateDirectory(StandIns);
+            Environment.SetEnvironmentVariable("POS_STUBS_DIR", Path.Combine(Here, "stand-ins"));
+            Directory.CreateDirectory(Path.Combine(Here, "stand-ins"));
             // The single-user company the setup made (other parts' tests switch it for a while).
-            Execute("UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
+            Ui.Exec("UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
             File.Copy(Path.Combine(TestDb.InstallDir, "Configuration.xml"), Path.Combine(Here, "Configuration.xml"), true);
             Directory.CreateDirectory(Path.Combine(Here, "Programs"));
             Nav::Navigator.MainForm form = new Nav::Navigator.MainForm();
-            messages = TestDb.AnswerMessages(form);
+            messages = Ui.Answer(form, answers);
             form.Show();
             Application.DoEvents();
             return form;
@@ -58,29 +55,33 @@ namespace Tests
         public static string Md5(string text)
         {
             using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
-                return string.Concat(System.Linq.Enumerable.Select(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)), b => b.ToString("x2")));
+                return string.Concat(md5.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text)).Select(b => b.ToString("x2")));
         }
 
         public static string Page(Form form) => Ui.Get<TabControl>(form, "tabMain").SelectedTab.Name;
 
-        public static object Scalar(string sql)
+        public static void Press(Button button)
         {
-            using (MySqlConnection cnn = new MySqlConnection(TestDb.ConnectionString))
-            {
-                cnn.Open();
-                return new MySqlCommand(sql, cnn).ExecuteScalar();
-            }
+            button.PerformClick();
+            Application.DoEvents();
         }
 
-        public static void Execute(string sql, params object[] values)
+        public static void Press(Form form, string button) => Press(Ui.Get<Button>(form, button));
+
+        /// <summary>Presses a nav bar button (btnTools, btnConfigure) and the entry of its drop-down menu with that caption.</summary>
+        public static void Menu(Form form, string button, string entry)
         {
-            using (MySqlConnection cnn = new MySqlConnection(TestDb.ConnectionString))
-            {
-                cnn.Open();
-                MySqlCommand cmd = new MySqlCommand(sql, cnn);
-                for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-                cmd.ExecuteNonQuery();
-            }
+            Press(form, button);
+            Press(Ui.Get<FlowLayoutPanel>(form, "FlpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim() == entry));
+        }
+
+        /// <summary>Conf. > Companies, the company picked, and one of its option buttons (btnConfCompany_...).</summary>
+        public static void Configure(Form form, int companyID, string button)
+        {
+            Menu(form, "btnConfigure", "Companies");
+            Ui.Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == companyID.ToString()).Selected = true;
+            Press(form, "btnEdit");
+            Press(form, button);
         }
     }
 

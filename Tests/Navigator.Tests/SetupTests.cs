@@ -1,5 +1,4 @@
 extern alias Nav;
-using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
@@ -10,13 +9,9 @@ namespace Tests
         public void FirstTimeSetupMakesTheCompanyUserAndTrial()
         {
             TestDb.EnsureSetup();
-            using (MySqlConnection cnn = new MySqlConnection(TestDb.ConnectionString))
-            {
-                cnn.Open();
-                Assert.Equal(TestDb.CompanyName, new MySqlCommand("SELECT Name FROM companies WHERE ID = 1", cnn).ExecuteScalar());
-                Assert.Equal(TestDb.UserName, new MySqlCommand("SELECT UserName FROM users WHERE CompanyID = 1 AND UserID = 1", cnn).ExecuteScalar());
-                Assert.NotNull(new MySqlCommand("SELECT `Key` FROM license", cnn).ExecuteScalar());
-            }
+            Assert.Equal(TestDb.CompanyName, Ui.Scalar("SELECT Name FROM companies WHERE ID = 1"));
+            Assert.Equal(TestDb.UserName, Ui.Scalar("SELECT UserName FROM users WHERE CompanyID = 1 AND UserID = 1"));
+            Assert.NotNull(Ui.Scalar("SELECT `Key` FROM license"));
             Assert.True(System.IO.File.Exists(System.IO.Path.Combine(TestDb.InstallDir, "Configuration.xml")));
         }
     }

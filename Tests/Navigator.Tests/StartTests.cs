@@ -1,14 +1,17 @@
 extern alias Nav;
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 
 namespace Tests
 {
-    // Issue 4: start, reconnect, login, program menu, info and exit, and the licence check.
+    // Start, reconnect, messages, connection monitor, login, programs, info, exit and the licence check.
     public class StartTests
     {
         [Fact]
@@ -31,7 +34,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SavedSettingsThatFailOpenTheReconnectScreen()
+        public void SavedSettingsThatFailOpenTheReconnectScreenUntilTheyConnect()
         {
             Navigator.Sta(() =>
             {
@@ -39,21 +42,72 @@ namespace Tests
                 string config = File.ReadAllText(Path.Combine(TestDb.InstallDir, "Configuration.xml"));
                 File.WriteAllText(Path.Combine(Navigator.Here, "Configuration.xml"), config.Replace("<port_name>3306<", "<port_name>3399<"));
                 var form = new Nav::Navigator.MainForm();
-                List<string> messages = TestDb.AnswerMessages(form);
+                List<string> messages = Ui.Answer(form);
                 try
                 {
                     form.Show();
                     Application.DoEvents();
                     Assert.Contains(messages, m => m.StartsWith("Can't connect"));
-                    Assert.Equal("pConnectionLogin", Navigator.Page(form));
                     Assert.Equal("3399", Ui.Get<TextBox>(form, "txtLoginPort").Text);
-                    // Corrected details reconnect.
+                    // A try that fails comes back to the details.
+                    Navigator.Press(form, "btnNext");
+                    Assert.Contains(messages, m => m.StartsWith("Connection error."));
+                    Assert.Equal("pConnectionLogin", Navigator.Page(form));
                     Ui.Get<TextBox>(form, "txtLoginPort").Text = TestDb.Port;
-                    Ui.Call(form, "BtnNext_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnNext");
                     Assert.True(Ui.Get<bool>(form, "isConnected"), string.Join(" / ", messages));
                     Assert.Equal("pMenu", Navigator.Page(form));
                 }
                 finally { Navigator.Close(form); }
+            });
+        }
+
+        [Fact]
+        public void MessagesAnsweredNoThenYesEachGiveTheirAnswerAndLeaveTheNavigatorEnabled()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages, "BtnMessageCancel", "BtnMessageOK");
+                Form menu = Ui.Get<Form>(form, "FrmDropDownMenu");
+                try
+                {
+                    // With one company, Change Company offers to add another.
+                    Navigator.Menu(form, "btnTools", "Change Company");
+                    Assert.Equal("pMenu", Navigator.Page(form));
+                    Assert.True(form.Enabled && menu.Enabled);
+                    Navigator.Menu(form, "btnTools", "Change Company");
+                    Assert.Equal("pConfCompanyInfo", Navigator.Page(form));
+                    Assert.True(form.Enabled && menu.Enabled);
+                    Assert.Equal(2, messages.Count(m => m.StartsWith("Add more companies")));
+                }
+                finally { Navigator.Close(form); }
+            });
+        }
+
+        [Fact]
+        public void TheConnectionMonitorReconnectsByItselfAfterTheConnectionIsKilled()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages);
+                MySqlConnection connection = Ui.Get<MySqlConnection>(form, "cnnMySql");
+                Form message = Ui.Get<Form>(form, "FrmMessage");
+                // A message still up after 40 s is ended here, so that the test fails instead of waiting for ever.
+                bool stuck = false;
+                System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 40000 };
+                guard.Tick += (s, e) => { guard.Stop(); stuck = message.Visible; if (stuck) message.DialogResult = DialogResult.Abort; };
+                try
+                {
+                    int killed = connection.ServerThread;
+                    guard.Start();
+                    Ui.Exec("KILL " + killed);
+                    Assert.True(Wait.Until(() => messages.Any(m => m.StartsWith("Connection with database is lost!"))));
+                    Assert.True(Wait.Until(() => !message.Visible));
+                    Assert.False(stuck);
+                    Assert.True(Ui.Get<bool>(form, "isConnected") && form.Enabled);
+                    Assert.NotEqual(killed, connection.ServerThread);
+                }
+                finally { guard.Dispose(); Navigator.Close(form); }
             });
         }
 
@@ -63,67 +117,81 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                Navigator.Execute("INSERT INTO users SET CompanyID = 1, UserID = 99, UserName = 'LoginTest', Password = @p0", Navigator.Md5("secret"));
+                Ui.Exec("INSERT INTO users SET CompanyID = 1, UserID = 99, UserName = 'LoginTest', Password = @p0", Navigator.Md5("secret"));
                 try
                 {
                     Ui.Call(form, "ShowUserLoginScreen");
-                    Button user = Ui.Get<FlowLayoutPanel>(form, "flpUsers").Controls.Cast<Button>().First(b => b.Text == "LoginTest");
-                    user.PerformClick();
+                    Navigator.Press(Ui.Get<FlowLayoutPanel>(form, "flpUsers").Controls.Cast<Button>().First(b => b.Text == "LoginTest"));
                     Ui.Get<TextBox>(form, "txtUserLogin_Password").Text = "wrong";
-                    Ui.Call(form, "VerifyUserLogin");
+                    Navigator.Press(form, "btnNext");
                     Assert.True(Ui.Get<Label>(form, "lblUserLoginError").Visible);
                     Ui.Get<TextBox>(form, "txtUserLogin_Password").Text = "secret";
-                    Ui.Call(form, "VerifyUserLogin");
+                    Navigator.Press(form, "btnNext");
                     Assert.Equal("LoginTest", Ui.Get<string>(form, "userLoggedIn"));
-                    Assert.Equal("LoginTest", Navigator.Scalar("SELECT LastUserName FROM workstation_state WHERE CompanyID = 1 ORDER BY ID DESC LIMIT 1"));
+                    Assert.Equal("LoginTest", Ui.Scalar("SELECT LastUserName FROM workstation_state WHERE CompanyID = 1 ORDER BY ID DESC LIMIT 1"));
                 }
                 finally
                 {
-                    Navigator.Execute("DELETE FROM users WHERE UserID = 99");
+                    Ui.Exec("DELETE FROM users WHERE UserID = 99");
                     Navigator.Close(form);
                 }
             });
         }
 
         [Fact]
-        public void ConnectionMonitorReportsTheLostConnectionAndReconnects()
+        public void ProgramsStartEachTimeWhileOtherProcessesEndAndExitClosesThem()
         {
             Navigator.Sta(() =>
             {
+                // A program that records its process id and waits.
+                string program = Path.Combine(Navigator.Here, "Programs", "Wait.exe"), pids = program + ".pids";
+                File.WriteAllText(program, "#!/bin/sh\necho $$ >> \"$0.pids\"\nexec sleep 300\n");
+                Process.Start("chmod", "+x \"" + program + "\"").WaitForExit();
                 var form = Navigator.Start(out List<string> messages);
+                bool stop = false;
+                Thread others = new Thread(() => { while (!stop) Process.Start(new ProcessStartInfo("/bin/true") { UseShellExecute = false }).WaitForExit(); });
+                others.Start();
+                Func<int, bool> running = pid => { try { return !Process.GetProcessById(pid).HasExited; } catch (ArgumentException) { return false; } };
+                Func<IEnumerable<int>> started = () => File.Exists(pids) ? File.ReadAllLines(pids).Select(int.Parse) : Enumerable.Empty<int>();
                 try
                 {
-                    Timer monitor = Ui.Get<Timer>(form, "tConnectionStatus");
-                    monitor.Interval = 200;
-                    monitor.Start();
-                    Ui.Get<MySql.Data.MySqlClient.MySqlConnection>(form, "cnnMySql").Close();
-                    // The lost-connection message stays up until the monitor's next tick reconnects.
-                    Ui.Call(form, "TimerConnectionStatus_Tick", null, EventArgs.Empty);
-                    Assert.Contains(messages, m => m.StartsWith("Connection with database is lost!"));
-                    Assert.True(Ui.Get<bool>(form, "isConnected"));
-                    Assert.Equal(System.Data.ConnectionState.Open, Ui.Get<MySql.Data.MySqlClient.MySqlConnection>(form, "cnnMySql").State);
+                    Button button = Ui.Get<FlowLayoutPanel>(form, "flpMain").Controls.OfType<Button>().First(b => b.Text.Trim() == "Wait");
+                    for (int i = 0; i < 5; i++) Navigator.Press(button);
+                    stop = true;
+                    others.Join();
+                    Assert.DoesNotContain(messages, m => m.StartsWith("Could not start program"));
+                    Assert.True(Wait.Until(() => started().Count(running) == 5));
+
+                    File.WriteAllText(Path.Combine(Navigator.Here, "Session.xml"), "<Session />");
+                    Ui.Exec("INSERT INTO workstation_state SET CompanyID = 1, ComputerName = @p0", Environment.MachineName);
+                    Navigator.Press(form, "btnPrevious");
+                    Assert.Contains(messages, m => m.StartsWith("Close QUALALIA"));
+                    Assert.True(Wait.Until(() => !started().Any(running)));
+                    Assert.False(File.Exists(Path.Combine(Navigator.Here, "Session.xml")));
+                    Assert.Equal(0L, Ui.Scalar("SELECT COUNT(*) FROM workstation_state WHERE ComputerName = '" + Environment.MachineName + "'"));
                 }
-                finally { Navigator.Close(form); }
+                finally
+                {
+                    stop = true;
+                    foreach (int pid in started().Where(running)) Process.GetProcessById(pid).Kill();
+                    File.Delete(pids);
+                    File.Delete(program);
+                    Navigator.Close(form);
+                }
             });
         }
 
         [Fact]
-        public void InfoShowsTheLicenceAndExitRemovesTheWorkstationAndSession()
+        public void InfoShowsTheLicensedDevices()
         {
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    Ui.Call(form, "ShowInfo");
+                    Navigator.Press(form, "btnInfo");
                     Assert.Equal("pInfo", Navigator.Page(form));
                     Assert.Equal("20", Ui.Get<Label>(form, "lblLicensedDevices").Text.TrimStart('0'));
-                    Ui.Call(form, "SaveCurrentUser");
-                    File.WriteAllText(Path.Combine(Navigator.Here, "Session.xml"), "<Session />");
-                    form.Close();
-                    Assert.Contains(messages, m => m.StartsWith("Close QUALALIA"));
-                    Assert.False(File.Exists(Path.Combine(Navigator.Here, "Session.xml")));
-                    Assert.Equal(0L, Navigator.Scalar("SELECT COUNT(*) FROM workstation_state WHERE ComputerName = '" + Environment.MachineName + "'"));
                 }
                 finally { Navigator.Close(form); }
             });
@@ -135,7 +203,7 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                string trial = (string)Navigator.Scalar("SELECT `Key` FROM license");
+                string trial = (string)Ui.Scalar("SELECT `Key` FROM license");
                 Nav::Navigator.MainForm expired = null;
                 try
                 {
@@ -149,7 +217,7 @@ namespace Tests
                 }
                 finally
                 {
-                    Navigator.Execute("UPDATE license SET `Key` = @p0", trial);
+                    Ui.Exec("UPDATE license SET `Key` = @p0", trial);
                     if (expired != null) Navigator.Close(expired);
                 }
             });

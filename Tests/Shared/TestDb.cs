@@ -40,10 +40,11 @@ namespace Tests
         private static bool setUp;
 
         /// <summary>
-        /// Once per test run: if pos_test lacks the schema, the company or the licence, runs the
-        /// Navigator's first-time setup (Online, 127.0.0.1:3306, pos/pos, pos_test; company, options,
-        /// the default user Manager, and FinalizeFirstTimeConfiguration with its 30-day trial).
-        /// Then makes sure testrun/ holds the Configuration.xml and Session.xml the Navigator writes.
+        /// Once per test run: if the database lacks the schema, the company or the licence, runs the
+        /// Navigator's first-time setup (Online, 127.0.0.1:3306, pos/pos, the database; company,
+        /// options, the default user Manager, and FinalizeFirstTimeConfiguration with its 30-day
+        /// trial); if it has them but testrun/ lacks the files, the same setup connects and picks the
+        /// company. Then testrun/ holds Configuration.xml and Session.xml (see RunNavigator).
         /// </summary>
         public static void EnsureSetup()
         {
@@ -150,45 +151,39 @@ namespace Tests
             // The install folder always holds Programs/, which the users page lists.
             Directory.CreateDirectory(Path.Combine(here, "Programs"));
             Nav::Navigator.MainForm form = new Nav::Navigator.MainForm();
-            List<string> messages = AnswerMessages(form);
+            List<string> messages = Answer(form);
             try
             {
                 form.Show();
                 Application.DoEvents();
-                if (firstTimeSetup)
+                Next(form);                                                    // welcome
+                Get<RadioButton>(form, "optDatabaseOnline").PerformClick();
+                Next(form);                                                    // server type
+                Get<TextBox>(form, "txtLoginIP").Text = Server;
+                Get<TextBox>(form, "txtLoginPort").Text = Port;
+                Get<TextBox>(form, "txtLoginUserName").Text = User;
+                Get<TextBox>(form, "txtLoginPassword").Text = Password;
+                Get<TextBox>(form, "txtLoginDatabaseName").Text = Database;
+                Next(form);                                                    // connect, schema
+                string page = Get<TabControl>(form, "tabMain").SelectedTab.Name;
+                if (firstTimeSetup && page == "pConfCompanyInfo")
                 {
-                    Click(form, "btnNext");                                    // welcome
-                    Get<RadioButton>(form, "optDatabaseOnline").Checked = true;
-                    Click(form, "btnNext");                                    // server type
-                    Get<TextBox>(form, "txtLoginIP").Text = Server;
-                    Get<TextBox>(form, "txtLoginPort").Text = Port;
-                    Get<TextBox>(form, "txtLoginUserName").Text = User;
-                    Get<TextBox>(form, "txtLoginPassword").Text = Password;
-                    Get<TextBox>(form, "txtLoginDatabaseName").Text = Database;
-                    Click(form, "btnNext");                                    // connect, schema
-                    if (Get<TabControl>(form, "tabMain").SelectedTab.Name != "pConfCompanyInfo")
-                        throw new Exception("setup did not reach the company page: " + string.Join(" / ", messages));
                     Get<TextBox>(form, "txtCompanyName").Text = CompanyName;
-                    foreach (string page in new[] { "company", "sales", "purchases", "items", "general", "users" })
-                        Click(form, "btnNext");                                // the last one finalizes
-                    if (messages.Count > 0) throw new Exception(string.Join(" / ", messages));
+                    foreach (string step in new[] { "company", "sales", "purchases", "items", "general", "users" })
+                        Next(form);                                            // the last one finalizes
                 }
-                else
+                else if (!firstTimeSetup && page == "pCompanies")
                 {
-                    // The database is ready: the Navigator's own values for the files.
-                    Set(form, "serverName", Server);
-                    Set(form, "portName", Port);
-                    Set(form, "userName", User);
-                    Set(form, "passWord", Password);
-                    Set(form, "databaseName", Database);
-                    Set(form, "currentCompanyID", CompanyID);
-                    Set(form, "currentCompanyName", CompanyName);
+                    // A database that holds companies: the user picks one.
+                    Get<ListView>(form, "lvCompanies").Items.Cast<ListViewItem>().First(c => c.Text == CompanyID.ToString()).Selected = true;
+                    Next(form);
                 }
-                // Session.xml through the Navigator's own writer.
-                Call(form, "SaveSessionToXML", Server, Port, Database, User, Password, CompanyID.ToString(), CompanyName, "Default");
-                Call(form, "SaveConfToXML");
-                if (!File.Exists(Path.Combine(here, "Configuration.xml")))
-                    WriteConfiguration(Path.Combine(here, "Configuration.xml"));
+                else throw new Exception("setup reached " + page + ": " + string.Join(" / ", messages));
+                if (messages.Count > 0) throw new Exception(string.Join(" / ", messages));
+                WriteConfiguration(form, Path.Combine(here, "Configuration.xml"));
+                // Session.xml through the Navigator's own writer, with the connection it made.
+                Call(form, "SaveSessionToXML", Get<string>(form, "serverName"), Get<string>(form, "portName"), Get<string>(form, "databaseName"),
+                    Get<string>(form, "userName"), Get<string>(form, "passWord"), Get<int>(form, "currentCompanyID").ToString(), Get<string>(form, "currentCompanyName"), Get<object>(form, "scheme").ToString());
                 foreach (string file in new[] { "Configuration.xml", "Session.xml" })
                 {
                     if (File.Exists(Path.Combine(InstallDir, file))) File.Delete(Path.Combine(InstallDir, file));
@@ -202,12 +197,19 @@ namespace Tests
             }
         }
 
+        private static void Next(Form form)
+        {
+            Get<Button>(form, "btnNext").PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>
-        /// SaveConfToXML writes only when IsServer() holds, that is when the command line is
-        /// Navigator.exe's own path; under the test runner it is not, so the same elements are
-        /// written here.
+        /// The Navigator writes Configuration.xml (SaveConfToXML) only when IsServer() holds, that is
+        /// when the command line is Navigator.exe's own path; in the test runner it is a workstation.
+        /// So the same elements are written here, with the values the form holds and its own methods
+        /// give (GetCurrentIP, GetComputerName, its folder).
         /// </summary>
-        private static void WriteConfiguration(string path)
+        private static void WriteConfiguration(Form form, string path)
         {
             using (System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(path, null))
             {
@@ -215,70 +217,27 @@ namespace Tests
                 writer.WriteStartDocument();
                 writer.WriteStartElement("Configuration");
                 writer.WriteStartElement("connection_info");
-                writer.WriteElementString("ip", Server);
-                writer.WriteElementString("user_name", User);
-                writer.WriteElementString("database_name", Database);
-                writer.WriteElementString("port_name", Port);
-                writer.WriteElementString("password", Nav::Program.EncryptDecrypt.Encrypt(Password));
+                writer.WriteElementString("ip", Get<string>(form, "serverName"));
+                writer.WriteElementString("user_name", Get<string>(form, "userName"));
+                writer.WriteElementString("database_name", Get<string>(form, "databaseName"));
+                writer.WriteElementString("port_name", Get<string>(form, "portName"));
+                writer.WriteElementString("password", Nav::Program.EncryptDecrypt.Encrypt(Get<string>(form, "passWord")));
                 writer.WriteEndElement();
                 writer.WriteStartElement("server_info");
-                writer.WriteElementString("ip_address", Server);
-                writer.WriteElementString("server_name", Environment.MachineName);
-                writer.WriteElementString("application_path", InstallDir + Path.DirectorySeparatorChar);
-                writer.WriteElementString("dbType", "online");
-                writer.WriteElementString("is_portable", "False");
+                writer.WriteElementString("ip_address", (string)Call(form, "GetCurrentIP"));
+                writer.WriteElementString("server_name", (string)Call(form, "GetComputerName"));
+                writer.WriteElementString("application_path", AppDomain.CurrentDomain.BaseDirectory);
+                writer.WriteElementString("dbType", Get<object>(form, "databaseType").ToString().ToLower());
+                writer.WriteElementString("is_portable", Get<CheckBox>(form, "chkIsPortableDatabase").Checked.ToString());
                 writer.WriteEndElement();
                 writer.WriteStartElement("general_info");
-                writer.WriteElementString("lastCompanyID", CompanyID.ToString());
-                writer.WriteElementString("lastCompanyName", CompanyName);
-                writer.WriteElementString("scheme", "Default");
+                writer.WriteElementString("lastCompanyID", Get<int>(form, "currentCompanyID").ToString());
+                writer.WriteElementString("lastCompanyName", Get<string>(form, "currentCompanyName"));
+                writer.WriteElementString("scheme", Get<object>(form, "scheme").ToString());
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndDocument();
             }
         }
-
-        #region Driving a form through its private members
-        public static void Click(object target, string buttonName)
-        {
-            Get<Button>(target, buttonName).PerformClick();
-            Application.DoEvents();
-        }
-
-        /// <summary>
-        /// Answers the Navigator's modal messages (FrmMessage) with their first visible button and
-        /// collects their texts, so a test can see what the program told its user.
-        /// </summary>
-        public static List<string> AnswerMessages(Form navigator, string buttonToPress = null)
-        {
-            List<string> texts = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-            bool shown = false;
-            DateTime since = DateTime.Now;
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in new List<Form>(Application.OpenForms.Cast<Form>()))
-                    if (box.GetType().Name == "MessageBoxForm")
-                    {
-                        texts.Add("MessageBox: " + Field(box.GetType(), "msgbox_text").GetValue(box));
-                        box.Close();
-                    }
-                Form message = Get<Form>(navigator, "FrmMessage");
-                if (message.IsDisposed || !message.Visible) { shown = false; return; }
-                if (!shown) { texts.Add(Get<Label>(navigator, "LblMessage").Text + ": " + Get<Label>(navigator, "LblSubMessage").Text); since = DateTime.Now; }
-                shown = true;
-                if (DateTime.Now - since > TimeSpan.FromSeconds(30)) { message.Hide(); return; }
-                // Close quits the application; a message with only Close waits for the program.
-                foreach (string name in new[] { buttonToPress ?? "BtnMessageOK", "BtnMessageOK", "BtnMessageCancel" })
-                {
-                    Button button = Get<Button>(navigator, name);
-                    if (button.Visible) { button.PerformClick(); break; }
-                }
-            };
-            timer.Start();
-            navigator.Disposed += (s, e) => timer.Dispose();
-            return texts;
-        }
-        #endregion
     }
 }
