@@ -628,6 +628,7 @@ namespace Program
 
                         if (itemState == ItemState.Add)
                         {
+                            ShowNotification(strItem + " - " + TxtItemCode.Text + " created", string.Empty, NotificationColor.Green);
                             // A new item made during a sale goes straight onto the sale and the
                             // totals are worked out again.
                             if (previousScreenLayout == ScreenLayout.TransCommon)
@@ -646,8 +647,6 @@ namespace Program
                                 ClearItemDetails();
                                 TxtItemCode.Focus();
                             }
-
-                            ShowNotification(strItem + " - " + TxtItemCode.Text + " created", string.Empty, NotificationColor.Green);
                         }
                         else if (itemState == ItemState.Edit)
                         {

@@ -247,6 +247,9 @@ namespace Program
                     {
                         if (clientState == ClientState.Add)
                         {
+                            string clientOrWalkIn = "Client";
+                            if (OptWalkIn.Checked) clientOrWalkIn = "Walk-In";
+                            ShowNotification(string.Format("{0} - {1} created", clientOrWalkIn, TxtClientName.Text), string.Empty, NotificationColor.Green);
                             // A client created from the transaction screen becomes that invoice's
                             // client at once and the screen returns to the transaction. A client
                             // created from the search screen clears the form so another can be
@@ -268,9 +271,6 @@ namespace Program
                                 ClearClientDetails();
                                 TxtClientName.Focus();
                             }
-                            string clientOrWalkIn = "Client";
-                            if (OptWalkIn.Checked) clientOrWalkIn = "Walk-In";
-                            ShowNotification(string.Format("{0} - {1} created", clientOrWalkIn, TxtClientName.Text), string.Empty, NotificationColor.Green);
                         }
                         else if (clientState == ClientState.Edit)
                         {

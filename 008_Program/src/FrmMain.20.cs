@@ -30,6 +30,8 @@ namespace Program
         {
             // With no ticked rows, or an empty grid, the label shows zero.
             decimal TotDue = 0;
+            // The recurring list holds each entry's document type in the Total Due column: nothing to total.
+            if (transType == TransType.Recurring) return;
 
             // For each row, check if checkbox is true
             foreach (DataGridViewRow row in GrdTransSearch.Rows)
@@ -401,8 +403,8 @@ namespace Program
                             TransID INT(10) UNSIGNED NOT NULL DEFAULT 0,
                             TransType VARCHAR(150) NOT NULL,
                             ClientID INT(10) UNSIGNED NOT NULL DEFAULT 0,
-                            ClientNumber VARCHAR(45) NOT NULL DEFAULT '',
-                            ClientName VARCHAR(150) NOT NULL DEFAULT '',
+                            ClientNumber VARCHAR(45) NOT NULL,
+                            ClientName VARCHAR(150) NOT NULL,
                             SalesRep VARCHAR(45) NOT NULL);
                             INSERT INTO item_history (Date, UnitExcl, UnitIncl, Qty, TransID, TransType, ClientID, SalesRep) 
                             SELECT `Date`, TotalSellingExcl/Qty AS UnitExcl, TotalSellingIncl/Qty AS UnitIncl, Qty, RelatedID, 'Cash Invoice' AS TransType, ClientID, SalesRep 

@@ -537,6 +537,7 @@ namespace Program
                 else
                 {
                     msgReturn = MessageReturn.NA;
+                    FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                 }
             }
@@ -545,12 +546,14 @@ namespace Program
         void BtnMessageOK_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.OK;
+            FrmMessage.DialogResult = DialogResult.OK;
             FrmMessage.Hide();
         }
 
         void BtnMessageCancel_Click(object sender, EventArgs e)
         {
             msgReturn = MessageReturn.Cancel;
+            FrmMessage.DialogResult = DialogResult.Cancel;
             FrmMessage.Hide();
         }
 

@@ -342,8 +342,9 @@ namespace Program
             }
         }
         /// <summary>
-        /// Returns true only for a 200 response within 10 seconds. Any exception, including a
-        /// timeout, gives false.
+        /// Returns true only for a 200 response within 10 seconds from the address of the
+        /// InternetCheckAddress setting (Sales.exe.config). Any exception, including a timeout,
+        /// gives false.
         /// </summary>
         private static bool IsConnectedToInternet
         {
@@ -351,7 +352,7 @@ namespace Program
             {
                 try
                 {
-                    HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create("http://www.microsoft.com");
+                    HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["InternetCheckAddress"] ?? "http://www.microsoft.com");
                     request.Timeout = 10000;
                     HttpWebResponse responce = (HttpWebResponse)request.GetResponse();
                     if (responce.StatusCode == HttpStatusCode.OK) { return true; }

@@ -327,13 +327,13 @@ namespace Program
                     if (transType == TransType.ReceiptAccount) navBarText = "Outstanding Transactions";
                     else navBarText = "Previous Transactions";
 
-                    // A recurring search leaves Next disabled. A row must be chosen through the
-                    // other buttons instead.
+                    // On the recurring list Next creates the ticked transactions; a row is edited
+                    // or removed through the other buttons.
                     if (transType == TransType.Recurring)
                     {
                         PrepareNavBar(true, navBarText,
                                       Resources.Previous, "Prev", true, true, true, true, false, false, false,
-                                      Resources.Next, "Next", false);
+                                      Resources.Next, "Next", true);
                     }
                     else
                     {
@@ -653,7 +653,8 @@ namespace Program
                     isConnected = true;
                     Console.WriteLine("IsConnected = true");
 
-                    //hide the connection lost notice if its up
+                    //hide the connection lost notice if its up (ended as its buttons end it, so the form is enabled again)
+                    if (FrmMessage.Visible) FrmMessage.DialogResult = DialogResult.Cancel;
                     FrmMessage.Hide();
                 }
             }
@@ -665,7 +666,8 @@ namespace Program
                 // later failed tick just retries quietly.
                 if ((!FrmMessage.Visible) && (WindowState != FormWindowState.Minimized))
                 {
-                    ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red);
+                    // Shown after this tick returns, so that later ticks run and reconnect while it is up.
+                    BeginInvoke((Action)(() => ShowMessage("Connection with database is lost!", "Please check if the server is off, or if a network cable was unplugged.\nThis message will go away as soon as a connection is established, or click Close to quit PPOS", string.Empty, string.Empty, false, false, true, MessageColor.Red)));
                 }
             }
         }

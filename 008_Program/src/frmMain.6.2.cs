@@ -293,12 +293,6 @@ namespace Program
         Color schemeCheckedColor = Color.DimGray;
         Color schemeButtonColor = Color.FromArgb(87, 87, 87);
 
-        //Small picture box
-        Form frmPic = new Form();
-        PictureBox pic = new PictureBox();
-
-        DataTable altItems = new DataTable();
-
         public frmMain()
         {
             InitializeComponent();

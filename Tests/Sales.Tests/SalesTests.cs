@@ -1,5 +1,6 @@
 extern alias Sales;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -15,6 +16,9 @@ namespace Tests
     {
         static readonly string Logs = Path.Combine(Path.GetTempPath(), "sales-tests");
 
+        /// <summary>What the messages of the form last started said ("heading: sub-heading"), each answered OK.</summary>
+        static List<string> Messages;
+
         /// <summary>Creates the main form as Main does, on the Navigator's configuration, and shows it.</summary>
         static FrmMain Start(string config = "")
         {
@@ -28,9 +32,8 @@ namespace Tests
                 "UPDATE workstation_config SET DrawerType = 'None'; UPDATE sales_config SET PriceEmbeddedPrefix = '', PriceOverridePassword = ''; " +
                 "UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'; DELETE l FROM linked_items l LEFT JOIN products p ON p.ProductID = l.MainItemID " +
                 "WHERE l.MainItemID >= 800000 AND p.ProductID IS NULL; DELETE a FROM alt_supplier_codes a LEFT JOIN products p ON p.ProductID = a.MainItemID WHERE a.MainItemID >= 800000 AND p.ProductID IS NULL; " + config);
-            Ui.Messages.Clear();
             FrmMain f = new FrmMain();
-            Ui.WatchMessages(f);
+            Messages = Ui.Answer(f);
             f.Show();
             Ui.Pump();
             return f;
@@ -124,7 +127,7 @@ namespace Tests
             {
                 Assert.True(C<bool>(f, "isConnected"));
                 Assert.Contains(C<string>(f, "companyName"), f.Text);
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.True(C<FlowLayoutPanel>(f, "FlpMainMenu").Controls.Count > 0);
             }
             finally { f.Dispose(); }
@@ -149,7 +152,7 @@ namespace Tests
                 int before = Convert.ToInt32(Ui.Scalar("SELECT COUNT(*) FROM cash_sales WHERE CompanyID = " + Company(f)));
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 int transID = Convert.ToInt32(Ui.Scalar("SELECT MAX(TransID) FROM cash_sales WHERE CompanyID = " + Company(f)));
                 Assert.Equal(before + 1, Convert.ToInt32(Ui.Scalar("SELECT COUNT(*) FROM cash_sales WHERE CompanyID = " + Company(f))));
                 Assert.Equal(115m, Convert.ToDecimal(Ui.Scalar("SELECT TotalIncl FROM cash_sales WHERE CompanyID = " + Company(f) + " AND TransID = " + transID)));
@@ -210,7 +213,7 @@ namespace Tests
                     Ui.Click(f, "BtnNext_Click");
                     Ui.Pump();
                     Assert.True(Value("SELECT i.ProductCode FROM " + doc[1] + " d, " + doc[1] + "_items i WHERE d.CompanyID = @C AND i.CompanyID = @C AND i.RelatedID = d.TransID AND d.ClientID = " + clientID, f) != null,
-                        doc[1] + ": " + string.Join("; ", Ui.Messages));
+                        doc[1] + ": " + string.Join("; ", Messages));
                 }
                 Assert.Equal(3m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Assert.Equal(33m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
@@ -229,7 +232,7 @@ namespace Tests
                 Assert.Equal(4m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Ui.Call(f, "GotoRefund");
                 ReturnOne(f, invoice.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM cash_refunds WHERE CompanyID = @C ORDER BY TransID DESC LIMIT 1", f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCashRefundQtys FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
@@ -252,7 +255,7 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransSearch"), Page(f));
                 DataGridView due = C<DataGridView>(f, "GrdTransSearch");
                 int check = C<DataGridViewColumn>(f, "cTransSearchCheck").Index;
-                Assert.True(due.RowCount == 1, string.Join("; ", Ui.Messages) + " rows=" + due.RowCount);
+                Assert.True(due.RowCount == 1, string.Join("; ", Messages) + " rows=" + due.RowCount);
                 due[check, 0].Value = true;
                 Ui.Call(f, "GrdTransSearch_CellValueChanged", due, new DataGridViewCellEventArgs(check, 0));
                 Ui.Click(f, "BtnNext_Click");
@@ -261,7 +264,7 @@ namespace Tests
                 Ui.Click(f, "BtnTotDue_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT SUM(AmountPaid) FROM receipts WHERE IsForAccount = 1 AND CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
             }
@@ -302,7 +305,7 @@ namespace Tests
                 C<TextBox>(f, "txtDeposit_IDNo").Text = "ID1";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(30m, Convert.ToDecimal(Value("SELECT DepositAmount FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(30m, Convert.ToDecimal(Value("SELECT AmountPaid FROM receipts WHERE IsForDeposit = 1 AND CompanyID = @C AND ClientID = " + clientID, f)));
             }
@@ -332,7 +335,7 @@ namespace Tests
                 list.CurrentCell = list[0, 0];
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-BMK", g[code, 0].EditedFormattedValue.ToString());
                 Assert.Equal(23m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
@@ -384,7 +387,7 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
                 object q = Value("SELECT MAX(TransID) FROM quotations WHERE CompanyID = @C", f);
-                Assert.True(q != DBNull.Value, string.Join("; ", Ui.Messages) + " page=" + Page(f).Name);
+                Assert.True(q != DBNull.Value, string.Join("; ", Messages) + " page=" + Page(f).Name);
                 int quote = Convert.ToInt32(q);
 
                 Key(f, Keys.Control | Keys.T);
@@ -439,10 +442,10 @@ namespace Tests
                 Ui.Click(f, "BtnTransEmail_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_EmailTo"), Page(f));
                 C<TextBox>(f, "TxtEmailTo").Text = "client@example.com";
-                // What Next on this screen sends once its internet check passes (this machine is offline).
-                Ui.Call(f, "SendEmail", false);
+                // Send (Next) checks the internet at the InternetCheckAddress of App.config: the mail sink.
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
                 for (int i = 0; i < 50 && (!Directory.Exists(mail) || Directory.GetFiles(mail).Length == 0); i++) Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 string sent = File.ReadAllText(Directory.GetFiles(mail)[0]);
                 Assert.Contains("X-Sink-To: <client@example.com>", sent);
                 Assert.Contains("Cash_Invoice_" + invoice + ".pdf", sent);
@@ -481,7 +484,7 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
                 object clientID = Value("SELECT ClientID FROM clients WHERE CompanyID = @C AND ClientNumber = 'S8-CLI1'", f);
-                Assert.True(clientID != null, string.Join("; ", Ui.Messages));
+                Assert.True(clientID != null, string.Join("; ", Messages));
                 AccountSale(f, "S8-CLI1", "S8-CLI");
 
                 Ui.Call(f, "GotoAccountInvoice");
@@ -493,7 +496,7 @@ namespace Tests
                 C<TextBox>(f, "TxtClientName").Text = "S8 Renamed";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal("S8 Renamed", Value("SELECT Name FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f));
                 Assert.Equal("S8 Renamed", Value("SELECT ClientName FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f));
             }
@@ -508,7 +511,7 @@ namespace Tests
             try
             {
                 Key(f, Keys.F12);
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 string log = File.ReadAllText(Path.Combine(Logs, "printer.log"));
                 Assert.Contains("RAW printer=S8 Slip", log);
                 // The kick codes 27, 112, 0, 100, 100 of the drawer settings.
@@ -532,7 +535,7 @@ namespace Tests
                 Assert.Equal("Manager", C<string>(f, "currentUserName"));
                 Assert.True(C<bool>(f, "isManager"));
                 Assert.EndsWith("Manager", f.Text);
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
 
                 // Log-off lists the company's users to log in again (their pictures ship with the Navigator).
                 string pictures = Path.Combine(TestDb.InstallDir, "Resources", "Pictures");
@@ -588,7 +591,7 @@ namespace Tests
                 Ui.Click(f, "BtnTotDue_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 int invoice = Convert.ToInt32(Value("SELECT MAX(TransID) FROM cash_sales WHERE CompanyID = @C", f));
                 Assert.Equal(10m, Convert.ToDecimal(Value("SELECT Discount FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
                 Assert.Equal(2m, Convert.ToDecimal(Value("SELECT Qty FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
@@ -616,7 +619,7 @@ namespace Tests
                 C<TextBox>(f, "TxtMaxDiscount").Text = "0";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(7m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE CompanyID = @C AND ProductCode = 'S8-NEW'", f)));
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-NEW", C<DataGridView>(f, "GrdTrans")[C<DataGridViewColumn>(f, "cItemCode").Index, 0].EditedFormattedValue.ToString());
@@ -662,7 +665,7 @@ namespace Tests
                 object invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoCreditNote");
                 ReturnOne(f, invoice.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_notes WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCreditNoteQtys FROM credit_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
@@ -677,7 +680,7 @@ namespace Tests
                 object ibt = Value("SELECT MAX(TransID) FROM ibt WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoIBTReturn");
                 ReturnOne(f, ibt.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelIBTreturnQtys FROM ibt_items WHERE CompanyID = @C AND RelatedID = " + ibt, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
@@ -697,7 +700,7 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransConfirm"), Page(f));
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(1, Convert.ToInt32(Value("SELECT IsRefunded FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(-30m, Convert.ToDecimal(Value("SELECT AmountPaid FROM receipts WHERE IsForDeposit = 1 AND CompanyID = @C AND ClientID = " + clientID + " ORDER BY ID DESC LIMIT 1", f)));
             }
@@ -727,7 +730,7 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(46m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND TransID = " + invoice, f)));
                 Assert.Equal(46m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(3m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
@@ -760,7 +763,7 @@ namespace Tests
                 Sell(f, "S8-ALTCODE");
                 Sell(f, "S8-PEMB012345");
                 Sell(f, "S8-LNK");
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 DataGridView g = C<DataGridView>(f, "GrdTrans");
                 int code = C<DataGridViewColumn>(f, "cItemCode").Index, price = C<DataGridViewColumn>(f, "cUnitPrice").Index, qty = C<DataGridViewColumn>(f, "cQty").Index;
                 Assert.Equal("S8-ALT", g[code, 0].Value);
@@ -830,7 +833,7 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-GRD", g[code, 0].EditedFormattedValue.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
             }
             finally { Ui.Exec("UPDATE sales_config SET PriceOverridePassword = ''"); f.Dispose(); }
         }
@@ -844,7 +847,7 @@ namespace Tests
                 AddProduct(f, "S8-PCK", 5, 10);
                 int clientID = AddClient(f, "S8-PCK1");
                 AccountSale(f, "S8-PCK1", "S8-PCK");
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 string invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
                 string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
                 Assert.Contains("Picking_Slip_A4.frx", printed);
@@ -901,7 +904,7 @@ namespace Tests
                 clients.Rows[0].Selected = true;
                 Ui.Click(f, "BtnRemove_Click");
                 Assert.Equal("InActive", Value("SELECT `Status` FROM clients WHERE ClientID = " + clientID, f));
-                Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Confirm Removal")));
+                Assert.Equal(2, Messages.Count(m => m.StartsWith("Confirm Removal")));
             }
             finally { f.Dispose(); }
         }
