@@ -686,12 +686,16 @@ namespace Program
             // in the row.
             if (e.ColumnIndex == cTransReturnProductCode.Index & e.RowIndex >= 0 & grdTransReturn.IsCurrentCellInEditMode & !isEndingGridEdit)
             {
-                // The edit is committed first, so Value holds the typed code when it is read
-                // below (the flag as in GrdTrans_CellValueChanged).
+                // The typed code is read before the edit is committed and the item goes to the
+                // edited row, as in GrdTrans_CellValueChanged (Mono raises this event before Value
+                // holds the typed text, and also for a cell left unchanged).
+                string typedCode = grdTransReturn[cTransReturnProductCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                if (typedCode == origItemCode) return;
                 isEndingGridEdit = true;
                 grdTransReturn.EndEdit();
+                grdTransReturn.CurrentCell = grdTransReturn[cTransReturnProductCode.Index, e.RowIndex];
                 isEndingGridEdit = false;
-                FindReturnItem(grdTransReturn[cTransReturnProductCode.Index, grdTransReturn.CurrentCell.RowIndex].Value.ToString());
+                FindReturnItem(typedCode);
             }
         }
 

@@ -531,10 +531,6 @@ namespace Program
                 // time below has no effect.
                 drMySql.Close();
 
-                // SendKeys places keystrokes in the input queue, so they act after this handler
-                // returns, not straight away.
-                SendKeys.Send("{UP}");
-
                 SetCurrentCellAfterReturnItemInsert(rowIndex);
 
                 if (grdTransReturn[cDescription.Index, rowIndex].EditedFormattedValue.ToString().Contains('\r'))
@@ -650,10 +646,9 @@ namespace Program
         {
             if (afterAddingItemToGrid == AfterAddingItemToGrid.NewLine)
             {
-                // Moves to the first column and then down a page, which leaves the cursor on a
-                // fresh line ready for the next item.
-                SendKeys.Send("{HOME}");
-                SendKeys.Send("{PGDN}");
+                // The first column of the fresh line once the key that added the item is done, as
+                // the queued {HOME}{PGDN} did (Mono's SendKeys sends no such keys).
+                BeginInvoke((Action)(() => grdTransReturn.CurrentCell = grdTransReturn[cTransReturnProductCode.Index, grdTransReturn.RowCount - 1]));
             }
             else if (afterAddingItemToGrid == AfterAddingItemToGrid.QtyColumn)
             {

@@ -634,6 +634,8 @@ namespace Program
                         }
                     }
                 }
+                // The last document loaded is cleared, so it does not stay on the sales screen.
+                VoidCommonTransaction();
                 // The type is set back to Recurring because loading and saving each row changed
                 // it.
                 transType = TransType.Recurring;

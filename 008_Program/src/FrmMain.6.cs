@@ -371,7 +371,9 @@ namespace Program
 	        }
 	
 	        if (BtnPrinterOverride_Printer.Text.Length > 0) {
-	        	printer = BtnPrinterOverride_Printer.Text;
+	        	// Its "Use Default Printer" entry means the default printer, as in the settings.
+	        	if (string.Compare(BtnPrinterOverride_Printer.Text, useDefaultPrinterString, true) == 0) printer = defaultPrinter;
+	        	else printer = BtnPrinterOverride_Printer.Text;
 	        } else {
 		        if (string.Compare(printTo, useDefaultPrinterString, true) == 0) printer = defaultPrinter;
 		        else printer = printTo;

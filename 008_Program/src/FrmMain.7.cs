@@ -687,6 +687,8 @@ namespace Program
                 // next row, and again from inside EndEdit while the cell is still in edit mode
                 // (the flag keeps that inner call from looping). The item goes to the edited row.
                 string typedCode = GrdTrans[cItemCode.Index, e.RowIndex].EditedFormattedValue.ToString();
+                // Mono also raises it when a cell left unchanged ends its edit: that line stays as it is.
+                if (typedCode == prevItemCode) return;
                 isEndingGridEdit = true;
                 GrdTrans.EndEdit();
                 GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, e.RowIndex];

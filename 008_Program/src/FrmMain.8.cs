@@ -342,6 +342,8 @@ namespace Program {
             // restores the scheme colour.
             this.GrdTrans.AlternatingRowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 135, 65);
             this.GrdTrans.RowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 135, 65);
+            // Mono gives an entered grid no current cell (Windows takes the first): typed codes and the +/- keys need one.
+            if (this.GrdTrans.CurrentCell == null && this.GrdTrans.RowCount > 0) this.GrdTrans.CurrentCell = this.GrdTrans[this.cItemCode.Index, 0];
         }
 
         private void GrdTrans_Leave(object sender, EventArgs e) {

@@ -542,8 +542,9 @@ namespace Program
 
         private void SetCurrentCellAfterItemInsert(int Index) {
             if (afterAddingItemToGrid == AfterAddingItemToGrid.NewLine) {
-                SendKeys.Send("{HOME}");
-                SendKeys.Send("{PGDN}");
+                // The new line's first cell once the key that added the item is done, as the queued
+                // {HOME}{PGDN} did (Mono's SendKeys sends no such keys).
+                BeginInvoke((Action)(() => GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, GrdTrans.RowCount - 1]));
             }
             else if (afterAddingItemToGrid == AfterAddingItemToGrid.QtyColumn) {
                 GrdTrans.CurrentCell = GrdTrans[cQty.Index,Index];
