@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using FrmMain = Sales::Program.FrmMain;
 
@@ -19,8 +20,8 @@ namespace Tests
         /// <summary>What the messages of the form last started said ("heading: sub-heading"), each answered OK.</summary>
         static List<string> Messages;
 
-        /// <summary>Creates the main form as Main does, on the Navigator's configuration, and shows it.</summary>
-        static FrmMain Start(string config = "")
+        /// <summary>Creates the main form as Main does, on the Navigator's configuration, and shows it; its messages are answered with answers, then OK.</summary>
+        static FrmMain Start(string config = "", params string[] answers)
         {
             TestDb.EnsureSetup();
             if (Directory.Exists(Logs)) Directory.Delete(Logs, true);
@@ -33,7 +34,7 @@ namespace Tests
                 "UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'; DELETE l FROM linked_items l LEFT JOIN products p ON p.ProductID = l.MainItemID " +
                 "WHERE l.MainItemID >= 800000 AND p.ProductID IS NULL; DELETE a FROM alt_supplier_codes a LEFT JOIN products p ON p.ProductID = a.MainItemID WHERE a.MainItemID >= 800000 AND p.ProductID IS NULL; " + config);
             FrmMain f = new FrmMain();
-            Messages = Ui.Answer(f);
+            Messages = Ui.Answer(f, answers);
             f.Show();
             Ui.Pump();
             return f;
@@ -63,17 +64,14 @@ namespace Tests
 
         static TabPage Page(FrmMain f) => C<TabControl>(f, "TabControl").SelectedTab;
 
-        /// <summary>Types an item code into the sales grid's current row and leaves the cell, as the cashier does.</summary>
+        /// <summary>Types an item code into the cell the sales grid gives (a new line after an item) and commits it, as the cashier does.</summary>
         static void Sell(FrmMain f, string code)
         {
             DataGridView g = C<DataGridView>(f, "GrdTrans");
-            int col = C<DataGridViewColumn>(f, "cItemCode").Index;
-            int row = g.Rows.Count - 1;
-            g.CurrentCell = g[col, row];
-            // Typing into the empty last line commits it as a new row; committing the code looks the item up.
+            g.Focus();
             g.BeginEdit(false);
             g.EditingControl.Text = code;
-            Ui.Call(f, "GrdTrans_CellValueChanged", g, new DataGridViewCellEventArgs(col, row));
+            g.EndEdit();
             Ui.Pump();
         }
 
@@ -236,6 +234,19 @@ namespace Tests
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM cash_refunds WHERE CompanyID = @C ORDER BY TransID DESC LIMIT 1", f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCashRefundQtys FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
+
+                // A code typed into the return grid's new line adds that item.
+                Ui.Call(f, "GotoRefund");
+                SelectListed(f, invoice.ToString());
+                Ui.Click(f, "BtnNext_Click");
+                DataGridView ret = C<DataGridView>(f, "grdTransReturn");
+                ret.Focus();
+                ret.BeginEdit(false);
+                ret.EditingControl.Text = "S8-REF";
+                ret.EndEdit();
+                Ui.Pump();
+                Assert.Equal("Test S8-REF", ret[C<DataGridViewColumn>(f, "cTransReturnDescription").Index, 0].Value);
+                Assert.Equal(ret.NewRowIndex, ret.CurrentCell.RowIndex);
             }
             finally { f.Dispose(); }
         }
@@ -346,7 +357,7 @@ namespace Tests
         [Fact]
         public void RecurringAccountInvoiceIsSavedListedAndInvoiced()
         {
-            FrmMain f = Start();
+            FrmMain f = Start("", "BtnMessageCancel");
             try
             {
                 AddProduct(f, "S8-REC", 5, 10);
@@ -364,8 +375,13 @@ namespace Tests
                 DataGridView list = C<DataGridView>(f, "GrdTransSearch");
                 int check = C<DataGridViewColumn>(f, "cTransSearchCheck").Index;
                 list[check, 0].Value = true;
-                Ui.Click(f, "BtnNext_Click");
+                // Next creates the ticked ones: asked twice, answered No, then Yes.
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
+                Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
                 Ui.Pump();
+                Assert.Equal(2, Messages.Count(m => m.StartsWith("Confirm Processing")));
+                Assert.Equal("0.00", C<Label>(f, "LblTrans_Total").Text.Trim());
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
             }
@@ -441,6 +457,11 @@ namespace Tests
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransEmail_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_EmailTo"), Page(f));
+                // Send without a recipient is refused by a message; once answered the form and its drop-down menu work again.
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
+                Assert.Equal("No recipient: Please provide a recipient in the To: box, then try again", Messages.Single());
+                Assert.True(f.Enabled && C<Form>(f, "frmDropDownMenu").Enabled);
+                Messages.Clear();
                 C<TextBox>(f, "TxtEmailTo").Text = "client@example.com";
                 // Send (Next) checks the internet at the InternetCheckAddress of App.config: the mail sink.
                 C<Button>(f, "BtnNavBar_Next").PerformClick();
@@ -464,6 +485,12 @@ namespace Tests
                 string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
                 Assert.Contains("printer=S8 Printer copies=1 report=Cash Invoice #" + invoice + " file=" + Path.Combine(TestDb.InstallDir, "Documents", "Cash_Invoice_Slip.frx"), printed);
                 Assert.Contains("Copy = Copy", printed);
+
+                // Its "Use Default Printer" prints on the default printer (none here), not on a printer of that name.
+                Ui.Click(f, "BtnPrinterOverride_Printer_Click");
+                Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Use Default Printer" }, EventArgs.Empty);
+                Key(f, Keys.F4);
+                Assert.Contains("printer=(default printer) copies=1 report=Cash Invoice #" + invoice, File.ReadAllText(Path.Combine(Logs, "printer.log")));
             }
             finally { sink.Kill(); f.Dispose(); }
         }
@@ -483,6 +510,7 @@ namespace Tests
                 C<TextBox>(f, "TxtCreditLimit").Text = "1000.00";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
+                Assert.Equal("Client - S8 New Client created", C<Label>(f, "LblNotificationMessage").Text);
                 object clientID = Value("SELECT ClientID FROM clients WHERE CompanyID = @C AND ClientNumber = 'S8-CLI1'", f);
                 Assert.True(clientID != null, string.Join("; ", Messages));
                 AccountSale(f, "S8-CLI1", "S8-CLI");
@@ -503,6 +531,28 @@ namespace Tests
             finally { f.Dispose(); }
         }
     
+        [Fact]
+        public void LostConnectionIsShownAndTheProgramReconnectsByItself()
+        {
+            FrmMain f = Start();
+            Form message = C<Form>(f, "FrmMessage");
+            // Should the program never take the message away, it is ended after 20 s, so the test fails instead of waiting.
+            Timer stop = new Timer { Interval = 20000 };
+            stop.Tick += (s, e) => { stop.Stop(); message.Hide(); };
+            try
+            {
+                MySqlConnection connection = C<MySqlConnection>(f, "cnnMySql");
+                Ui.Exec("KILL " + connection.ServerThread);
+                stop.Start();
+                while (Messages.Count == 0 || message.Visible) Ui.Pump(100);
+                Assert.StartsWith("Connection with database is lost!", Messages.Single());
+                Assert.True(C<bool>(f, "isConnected"));
+                Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM information_schema.processlist WHERE ID = " + connection.ServerThread, f)));
+                Assert.True(f.Enabled);
+            }
+            finally { stop.Dispose(); f.Dispose(); }
+        }
+
         [Fact]
         public void F12OpensTheDrawerOnTheSlipPrinter()
         {
@@ -578,8 +628,10 @@ namespace Tests
                 Sell(f, "S8-DSC");
                 DataGridView g = C<DataGridView>(f, "GrdTrans");
                 g.CurrentCell = g[C<DataGridViewColumn>(f, "cItemCode").Index, 0];
-                // + on the item code adds one to the line's quantity (as the grid has focus).
-                Ui.Call(f, "ChangeItemQty", true);
+                // + on the item code adds one to the line's quantity; the code cell entered and left unchanged keeps the line.
+                Key(f, Keys.Add);
+                g.BeginEdit(false);
+                g.EndEdit();
                 Assert.Equal(46m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
                 Key(f, Keys.Control | Keys.D);
                 Assert.Equal(C<TabPage>(f, "TabPage_Discount"), Page(f));
@@ -778,28 +830,32 @@ namespace Tests
         }
 
         [Fact]
-        public void DescriptionOverridePasswordStartOverAndItemsOnOrder()
+        public void ClerkAddsToTheDescriptionAndRemovesALineWithTheOverridePassword()
         {
-            FrmMain f = Start("UPDATE sales_config SET PriceOverridePassword = 'S8pw'");
+            // A clerk of a multi-user company, logged in on this computer, whose rights (the users table) allow per-item
+            // overrides but not removing lines, selling an item whose description may only be added to.
+            FrmMain f = Start("UPDATE sales_config SET PriceOverridePassword = 'S8pw'; UPDATE users SET UserName = 'S8 Clerk', " +
+                "UserRights = '2Allow Cash Sales|2Allow overrides per item as configured in Items' WHERE CompanyID = 1 AND UserID = 19; UPDATE companies SET IsMultiUser = 1 WHERE ID = 1; " +
+                "DELETE FROM workstation_state WHERE ComputerName = '" + Environment.MachineName + "'; INSERT INTO workstation_state SET CompanyID = 1, ComputerName = '" + Environment.MachineName + "', LastUserName = 'S8 Clerk'");
             try
             {
                 AddProduct(f, "S8-GRD", 5, 10);
-                AddClient(f, "S8-GRD1");
+                Ui.Exec("UPDATE products SET ChangeDescription = 0, AddToCurrentDescription = 1 WHERE ProductCode = 'S8-GRD'");
                 DataGridView g = C<DataGridView>(f, "GrdTrans");
                 int code = C<DataGridViewColumn>(f, "cItemCode").Index, description = C<DataGridViewColumn>(f, "cDescription").Index;
                 Ui.Call(f, "GotoCashInvoice");
                 Sell(f, "S8-GRD");
-                // A user who may only add to a description gets its screen on F2.
-                Ui.Set(f, "changeDescription", false);
-                g.CurrentCell = g[code, 0];
+                // F2 on the description (the form leaves F2 to the grid for this user) opens the screen that adds to it.
+                g.CurrentCell = g[description, 0];
                 Key(f, Keys.F2);
+                g.BeginEdit(true);
                 Assert.Equal(C<TabPage>(f, "TabPage_Description"), Page(f));
                 C<TextBox>(f, "txtFlyOutDescription").Text = "blue";
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal("Test S8-GRD blue", g[description, 0].Value);
 
-                // A user who may not remove lines needs the override password, and the removal is logged.
-                Ui.Set(f, "doGridItemRemoval", false);
+                // Removing the line needs the override password, and the removal is logged.
+                g.CurrentCell = g[code, 0];
                 Key(f, Keys.F5);
                 Assert.Equal(C<TabPage>(f, "TabPage_Password"), Page(f));
                 C<TextBox>(f, "txtPassword").Text = "S8pw";
@@ -808,10 +864,29 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());
                 Assert.Equal(before + 1, Convert.ToInt32(Value(logged, f)));
+            }
+            finally
+            {
+                Ui.Exec("UPDATE sales_config SET PriceOverridePassword = ''; UPDATE users SET UserName = 'not in use', UserRights = '' WHERE CompanyID = 1 AND UserID = 19; " +
+                    "UPDATE companies SET IsMultiUser = 0 WHERE ID = 1; DELETE FROM workstation_state WHERE ComputerName = @p0", Environment.MachineName);
+                f.Dispose();
+            }
+        }
 
+        [Fact]
+        public void F5StartsOverAndSalesOrderLinesAreImported()
+        {
+            FrmMain f = Start();
+            try
+            {
+                AddProduct(f, "S8-GRD", 5, 10);
+                AddClient(f, "S8-GRD1");
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                int code = C<DataGridViewColumn>(f, "cItemCode").Index;
+                Ui.Call(f, "GotoCashInvoice");
                 // F5 starts the sale over.
-                Ui.Set(f, "doGridItemRemoval", true);
                 Sell(f, "S8-GRD");
+                g.CurrentCell = g[code, 0];
                 Key(f, Keys.F5);
                 Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());
 
@@ -835,7 +910,7 @@ namespace Tests
                 Assert.Equal("S8-GRD", g[code, 0].EditedFormattedValue.ToString());
                 Assert.Empty(Messages);
             }
-            finally { Ui.Exec("UPDATE sales_config SET PriceOverridePassword = ''"); f.Dispose(); }
+            finally { f.Dispose(); }
         }
 
         [Fact]
@@ -872,11 +947,18 @@ namespace Tests
             FrmMain f = Start();
             try
             {
-                int productID = AddProduct(f, "S8-ITM", 0, 10);
                 int clientID = AddClient(f, "S8-ITM1");
                 Ui.Call(f, "GotoCashInvoice");
                 Ui.Click(f, "BtnTrans_ItemSearch_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
+                // An item added from the item search is announced by its code.
+                Ui.Click(f, "BtnAdd_Click");
+                C<TextBox>(f, "TxtItemCode").Text = "S8-ITM";
+                C<TextBox>(f, "TxtDescription").Text = "S8 item";
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal("Product item  - S8-ITM created", C<Label>(f, "LblNotificationMessage").Text);
+                int productID = Convert.ToInt32(Value("SELECT ProductID FROM products WHERE CompanyID = @C AND ProductCode = 'S8-ITM'", f));
+                Ui.Click(f, "BtnPrev_Click");
                 C<TextBox>(f, "TxtItemSearch").Text = "S8-ITM";
                 Ui.Pump(1000);
                 DataGridView items = C<DataGridView>(f, "GrdItemSearch");
