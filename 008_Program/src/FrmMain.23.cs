@@ -647,7 +647,7 @@ namespace Program
             if (afterAddingItemToGrid == AfterAddingItemToGrid.NewLine)
             {
                 // The first column of the fresh line once the key that added the item is done, as
-                // the queued {HOME}{PGDN} did (Mono's SendKeys sends no such keys).
+                // the queued {HOME}{PGDN} did (under Mono SendKeys does not deliver them).
                 BeginInvoke((Action)(() => grdTransReturn.CurrentCell = grdTransReturn[cTransReturnProductCode.Index, grdTransReturn.RowCount - 1]));
             }
             else if (afterAddingItemToGrid == AfterAddingItemToGrid.QtyColumn)

@@ -543,7 +543,7 @@ namespace Program
         private void SetCurrentCellAfterItemInsert(int Index) {
             if (afterAddingItemToGrid == AfterAddingItemToGrid.NewLine) {
                 // The new line's first cell once the key that added the item is done, as the queued
-                // {HOME}{PGDN} did (Mono's SendKeys sends no such keys).
+                // {HOME}{PGDN} did (under Mono SendKeys does not deliver them).
                 BeginInvoke((Action)(() => GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, GrdTrans.RowCount - 1]));
             }
             else if (afterAddingItemToGrid == AfterAddingItemToGrid.QtyColumn) {

@@ -138,7 +138,7 @@ namespace Program
         }
 
         /// <summary>
-        /// Loads the picture named in picItem.Tag from the Pictures folder under the installation
+        /// Loads the picture named in PicItem.Tag from the Pictures folder under the installation
         /// path. A missing tag, or any load failure, shows the error image instead.
         /// </summary>
         private void LoadSidePanelPicture()
@@ -185,7 +185,7 @@ namespace Program
 
         /// <summary>
         /// rowIndex is worked out here but never used. The zoom view always shows the picture of
-        /// picItem.Tag.
+        /// PicItem.Tag.
         /// </summary>
         private void PicItem_MouseEnter(object sender, EventArgs e)
         {
