@@ -1,9 +1,11 @@
 extern alias Sales;
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using Xunit;
 using FrmMain = Sales::Program.FrmMain;
 
@@ -15,8 +17,11 @@ namespace Tests
     {
         static readonly string Logs = Path.Combine(Path.GetTempPath(), "sales-tests");
 
-        /// <summary>Creates the main form as Main does, on the Navigator's configuration, and shows it.</summary>
-        static FrmMain Start(string config = "")
+        /// <summary>What the messages of the form last started said ("heading: sub-heading"), each answered OK.</summary>
+        static List<string> Messages;
+
+        /// <summary>Creates the main form as Main does, on the Navigator's configuration, and shows it; its messages are answered with answers, then OK.</summary>
+        static FrmMain Start(string config = "", params string[] answers)
         {
             TestDb.EnsureSetup();
             if (Directory.Exists(Logs)) Directory.Delete(Logs, true);
@@ -28,9 +33,8 @@ namespace Tests
                 "UPDATE workstation_config SET DrawerType = 'None'; UPDATE sales_config SET PriceEmbeddedPrefix = '', PriceOverridePassword = ''; " +
                 "UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'; DELETE l FROM linked_items l LEFT JOIN products p ON p.ProductID = l.MainItemID " +
                 "WHERE l.MainItemID >= 800000 AND p.ProductID IS NULL; DELETE a FROM alt_supplier_codes a LEFT JOIN products p ON p.ProductID = a.MainItemID WHERE a.MainItemID >= 800000 AND p.ProductID IS NULL; " + config);
-            Ui.Messages.Clear();
             FrmMain f = new FrmMain();
-            Ui.WatchMessages(f);
+            Messages = Ui.Answer(f, answers);
             f.Show();
             Ui.Pump();
             return f;
@@ -60,17 +64,14 @@ namespace Tests
 
         static TabPage Page(FrmMain f) => C<TabControl>(f, "TabControl").SelectedTab;
 
-        /// <summary>Types an item code into the sales grid's current row and leaves the cell, as the cashier does.</summary>
+        /// <summary>Types an item code into the cell the sales grid gives (a new line after an item) and commits it, as the cashier does.</summary>
         static void Sell(FrmMain f, string code)
         {
             DataGridView g = C<DataGridView>(f, "GrdTrans");
-            int col = C<DataGridViewColumn>(f, "cItemCode").Index;
-            int row = g.Rows.Count - 1;
-            g.CurrentCell = g[col, row];
-            // Typing into the empty last line commits it as a new row; committing the code looks the item up.
+            g.Focus();
             g.BeginEdit(false);
             g.EditingControl.Text = code;
-            Ui.Call(f, "GrdTrans_CellValueChanged", g, new DataGridViewCellEventArgs(col, row));
+            g.EndEdit();
             Ui.Pump();
         }
 
@@ -124,7 +125,7 @@ namespace Tests
             {
                 Assert.True(C<bool>(f, "isConnected"));
                 Assert.Contains(C<string>(f, "companyName"), f.Text);
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.True(C<FlowLayoutPanel>(f, "FlpMainMenu").Controls.Count > 0);
             }
             finally { f.Dispose(); }
@@ -149,7 +150,7 @@ namespace Tests
                 int before = Convert.ToInt32(Ui.Scalar("SELECT COUNT(*) FROM cash_sales WHERE CompanyID = " + Company(f)));
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 int transID = Convert.ToInt32(Ui.Scalar("SELECT MAX(TransID) FROM cash_sales WHERE CompanyID = " + Company(f)));
                 Assert.Equal(before + 1, Convert.ToInt32(Ui.Scalar("SELECT COUNT(*) FROM cash_sales WHERE CompanyID = " + Company(f))));
                 Assert.Equal(115m, Convert.ToDecimal(Ui.Scalar("SELECT TotalIncl FROM cash_sales WHERE CompanyID = " + Company(f) + " AND TransID = " + transID)));
@@ -210,7 +211,7 @@ namespace Tests
                     Ui.Click(f, "BtnNext_Click");
                     Ui.Pump();
                     Assert.True(Value("SELECT i.ProductCode FROM " + doc[1] + " d, " + doc[1] + "_items i WHERE d.CompanyID = @C AND i.CompanyID = @C AND i.RelatedID = d.TransID AND d.ClientID = " + clientID, f) != null,
-                        doc[1] + ": " + string.Join("; ", Ui.Messages));
+                        doc[1] + ": " + string.Join("; ", Messages));
                 }
                 Assert.Equal(3m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Assert.Equal(33m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
@@ -229,10 +230,23 @@ namespace Tests
                 Assert.Equal(4m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Ui.Call(f, "GotoRefund");
                 ReturnOne(f, invoice.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM cash_refunds WHERE CompanyID = @C ORDER BY TransID DESC LIMIT 1", f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCashRefundQtys FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
+
+                // A code typed into the return grid's new line adds that item.
+                Ui.Call(f, "GotoRefund");
+                SelectListed(f, invoice.ToString());
+                Ui.Click(f, "BtnNext_Click");
+                DataGridView ret = C<DataGridView>(f, "grdTransReturn");
+                ret.Focus();
+                ret.BeginEdit(false);
+                ret.EditingControl.Text = "S8-REF";
+                ret.EndEdit();
+                Ui.Pump();
+                Assert.Equal("Test S8-REF", ret[C<DataGridViewColumn>(f, "cTransReturnDescription").Index, 0].Value);
+                Assert.Equal(ret.NewRowIndex, ret.CurrentCell.RowIndex);
             }
             finally { f.Dispose(); }
         }
@@ -252,7 +266,7 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransSearch"), Page(f));
                 DataGridView due = C<DataGridView>(f, "GrdTransSearch");
                 int check = C<DataGridViewColumn>(f, "cTransSearchCheck").Index;
-                Assert.True(due.RowCount == 1, string.Join("; ", Ui.Messages) + " rows=" + due.RowCount);
+                Assert.True(due.RowCount == 1, string.Join("; ", Messages) + " rows=" + due.RowCount);
                 due[check, 0].Value = true;
                 Ui.Call(f, "GrdTransSearch_CellValueChanged", due, new DataGridViewCellEventArgs(check, 0));
                 Ui.Click(f, "BtnNext_Click");
@@ -261,7 +275,7 @@ namespace Tests
                 Ui.Click(f, "BtnTotDue_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT SUM(AmountPaid) FROM receipts WHERE IsForAccount = 1 AND CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
             }
@@ -302,7 +316,7 @@ namespace Tests
                 C<TextBox>(f, "txtDeposit_IDNo").Text = "ID1";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(30m, Convert.ToDecimal(Value("SELECT DepositAmount FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(30m, Convert.ToDecimal(Value("SELECT AmountPaid FROM receipts WHERE IsForDeposit = 1 AND CompanyID = @C AND ClientID = " + clientID, f)));
             }
@@ -332,7 +346,7 @@ namespace Tests
                 list.CurrentCell = list[0, 0];
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-BMK", g[code, 0].EditedFormattedValue.ToString());
                 Assert.Equal(23m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
@@ -343,7 +357,7 @@ namespace Tests
         [Fact]
         public void RecurringAccountInvoiceIsSavedListedAndInvoiced()
         {
-            FrmMain f = Start();
+            FrmMain f = Start("", "BtnMessageCancel");
             try
             {
                 AddProduct(f, "S8-REC", 5, 10);
@@ -361,8 +375,13 @@ namespace Tests
                 DataGridView list = C<DataGridView>(f, "GrdTransSearch");
                 int check = C<DataGridViewColumn>(f, "cTransSearchCheck").Index;
                 list[check, 0].Value = true;
-                Ui.Click(f, "BtnNext_Click");
+                // Next creates the ticked ones: asked twice, answered No, then Yes.
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
+                Assert.Equal(0, Convert.ToInt32(Value("SELECT COUNT(*) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
                 Ui.Pump();
+                Assert.Equal(2, Messages.Count(m => m.StartsWith("Confirm Processing")));
+                Assert.Equal("0.00", C<Label>(f, "LblTrans_Total").Text.Trim());
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
             }
@@ -384,7 +403,7 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
                 object q = Value("SELECT MAX(TransID) FROM quotations WHERE CompanyID = @C", f);
-                Assert.True(q != DBNull.Value, string.Join("; ", Ui.Messages) + " page=" + Page(f).Name);
+                Assert.True(q != DBNull.Value, string.Join("; ", Messages) + " page=" + Page(f).Name);
                 int quote = Convert.ToInt32(q);
 
                 Key(f, Keys.Control | Keys.T);
@@ -438,11 +457,16 @@ namespace Tests
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransEmail_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_EmailTo"), Page(f));
+                // Send without a recipient is refused by a message; once answered the form and its drop-down menu work again.
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
+                Assert.Equal("No recipient: Please provide a recipient in the To: box, then try again", Messages.Single());
+                Assert.True(f.Enabled && C<Form>(f, "frmDropDownMenu").Enabled);
+                Messages.Clear();
                 C<TextBox>(f, "TxtEmailTo").Text = "client@example.com";
-                // What Next on this screen sends once its internet check passes (this machine is offline).
-                Ui.Call(f, "SendEmail", false);
+                // Send (Next) checks the internet at the InternetCheckAddress of App.config: the mail sink.
+                C<Button>(f, "BtnNavBar_Next").PerformClick();
                 for (int i = 0; i < 50 && (!Directory.Exists(mail) || Directory.GetFiles(mail).Length == 0); i++) Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 string sent = File.ReadAllText(Directory.GetFiles(mail)[0]);
                 Assert.Contains("X-Sink-To: <client@example.com>", sent);
                 Assert.Contains("Cash_Invoice_" + invoice + ".pdf", sent);
@@ -461,6 +485,12 @@ namespace Tests
                 string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
                 Assert.Contains("printer=S8 Printer copies=1 report=Cash Invoice #" + invoice + " file=" + Path.Combine(TestDb.InstallDir, "Documents", "Cash_Invoice_Slip.frx"), printed);
                 Assert.Contains("Copy = Copy", printed);
+
+                // Its "Use Default Printer" prints on the default printer (none here), not on a printer of that name.
+                Ui.Click(f, "BtnPrinterOverride_Printer_Click");
+                Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Use Default Printer" }, EventArgs.Empty);
+                Key(f, Keys.F4);
+                Assert.Contains("printer=(default printer) copies=1 report=Cash Invoice #" + invoice, File.ReadAllText(Path.Combine(Logs, "printer.log")));
             }
             finally { sink.Kill(); f.Dispose(); }
         }
@@ -480,8 +510,9 @@ namespace Tests
                 C<TextBox>(f, "TxtCreditLimit").Text = "1000.00";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
+                Assert.Equal("Client - S8 New Client created", C<Label>(f, "LblNotificationMessage").Text);
                 object clientID = Value("SELECT ClientID FROM clients WHERE CompanyID = @C AND ClientNumber = 'S8-CLI1'", f);
-                Assert.True(clientID != null, string.Join("; ", Ui.Messages));
+                Assert.True(clientID != null, string.Join("; ", Messages));
                 AccountSale(f, "S8-CLI1", "S8-CLI");
 
                 Ui.Call(f, "GotoAccountInvoice");
@@ -493,13 +524,35 @@ namespace Tests
                 C<TextBox>(f, "TxtClientName").Text = "S8 Renamed";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal("S8 Renamed", Value("SELECT Name FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f));
                 Assert.Equal("S8 Renamed", Value("SELECT ClientName FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f));
             }
             finally { f.Dispose(); }
         }
     
+        [Fact]
+        public void LostConnectionIsShownAndTheProgramReconnectsByItself()
+        {
+            FrmMain f = Start();
+            Form message = C<Form>(f, "FrmMessage");
+            // Should the program never take the message away, it is ended after 20 s, so the test fails instead of waiting.
+            Timer stop = new Timer { Interval = 20000 };
+            stop.Tick += (s, e) => { stop.Stop(); message.Hide(); };
+            try
+            {
+                MySqlConnection connection = C<MySqlConnection>(f, "cnnMySql");
+                Ui.Exec("KILL " + connection.ServerThread);
+                stop.Start();
+                while (Messages.Count == 0 || message.Visible) Ui.Pump(100);
+                Assert.StartsWith("Connection with database is lost!", Messages.Single());
+                Assert.True(C<bool>(f, "isConnected"));
+                Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM information_schema.processlist WHERE ID = " + connection.ServerThread, f)));
+                Assert.True(f.Enabled);
+            }
+            finally { stop.Dispose(); f.Dispose(); }
+        }
+
         [Fact]
         public void F12OpensTheDrawerOnTheSlipPrinter()
         {
@@ -508,7 +561,7 @@ namespace Tests
             try
             {
                 Key(f, Keys.F12);
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 string log = File.ReadAllText(Path.Combine(Logs, "printer.log"));
                 Assert.Contains("RAW printer=S8 Slip", log);
                 // The kick codes 27, 112, 0, 100, 100 of the drawer settings.
@@ -532,7 +585,7 @@ namespace Tests
                 Assert.Equal("Manager", C<string>(f, "currentUserName"));
                 Assert.True(C<bool>(f, "isManager"));
                 Assert.EndsWith("Manager", f.Text);
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
 
                 // Log-off lists the company's users to log in again (their pictures ship with the Navigator).
                 string pictures = Path.Combine(TestDb.InstallDir, "Resources", "Pictures");
@@ -575,8 +628,10 @@ namespace Tests
                 Sell(f, "S8-DSC");
                 DataGridView g = C<DataGridView>(f, "GrdTrans");
                 g.CurrentCell = g[C<DataGridViewColumn>(f, "cItemCode").Index, 0];
-                // + on the item code adds one to the line's quantity (as the grid has focus).
-                Ui.Call(f, "ChangeItemQty", true);
+                // + on the item code adds one to the line's quantity; the code cell entered and left unchanged keeps the line.
+                Key(f, Keys.Add);
+                g.BeginEdit(false);
+                g.EndEdit();
                 Assert.Equal(46m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
                 Key(f, Keys.Control | Keys.D);
                 Assert.Equal(C<TabPage>(f, "TabPage_Discount"), Page(f));
@@ -588,7 +643,7 @@ namespace Tests
                 Ui.Click(f, "BtnTotDue_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 int invoice = Convert.ToInt32(Value("SELECT MAX(TransID) FROM cash_sales WHERE CompanyID = @C", f));
                 Assert.Equal(10m, Convert.ToDecimal(Value("SELECT Discount FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
                 Assert.Equal(2m, Convert.ToDecimal(Value("SELECT Qty FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
@@ -616,7 +671,7 @@ namespace Tests
                 C<TextBox>(f, "TxtMaxDiscount").Text = "0";
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(7m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE CompanyID = @C AND ProductCode = 'S8-NEW'", f)));
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-NEW", C<DataGridView>(f, "GrdTrans")[C<DataGridViewColumn>(f, "cItemCode").Index, 0].EditedFormattedValue.ToString());
@@ -662,7 +717,7 @@ namespace Tests
                 object invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoCreditNote");
                 ReturnOne(f, invoice.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_notes WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCreditNoteQtys FROM credit_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
@@ -677,7 +732,7 @@ namespace Tests
                 object ibt = Value("SELECT MAX(TransID) FROM ibt WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoIBTReturn");
                 ReturnOne(f, ibt.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelIBTreturnQtys FROM ibt_items WHERE CompanyID = @C AND RelatedID = " + ibt, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
@@ -697,7 +752,7 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransConfirm"), Page(f));
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(1, Convert.ToInt32(Value("SELECT IsRefunded FROM deposits WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(-30m, Convert.ToDecimal(Value("SELECT AmountPaid FROM receipts WHERE IsForDeposit = 1 AND CompanyID = @C AND ClientID = " + clientID + " ORDER BY ID DESC LIMIT 1", f)));
             }
@@ -727,7 +782,7 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 Assert.Equal(46m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND TransID = " + invoice, f)));
                 Assert.Equal(46m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(3m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
@@ -760,7 +815,7 @@ namespace Tests
                 Sell(f, "S8-ALTCODE");
                 Sell(f, "S8-PEMB012345");
                 Sell(f, "S8-LNK");
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 DataGridView g = C<DataGridView>(f, "GrdTrans");
                 int code = C<DataGridViewColumn>(f, "cItemCode").Index, price = C<DataGridViewColumn>(f, "cUnitPrice").Index, qty = C<DataGridViewColumn>(f, "cQty").Index;
                 Assert.Equal("S8-ALT", g[code, 0].Value);
@@ -775,28 +830,32 @@ namespace Tests
         }
 
         [Fact]
-        public void DescriptionOverridePasswordStartOverAndItemsOnOrder()
+        public void ClerkAddsToTheDescriptionAndRemovesALineWithTheOverridePassword()
         {
-            FrmMain f = Start("UPDATE sales_config SET PriceOverridePassword = 'S8pw'");
+            // A clerk of a multi-user company, logged in on this computer, whose rights (the users table) allow per-item
+            // overrides but not removing lines, selling an item whose description may only be added to.
+            FrmMain f = Start("UPDATE sales_config SET PriceOverridePassword = 'S8pw'; UPDATE users SET UserName = 'S8 Clerk', " +
+                "UserRights = '2Allow Cash Sales|2Allow overrides per item as configured in Items' WHERE CompanyID = 1 AND UserID = 19; UPDATE companies SET IsMultiUser = 1 WHERE ID = 1; " +
+                "DELETE FROM workstation_state WHERE ComputerName = '" + Environment.MachineName + "'; INSERT INTO workstation_state SET CompanyID = 1, ComputerName = '" + Environment.MachineName + "', LastUserName = 'S8 Clerk'");
             try
             {
                 AddProduct(f, "S8-GRD", 5, 10);
-                AddClient(f, "S8-GRD1");
+                Ui.Exec("UPDATE products SET ChangeDescription = 0, AddToCurrentDescription = 1 WHERE ProductCode = 'S8-GRD'");
                 DataGridView g = C<DataGridView>(f, "GrdTrans");
                 int code = C<DataGridViewColumn>(f, "cItemCode").Index, description = C<DataGridViewColumn>(f, "cDescription").Index;
                 Ui.Call(f, "GotoCashInvoice");
                 Sell(f, "S8-GRD");
-                // A user who may only add to a description gets its screen on F2.
-                Ui.Set(f, "changeDescription", false);
-                g.CurrentCell = g[code, 0];
+                // F2 on the description (the form leaves F2 to the grid for this user) opens the screen that adds to it.
+                g.CurrentCell = g[description, 0];
                 Key(f, Keys.F2);
+                g.BeginEdit(true);
                 Assert.Equal(C<TabPage>(f, "TabPage_Description"), Page(f));
                 C<TextBox>(f, "txtFlyOutDescription").Text = "blue";
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal("Test S8-GRD blue", g[description, 0].Value);
 
-                // A user who may not remove lines needs the override password, and the removal is logged.
-                Ui.Set(f, "doGridItemRemoval", false);
+                // Removing the line needs the override password, and the removal is logged.
+                g.CurrentCell = g[code, 0];
                 Key(f, Keys.F5);
                 Assert.Equal(C<TabPage>(f, "TabPage_Password"), Page(f));
                 C<TextBox>(f, "txtPassword").Text = "S8pw";
@@ -805,10 +864,29 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());
                 Assert.Equal(before + 1, Convert.ToInt32(Value(logged, f)));
+            }
+            finally
+            {
+                Ui.Exec("UPDATE sales_config SET PriceOverridePassword = ''; UPDATE users SET UserName = 'not in use', UserRights = '' WHERE CompanyID = 1 AND UserID = 19; " +
+                    "UPDATE companies SET IsMultiUser = 0 WHERE ID = 1; DELETE FROM workstation_state WHERE ComputerName = @p0", Environment.MachineName);
+                f.Dispose();
+            }
+        }
 
+        [Fact]
+        public void F5StartsOverAndSalesOrderLinesAreImported()
+        {
+            FrmMain f = Start();
+            try
+            {
+                AddProduct(f, "S8-GRD", 5, 10);
+                AddClient(f, "S8-GRD1");
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                int code = C<DataGridViewColumn>(f, "cItemCode").Index;
+                Ui.Call(f, "GotoCashInvoice");
                 // F5 starts the sale over.
-                Ui.Set(f, "doGridItemRemoval", true);
                 Sell(f, "S8-GRD");
+                g.CurrentCell = g[code, 0];
                 Key(f, Keys.F5);
                 Assert.Equal("", g[code, 0].EditedFormattedValue.ToString());
 
@@ -830,9 +908,9 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-GRD", g[code, 0].EditedFormattedValue.ToString());
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
             }
-            finally { Ui.Exec("UPDATE sales_config SET PriceOverridePassword = ''"); f.Dispose(); }
+            finally { f.Dispose(); }
         }
 
         [Fact]
@@ -844,7 +922,7 @@ namespace Tests
                 AddProduct(f, "S8-PCK", 5, 10);
                 int clientID = AddClient(f, "S8-PCK1");
                 AccountSale(f, "S8-PCK1", "S8-PCK");
-                Assert.Empty(Ui.Messages);
+                Assert.Empty(Messages);
                 string invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
                 string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
                 Assert.Contains("Picking_Slip_A4.frx", printed);
@@ -869,11 +947,18 @@ namespace Tests
             FrmMain f = Start();
             try
             {
-                int productID = AddProduct(f, "S8-ITM", 0, 10);
                 int clientID = AddClient(f, "S8-ITM1");
                 Ui.Call(f, "GotoCashInvoice");
                 Ui.Click(f, "BtnTrans_ItemSearch_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
+                // An item added from the item search is announced by its code.
+                Ui.Click(f, "BtnAdd_Click");
+                C<TextBox>(f, "TxtItemCode").Text = "S8-ITM";
+                C<TextBox>(f, "TxtDescription").Text = "S8 item";
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal("Product item  - S8-ITM created", C<Label>(f, "LblNotificationMessage").Text);
+                int productID = Convert.ToInt32(Value("SELECT ProductID FROM products WHERE CompanyID = @C AND ProductCode = 'S8-ITM'", f));
+                Ui.Click(f, "BtnPrev_Click");
                 C<TextBox>(f, "TxtItemSearch").Text = "S8-ITM";
                 Ui.Pump(1000);
                 DataGridView items = C<DataGridView>(f, "GrdItemSearch");
@@ -901,7 +986,7 @@ namespace Tests
                 clients.Rows[0].Selected = true;
                 Ui.Click(f, "BtnRemove_Click");
                 Assert.Equal("InActive", Value("SELECT `Status` FROM clients WHERE ClientID = " + clientID, f));
-                Assert.Equal(2, Ui.Messages.Count(m => m.StartsWith("Confirm Removal")));
+                Assert.Equal(2, Messages.Count(m => m.StartsWith("Confirm Removal")));
             }
             finally { f.Dispose(); }
         }
