@@ -2083,6 +2083,7 @@ public void SetButtonBarState(btnBarStates state)
 
             lblMessage.Anchor = AnchorStyles.Left;
             lblMessage.AutoSize = true;
+            tlpMessage.SetColumnSpan(lblMessage, 2);
             lblMessage.Font = new Font("Segoe UI", 20);
             lblMessage.ForeColor = Color.WhiteSmoke;
             lblMessage.Location = new Point(123, 71);

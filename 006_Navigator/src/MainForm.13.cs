@@ -109,6 +109,7 @@ namespace Navigator
 
             LblMessage.Anchor = AnchorStyles.Left;
             LblMessage.AutoSize = true;
+            TlpMessage.SetColumnSpan(LblMessage, 2);
             LblMessage.Font = new Font("Segoe UI", 20F);
             LblMessage.ForeColor = Color.WhiteSmoke;
             LblMessage.Location = new Point(123, 71);

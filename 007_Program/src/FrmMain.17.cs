@@ -62,6 +62,7 @@ namespace Program
 
             lblMessage.Anchor = AnchorStyles.Left;
             lblMessage.AutoSize = true;
+            tlpMessage.SetColumnSpan(lblMessage, 2);
             lblMessage.Font = new Font("Segoe UI", 20F);
             lblMessage.ForeColor = Color.WhiteSmoke;
             lblMessage.Location = new Point(123, 71);

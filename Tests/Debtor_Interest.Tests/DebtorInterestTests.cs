@@ -135,6 +135,8 @@ namespace Tests
             Assert.False(stuck || message.Visible, "the message goes when the connection is made again");
             Assert.True(Ui.Enabled(f));
             Assert.True(Ui.Get<bool>(f, "isConnected"));
+            Label heading = Ui.Get<Label>(f, "lblMessage");
+            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
             f.Dispose();
         }
 

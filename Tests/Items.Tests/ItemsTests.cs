@@ -449,6 +449,8 @@ namespace Tests
             deadline.Dispose();
             Assert.StartsWith("Connection with database is lost!", Assert.Single(seen));
             Assert.True(Ui.Get<bool>(f, "isConnected") && !message.Visible && Ui.Enabled(f));
+            Label heading = C<Label>(f, "lblMessage");
+            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
             End(f);
         }
     }

@@ -106,6 +106,8 @@ namespace Tests
                     Assert.False(stuck);
                     Assert.True(Ui.Get<bool>(form, "isConnected") && form.Enabled);
                     Assert.NotEqual(killed, connection.ServerThread);
+                    Label heading = Ui.Get<Label>(form, "LblMessage");
+                    Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
                 }
                 finally { guard.Dispose(); Navigator.Close(form); }
             });

@@ -174,6 +174,8 @@ namespace Tests
             Assert.False(ended || message.Visible);
             Assert.True(f.Enabled && Ui.Get<bool>(f, "isConnected"));
             Assert.NotEqual(killed, connection.ServerThread);
+            Label heading = Ui.Get<Label>(f, "lblMessage");
+            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
             f.Dispose();
         }
 
