@@ -402,6 +402,7 @@ namespace Program
             //LblMessage
             LblMessage.Anchor = AnchorStyles.Left;
             LblMessage.AutoSize = true;
+            TlpMessage.SetColumnSpan(LblMessage, 2);
             LblMessage.Font = new Font("Segoe UI", 20F);
             LblMessage.ForeColor = Color.WhiteSmoke;
             LblMessage.Location = new Point(123, 71);
