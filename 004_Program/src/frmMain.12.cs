@@ -770,7 +770,10 @@ namespace Program
                 grdQtyConverter.EndEdit();
                 grdQtyConverter.CurrentCell = grdQtyConverter[cConvertItemCode.Index, e.RowIndex];
                 isEndingGridEdit = false;
-                FindConvertItem(typedCode);
+                // The lookup runs on the edited row once Mono has finished with the key (see
+                // GrdStockTake_CellValueChanged): an unknown code's row removed before that leaves
+                // a blank row, and a blank first row stops the conversion.
+                BeginInvoke(new Action(() => { grdQtyConverter.CurrentCell = grdQtyConverter[cConvertItemCode.Index, e.RowIndex]; FindConvertItem(typedCode); }));
             }
         }
         #endregion

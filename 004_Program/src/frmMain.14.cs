@@ -198,9 +198,15 @@ namespace Program {
           grdManufactureItem.CurrentCell = grdManufactureItem[cManufactureItem_Code.Index, e.RowIndex];
           isEndingGridEdit = false;
           // Only react to typing in the code cell; values set in code, as LoadManufactureItems
-          // does, also raise this event and must not trigger a lookup.
-          FindManufactureItem(typedCode);
-          lblManufactureEstimatedCost.Text = FormatToDecimal(CalcTotEstimatedCost().ToString(), 2, false);
+          // does, also raise this event and must not trigger a lookup. The lookup runs on the
+          // edited row once Mono has finished with the key (see GrdStockTake_CellValueChanged):
+          // an unknown code's row removed before that leaves a blank row, which as the first row
+          // keeps the manufacture header from being saved.
+          BeginInvoke(new Action(() => {
+            grdManufactureItem.CurrentCell = grdManufactureItem[cManufactureItem_Code.Index, e.RowIndex];
+            FindManufactureItem(typedCode);
+            lblManufactureEstimatedCost.Text = FormatToDecimal(CalcTotEstimatedCost().ToString(), 2, false);
+          }));
         }
       }
     }

@@ -291,6 +291,48 @@ namespace Tests
             End(f);
         }
 
+        /// <summary>Types an unknown code and then a known one on the grid's new line, as the user does after the message.</summary>
+        static void TypeWrongThenRightCode(frmMain f, string grid, string column, string code)
+        {
+            foreach (string typed in new[] { "IT-NONE", code })
+                Type(f, grid, column, C<DataGridView>(f, grid).NewRowIndex, typed);
+            Assert.StartsWith("Cannot find this item: IT-NONE", Assert.Single(seen));
+        }
+
+        [Fact]
+        public void ManufactureHeaderIsSavedAfterAnUnknownCodeTypedFirst()
+        {
+            frmMain f = Start();
+            AddProduct(f, "IT-UC1", "Test component", 10, 2);
+            Ui.Exec("DELETE FROM manufacture WHERE ManufactureItemID NOT IN (SELECT ProductID FROM products)");
+            Tile(f, "goto_item_details");
+            C<RadioButton>(f, "btnAdd").Checked = true;
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "txtItemCode").Text = "IT-UC2";
+            C<TextBox>(f, "txtDescription").Text = "Test made after a wrong code";
+            TypeWrongThenRightCode(f, "grdManufactureItem", "cManufactureItem_Code", "IT-UC1");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM manufacture m, products p WHERE m.ManufactureItemID = p.ProductID AND p.ProductCode = 'IT-UC2' AND m.CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        [Fact]
+        public void QtyConverterConvertsAfterAnUnknownCodeTypedFirst()
+        {
+            frmMain f = Start();
+            int unit = AddProduct(f, "IT-UC3", "Test loose unit", 0, 1);
+            int box = AddProduct(f, "IT-UC4", "Test box of units", 5, 12);
+            Ui.Exec("DELETE FROM convert_items WHERE MainItemID = " + box + " AND CompanyID = " + Company(f));
+            Tile(f, "goto_qty_converter");
+            Search(f, "itemcode_equals", "IT-UC4");
+            TypeWrongThenRightCode(f, "grdQtyConverter", "cConvertItemCode", "IT-UC3");
+            Type(f, "grdQtyConverter", "cConvertQty", 0, "12");
+            C<TextBox>(f, "txtQtyToConvert").Text = "1";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(12m, Qty(f, unit));
+            End(f);
+        }
+
         [Fact]
         public void StockTakeCountByProductSearch()
         {
