@@ -2,6 +2,7 @@ extern alias Nav;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -200,19 +201,10 @@ namespace Tests
                 string logo = Path.Combine(Path.GetTempPath(), "nav-test-logo.png"), copy = Path.Combine(Navigator.Here, "Resources", "Logos", "nav-test-logo.png");
                 using (Bitmap image = new Bitmap(8, 4)) image.Save(logo, System.Drawing.Imaging.ImageFormat.Png);
                 var form = Navigator.Start(out List<string> messages);
-                // The file dialog as a user fills it: the file name typed, Open pressed.
-                Timer dialog = new Timer { Interval = 100 };
-                dialog.Tick += (s, e) =>
-                {
-                    Form open = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Controls.OfType<Button>().Any(b => b.Text == "Open"));
-                    if (open == null) return;
-                    open.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = logo;
-                    open.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
-                };
+                Timer dialog = Navigator.Dialogs(logo);
                 try
                 {
                     Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_CompanyDetails");
-                    dialog.Start();
                     Navigator.Press(form, "btnAddLogo");
                     Assert.Empty(messages);
                     Assert.True(File.Exists(copy));
@@ -232,19 +224,33 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
+                string workstation = " FROM workstation_config WHERE CompanyID = 1 AND ComputerName = '" + Environment.MachineName + "'";
                 try
                 {
-                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeRJ11");
-                    Ui.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text = "Slip Printer";
-                    Ui.Call(form, "SaveWorkstationConfig", TestDb.CompanyID);
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
+                    Pick(form, "btnConfDrawer_Type", "RJ11 (through the slip printer)");
+                    Navigator.Press(form, "btnNext");
                     Assert.Empty(messages);
-                    Assert.Equal("rj11", Ui.Scalar("SELECT DrawerType FROM workstation_config WHERE CompanyID = 1 AND ComputerName = '" + Environment.MachineName + "'"));
-                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = string.Empty;
-                    Ui.Call(form, "LoadWorkstationConfig", TestDb.CompanyID);
-                    Assert.Equal(Ui.Get<string>(form, "conf_DrawerTypeRJ11"), Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
-                    Assert.Equal("Slip Printer", Ui.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text);
+                    Assert.Equal("rj11", Ui.Scalar("SELECT DrawerType" + workstation));
+
+                    // Left without saving, the page shows this workstation's saved drawer again.
+                    Navigator.Press(form, "btnConfCompany_GeneralOptions");
+                    Pick(form, "btnConfDrawer_Type", "None");
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Press(form, "btnConfCompany_GeneralOptions");
+                    Assert.Equal("RJ11 (through the slip printer)", Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
+
+                    // A printer saved for this workstation (none is installed here) shows on the sales page.
+                    Navigator.Press(form, "btnPrevious");
+                    Ui.Exec("UPDATE workstation_config SET PrintTo_CashInvoice = 'Slip1' WHERE ComputerName = @p0", Environment.MachineName);
+                    Navigator.Press(form, "btnConfCompany_SalesOptions");
+                    Assert.Equal("Slip1", Ui.Get<Button>(form, "btnConfPrintTo_CashInvoice").Text);
                 }
-                finally { Navigator.Close(form); }
+                finally
+                {
+                    Ui.Exec("UPDATE workstation_config SET DrawerType = 'none', PrintTo_CashInvoice = 'Use Default Printer' WHERE ComputerName = @p0", Environment.MachineName);
+                    Navigator.Close(form);
+                }
             });
         }
 
@@ -256,25 +262,26 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 try
                 {
-                    int before = Ui.Log("drawer.log").Split('\n').Length;
-                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeUSB_1");
-                    Ui.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
+                    int drawer = Ui.Log("drawer.log").Length, printer = Ui.Log("printer.log").Length;
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
+                    Pick(form, "btnConfDrawer_Type", "USB (drawer interface)");
+                    Navigator.Press(form, "btnDrawerTest");
                     Assert.Empty(messages);
-                    string[] calls = Ui.Log("drawer.log").Split('\n').Skip(before - 1).ToArray();
+                    string[] calls = Ui.Log("drawer.log").Substring(drawer).Split('\n');
                     Assert.Contains(calls, l => l.Contains("OpenUSB"));
                     Assert.Equal(8, calls.Count(l => l.Contains("DrawerOpen")));
 
-                    // A drawer on the slip printer's RJ11 port gets the codes as a raw printer string.
-                    Ui.Get<Button>(form, "btnConfDrawer_Type").Text = Ui.Get<string>(form, "conf_DrawerTypeRJ11");
-                    Ui.Get<Button>(form, "btnConfDrawerSlipPrinter").Text = "Slip1";
-                    Ui.Call(form, "BtnDrawerTest_Click", null, EventArgs.Empty);
+                    // A drawer on the slip printer's RJ11 port gets the eight codes as a raw printer string.
+                    Pick(form, "btnConfDrawer_Type", "RJ11 (through the slip printer)");
+                    Pick(form, "btnConfDrawerSlipPrinter", "Use Default Printer");
+                    Navigator.Press(form, "btnDrawerTest");
                     Assert.Empty(messages);
-                    Assert.Contains("RAW printer=Slip1", Ui.Log("printer.log"));
+                    Assert.Contains("doc=Cash Drawer bytes=8", Ui.Log("printer.log").Substring(printer));
 
                     Ui.Get<TextBox>(form, "txtConfDrawerCode1").Text = "99";
-                    Ui.Call(form, "BtnConfDrawerReset_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "btnConfDrawerReset");
                     Assert.Equal("27", Ui.Get<TextBox>(form, "txtConfDrawerCode1").Text);
-                    Assert.Equal(Ui.Get<string>(form, "conf_DrawerTypeNone"), Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
+                    Assert.Equal("None", Ui.Get<Button>(form, "btnConfDrawer_Type").Text);
                 }
                 finally { Navigator.Close(form); }
             });
@@ -318,38 +325,87 @@ namespace Tests
         }
 
         [Fact]
-        public void BackupWritesTheWeekdayDumpAndRestoreLoadsIt()
+        public void BackupWritesTheWeekdayDumpToTheChosenFolderAndRestoreLoadsItIntoTheConnectedDatabase()
         {
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                string folder = Path.Combine(Path.GetTempPath(), "navbackup");
-                Directory.CreateDirectory(folder);
+                string folder = Path.Combine(Path.GetTempPath(), "navbackup"), connections = Path.Combine(Navigator.Here, "Connections.xml");
                 string dump = Path.Combine(folder, TestDb.Database + "-" + DateTime.Now.DayOfWeek + ".sql");
+                Directory.CreateDirectory(folder);
+                File.Delete(dump);
+                // The database to restore into holds the company that the connection names.
+                Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try; CREATE TABLE nav_restore_try.companies SELECT * FROM companies");
+                Timer dialogs = null;
                 try
                 {
-                    if (File.Exists(dump)) File.Delete(dump);
-                    Ui.Set(form, "lastBackupFolder", folder);
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
                     Ui.Get<CheckBox>(form, "chkDoCompleteBackup").Checked = false;
-                    // The auto-backup timer backs up when the clock reaches the chosen time.
-                    Ui.Set(form, "autoBackupInterval", "  " + DateTime.Now.ToString("h:mm tt"));
-                    Ui.Call(form, "TimerAutoBackup_Tick", null, EventArgs.Empty);
-                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy && messages.Count > 0 || File.Exists(dump) && !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy));
+                    dialogs = Navigator.Dialogs(folder);
+                    Navigator.Press(form, "btnChangeBackupDestination");
+                    Navigator.Press(form, "btnNext");
+                    Assert.Equal(folder, Ui.Scalar("SELECT BackupDestination FROM general_config WHERE CompanyID = 1"));
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Menu(form, "btnTools", "Backup");
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy));
                     Assert.Empty(messages);
                     Assert.Contains("companies", File.ReadAllText(dump));
 
-                    Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try");
-                    Ui.Set(form, "databaseName", "nav_restore_try");
-                    Ui.Set(form, "restoreFileName", dump);
-                    Ui.Call(form, "RestoreDatabase");
+                    Navigator.Menu(form, "btnConfigure", "Connections");
+                    Navigator.Press(form, "btnAdd");
+                    foreach (var box in new Dictionary<string, string> { { "txtConnName", "Restore try" }, { "txtLoginIP", TestDb.Server }, { "txtLoginPort", TestDb.Port },
+                        { "txtLoginUserName", TestDb.User }, { "txtLoginPassword", TestDb.Password }, { "txtLoginDatabaseName", "nav_restore_try" }, { "txtLoginCompanyNumber", "1" } })
+                        Ui.Get<TextBox>(form, box.Key).Text = box.Value;
+                    Navigator.Press(form, "btnNext");
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Menu(form, "btnTools", "Connect To...");
+                    Ui.Get<ListView>(form, "lvConnections").Items.Cast<ListViewItem>().First(c => c.Text == "Restore try").Selected = true;
+                    Navigator.Press(form, "btnNext");
+                    dialogs.Dispose();
+                    dialogs = Navigator.Dialogs(dump);
+                    Navigator.Menu(form, "btnTools", "Restore");
                     Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy));
                     Assert.Empty(messages);
-                    Assert.Equal(TestDb.CompanyName, Ui.Scalar("SELECT Name FROM nav_restore_try.companies WHERE ID = 1"));
+                    Assert.Equal(TestDb.UserName, Ui.Scalar("SELECT UserName FROM nav_restore_try.users WHERE CompanyID = 1 AND UserID = 1"));
                 }
                 finally
                 {
-                    Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try");
+                    dialogs?.Dispose();
                     Navigator.Close(form);
+                    File.Delete(connections);
+                    Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try; UPDATE general_config SET BackupDestination = '', DoCompleteBackup = 1 WHERE CompanyID = 1");
+                }
+            });
+        }
+
+        [Fact]
+        public void TheServerBacksUpByItselfAtTheChosenTime()
+        {
+            Navigator.Sta(() =>
+            {
+                TestDb.EnsureSetup();
+                string folder = Path.Combine(Path.GetTempPath(), "navautobackup"), dump = Path.Combine(folder, TestDb.Database + "-" + DateTime.Now.DayOfWeek + ".sql");
+                Directory.CreateDirectory(folder);
+                File.Delete(dump);
+                // The timer first looks at the clock a minute after the start: that minute is the
+                // chosen time (the screen offers whole hours), kept clear of the next minute.
+                while (DateTime.Now.Second > 40) System.Threading.Thread.Sleep(1000);
+                Ui.Exec("UPDATE general_config SET AutoBackup = 1, AutoBackupInterval = @p0, DoCompleteBackup = 0, BackupDestination = @p1 WHERE CompanyID = 1",
+                    DateTime.Now.AddMinutes(1).ToString("  h:mm tt"), folder);
+                File.Copy(Path.Combine(TestDb.InstallDir, "Configuration.xml"), Path.Combine(Navigator.Here, "Configuration.xml"), true);
+                // Navigator.exe started from its folder is the server, which keeps the backup times.
+                Process server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Navigator.Here, "Navigator.exe") + "\"") { WorkingDirectory = Navigator.Here, UseShellExecute = false });
+                try
+                {
+                    Assert.True(Wait.Until(() => File.Exists(dump) && File.ReadAllText(dump).Contains("companies"), 100));
+                }
+                finally
+                {
+                    server.Kill();
+                    server.WaitForExit();
+                    Ui.Exec("UPDATE general_config SET AutoBackup = 0, DoCompleteBackup = 1, BackupDestination = '' WHERE CompanyID = 1");
+                    foreach (string file in new[] { dump, Path.Combine(Navigator.Here, "Configuration.xml"), Path.Combine(Navigator.Here, "Session.xml") }) File.Delete(file);
                 }
             });
         }
@@ -417,7 +473,8 @@ namespace Tests
                 string key = (string)Ui.Scalar("SELECT `Key` FROM license");
                 try
                 {
-                    Ui.Call(form, "ShowLicenseScreen", true);
+                    Navigator.Press(form, "btnInfo");
+                    Navigator.Press(form, "BtnRenewLicence");
                     Assert.Equal("pLicense", Navigator.Page(form));
                     Assert.Equal("20", Ui.Get<Label>(form, "LblDevicesLicensed").Text);
                     Ui.Get<TextBox>(form, "TxtLicenseKey1").Text = "1111";
@@ -425,7 +482,7 @@ namespace Tests
                     Ui.Get<TextBox>(form, "TxtLicenseKey3").Text = "3333";
                     Navigator.Press(form, "btnNext");
                     Assert.Equal(key, Ui.Scalar("SELECT `Key` FROM license"));
-                    Ui.Call(form, "BtnLicence_Print_Click", null, EventArgs.Empty);
+                    Navigator.Press(form, "BtnLicense_Print");
                     Assert.Contains(TestDb.CompanyName, Ui.Log("preview.log").Split(new[] { "=== " }, StringSplitOptions.None).Last());
                 }
                 finally { Navigator.Close(form); }

@@ -47,6 +47,8 @@ namespace Tests
             Environment.SetEnvironmentVariable("POS_STUBS_DIR", null);
             form.Hide();
             form.Dispose();
+            // The connection monitor is no component of the form: it ends with the process, here with the test.
+            Ui.Get<System.Windows.Forms.Timer>(form, "tConnectionStatus").Dispose();
             foreach (string file in new[] { "Configuration.xml", "Session.xml" })
                 if (File.Exists(Path.Combine(Here, file))) File.Delete(Path.Combine(Here, file));
         }
@@ -68,11 +70,44 @@ namespace Tests
 
         public static void Press(Form form, string button) => Press(Ui.Get<Button>(form, button));
 
-        /// <summary>Presses a nav bar button (btnTools, btnConfigure) and the entry of its drop-down menu with that caption.</summary>
+        /// <summary>Presses a nav bar button (btnTools, btnConfigure) and the entry of its drop-down menu whose caption starts with entry.</summary>
         public static void Menu(Form form, string button, string entry)
         {
             Press(form, button);
-            Press(Ui.Get<FlowLayoutPanel>(form, "FlpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim() == entry));
+            Press(Ui.Get<FlowLayoutPanel>(form, "FlpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim().StartsWith(entry)));
+        }
+
+        /// <summary>
+        /// Answers Mono's file and folder dialogs from a timer as a user fills them in: the file
+        /// dialog with path typed as the file name and Open; the folder dialog with path opened
+        /// folder by folder under My Computer and OK. Dispose the timer after.
+        /// </summary>
+        public static System.Windows.Forms.Timer Dialogs(string path)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                if (dialog == null) return;
+                TreeView tree = dialog.Controls.OfType<TreeView>().FirstOrDefault();
+                if (tree == null)
+                {
+                    dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                    return;
+                }
+                string[] folders = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                Func<TreeNode, string, TreeNode> open = (node, text) => { node.Expand(); return node.Nodes.Cast<TreeNode>().FirstOrDefault(n => n.Text == text); };
+                TreeNode computer = open(tree.Nodes[0], "My Computer");
+                computer.Expand();
+                // The disk that holds the first folder of the path.
+                TreeNode folder = computer.Nodes.Cast<TreeNode>().First(disk => open(disk, folders[0]) != null);
+                foreach (string name in folders) folder = open(folder, name);
+                tree.SelectedNode = folder;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>Conf. > Companies, the company picked, and one of its option buttons (btnConfCompany_...).</summary>
@@ -87,10 +122,10 @@ namespace Tests
 
     static class Wait
     {
-        /// <summary>Pumps the form's messages until the condition holds (at most 60 s).</summary>
-        public static bool Until(Func<bool> condition)
+        /// <summary>Pumps the form's messages until the condition holds (at most seconds).</summary>
+        public static bool Until(Func<bool> condition, int seconds = 60)
         {
-            DateTime end = DateTime.Now.AddSeconds(60);
+            DateTime end = DateTime.Now.AddSeconds(seconds);
             while (!condition() && DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
             return condition();
         }
