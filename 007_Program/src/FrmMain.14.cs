@@ -618,8 +618,17 @@ namespace Program
             }
             else if (TabControl.SelectedTab == TabPage_PrinterOverride)
             {
-                PrepareScreenLayout(ScreenLayout.SelectedTransOptions);
-                BtnTransPrint.Focus();
+                // Reached from the options of a found transaction, or from Tools on the current one.
+                if (transState == TransState.Search)
+                {
+                    PrepareScreenLayout(ScreenLayout.SelectedTransOptions);
+                    BtnTransPrint.Focus();
+                }
+                else
+                {
+                    PrepareScreenLayout(ScreenLayout.TransCommon);
+                    GrdTrans.Focus();
+                }
             }
             else if (TabControl.SelectedTab == TabPage_AltCodes)
             {

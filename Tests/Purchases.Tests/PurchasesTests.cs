@@ -604,6 +604,26 @@ namespace Tests
         }
 
         [Fact]
+        public void ToolsOverrideGoesBackToTheCurrentPurchaseWhichPrintsOnIt()
+        {
+            FrmMain f = Start("print");
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Choose(f, "BtnNavBar_Tools", "Override printer");
+            Choose(f, "BtnPrinterOverride_Size", "A5");
+            C<Button>(f, "BtnNavBar_Previous").PerformClick();
+            Assert.Same(Ui.Get<TabPage>(f, "TabPage_TransMain"), C<TabControl>(f, "TabControl").SelectedTab);
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV20";
+            int from = PrintedSoFar();
+            Ui.Click(f, "BtnNext_Click");
+            Pay(f, "10.00");
+            Assert.Contains("Cash_Purchase_A5.frx", Printed(from));
+            Assert.Empty(Messages);
+            f.Dispose();
+        }
+
+        [Fact]
         public void F3ShowsTheItemSummaryOfTheCurrentLine()
         {
             FrmMain f = Start();
