@@ -158,7 +158,7 @@ namespace Program
             //
             this.TlpMain.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.TlpMain.AutoScroll = true;
-            this.TlpMain.AutoSize = true;
+            this.TlpMain.AutoSize = false;
             this.TlpMain.ColumnCount = 9;
             this.TlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 3.527621F));
             this.TlpMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20.42282F));

@@ -659,7 +659,10 @@ namespace Tests
             try
             {
                 Ui.Call(f, "GotoCashInvoice");
-                Ui.Click(f, "BtnTrans_ItemAdd_Click");
+                // The transaction screen shows whole in the window, out to its add item button at the right.
+                Button add = C<Button>(f, "BtnTrans_ItemAdd");
+                Assert.True(f.ClientRectangle.Contains(f.RectangleToClient(add.RectangleToScreen(add.ClientRectangle))));
+                add.PerformClick();
                 Assert.Equal(C<TabPage>(f, "TabPage_ItemDetails"), Page(f));
                 C<TextBox>(f, "TxtItemCode").Text = "S8-NEW";
                 C<TextBox>(f, "TxtDescription").Text = "S8 new item";
