@@ -51,8 +51,9 @@ namespace Program {
                                 proceedAfterOverQtyCheck = false;
                             }
 
-                            // after a warning/prevention, select the current cell
-                            SendKeys.Send("{UP}");
+                            // after a warning/prevention, select the current cell (once the Enter that ended
+                            // the edit has moved on; Mono's SendKeys sends no {UP})
+                            BeginInvoke((Action)(() => GrdTrans.CurrentCell = GrdTrans[e.ColumnIndex, e.RowIndex]));
                         }
                     }
                 }
@@ -224,8 +225,9 @@ namespace Program {
                                 proceedAfterUnderCostCheck = false;
                             }
 
-                            // after a warning/prevention, select the current cell
-                            SendKeys.Send("{UP}");
+                            // after a warning/prevention, select the current cell (once the Enter that ended
+                            // the edit has moved on; Mono's SendKeys sends no {UP})
+                            BeginInvoke((Action)(() => GrdTrans.CurrentCell = GrdTrans[e.ColumnIndex, e.RowIndex]));
                         }
                     }
                 }
@@ -284,7 +286,7 @@ namespace Program {
                             proceedAfterUnderCostCheck = false;
                             // Unlike the unit price path, the cursor moves back up only when the
                             // change is prevented.
-                            SendKeys.Send("{UP}");
+                            BeginInvoke((Action)(() => GrdTrans.CurrentCell = GrdTrans[e.ColumnIndex, e.RowIndex]));
                         }
                     }
                 }
@@ -441,14 +443,13 @@ namespace Program {
             // WParam 13 is the Enter key.
             if (msg.WParam.ToInt32() == 13 && this.GrdTrans.ContainsFocus) {
                 if(GrdTrans.CurrentCell.ColumnIndex != this.cItemCode.Index) {
-                    // Enter on the quantity moves back up to cancel the grid's own move down, then
-                    // right to the discount cell.
+                    // Enter on the quantity goes on to the discount cell of its line, after the grid's
+                    // own move down, and on the last line to a fresh one (done directly: Mono's SendKeys
+                    // sends no keys, or stray ones; a message shown meanwhile took the keys).
                     if(GrdTrans.CurrentCell.ColumnIndex == this.cQty.Index && this.cDiscount.Visible) {
-                        SendKeys.Send("{UP}");
-                        SendKeys.Send("{RIGHT}");
+                        BeginInvoke((Action<int>)(row => GrdTrans.CurrentCell = GrdTrans[cDiscount.Index, row]), GrdTrans.CurrentCell.RowIndex);
                     } else if (this.GrdTrans.CurrentCell.RowIndex == (this.GrdTrans.NewRowIndex - 1)) {
-                        SendKeys.Send("{HOME}");
-                        SendKeys.Send("{PGDN}");
+                        BeginInvoke((Action)(() => { if (!FrmMessage.Visible) GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, GrdTrans.RowCount - 1]; }));
                     }
                 }
             }

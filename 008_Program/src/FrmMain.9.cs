@@ -138,9 +138,9 @@ namespace Program
                             if (underCostOptions == UnderCostOptions.Prevent) {
                                 addItemToGrid = false;
                                 RemoveSelectedGridItem();
-                                // Move the cursor back to the items grid to scan / enter another code
-                                SendKeys.Send("{HOME}");
-                                SendKeys.Send("{PGDN}");
+                                // Move the cursor back to the items grid to scan / enter another code (done
+                                // directly: under Mono the queued {HOME}{PGDN} are lost or type a stray key)
+                                BeginInvoke((Action)(() => GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, GrdTrans.RowCount - 1]));
                             }
                         }
                     }

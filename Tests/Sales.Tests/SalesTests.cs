@@ -652,6 +652,47 @@ namespace Tests
             finally { f.Dispose(); }
         }
     
+        /// <summary>Types text into the sales grid's cell and presses Enter as the keyboard does: the form's command keys, then the grid's own move.</summary>
+        static void TypeEnter(FrmMain f, string column, int row, string text)
+        {
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            g.Focus();
+            g.CurrentCell = g[C<DataGridViewColumn>(f, column).Index, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            Message m = Message.Create(g.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+            g.EditingControl.PreProcessMessage(ref m);
+            Ui.Pump();
+        }
+
+        [Fact]
+        public void EnterOnTheQuantityGoesToTheDiscountThenAFreshLineAndAWarningBackToItsCell()
+        {
+            FrmMain f = Start("UPDATE sales_config SET AllowDiscount = 1, SellingOverQtyOption = 'Prevent', SellingUnderCostOption = 'Prevent'");
+            try
+            {
+                AddProduct(f, "S8-ENT", 2, 10, 20);
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-ENT");
+                TypeEnter(f, "cQty", 0, "2");
+                Assert.Equal(g[C<DataGridViewColumn>(f, "cDiscount").Index, 0], g.CurrentCell);
+                TypeEnter(f, "cDiscount", 0, "5");
+                Assert.Equal(g[C<DataGridViewColumn>(f, "cItemCode").Index, 1], g.CurrentCell);
+                // Over the stock and under cost: the warning, the value from before, and the cursor back on the cell.
+                foreach (string column in new[] { "cQty", "cUnitPrice", "cTotal" })
+                {
+                    string before = g[C<DataGridViewColumn>(f, column).Index, 0].FormattedValue.ToString();
+                    TypeEnter(f, column, 0, "5");
+                    Assert.Equal(before, g[C<DataGridViewColumn>(f, column).Index, 0].FormattedValue.ToString());
+                    Assert.Equal(g[C<DataGridViewColumn>(f, column).Index, 0], g.CurrentCell);
+                }
+                Assert.Equal(3, Messages.Count);
+                Assert.Equal(2, g.RowCount);
+            }
+            finally { Ui.Exec("UPDATE sales_config SET AllowDiscount = 0, SellingOverQtyOption = 'ignore', SellingUnderCostOption = 'ignore'"); f.Dispose(); }
+        }
+
         [Fact]
         public void ItemAddedFromTheSaleIsSavedAndSold()
         {
