@@ -316,14 +316,8 @@ namespace Tests
         [Fact]
         public void AKilledConnectionIsToldAndReconnectsByItself()
         {
-            int id = f.cnnMySql.ServerThread;
-            Exec("KILL " + id);
-            for (int i = 0; i < 150 && (messages.Count == 0 || F<Form>("FrmMessage").Visible); i++) Pump(100);
+            Assert.Null(LoseConnection(f, f.cnnMySql));
             Assert.StartsWith("Connection with database is lost!", Assert.Single(messages));
-            Assert.False(F<Form>("FrmMessage").Visible);
-            Label heading = F<Label>("lblMessage");
-            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
-            Assert.True(F<bool>("isConnected") && f.cnnMySql.ServerThread != id && Enabled(f));
         }
     }
 }

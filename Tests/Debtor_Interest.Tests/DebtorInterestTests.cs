@@ -122,21 +122,8 @@ namespace Tests
         {
             frmMain f = Start();
             var seen = Ui.Answer(f);
-            Ui.Exec("KILL " + Ui.Get<MySqlConnection>(f, "cnnMySql").ServerThread);
-            Form message = Ui.Get<Form>(f, "FrmMessage");
-            // The watchdog ticks every 5 s: one shows the message, a later one connects again. A
-            // message still up after 20 s is closed, so that the test fails instead of waiting.
-            bool stuck = false;
-            Timer limit = new Timer { Interval = 20000, Enabled = true };
-            limit.Tick += (s, e) => { limit.Stop(); stuck = message.Visible; message.Close(); };
-            for (int i = 0; i < 100 && (seen.Count == 0 || message.Visible); i++) Ui.Pump(250);
-            limit.Dispose();
-            Assert.Equal("Connection with database is lost!", seen[0].Split(':')[0]);
-            Assert.False(stuck || message.Visible, "the message goes when the connection is made again");
-            Assert.True(Ui.Enabled(f));
-            Assert.True(Ui.Get<bool>(f, "isConnected"));
-            Label heading = Ui.Get<Label>(f, "lblMessage");
-            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
+            Assert.Null(Ui.LoseConnection(f, Ui.Get<MySqlConnection>(f, "cnnMySql")));
+            Assert.StartsWith("Connection with database is lost!", Assert.Single(seen));
             f.Dispose();
         }
 

@@ -190,12 +190,8 @@ namespace Tests
             ImportForm form = Start(out List<string> messages);
             try
             {
-                int id = form.cnnMySql.ServerThread;
-                Exec("KILL " + id);
-                for (int i = 0; i < 150 && (messages.Count == 0 || Get<Form>(form, "FrmMessage").Visible); i++) Pump(100);
+                Assert.Null(LoseConnection(form, form.cnnMySql));
                 Assert.StartsWith("Connection with database is lost!", Assert.Single(messages));
-                Assert.False(Get<Form>(form, "FrmMessage").Visible);
-                Assert.True(Get<bool>(form, "isConnected") && form.cnnMySql.ServerThread != id && Enabled(form));
             }
             finally { Stop(form); }
         }

@@ -480,19 +480,8 @@ namespace Tests
         public void ReconnectsByItselfWhenTheConnectionIsLost()
         {
             frmMain f = Start();
-            Form message = C<Form>(f, "FrmMessage");
-            Ui.Exec("KILL " + C<MySqlConnection>(f, "cnnMySql").ServerThread);
-            // Ends the message after 20 s should the program not take it away, so that a failing run ends.
-            Timer deadline = new Timer { Interval = 20000 };
-            deadline.Tick += (s, e) => { deadline.Stop(); message.DialogResult = DialogResult.Abort; };
-            deadline.Start();
-            DateTime end = DateTime.Now.AddSeconds(20);
-            while (DateTime.Now < end && !(seen.Count > 0 && Ui.Get<bool>(f, "isConnected") && !message.Visible)) Ui.Pump(100);
-            deadline.Dispose();
+            Assert.Null(Ui.LoseConnection(f, C<MySqlConnection>(f, "cnnMySql")));
             Assert.StartsWith("Connection with database is lost!", Assert.Single(seen));
-            Assert.True(Ui.Get<bool>(f, "isConnected") && !message.Visible && Ui.Enabled(f));
-            Label heading = C<Label>(f, "lblMessage");
-            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
             End(f);
         }
     }

@@ -90,26 +90,12 @@ namespace Tests
             Navigator.Sta(() =>
             {
                 var form = Navigator.Start(out List<string> messages);
-                MySqlConnection connection = Ui.Get<MySqlConnection>(form, "cnnMySql");
-                Form message = Ui.Get<Form>(form, "FrmMessage");
-                // A message still up after 40 s is ended here, so that the test fails instead of waiting for ever.
-                bool stuck = false;
-                System.Windows.Forms.Timer guard = new System.Windows.Forms.Timer { Interval = 40000 };
-                guard.Tick += (s, e) => { guard.Stop(); stuck = message.Visible; if (stuck) message.DialogResult = DialogResult.Abort; };
                 try
                 {
-                    int killed = connection.ServerThread;
-                    guard.Start();
-                    Ui.Exec("KILL " + killed);
-                    Assert.True(Wait.Until(() => messages.Any(m => m.StartsWith("Connection with database is lost!"))));
-                    Assert.True(Wait.Until(() => !message.Visible));
-                    Assert.False(stuck);
-                    Assert.True(Ui.Get<bool>(form, "isConnected") && form.Enabled);
-                    Assert.NotEqual(killed, connection.ServerThread);
-                    Label heading = Ui.Get<Label>(form, "LblMessage");
-                    Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
+                    Assert.Null(Ui.LoseConnection(form, Ui.Get<MySqlConnection>(form, "cnnMySql")));
+                    Assert.StartsWith("Connection with database is lost!", Assert.Single(messages));
                 }
-                finally { guard.Dispose(); Navigator.Close(form); }
+                finally { Navigator.Close(form); }
             });
         }
 

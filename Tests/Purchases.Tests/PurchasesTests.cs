@@ -158,24 +158,8 @@ namespace Tests
         public void AfterItsConnectionIsKilledItSaysSoAndReconnectsByItself()
         {
             FrmMain f = Start();
-            List<string> msgs = Messages;
-            MySqlConnection connection = Ui.Get<MySqlConnection>(f, "mySqlConnection");
-            int killed = connection.ServerThread;
-            Ui.Exec("KILL " + killed);
-            Form message = Ui.Get<Form>(f, "frmMessage");
-            // Should the program not take its message away, it is ended after 30 s so that the test ends (and fails).
-            bool ended = false;
-            Timer guard = new Timer { Interval = 30000 };
-            guard.Tick += (s, e) => { guard.Dispose(); ended = true; message.DialogResult = DialogResult.Cancel; };
-            guard.Start();
-            for (int i = 0; i < 100 && (msgs.Count == 0 || message.Visible); i++) Ui.Pump(200);
-            guard.Dispose();
-            Assert.Equal(new[] { "Connection with database is lost!" }, Headings(msgs));
-            Assert.False(ended || message.Visible);
-            Assert.True(f.Enabled && Ui.Get<bool>(f, "isConnected"));
-            Assert.NotEqual(killed, connection.ServerThread);
-            Label heading = Ui.Get<Label>(f, "lblMessage");
-            Assert.True(heading.Width >= heading.PreferredWidth, "the whole heading shows: " + heading.Width + " < " + heading.PreferredWidth);
+            Assert.Null(Ui.LoseConnection(f, Ui.Get<MySqlConnection>(f, "mySqlConnection")));
+            Assert.Equal(new[] { "Connection with database is lost!" }, Headings(Messages));
             f.Dispose();
         }
 

@@ -535,22 +535,12 @@ namespace Tests
         public void LostConnectionIsShownAndTheProgramReconnectsByItself()
         {
             FrmMain f = Start();
-            Form message = C<Form>(f, "FrmMessage");
-            // Should the program never take the message away, it is ended after 20 s, so the test fails instead of waiting.
-            Timer stop = new Timer { Interval = 20000 };
-            stop.Tick += (s, e) => { stop.Stop(); message.Hide(); };
             try
             {
-                MySqlConnection connection = C<MySqlConnection>(f, "cnnMySql");
-                Ui.Exec("KILL " + connection.ServerThread);
-                stop.Start();
-                while (Messages.Count == 0 || message.Visible) Ui.Pump(100);
+                Assert.Null(Ui.LoseConnection(f, C<MySqlConnection>(f, "cnnMySql")));
                 Assert.StartsWith("Connection with database is lost!", Messages.Single());
-                Assert.True(C<bool>(f, "isConnected"));
-                Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM information_schema.processlist WHERE ID = " + connection.ServerThread, f)));
-                Assert.True(f.Enabled);
             }
-            finally { stop.Dispose(); f.Dispose(); }
+            finally { f.Dispose(); }
         }
 
         [Fact]

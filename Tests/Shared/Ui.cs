@@ -104,6 +104,31 @@ namespace Tests
             return seen;
         }
 
+        /// <summary>
+        /// Kills the form's connection on the server, then pumps until the form's watchdog has shown
+        /// its message and taken it away again (a message still up after 30 s is ended, so that a test
+        /// fails instead of waiting). Gives back what went wrong, or null when the message showed its
+        /// whole heading and the form is enabled again on a new connection.
+        /// </summary>
+        public static string LoseConnection(Form form, MySqlConnection connection)
+        {
+            int killed = connection.ServerThread;
+            Form message = Member<Form>(form, "FrmMessage");
+            Label heading = Member<Label>(form, "lblMessage");
+            bool shown = false, stuck = false;
+            message.VisibleChanged += (s, e) => shown |= message.Visible;
+            Timer guard = new Timer { Interval = 30000 };
+            guard.Tick += (s, e) => { guard.Stop(); stuck = message.Visible; message.DialogResult = DialogResult.Abort; };
+            guard.Start();
+            Exec("KILL " + killed);
+            for (DateTime end = DateTime.Now.AddSeconds(35); DateTime.Now < end && !(shown && !message.Visible);) Pump(100);
+            guard.Dispose();
+            if (!shown || stuck) return stuck ? "the message stayed up" : "no message";
+            if (heading.Width < heading.PreferredWidth) return "the heading is cut off: " + heading.Width + " < " + heading.PreferredWidth;
+            if (connection.State != System.Data.ConnectionState.Open || connection.ServerThread == killed) return "not connected again";
+            return Enabled(form) ? null : "the form is disabled";
+        }
+
         /// <summary>Whether the window takes clicks and keys: Mono disables the other windows' handles while a modal form is up.</summary>
         public static bool Enabled(Control c) => c.Enabled && (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
             .GetMethod("IsEnabled", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { c.Handle });
