@@ -37,8 +37,19 @@ namespace Tests
             throw new MissingFieldException(type.Name, name);
         }
 
-        /// <summary>Runs a handler named like "BtnNext_Click" with no sender.</summary>
-        public static void Click(object o, string handler) => Call(o, handler, null, EventArgs.Empty);
+        /// <summary>
+        /// Presses the button of a handler named like "BtnNext_Click" (btnNext) as a user does, which
+        /// needs it shown and enabled; a handler without such a button runs with no sender.
+        /// </summary>
+        public static void Click(object o, string handler)
+        {
+            string name = handler.EndsWith("_Click") ? handler.Substring(0, handler.Length - 6) : null;
+            FieldInfo field = name == null ? null : o.GetType().GetFields(All).FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase) && (typeof(Button).IsAssignableFrom(f.FieldType) || typeof(RadioButton).IsAssignableFrom(f.FieldType)));
+            if (field == null) { Call(o, handler, null, EventArgs.Empty); return; }
+            ButtonBase button = (ButtonBase)field.GetValue(o);
+            if (!button.Visible || !button.Enabled) throw new InvalidOperationException(field.Name + " is " + (button.Visible ? "disabled" : "not shown"));
+            if (button is Button b) b.PerformClick(); else ((RadioButton)button).PerformClick();
+        }
 
         public static void Pump(int ms = 300)
         {
