@@ -466,7 +466,6 @@ namespace Program
                 }
                 else
                 {
-                    transState = TransState.Add;
                     PrepareScreenLayout(ScreenLayout.TransCommon);
                 }
             }

@@ -448,6 +448,30 @@ namespace Tests
         }
 
         [Fact]
+        public void EditedPurchaseOrderStaysAnEditAfterTheItemSearchAndIsUpdated()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Call(f, "GotoPurchaseOrder");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            FindPrevious(f, "Purchase Orders", "Purchases Test Supplier");
+            C<Button>(f, "BtnTransEdit").PerformClick();
+            C<Button>(f, "BtnTrans_ItemSearch").PerformClick();
+            C<Button>(f, "BtnNavBar_Previous").PerformClick();
+            Assert.Equal("Purchase Order (Edit)", C<Label>(f, "LblNavBar_Title").Text);
+            Type(C<DataGridView>(f, "GrdTrans"), Col(f, "cQty"), 0, "3");
+            C<Button>(f, "BtnNavBar_Next").PerformClick();
+            C<Button>(f, "BtnNavBar_Next").PerformClick();
+            Ui.Pump();
+            Assert.Empty(msgs);
+            Assert.Equal("1|3.00", Ui.Scalar("SELECT CONCAT(COUNT(*), '|', MAX(Qty)) FROM purchase_orders_items WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
         public void BookmarkIsParkedTakenBackAndRemoved()
         {
             FrmMain f = Start();
