@@ -257,10 +257,9 @@ namespace Program
                     // so that the printing function does not fall into a lock
                     Application.DoEvents();
 
-                    // Any printer override is reset before every print, so the document goes to
-                    // the normal printer unless something sets the override again.
-                    ResetPrinterOverride();
+                    // Any printer override applies to this print only and is reset after it.
                     PrintDocumentAfterTrans(transTypeTemp, nTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -300,8 +299,8 @@ namespace Program
 
                     Prev_AccInvoices();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, selTransID, clientID_Invoice);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -347,8 +346,8 @@ namespace Program
                     // so that the printing function does not fall into a lock
                     Application.DoEvents();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -385,8 +384,8 @@ namespace Program
 
                     Prev_Quotations();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nSelTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -432,8 +431,8 @@ namespace Program
                     // so that the printing function does not fall into a lock
                     Application.DoEvents();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -466,8 +465,8 @@ namespace Program
 
                     Prev_ProformaInvoices();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nSelTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -512,8 +511,8 @@ namespace Program
                     // so that the printing function does not fall into a lock
                     Application.DoEvents();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -546,8 +545,8 @@ namespace Program
 
                     Prev_IBTs();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nSelTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -592,8 +591,8 @@ namespace Program
                     // so that the printing function does not fall into a lock
                     Application.DoEvents();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {
@@ -629,8 +628,8 @@ namespace Program
 
                     Prev_SalesOrders();
 
-                    ResetPrinterOverride();
                     PrintDocumentAfterTrans(transTypeTemp, nSelTransID, clientIDTemp);
+                    ResetPrinterOverride();
                 }
                 else
                 {

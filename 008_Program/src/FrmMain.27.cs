@@ -295,8 +295,17 @@ namespace Program
             }
             else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_PrinterOverride)
             {
-                this.PrepareScreenLayout(FrmMain.ScreenLayout.SelectedTransOptions);
-                this.BtnTransPrint.Focus();
+                // Reached from the options of a found transaction, or from Tools on the current one.
+                if (this.transState == FrmMain.TransState.Search)
+                {
+                    this.PrepareScreenLayout(FrmMain.ScreenLayout.SelectedTransOptions);
+                    this.BtnTransPrint.Focus();
+                }
+                else
+                {
+                    this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
+                    this.GrdTrans.Focus();
+                }
             }
             else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_Discount)
             {

@@ -1164,10 +1164,10 @@ namespace Program
                                     if (saveToTDue < 0) LblTrans_Total.Text = (saveToTDue * -1).ToString(); //just to be sure
                                     else LblTrans_Total.Text = (TotalPaid - saveTransTotal).ToString();
                                 }
-                                ResetPrinterOverride();
                                 // Printing runs after the screen has been reset, so it uses the
                                 // saved locals and not the current fields.
                                 PrintDocumentAfterTrans(saveTransType, saveTransID, saveClientID);
+                                ResetPrinterOverride();
                             }
                             else
                             {

@@ -88,10 +88,11 @@ namespace Tests
         }
 
         /// <summary>Sells one of the item for cash, paid exactly; gives back the invoice number.</summary>
-        static int CashSale(FrmMain f, string code)
+        static int CashSale(FrmMain f, string code, Action onTheSale = null)
         {
             Ui.Call(f, "GotoCashInvoice");
             Sell(f, code);
+            onTheSale?.Invoke();
             Ui.Click(f, "BtnNext_Click");
             C<DataGridView>(f, "GrdPayments").CurrentCell = C<DataGridView>(f, "GrdPayments")[C<DataGridViewColumn>(f, "cPaymentsAmountPaid").Index, 0];
             Ui.Click(f, "BtnTotDue_Click");
@@ -112,6 +113,14 @@ namespace Tests
 
         /// <summary>Picks the entry with this tag from a drop-down menu of the form.</summary>
         static void Menu(FrmMain f, string tag) => Ui.Call(f, "DropDownButton_Click", new Button { Tag = tag }, EventArgs.Empty);
+
+        /// <summary>Presses the button, then the entry of the drop-down menu it opened whose text starts so.</summary>
+        static void Choose(FrmMain f, string caller, string item)
+        {
+            C<Button>(f, caller).PerformClick();
+            C<FlowLayoutPanel>(f, "flpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim().StartsWith(item)).PerformClick();
+            Ui.Pump();
+        }
 
         static void Key(FrmMain f, Keys keys) => Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(keys));
 
@@ -495,6 +504,26 @@ namespace Tests
             finally { sink.Kill(); f.Dispose(); }
         }
     
+        [Fact]
+        public void ToolsOverrideGoesBackToTheCurrentSaleWhichPrintsOnIt()
+        {
+            FrmMain f = Start("UPDATE sales_config SET AfterTransDo_CashInvoice = 'print'");
+            try
+            {
+                AddProduct(f, "S8-OVR", 5, 10);
+                int invoice = CashSale(f, "S8-OVR", () =>
+                {
+                    Choose(f, "BtnNavBar_Tools", "Override printer");
+                    Choose(f, "BtnPrinterOverride_Size", "A5");
+                    C<Button>(f, "BtnNavBar_Previous").PerformClick();
+                    Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
+                });
+                Assert.Contains("report=Cash Invoice #" + invoice + " file=" + Path.Combine(TestDb.InstallDir, "Documents", "Cash_Invoice_A5.frx"), Ui.Log("printer.log"));
+                Assert.Empty(Messages);
+            }
+            finally { f.Dispose(); }
+        }
+
         [Fact]
         public void ClientAddedOnTheSaleAndRenamedReachesItsInvoice()
         {
