@@ -170,8 +170,8 @@ namespace Tests
                 Assert.Equal("Change:", C<Label>(f, "LblTotal_Label").Text);
                 Assert.Equal(85m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
                 // The drawer opened and the invoice was printed from the saved sale.
-                Assert.Contains("DrawerOpen", File.ReadAllText(Path.Combine(Logs, "drawer.log")));
-                string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
+                Assert.Contains("DrawerOpen", Ui.Log("drawer.log"));
+                string printed = Ui.Log("printer.log");
                 Assert.Contains("report=Cash Invoice #" + transID, printed);
                 Assert.Contains("S8-CASH", printed);
             }
@@ -491,7 +491,7 @@ namespace Tests
                 Ui.Click(f, "BtnPrinterOverride_Printer_Click");
                 Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  S8 Printer" }, EventArgs.Empty);
                 Key(f, Keys.F4);
-                string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
+                string printed = Ui.Log("printer.log");
                 Assert.Contains("printer=S8 Printer copies=1 report=Cash Invoice #" + invoice + " file=" + Path.Combine(TestDb.InstallDir, "Documents", "Cash_Invoice_Slip.frx"), printed);
                 Assert.Contains("Copy = Copy", printed);
 
@@ -499,7 +499,7 @@ namespace Tests
                 Ui.Click(f, "BtnPrinterOverride_Printer_Click");
                 Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Use Default Printer" }, EventArgs.Empty);
                 Key(f, Keys.F4);
-                Assert.Contains("printer=(default printer) copies=1 report=Cash Invoice #" + invoice, File.ReadAllText(Path.Combine(Logs, "printer.log")));
+                Assert.Contains("printer=(default printer) copies=1 report=Cash Invoice #" + invoice, Ui.Log("printer.log"));
             }
             finally { sink.Kill(); f.Dispose(); }
         }
@@ -581,7 +581,7 @@ namespace Tests
             {
                 Key(f, Keys.F12);
                 Assert.Empty(Messages);
-                string log = File.ReadAllText(Path.Combine(Logs, "printer.log"));
+                string log = Ui.Log("printer.log");
                 Assert.Contains("RAW printer=S8 Slip", log);
                 // The kick codes 27, 112, 0, 100, 100 of the drawer settings.
                 Assert.Contains("\\x1Bp\\x00dd", log);
@@ -987,7 +987,7 @@ namespace Tests
                 AccountSale(f, "S8-PCK1", "S8-PCK");
                 Assert.Empty(Messages);
                 string invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
-                string printed = File.ReadAllText(Path.Combine(Logs, "printer.log"));
+                string printed = Ui.Log("printer.log");
                 Assert.Contains("Picking_Slip_A4.frx", printed);
                 Assert.Contains("Test S8-PCK", printed);
 
@@ -996,7 +996,7 @@ namespace Tests
                 SelectListed(f, invoice);
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransPreview_Click");
-                string preview = File.ReadAllText(Path.Combine(Logs, "preview.log"));
+                string preview = Ui.Log("preview.log");
                 Assert.Contains("Credit_Invoice_A4.frx", preview);
                 Assert.Contains("Client S8-PCK1", preview);
                 Assert.Contains("Test S8-PCK", preview);
