@@ -17,8 +17,6 @@ namespace Tests
 
         public static T Get<T>(object o, string name) => (T)Field(o.GetType(), name).GetValue(o);
 
-        public static void Set(object o, string name, object value) => Field(o.GetType(), name).SetValue(o, value);
-
         /// <summary>Runs the method with as many parameters as args; an exception it throws is thrown as it is.</summary>
         public static object Call(object o, string name, params object[] args)
         {
