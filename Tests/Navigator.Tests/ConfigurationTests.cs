@@ -334,8 +334,9 @@ namespace Tests
                 string dump = Path.Combine(folder, TestDb.Database + "-" + DateTime.Now.DayOfWeek + ".sql");
                 Directory.CreateDirectory(folder);
                 File.Delete(dump);
-                // The database to restore into holds the company that the connection names.
-                Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try; CREATE TABLE nav_restore_try.companies SELECT * FROM companies");
+                // The database to restore into holds the company that the connection names, and the
+                // users table that the connection monitor asks every 5 s (else it reports the connection lost).
+                Ui.Exec("DROP DATABASE IF EXISTS nav_restore_try; CREATE DATABASE nav_restore_try; CREATE TABLE nav_restore_try.companies SELECT * FROM companies; CREATE TABLE nav_restore_try.users SELECT * FROM users WHERE 0");
                 Timer dialogs = null;
                 try
                 {
@@ -417,21 +418,27 @@ namespace Tests
             {
                 var form = Navigator.Start(out List<string> messages);
                 BackgroundWorker refresh = Ui.Get<BackgroundWorker>(form, "bwDashBoard");
-                // A line sold this month at 15% GP: under 20%, not under 10%.
-                Ui.Exec("INSERT INTO cash_sales_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
-                Ui.Exec("INSERT INTO sales_orders SET CompanyID = 1, TransID = 990001, TotalExcl = 10, `Status` = 'Active'");
+                Func<string, int> figure = name => int.Parse(Ui.Get<Label>(form, name).Text);
                 try
                 {
                     Navigator.Menu(form, "btnTools", "Dashboard");
                     Assert.True(Wait.Until(() => !refresh.IsBusy));
-                    Assert.Equal("1", Ui.Get<Label>(form, "lblDashB_Other_OutstandingSalesOrders").Text);
-                    Assert.Equal("0", Ui.Get<Label>(form, "lblDashB_Items_BelowXgp").Text);
+                    int orders = figure("lblDashB_Other_OutstandingSalesOrders"), below10 = figure("lblDashB_Items_BelowXgp");
                     TableLayoutPanel dashboard = Ui.Get<TableLayoutPanel>(form, "tlpDashboard");
                     Assert.All(dashboard.Controls.OfType<Label>(), l => Assert.True(l.Width >= l.PreferredWidth && l.Right <= dashboard.ClientSize.Width, l.Name));
-
                     Pick(form, "btnDashB_Items_GPperc", "20");
                     Assert.Equal("20", Ui.Get<Button>(form, "btnDashB_Items_GPperc").Text);
-                    Assert.True(Wait.Until(() => !refresh.IsBusy && Ui.Get<Label>(form, "lblDashB_Items_BelowXgp").Text == "1"));
+                    Assert.True(Wait.Until(() => !refresh.IsBusy));
+                    int below20 = figure("lblDashB_Items_BelowXgp");
+
+                    // A line sold this month at 15% GP: under 20%, not under 10%.
+                    Ui.Exec("INSERT INTO cash_sales_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
+                    Ui.Exec("INSERT INTO sales_orders SET CompanyID = 1, TransID = 990001, TotalExcl = 10, `Status` = 'Active'");
+                    Pick(form, "btnDashB_Items_GPperc", "10");
+                    Assert.True(Wait.Until(() => !refresh.IsBusy && figure("lblDashB_Other_OutstandingSalesOrders") == orders + 1));
+                    Assert.Equal(below10, figure("lblDashB_Items_BelowXgp"));
+                    Pick(form, "btnDashB_Items_GPperc", "20");
+                    Assert.True(Wait.Until(() => !refresh.IsBusy && figure("lblDashB_Items_BelowXgp") == below20 + 1));
                     Assert.Empty(messages);
                 }
                 finally
