@@ -55,6 +55,15 @@ namespace Tests
 
         static T C<T>(frmMain f, string name) => Ui.Get<T>(f, name);
 
+        /// <summary>Item details in Add mode, with the new item's code and description typed in.</summary>
+        static void NewItem(frmMain f, string code, string description)
+        {
+            C<RadioButton>(f, "btnAdd").Checked = true;
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "txtItemCode").Text = code;
+            C<TextBox>(f, "txtDescription").Text = description;
+        }
+
         /// <summary>Closes the form; its item grid is emptied first, as its selection handler does not expect to run while the form is disposed.</summary>
         static void End(frmMain f)
         {
@@ -119,10 +128,7 @@ namespace Tests
         {
             frmMain f = Start("WallToWall", "BtnMessageOK", "BtnMessageCancel");
             Tile(f, "goto_item_details");
-            C<RadioButton>(f, "btnAdd").Checked = true;
-            Ui.Click(f, "BtnAdd_Click");
-            C<TextBox>(f, "txtItemCode").Text = "IT-ADD1";
-            C<TextBox>(f, "txtDescription").Text = "Test added item";
+            NewItem(f, "IT-ADD1", "Test added item");
             C<TextBox>(f, "txtCostPrice").Text = "10.00";
             C<TextBox>(f, "txtQty").Text = "3";
             Ui.Click(f, "BtnNext_Click");
@@ -174,10 +180,7 @@ namespace Tests
             Assert.Equal("Items found: 1", C<Label>(f, "lblItemsFound").Text);
             Assert.Equal("IT-SR1", C<TextBox>(f, "txtItemCode").Text);
             // An item added next has no main supplier of its own.
-            C<RadioButton>(f, "btnAdd").Checked = true;
-            Ui.Click(f, "BtnAdd_Click");
-            C<TextBox>(f, "txtItemCode").Text = "IT-SR2";
-            C<TextBox>(f, "txtDescription").Text = "Test added after";
+            NewItem(f, "IT-SR2", "Test added after");
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT MainSupplierID FROM products WHERE ProductCode = 'IT-SR2' AND CompanyID = " + Company(f))));
             End(f);
@@ -306,10 +309,7 @@ namespace Tests
             AddProduct(f, "IT-UC1", "Test component", 10, 2);
             Ui.Exec("DELETE FROM manufacture WHERE ManufactureItemID NOT IN (SELECT ProductID FROM products)");
             Tile(f, "goto_item_details");
-            C<RadioButton>(f, "btnAdd").Checked = true;
-            Ui.Click(f, "BtnAdd_Click");
-            C<TextBox>(f, "txtItemCode").Text = "IT-UC2";
-            C<TextBox>(f, "txtDescription").Text = "Test made after a wrong code";
+            NewItem(f, "IT-UC2", "Test made after a wrong code");
             TypeWrongThenRightCode(f, "grdManufactureItem", "cManufactureItem_Code", "IT-UC1");
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM manufacture m, products p WHERE m.ManufactureItemID = p.ProductID AND p.ProductCode = 'IT-UC2' AND m.CompanyID = " + Company(f))));
@@ -431,10 +431,7 @@ namespace Tests
             frmMain f = Start();
             AddProduct(f, "IT-DUP1", "Test first", 0, 1);
             Tile(f, "goto_item_details");
-            C<RadioButton>(f, "btnAdd").Checked = true;
-            Ui.Click(f, "BtnAdd_Click");
-            C<TextBox>(f, "txtItemCode").Text = "IT-DUP1";
-            C<TextBox>(f, "txtDescription").Text = "Test second";
+            NewItem(f, "IT-DUP1", "Test second");
             Ui.Click(f, "BtnNext_Click");
             Assert.StartsWith("Duplicate item code.", seen[0]);
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM products WHERE ProductCode = 'IT-DUP1' AND CompanyID = " + Company(f))));
