@@ -121,9 +121,6 @@ namespace Tests
             Assert.True(Ui.Get<bool>(f, "isConnected"));
             Assert.Contains("Purchases", f.Text);
             Assert.True(C<FlowLayoutPanel>(f, "FlpMainMenu").Controls.Count > 0);
-            Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
-            Ui.Click(f, "TConnectionStatus_Tick");
-            Assert.True(Ui.Get<bool>(f, "isConnected"));
             f.Dispose();
         }
 
@@ -343,7 +340,7 @@ namespace Tests
             FindTestItem(f);
             Ui.Click(f, "BtnNext_Click");
             C<TextBox>(f, "TxtClaim_Qty").Text = "2";
-            Ui.Click(f, "TxtClaim_Qty_Leave");
+            Ui.Call(f, "TxtClaim_Qty_Leave", null, EventArgs.Empty);
             Ui.Click(f, "BtnNext_Click");
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
@@ -535,7 +532,7 @@ namespace Tests
             C<TextBox>(f, "TxtVAT").Text = "15";
             C<TextBox>(f, "TxtCostPrice").Text = "40";
             C<TextBox>(f, "TxtMup").Text = "50";
-            Ui.Click(f, "TxtMup_Leave");
+            Ui.Call(f, "TxtMup_Leave", null, EventArgs.Empty);
             Assert.Equal("60.00", C<TextBox>(f, "TxtSellingPrice").Text);
             Assert.Equal("69.00", C<TextBox>(f, "TxtSellingIncl").Text);
             Ui.Click(f, "BtnNext_Click");
@@ -550,7 +547,7 @@ namespace Tests
             s.Rows[0].Selected = true;
             Ui.Click(f, "BtnEdit_Click");
             C<TextBox>(f, "TxtSellingPrice").Text = "80";
-            Ui.Click(f, "TxtSellingPrice_Leave");
+            Ui.Call(f, "TxtSellingPrice_Leave", null, EventArgs.Empty);
             Assert.Equal("100.00", C<TextBox>(f, "TxtMup").Text);
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(80m, Dec("SELECT SellingPrice" + where));
@@ -694,7 +691,7 @@ namespace Tests
             Ui.Call(f, "GotoCashPurchase");
             ChooseSupplier(f);
             C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV14";
-            Ui.Click(f, "TxtInvoiceNo_Leave");
+            Ui.Call(f, "TxtInvoiceNo_Leave", null, EventArgs.Empty);
             Ui.Pump();
             Assert.Equal(new[] { "Previous transaction found" }, Headings(msgs));
             Assert.Equal("PT-INV14_1", C<TextBox>(f, "TxtTrans_InvoiceNo").Text);

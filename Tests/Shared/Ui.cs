@@ -36,18 +36,24 @@ namespace Tests
         }
 
         /// <summary>
-        /// Presses the button of a handler named like "BtnNext_Click" (btnNext) as a user does, which
-        /// needs it shown and enabled; a handler without such a button runs with no sender.
+        /// Presses the button of a handler named like "BtnNext_Click" (btnNext, else the button whose
+        /// Click runs it) as a user does, which needs it shown and enabled.
         /// </summary>
         public static void Click(object o, string handler)
         {
             string name = handler.EndsWith("_Click") ? handler.Substring(0, handler.Length - 6) : null;
-            FieldInfo field = name == null ? null : o.GetType().GetFields(All).FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase) && (typeof(Button).IsAssignableFrom(f.FieldType) || typeof(RadioButton).IsAssignableFrom(f.FieldType)));
-            if (field == null) { Call(o, handler, null, EventArgs.Empty); return; }
+            FieldInfo[] buttons = o.GetType().GetFields(All).Where(f => typeof(Button).IsAssignableFrom(f.FieldType) || typeof(RadioButton).IsAssignableFrom(f.FieldType)).ToArray();
+            FieldInfo field = buttons.FirstOrDefault(f => string.Equals(f.Name, name, StringComparison.OrdinalIgnoreCase))
+                ?? buttons.FirstOrDefault(f => f.GetValue(o) is Control c && ClickHandlers(c).Any(d => d.Method.Name == handler))
+                ?? throw new InvalidOperationException("no button runs " + handler);
             ButtonBase button = (ButtonBase)field.GetValue(o);
             if (!button.Visible || !button.Enabled) throw new InvalidOperationException(field.Name + " is " + (button.Visible ? "disabled" : "not shown"));
             if (button is Button b) b.PerformClick(); else ((RadioButton)button).PerformClick();
         }
+
+        static Delegate[] ClickHandlers(Control c) =>
+            ((System.ComponentModel.EventHandlerList)typeof(System.ComponentModel.Component).GetProperty("Events", All).GetValue(c))
+                [typeof(Control).GetField("ClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)]?.GetInvocationList() ?? new Delegate[0];
 
         public static void Pump(int ms = 300)
         {
