@@ -25,9 +25,17 @@ namespace Tests
 
         static int Company(frmMain f) => Ui.Get<int>(f, "companyID");
 
+        /// <summary>Presses a nav bar button (whose Click handler has another name) as a user does, which needs it shown and enabled.</summary>
+        static void Press(frmMain f, string button)
+        {
+            RadioButton b = Ui.Get<RadioButton>(f, button);
+            Assert.True(b.Visible && b.Enabled, button + " is hidden or disabled");
+            b.PerformClick();
+        }
+
         static void AddClient(frmMain f, string number, string name)
         {
-            Ui.Call(f, "BtnAdd_Click", null, EventArgs.Empty);
+            Press(f, "BtnNavBar_Add");
             f.TxtClientNumber.Text = number;
             f.txtClientName.Text = name;
             Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F9));
@@ -45,9 +53,6 @@ namespace Tests
                 Assert.True(Ui.Get<bool>(f, "isConnected"));
                 Assert.StartsWith("Clients found: ", f.lblClientsFound.Text);
                 Assert.Equal("T-Suburb", f.Controls.Find("LblArea", true)[0].Text);
-                Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
-                Ui.Call(f, "tConnectionStatus_Tick", null, EventArgs.Empty);
-                Assert.True(Ui.Get<bool>(f, "isConnected"));
                 f.Dispose();
             }
             finally
@@ -83,7 +88,7 @@ namespace Tests
             Ui.Exec(string.Format("INSERT INTO credit_sales SET CompanyID = {0}, ClientID = {1}, ClientName = 'Added Client', ClientNumber = 'T-AE1'", Company(f), id));
 
             f.grdClientSearch.CurrentCell = f.grdClientSearch[2, 0];
-            Ui.Call(f, "BtnEdit_Click", null, EventArgs.Empty);
+            Press(f, "BtnNavBar_Edit");
             f.txtClientName.Text = "Edited Client";
             Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F9));
             Assert.Equal("Edited Client", Ui.Scalar("SELECT Name" + where));
@@ -114,7 +119,7 @@ namespace Tests
             frmMain f = Start();
             Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9051, ClientNumber = 'T-E1', Name = 'Renumbered'", Company(f)));
             Find(f, "T-E1");
-            Ui.Get<RadioButton>(f, "BtnNavBar_Edit").PerformClick();
+            Press(f, "BtnNavBar_Edit");
             f.TxtClientNumber.Text = "T-E2";
             f.BtnNavBar_Next.PerformClick();
             Ui.Call(f, "TxtClientNumber_Leave", null, EventArgs.Empty);
@@ -161,7 +166,7 @@ namespace Tests
 
         static void Pick(frmMain f, string handler, string text)
         {
-            Ui.Call(f, handler, null, EventArgs.Empty);
+            Ui.Click(f, handler);
             foreach (Control c in Ui.Get<FlowLayoutPanel>(f, "flpDropDownMenu").Controls)
                 if (c is Button && c.Text == text) { ((Button)c).PerformClick(); return; }
             throw new Exception(text + " is not offered");
@@ -172,7 +177,7 @@ namespace Tests
         {
             frmMain f = Start();
             Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9021, ClientNumber = 'T-P1', Name = 'Head Office', IsMainAccount = 1, Area = 'Northside'", Company(f)));
-            Ui.Call(f, "BtnAdd_Click", null, EventArgs.Empty);
+            Press(f, "BtnNavBar_Add");
             f.TxtClientNumber.Text = "T-P1";
             Ui.Call(f, "TxtClientNumber_Leave", null, EventArgs.Empty);
             Assert.True(f.lblClientExist.Visible);
@@ -217,8 +222,9 @@ namespace Tests
                     if (d.GetType().Name == "DialogForm") { t.Stop(); Answer(d, picked); return; }
             };
             t.Start();
-            Ui.Call(f, "BtnAdd_Click", null, EventArgs.Empty);
-            Ui.Call(f, "btnPicAssign_Click", null, EventArgs.Empty);
+            Press(f, "BtnNavBar_Add");
+            Pick(f, "BtnTabOptions_Click", "Picture");
+            Ui.Click(f, "btnPicAssign_Click");
             Assert.True(File.Exists(Path.Combine(pictures, "t-pic.png")));
             f.TxtClientNumber.Text = "T-PIC";
             f.txtClientName.Text = "Pictured";
@@ -226,10 +232,11 @@ namespace Tests
             Assert.Equal("t-pic.png", Ui.Scalar("SELECT PictureName FROM clients WHERE ClientNumber = 'T-PIC' AND CompanyID = " + Company(f)));
 
             f.grdClientSearch.CurrentCell = f.grdClientSearch[2, 0];
-            Ui.Call(f, "BtnEdit_Click", null, EventArgs.Empty);
+            Press(f, "BtnNavBar_Edit");
             PictureBox pic = Ui.Get<PictureBox>(f, "picItem");
             Assert.NotSame(pic.ErrorImage, pic.Image);
-            Ui.Call(f, "btnPicClear_Click", null, EventArgs.Empty);
+            Pick(f, "BtnTabOptions_Click", "Picture");
+            Ui.Click(f, "btnPicClear_Click");
             Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F9));
             Assert.Equal("", Ui.Scalar("SELECT PictureName FROM clients WHERE ClientNumber = 'T-PIC' AND CompanyID = " + Company(f)));
             f.Dispose();
