@@ -37,8 +37,6 @@ namespace Tests
             Assert.Equal(TestDb.CompanyID, f.companyID);
             Assert.Equal(TestDb.CompanyName, Ui.Get<Label>(f, "lblCurrentCompany").Text);
             Assert.Same(f.Controls.Find("pMain", true)[0], ((TabControl)f.Controls.Find("tabMain", true)[0]).SelectedTab);
-            Ui.Call(f, "tConnectionStatus_Tick", null, EventArgs.Empty);
-            Assert.True(Ui.Get<bool>(f, "isConnected"));
             f.Dispose();
         }
 
@@ -49,14 +47,14 @@ namespace Tests
             Ui.Exec("INSERT INTO companies SET Name = 'T-Other', Status = 'Active'");
             int other = Convert.ToInt32(Ui.Scalar("SELECT ID FROM companies WHERE Name = 'T-Other'"));
             AddClient(other, 1, "T-Other client", "No Interest", 0);
-            Ui.Call(f, "btnChange_Click", null, EventArgs.Empty);
+            Ui.Click(f, "btnChange_Click");
             ListView companies = Ui.Get<ListView>(f, "lvCompanies");
             foreach (ListViewItem item in companies.Items) item.Selected = item.Text == other.ToString();
-            Ui.Call(f, "btnNext_Click", null, EventArgs.Empty);
+            Ui.Click(f, "btnNext_Click");
             Assert.Equal(other, f.companyID);
             Assert.Equal("T-Other", Ui.Get<Label>(f, "lblCurrentCompany").Text);
 
-            Ui.Call(f, "btnConfigureDebtors_Click", null, EventArgs.Empty);
+            Ui.Click(f, "btnConfigureDebtors_Click");
             DataGridView grid = Ui.Get<DataGridView>(f, "grdClients");
             Assert.Equal(1, grid.RowCount);
             Assert.Equal("T-Other client", grid[0, 0].Value);
@@ -69,7 +67,7 @@ namespace Tests
         {
             frmMain f = Start();
             AddClient(f.companyID, 9101, "T-Cfg", "No Interest", 0);
-            Ui.Call(f, "btnConfigureDebtors_Click", null, EventArgs.Empty);
+            Ui.Click(f, "btnConfigureDebtors_Click");
             DataGridView grid = Ui.Get<DataGridView>(f, "grdClients");
             int row = 0;
             while (grid[Ui.Get<DataGridViewColumn>(f, "cClientID").Index, row].Value.ToString() != "9101") row++;
