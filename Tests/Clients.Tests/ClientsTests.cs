@@ -25,17 +25,9 @@ namespace Tests
 
         static int Company(frmMain f) => Ui.Get<int>(f, "companyID");
 
-        /// <summary>Presses a nav bar button (whose Click handler has another name) as a user does, which needs it shown and enabled.</summary>
-        static void Press(frmMain f, string button)
-        {
-            RadioButton b = Ui.Get<RadioButton>(f, button);
-            Assert.True(b.Visible && b.Enabled, button + " is hidden or disabled");
-            b.PerformClick();
-        }
-
         static void AddClient(frmMain f, string number, string name)
         {
-            Press(f, "BtnNavBar_Add");
+            Ui.Click(f, "BtnAdd_Click");
             f.TxtClientNumber.Text = number;
             f.txtClientName.Text = name;
             Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F9));
@@ -88,7 +80,7 @@ namespace Tests
             Ui.Exec(string.Format("INSERT INTO credit_sales SET CompanyID = {0}, ClientID = {1}, ClientName = 'Added Client', ClientNumber = 'T-AE1'", Company(f), id));
 
             f.grdClientSearch.CurrentCell = f.grdClientSearch[2, 0];
-            Press(f, "BtnNavBar_Edit");
+            Ui.Click(f, "BtnEdit_Click");
             f.txtClientName.Text = "Edited Client";
             Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F9));
             Assert.Equal("Edited Client", Ui.Scalar("SELECT Name" + where));
@@ -119,7 +111,7 @@ namespace Tests
             frmMain f = Start();
             Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9051, ClientNumber = 'T-E1', Name = 'Renumbered'", Company(f)));
             Find(f, "T-E1");
-            Press(f, "BtnNavBar_Edit");
+            Ui.Click(f, "BtnEdit_Click");
             f.TxtClientNumber.Text = "T-E2";
             f.BtnNavBar_Next.PerformClick();
             Ui.Call(f, "TxtClientNumber_Leave", null, EventArgs.Empty);
@@ -177,7 +169,7 @@ namespace Tests
         {
             frmMain f = Start();
             Ui.Exec(string.Format("INSERT INTO clients SET CompanyID = {0}, ClientID = 9021, ClientNumber = 'T-P1', Name = 'Head Office', IsMainAccount = 1, Area = 'Northside'", Company(f)));
-            Press(f, "BtnNavBar_Add");
+            Ui.Click(f, "BtnAdd_Click");
             f.TxtClientNumber.Text = "T-P1";
             Ui.Call(f, "TxtClientNumber_Leave", null, EventArgs.Empty);
             Assert.True(f.lblClientExist.Visible);
@@ -222,7 +214,7 @@ namespace Tests
                     if (d.GetType().Name == "DialogForm") { t.Stop(); Answer(d, picked); return; }
             };
             t.Start();
-            Press(f, "BtnNavBar_Add");
+            Ui.Click(f, "BtnAdd_Click");
             Pick(f, "BtnTabOptions_Click", "Picture");
             Ui.Click(f, "btnPicAssign_Click");
             Assert.True(File.Exists(Path.Combine(pictures, "t-pic.png")));
@@ -232,7 +224,7 @@ namespace Tests
             Assert.Equal("t-pic.png", Ui.Scalar("SELECT PictureName FROM clients WHERE ClientNumber = 'T-PIC' AND CompanyID = " + Company(f)));
 
             f.grdClientSearch.CurrentCell = f.grdClientSearch[2, 0];
-            Press(f, "BtnNavBar_Edit");
+            Ui.Click(f, "BtnEdit_Click");
             PictureBox pic = Ui.Get<PictureBox>(f, "picItem");
             Assert.NotSame(pic.ErrorImage, pic.Image);
             Pick(f, "BtnTabOptions_Click", "Picture");
