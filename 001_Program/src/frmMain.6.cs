@@ -261,10 +261,10 @@ namespace Program
             }
             else if (tabMain.SelectedTab == pCheques)  
             {
-                // A grid of one or two rows whose first cell is blank counts as empty. With a single "&",
+                // A grid of one or two rows whose first cheque number is blank counts as empty. With a single "&",
                 // the first cell is read whatever the row count, so the grid must always hold at
                 // least one row.
-                if (grdCheques.RowCount <= 2 & grdCheques[0, 0].EditedFormattedValue.ToString().Length == 0)
+                if (grdCheques.RowCount <= 2 & grdCheques[cCheques_ChequeNo.Index, 0].EditedFormattedValue.ToString().Length == 0)
                 {
                     ShowMessage("Nothing to save", "It appears there are no cheques specified to save", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                 }

@@ -192,11 +192,19 @@ namespace Tests
         }
 
         [Fact]
-        public void ChequesWithAnEmptyGridAreNothingToSave()
+        public void ChequesWithoutAChequeNumberAreNothingToSave()
         {
             Menu("goto_new_cheques");
+            F<DateTimePicker>("dtpCheques_CashUpDate").Value = Day;
             Next();
-            Assert.StartsWith("Nothing to save", Assert.Single(messages));
+            f.grdCheques.Rows.Add("2011-02-03", "", "Supplier A", "100.00", "15.00", "115.00", "no number");
+            Next();
+            Assert.Equal(2, messages.Count(m => m.StartsWith("Nothing to save")));
+            f.grdCheques.Rows.Clear();
+            f.grdCheques.Rows.Add("", "1005", "Supplier B", "10.00", "1.50", "11.50", "no date");
+            Next();
+            Assert.Equal(2, messages.Count);
+            Assert.Equal("1005", Convert.ToString(Sql("SELECT GROUP_CONCAT(ChequeNo) FROM cashup_addin_cheques WHERE CompanyID = @c")));
         }
 
         // --- 5. Reports ---
