@@ -173,6 +173,7 @@ namespace Program
             if (clearDate) dtpCashUpDate.Value = DateTime.Now;
             grdCashUpSummary.Rows.Clear();
             lblCashUpTotCalculated.Text = "0.00";
+            totalFromData = 0;
             lblCashUpTotCounted.Text = "0.00";
             lblCashUpTotDifference.Text = "0.00";
             txtCashUp_Note.Text = string.Empty;

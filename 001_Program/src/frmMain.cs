@@ -548,10 +548,11 @@ namespace Program
                         totalAll += System.Convert.ToDecimal(grdCashUpSummary[cCashUpSummary_GroupValue.Index, r.Index].Value.ToString().Replace(" ", ""));
                     }
                 }
-                lblCashUpTotCalculated.Text = FormatToDecimal(totalAll.ToString(), 2, false);
                 // Kept as the receipts-only base; the other calculations add cards, additions and
                 // deductions to it rather than to the label text.
                 totalFromData = totalAll;
+                lblCashUpTotCalculated.Text = FormatToDecimal(CalcCashUp_TotCalculated().ToString(), 2, true);
+                lblCashUpTotDifference.Text = FormatToDecimal(CalcCashUp_TotDifference().ToString(), 2, true);
             }
         }
 

@@ -99,13 +99,12 @@ namespace Tests
             F<DateTimePicker>("dtpCashUpDate").Value = Day;
             f.btnCashUp_User.PerformClick();                       // the user list pops up
             F<FlowLayoutPanel>("flpMenu").Controls.OfType<Button>().First(b => b.Text.Trim() == user).PerformClick();
-            f.btnGetCashUpData.PerformClick();
-            Assert.Equal(2, f.grdCashUpSummary.Rows.Count);
-
             Leave("txtCashUp_CashVal1", "200", "txtCashUp_Cash_Leave");
             Leave("txtCashUp_CardSales", "40", "txtCashUp_Card_Leave");
             Leave("txtCashUp_AdditionsVal1", "5", "txtCashUp_Additions_Leave");
             Leave("txtCashUp_DeductionsVal1", "15", "txtCashUp_Deductions_Leave");
+            f.btnGetCashUpData.PerformClick();                     // after the amounts: the totals are worked out again
+            Assert.Equal(2, f.grdCashUpSummary.Rows.Count);
             // 190 receipts - 40 card sales + 5 - 15 = 140 expected; 200 counted
             Assert.Equal("60.00", F<Label>("lblCashUpTotDifference").Text);
             Next();
@@ -114,6 +113,8 @@ namespace Tests
             Assert.Equal(user + "|140.00|200.00|60.00", Convert.ToString(Sql("SELECT CONCAT_WS('|', `User`, TotalCalculated, TotalCounted, Difference) FROM cashup_addin WHERE CompanyID = @c")));
             Assert.Equal(190m, Convert.ToDecimal(Sql("SELECT SUM(Total) FROM cashup_addin_calculated WHERE CompanyID = @c")));
             Assert.Equal("0.00", F<Label>("lblCashUpTotCounted").Text);   // cleared for the next one
+            Leave("txtCashUp_CashVal1", "30", "txtCashUp_Cash_Leave");
+            Assert.Equal("30.00", F<Label>("lblCashUpTotDifference").Text);   // no receipts of the last one left
 
             Tool("print_last_cashup");
             Assert.Contains("[cashup] 1 row(s)", Log("printer.log"));
