@@ -259,6 +259,7 @@ namespace Program
             lblPromGP.Text = "0.00";
             txtNote.Text = string.Empty;
             picItem.Image = picItem.ErrorImage;
+            picItem.Tag = null;
             BtnUOM.Text = string.Empty;
             TxtMinGP.Text = "0.00";
             TxtPriceExcl1.Text = "0.00";

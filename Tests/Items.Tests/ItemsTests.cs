@@ -470,6 +470,10 @@ namespace Tests
             Assert.Equal("it-picture.png", Ui.Scalar("SELECT PictureName FROM products WHERE ProductCode = 'IT-PC1' AND CompanyID = " + Company(f)));
             Search(f, "itemcode_equals", "IT-PC1");
             Assert.Equal(3, C<PictureBox>(f, "picItem").Image.Width);
+            // An item added next has no picture of its own.
+            NewItem(f, "IT-PC2", "Test added after");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("", Ui.Scalar("SELECT PictureName FROM products WHERE ProductCode = 'IT-PC2' AND CompanyID = " + Company(f)));
             End(f);
         }
 
