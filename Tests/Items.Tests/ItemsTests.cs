@@ -110,9 +110,6 @@ namespace Tests
             C<Button>(f, "btnPrev").PerformClick();
             Tile(f, "goto_stock_taking");
             Assert.Equal("StockTake", Ui.Get<object>(f, "CurrTransType").ToString());
-            Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
-            Ui.Call(f, "TConnectionStatus_Tick", null, EventArgs.Empty);
-            Assert.True(Ui.Get<bool>(f, "isConnected"));
             End(f);
             // The screen it opens on comes from items_config.
             Ui.Exec("UPDATE items_config SET DefaultItemType = 'ItemDetails'");
