@@ -90,12 +90,22 @@ namespace Tests
             Ui.Pump(100);
         }
 
-        /// <summary>Searches the item grid as the user does: a search mode from the drop-down, the text, Return.</summary>
+        /// <summary>Searches the item grid as the user does: a search mode from the search button's drop-down, the text, Return.</summary>
         static void Search(frmMain f, string mode, string text)
         {
-            Ui.Call(f, "DropDownButton_Click", new Button { Tag = mode }, EventArgs.Empty);
+            Ui.Click(f, "BtnItemSearch_Click");
+            Tile(f, mode, "flpDropDownMenu");
             C<TextBox>(f, "txtItemsSearch").Text = text;
-            Ui.Call(f, "TxtItemsSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Key(C<TextBox>(f, "txtItemsSearch"), Keys.Return);
+        }
+
+        /// <summary>Presses a key on the control as the keyboard does: the control takes the focus, the form's command keys, then its key preview and the control's own.</summary>
+        static void Key(Control c, Keys key)
+        {
+            c.Focus();
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!c.PreProcessMessage(ref m)) Ui.Call(c, "WndProc", m);
+            Ui.Pump(100);
         }
 
         [Fact]
@@ -246,7 +256,7 @@ namespace Tests
             AddProduct(f, "IT-RS1", "Test summary", 2, 8);
             Tile(f, "goto_item_details");
             Search(f, "itemcode_equals", "IT-RS1");
-            Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F3));
+            Key(C<DataGridView>(f, "grdItemSearch"), Keys.F3);
             string log = Ui.Log("preview.log");
             Assert.Contains("[products] 1 row(s)", log);
             Assert.Contains("IT-RS1 | Test summary", log);
