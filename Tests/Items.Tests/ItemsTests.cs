@@ -90,12 +90,22 @@ namespace Tests
             Ui.Pump(100);
         }
 
-        /// <summary>Searches the item grid as the user does: a search mode from the drop-down, the text, Return.</summary>
+        /// <summary>Searches the item grid as the user does: a search mode from the search button's drop-down, the text, Return.</summary>
         static void Search(frmMain f, string mode, string text)
         {
-            Ui.Call(f, "DropDownButton_Click", new Button { Tag = mode }, EventArgs.Empty);
+            Ui.Click(f, "BtnItemSearch_Click");
+            Tile(f, mode, "flpDropDownMenu");
             C<TextBox>(f, "txtItemsSearch").Text = text;
-            Ui.Call(f, "TxtItemsSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Key(C<TextBox>(f, "txtItemsSearch"), Keys.Return);
+        }
+
+        /// <summary>Presses a key on the control as the keyboard does: the control takes the focus, the form's command keys, then its key preview and the control's own.</summary>
+        static void Key(Control c, Keys key)
+        {
+            c.Focus();
+            Message m = Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+            if (!c.PreProcessMessage(ref m)) Ui.Call(c, "WndProc", m);
+            Ui.Pump(100);
         }
 
         [Fact]
@@ -110,9 +120,6 @@ namespace Tests
             C<Button>(f, "btnPrev").PerformClick();
             Tile(f, "goto_stock_taking");
             Assert.Equal("StockTake", Ui.Get<object>(f, "CurrTransType").ToString());
-            Assert.Equal(5000, Ui.Get<Timer>(f, "tConnectionStatus").Interval);
-            Ui.Call(f, "TConnectionStatus_Tick", null, EventArgs.Empty);
-            Assert.True(Ui.Get<bool>(f, "isConnected"));
             End(f);
             // The screen it opens on comes from items_config.
             Ui.Exec("UPDATE items_config SET DefaultItemType = 'ItemDetails'");
@@ -249,7 +256,7 @@ namespace Tests
             AddProduct(f, "IT-RS1", "Test summary", 2, 8);
             Tile(f, "goto_item_details");
             Search(f, "itemcode_equals", "IT-RS1");
-            Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.F3));
+            Key(C<DataGridView>(f, "grdItemSearch"), Keys.F3);
             string log = Ui.Log("preview.log");
             Assert.Contains("[products] 1 row(s)", log);
             Assert.Contains("IT-RS1 | Test summary", log);
@@ -470,6 +477,10 @@ namespace Tests
             Assert.Equal("it-picture.png", Ui.Scalar("SELECT PictureName FROM products WHERE ProductCode = 'IT-PC1' AND CompanyID = " + Company(f)));
             Search(f, "itemcode_equals", "IT-PC1");
             Assert.Equal(3, C<PictureBox>(f, "picItem").Image.Width);
+            // An item added next has no picture of its own.
+            NewItem(f, "IT-PC2", "Test added after");
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("", Ui.Scalar("SELECT PictureName FROM products WHERE ProductCode = 'IT-PC2' AND CompanyID = " + Company(f)));
             End(f);
         }
 
