@@ -71,7 +71,7 @@ namespace Tests
             Leave("txtCashUp_CashVal1", cash, "txtCashUp_Cash_Leave");
             Next();
             Assert.Empty(messages);
-            Call("btnPrev_Click", null, EventArgs.Empty);          // back to the menu
+            Ui.Click(f, "btnPrev_Click");          // back to the menu
         }
 
         // --- 1. Start ---
