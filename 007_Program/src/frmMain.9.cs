@@ -465,6 +465,7 @@ namespace Program
 
                         if (itemState == ItemState.Add) {
                             // while adding
+                            ShowNotification(item_type_notify + " - " + TxtItemCode.Text + " created", string.Empty, NotificationColor.Green);
                             if (previousScreenLayout == ScreenLayout.TransCommon) {
                                 // if new insert, then refresh the basket
                                 AddItemDetailsToTransGrid();
@@ -478,8 +479,6 @@ namespace Program
                                 ClearItemDetails();
                                 TxtItemCode.Focus();
                             }
-
-                            ShowNotification(item_type_notify + " - " + TxtItemCode.Text + " created", string.Empty, NotificationColor.Green);
                         } else if (itemState == ItemState.Edit) {
                             // while editing
                             ShowNotification(item_type_notify + " - " +  TxtItemCode.Text + " updated", string.Empty, NotificationColor.Green);

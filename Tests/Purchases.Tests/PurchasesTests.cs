@@ -539,6 +539,7 @@ namespace Tests
             Assert.Equal("60.00", C<TextBox>(f, "TxtSellingPrice").Text);
             Assert.Equal("69.00", C<TextBox>(f, "TxtSellingIncl").Text);
             Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("Product item  - PT-ITEM2 created", Ui.Get<Label>(f, "lblNotificationMessage").Text);
             string where = " FROM products WHERE CompanyID = 1 AND ProductCode = 'PT-ITEM2'";
             Assert.Equal(60m, Dec("SELECT SellingPrice" + where));
             Ui.Click(f, "BtnPrev_Click");
