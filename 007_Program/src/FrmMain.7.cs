@@ -273,6 +273,8 @@ namespace Program
         {
             GrdTrans.AlternatingRowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 135, 65);
             GrdTrans.RowsDefaultCellStyle.SelectionBackColor = Color.FromArgb(235, 135, 65);
+            // Mono gives an entered grid no current cell (Windows takes the first): typed codes and the +/- keys need one.
+            if (GrdTrans.CurrentCell == null && GrdTrans.RowCount > 0) GrdTrans.CurrentCell = GrdTrans[cItemCode.Index, 0];
         }
 
         private void GrdTrans_Leave(object sender, EventArgs e)

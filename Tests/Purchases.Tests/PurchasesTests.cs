@@ -635,6 +635,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AMinusTypedAfterAColumnHeaderClickKeepsThePurchase()
+        {
+            FrmMain f = Start();
+            Ui.Call(f, "GotoAccountPurchase");
+            ChooseSupplier(f);
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Focus();
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            g.Focus();   // as a click on a column header does, which picks no cell
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.OemMinus));
+            EnterItem(f, "PT-ITEM");
+            Assert.Equal("10.00", C<Label>(f, "LblTrans_Total").Text.Trim());
+            Assert.Empty(Messages);
+            f.Dispose();
+        }
+
+        [Fact]
         public void F3ShowsTheItemSummaryOfTheCurrentLine()
         {
             FrmMain f = Start();
