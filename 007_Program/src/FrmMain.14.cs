@@ -410,16 +410,13 @@ namespace Program
                 else if (transType == TransType.CreditPurchase | transType == TransType.CashPurchase)
                 {
                     // With no supplier chosen yet, going back returns to the main menu; otherwise
-                    // it returns to the purchase already in progress, restoring the earlier
-                    // transaction type.
+                    // it returns to the purchase already in progress, as it was.
                     if (supplierID_Purchase == 0)
                     {
                         PrepareScreenLayout(ScreenLayout.MainMenu);
                     }
                     else
                     {
-                        transType = previousTransType;
-                        transState = TransState.Add;
                         PrepareScreenLayout(ScreenLayout.TransCommon);
                     }
                 }

@@ -719,20 +719,24 @@ namespace Tests
         }
 
         [Fact]
-        public void EditedCashPurchaseMovesTheStockByTheDifference()
+        public void EditedCashPurchaseStaysAnEditAfterTheSupplierSearchAndMovesTheStockByTheDifference()
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
             Purchase(f, "GotoCashPurchase", "PT-INV15");
+            Purchase(f, "GotoAccountPurchase", "PT-INV15A");   // another kind made before the purchase is looked up
             FindPrevious(f, "Cash Purchase", "PT-INV15");
             Ui.Click(f, "BtnTransEdit_Click");
+            C<Button>(f, "BtnTrans_SupplierSearch").PerformClick();
+            C<Button>(f, "BtnNavBar_Previous").PerformClick();
+            Assert.Equal("Cash Purchase (Edit)", C<Label>(f, "LblNavBar_Title").Text.Trim());
             DataGridView g = C<DataGridView>(f, "GrdTrans");
             Assert.Equal("PT-ITEM", g[Col(f, "cItemCode"), 0].Value);
             Type(g, Col(f, "cQty"), 0, "2");
             Ui.Click(f, "BtnNext_Click");
             Pay(f, "20.00");
             Assert.Empty(msgs);
-            Assert.Equal(7m, Qty());
+            Assert.Equal(8m, Qty());
             Assert.Equal(20m, Dec("SELECT TotalIncl FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV15' AND SupplierID = " + Sup));
             f.Dispose();
         }
