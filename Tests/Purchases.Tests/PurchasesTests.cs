@@ -536,6 +536,7 @@ namespace Tests
             Assert.Equal("60.00", C<TextBox>(f, "TxtSellingPrice").Text);
             Assert.Equal("69.00", C<TextBox>(f, "TxtSellingIncl").Text);
             Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("Product item  - PT-ITEM2 created", Ui.Get<Label>(f, "lblNotificationMessage").Text);
             string where = " FROM products WHERE CompanyID = 1 AND ProductCode = 'PT-ITEM2'";
             Assert.Equal(60m, Dec("SELECT SellingPrice" + where));
             Ui.Click(f, "BtnPrev_Click");
@@ -631,6 +632,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AMinusTypedAfterAColumnHeaderClickKeepsThePurchase()
+        {
+            FrmMain f = Start();
+            Ui.Call(f, "GotoAccountPurchase");
+            ChooseSupplier(f);
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Focus();
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            g.Focus();   // as a click on a column header does, which picks no cell
+            Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.OemMinus));
+            EnterItem(f, "PT-ITEM");
+            Assert.Equal("10.00", C<Label>(f, "LblTrans_Total").Text.Trim());
+            Assert.Empty(Messages);
+            f.Dispose();
+        }
+
+        [Fact]
         public void F3ShowsTheItemSummaryOfTheCurrentLine()
         {
             FrmMain f = Start();
@@ -699,20 +716,24 @@ namespace Tests
         }
 
         [Fact]
-        public void EditedCashPurchaseMovesTheStockByTheDifference()
+        public void EditedCashPurchaseStaysAnEditAfterTheSupplierSearchAndMovesTheStockByTheDifference()
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
             Purchase(f, "GotoCashPurchase", "PT-INV15");
+            Purchase(f, "GotoAccountPurchase", "PT-INV15A");   // another kind made before the purchase is looked up
             FindPrevious(f, "Cash Purchase", "PT-INV15");
             Ui.Click(f, "BtnTransEdit_Click");
+            C<Button>(f, "BtnTrans_SupplierSearch").PerformClick();
+            C<Button>(f, "BtnNavBar_Previous").PerformClick();
+            Assert.Equal("Cash Purchase (Edit)", C<Label>(f, "LblNavBar_Title").Text.Trim());
             DataGridView g = C<DataGridView>(f, "GrdTrans");
             Assert.Equal("PT-ITEM", g[Col(f, "cItemCode"), 0].Value);
             Type(g, Col(f, "cQty"), 0, "2");
             Ui.Click(f, "BtnNext_Click");
             Pay(f, "20.00");
             Assert.Empty(msgs);
-            Assert.Equal(7m, Qty());
+            Assert.Equal(8m, Qty());
             Assert.Equal(20m, Dec("SELECT TotalIncl FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV15' AND SupplierID = " + Sup));
             f.Dispose();
         }
