@@ -636,6 +636,7 @@ namespace Program
                 }
                 // The last document loaded is cleared, so it does not stay on the sales screen.
                 VoidCommonTransaction();
+                selTransID = 0;
                 // The type is set back to Recurring because loading and saving each row changed
                 // it.
                 transType = TransType.Recurring;

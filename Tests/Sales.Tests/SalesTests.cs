@@ -393,6 +393,14 @@ namespace Tests
                 Assert.Equal("0.00", C<Label>(f, "LblTrans_Total").Text.Trim());
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+
+                // A sale parked right after is a new bookmark of its own.
+                int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-REC");
+                Key(f, Keys.Control | Keys.B);
+                Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                Assert.Equal("S8-REC", Value("SELECT ProductCode FROM bookmarks_items WHERE CompanyID = @C AND RelatedID = (SELECT MAX(TransID) FROM bookmarks WHERE CompanyID = @C)", f));
             }
             finally { f.Dispose(); }
         }
