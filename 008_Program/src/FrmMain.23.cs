@@ -102,6 +102,7 @@ namespace Program
                         grdTransReturn[cTransReturnQtySold.Index, rowNo].Value = FormatQty(itemsReturnQty - drMySql.GetDecimal("RelIBTreturnQtys"));
 
                     grdTransReturn[cTransReturnQtyToReturn.Index, rowNo].Value = "0";
+                    grdTransReturn[cTransReturnTaxRate.Index, rowNo].Value = "0.00"; // IBT lines and lines sold at no price keep this rate; the others get theirs below
 
                     if (itemsReturnQty != 0)
                         grdTransReturn[cTransReturnCostPrice.Index, rowNo].Value = (drMySql.GetDecimal("TotalCost") / itemsReturnQty).ToString();
@@ -487,6 +488,7 @@ namespace Program
                 }
                 
                 grdTransReturn[cTransReturnCostPrice.Index,rowIndex].Value = drMySql.GetDecimal("CostPrice").ToString();
+                grdTransReturn[cTransReturnTaxRate.Index, rowIndex].Value = "0.00"; // IBT lines and items at no price keep this rate; the others get theirs below
 
                 if (transType == TransType.IbtReturn)
                 {

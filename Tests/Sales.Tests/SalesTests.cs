@@ -761,8 +761,8 @@ namespace Tests
             list.Rows[row].Selected = true;
         }
 
-        /// <summary>Opens the listed document on the return screen and returns one of its first line.</summary>
-        static void ReturnOne(FrmMain f, string docNo)
+        /// <summary>Opens the listed document on the return screen and returns one of its first line, at the price typed if one is given.</summary>
+        static void ReturnOne(FrmMain f, string docNo, string price = null)
         {
             SelectListed(f, docNo);
             Ui.Click(f, "BtnNext_Click");
@@ -772,6 +772,13 @@ namespace Tests
             ret.CurrentCell = ret[qty, 0];
             ret[qty, 0].Value = "1";
             Ui.Call(f, "GrdTransReturn_CellEndEdit", ret, new DataGridViewCellEventArgs(qty, 0));
+            if (price != null)
+            {
+                ret.CurrentCell = ret[C<DataGridViewColumn>(f, "cTransReturnUnitPrice").Index, 0];
+                ret.BeginEdit(false);
+                ret.EditingControl.Text = price;
+                ret.EndEdit();
+            }
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
         }
@@ -802,10 +809,12 @@ namespace Tests
                 Ui.Pump();
                 object ibt = Value("SELECT MAX(TransID) FROM ibt WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoIBTReturn");
-                ReturnOne(f, ibt.ToString());
+                // Taken back at a price typed on the line (8.00 of the 10.00 it went out at).
+                ReturnOne(f, ibt.ToString(), "8");
                 Assert.Empty(Messages);
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelIBTreturnQtys FROM ibt_items WHERE CompanyID = @C AND RelatedID = " + ibt, f)));
-                Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(8m, Convert.ToDecimal(Value("SELECT TotalCost FROM ibt_returns WHERE CompanyID = @C AND ClientID = " + clientID, f)));
+                Assert.Equal(2m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
 
                 Ui.Call(f, "GotoDeposit");
