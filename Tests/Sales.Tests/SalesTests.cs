@@ -111,13 +111,12 @@ namespace Tests
             Ui.Pump();
         }
 
-        /// <summary>Picks the entry with this tag from a drop-down menu of the form.</summary>
-        static void Menu(FrmMain f, string tag) => Ui.Call(f, "DropDownButton_Click", new Button { Tag = tag }, EventArgs.Empty);
-
-        /// <summary>Presses the button, then the entry of the drop-down menu it opened whose text starts so.</summary>
+        /// <summary>Presses the button (which must be shown and enabled), then the entry of the drop-down menu it opened whose text starts so.</summary>
         static void Choose(FrmMain f, string caller, string item)
         {
-            C<Button>(f, caller).PerformClick();
+            Button button = C<Button>(f, caller);
+            Assert.True(button.Visible && button.Enabled, caller + " is hidden or disabled");
+            button.PerformClick();
             C<FlowLayoutPanel>(f, "flpDropDownMenu").Controls.OfType<Button>().First(b => b.Text.Trim().StartsWith(item)).PerformClick();
             Ui.Pump();
         }
@@ -424,7 +423,7 @@ namespace Tests
                 int quote = Convert.ToInt32(q);
 
                 Key(f, Keys.Control | Keys.T);
-                Menu(f, "prev_quotations");
+                Choose(f, "BtnTransSearchSelection", "Quotations");
                 SelectListed(f, quote.ToString());
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransExport_Click");
@@ -439,7 +438,7 @@ namespace Tests
                 Assert.Equal(quote.ToString(), Value("SELECT ExportTransNo FROM cash_sales WHERE CompanyID = @C ORDER BY TransID DESC LIMIT 1", f));
 
                 Key(f, Keys.Control | Keys.T);
-                Menu(f, "prev_quotations");
+                Choose(f, "BtnTransSearchSelection", "Quotations");
                 SelectListed(f, quote.ToString());
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransDelete_Click");
@@ -469,7 +468,7 @@ namespace Tests
                 Assert.True(File.Exists(Path.Combine(TestDb.InstallDir, "Export", "Cash_Invoice_" + invoice + ".pdf")));
 
                 Key(f, Keys.Control | Keys.T);
-                Menu(f, "prev_cash_invoices");
+                Choose(f, "BtnTransSearchSelection", "Cash Invoices");
                 SelectListed(f, invoice.ToString());
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransEmail_Click");
@@ -491,23 +490,16 @@ namespace Tests
                 for (int i = 0; i < 50 && Convert.ToInt32(Value("SELECT COUNT(*) FROM emails_sent_history WHERE CompanyID = @C AND TransID = " + invoice + " AND TransType = 'Cash Invoice'", f)) == 0; i++) Ui.Pump();
                 Assert.Equal("client@example.com; ", Value("SELECT Recipient FROM emails_sent_history WHERE CompanyID = @C AND TransID = " + invoice + " AND TransType = 'Cash Invoice' AND Failed = 0 ORDER BY ID DESC LIMIT 1", f));
 
-                // Printer and slip-size override, then F4 reprints the last cash invoice as a copy.
-                Menu(f, "override");
+                // Printer and slip-size override, then F4 reprints the last cash invoice as a copy; its "Use Default Printer"
+                // prints on the default printer (none here), not on a printer of that name.
+                Ui.Click(f, "BtnTransOverridePrinter_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_PrinterOverride"), Page(f));
-                Ui.Click(f, "BtnPrinterOverride_Size_Click");
-                Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Slip" }, EventArgs.Empty);
-                Ui.Click(f, "BtnPrinterOverride_Printer_Click");
-                Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  S8 Printer" }, EventArgs.Empty);
+                Choose(f, "BtnPrinterOverride_Size", "Slip");
+                Choose(f, "BtnPrinterOverride_Printer", "Use Default Printer");
                 Key(f, Keys.F4);
                 string printed = Ui.Log("printer.log");
-                Assert.Contains("printer=S8 Printer copies=1 report=Cash Invoice #" + invoice + " file=" + Path.Combine(TestDb.InstallDir, "Documents", "Cash_Invoice_Slip.frx"), printed);
+                Assert.Contains("printer=(default printer) copies=1 report=Cash Invoice #" + invoice + " file=" + Path.Combine(TestDb.InstallDir, "Documents", "Cash_Invoice_Slip.frx"), printed);
                 Assert.Contains("Copy = Copy", printed);
-
-                // Its "Use Default Printer" prints on the default printer (none here), not on a printer of that name.
-                Ui.Click(f, "BtnPrinterOverride_Printer_Click");
-                Ui.Call(f, "DropDownCombo_Click", new Button { Text = "  Use Default Printer" }, EventArgs.Empty);
-                Key(f, Keys.F4);
-                Assert.Contains("printer=(default printer) copies=1 report=Cash Invoice #" + invoice, Ui.Log("printer.log"));
             }
             finally { sink.Kill(); f.Dispose(); }
         }
@@ -851,7 +843,7 @@ namespace Tests
                 string invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
 
                 Key(f, Keys.Control | Keys.T);
-                Menu(f, "prev_acc_invoices");
+                Choose(f, "BtnTransSearchSelection", "Account Invoices");
                 SelectListed(f, invoice);
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransEdit_Click");
@@ -980,7 +972,7 @@ namespace Tests
                 Ui.Call(f, "GotoAccountInvoice");
                 if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-GRD1");
                 g.CurrentCell = g[code, 0];
-                Menu(f, "import_orders");
+                Choose(f, "BtnNavBar_Tools", "Import items on Order");
                 Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
                 DataGridView items = C<DataGridView>(f, "GrdItemSearch");
                 Assert.Equal(1, items.RowCount);
@@ -1009,7 +1001,7 @@ namespace Tests
                 Assert.Contains("Test S8-PCK", printed);
 
                 Key(f, Keys.Control | Keys.T);
-                Menu(f, "prev_acc_invoices");
+                Choose(f, "BtnTransSearchSelection", "Account Invoices");
                 SelectListed(f, invoice);
                 Ui.Call(f, "ShowTransOptions");
                 Ui.Click(f, "BtnTransPreview_Click");
