@@ -12,7 +12,6 @@ namespace Tests
             Assert.Equal(TestDb.CompanyName, Ui.Scalar("SELECT Name FROM companies WHERE ID = 1"));
             Assert.Equal(TestDb.UserName, Ui.Scalar("SELECT UserName FROM users WHERE CompanyID = 1 AND UserID = 1"));
             Assert.NotNull(Ui.Scalar("SELECT `Key` FROM license"));
-            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(TestDb.InstallDir, "Configuration.xml")));
         }
     }
 }

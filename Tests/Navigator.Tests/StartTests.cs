@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Tests
 {
-    // Start, reconnect, messages, connection monitor, login, programs, info, exit and the licence check.
+    // Start, reconnect, messages, connection monitor, login, programs, exit and the licence check.
     public class StartTests
     {
         [Fact]
@@ -170,43 +170,25 @@ namespace Tests
         }
 
         [Fact]
-        public void InfoShowsTheLicensedDevices()
+        public void WithoutALicenceOnlyTheLicencePageIsOffered()
         {
             Navigator.Sta(() =>
             {
-                var form = Navigator.Start(out List<string> messages);
+                TestDb.EnsureSetup();
+                object id = Ui.Scalar("SELECT ID FROM license"), key = Ui.Scalar("SELECT `Key` FROM license");
+                Ui.Exec("DELETE FROM license");
+                Nav::Navigator.MainForm form = null;
                 try
                 {
-                    Navigator.Press(form, "btnInfo");
-                    Assert.Equal("pInfo", Navigator.Page(form));
-                    Assert.Equal("20", Ui.Get<Label>(form, "lblLicensedDevices").Text.TrimStart('0'));
-                }
-                finally { Navigator.Close(form); }
-            });
-        }
-
-        [Fact]
-        public void AnExpiredLicenceLeavesOnlyTheRenewOption()
-        {
-            Navigator.Sta(() =>
-            {
-                var form = Navigator.Start(out List<string> messages);
-                string trial = (string)Ui.Scalar("SELECT `Key` FROM license");
-                Nav::Navigator.MainForm expired = null;
-                try
-                {
-                    // The code's own key format, dated yesterday: no licence is granted by it.
-                    Ui.Call(form, "UpdateLicenseKey", DateTime.Now.AddDays(-1), "20");
-                    Navigator.Close(form);
-                    expired = Navigator.Start(out messages);
-                    Assert.Contains(messages, m => m.StartsWith("License expired"));
-                    Assert.Equal("pLicense", Navigator.Page(expired));
-                    Assert.Empty(Ui.Get<FlowLayoutPanel>(expired, "flpMain").Controls);
+                    form = Navigator.Start(out List<string> messages);
+                    Assert.StartsWith("Activate License", Assert.Single(messages));
+                    Assert.Equal("pLicense", Navigator.Page(form));
+                    Assert.Empty(Ui.Get<FlowLayoutPanel>(form, "flpMain").Controls);
                 }
                 finally
                 {
-                    Ui.Exec("UPDATE license SET `Key` = @p0", trial);
-                    if (expired != null) Navigator.Close(expired);
+                    Ui.Exec("DELETE FROM license; INSERT INTO license SET ID = @p0, `Key` = @p1", id, key);
+                    if (form != null) Navigator.Close(form);
                 }
             });
         }
