@@ -98,9 +98,9 @@ namespace Navigator
                 // gives net sales and net cost. IFNULL turns an empty table or period into a 0
                 // row, so GetDecimal never reads a NULL.
                 cmmMySql.CommandText = String.Format("(SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM cash_sales {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM cash_refunds {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM credit_sales {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM credit_notes {0})", strPeriod);
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM cash_refunds {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM credit_sales {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM credit_notes {0})", strPeriod);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {
@@ -133,9 +133,9 @@ namespace Navigator
                 GP = 0;
                 strPeriod = string.Format("WHERE CompanyID = {0} AND DATE_FORMAT(`Date`,'%Y-%m') = DATE_FORMAT(CURRENT_DATE(),'%Y-%m')", currentCompanyID);
                 cmmMySql.CommandText = String.Format("(SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM cash_sales {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM cash_refunds {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM credit_sales {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM credit_notes {0})", strPeriod);
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM cash_refunds {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM credit_sales {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM credit_notes {0})", strPeriod);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {
@@ -168,9 +168,9 @@ namespace Navigator
                 strPeriod = string.Format("WHERE CompanyID = {0} AND DATE_FORMAT(`Date`, '%Y%m') " +
                                           "BETWEEN CONCAT('{1}', '{2}') AND DATE_FORMAT(DATE_ADD(CONCAT('{1}', '{2}', '01'), INTERVAL 11 MONTH), '%Y%m')", currentCompanyID, currYear, StartMonth);
                 cmmMySql.CommandText = String.Format("(SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM cash_sales {0})"
-                                           + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM cash_refunds {0})"
-                                           + "UNION (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM credit_sales {0})"
-                                           + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM credit_notes {0})", strPeriod);
+                                           + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM cash_refunds {0})"
+                                           + "UNION ALL (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl, IFNULL(SUM(TotalCost), 0) AS TotalCost FROM credit_sales {0})"
+                                           + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl, IFNULL(SUM(TotalCost * -1), 0) AS TotalCost FROM credit_notes {0})", strPeriod);
 
                 Console.WriteLine(cmmMySql.CommandText);
                 drMySql = cmmMySql.ExecuteReader();
@@ -229,7 +229,7 @@ namespace Navigator
                     strPeriod = string.Format("WHERE CompanyID = {0} AND DATE_FORMAT(`Date`,'%Y-%m') = DATE_FORMAT(CURRENT_DATE(),'%Y-%m') AND TotalExcl < TotalCost", currentCompanyID);
                                     
                 cmmMySql.CommandText = String.Format("(SELECT COUNT(TransID) AS Result FROM cash_sales {0})"
-                                               + "UNION (SELECT COUNT(TransID) AS Result FROM credit_sales {0})", strPeriod);
+                                               + "UNION ALL (SELECT COUNT(TransID) AS Result FROM credit_sales {0})", strPeriod);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {
@@ -253,7 +253,7 @@ namespace Navigator
                 strPeriod = string.Format("WHERE CompanyID = {0} AND DATE_FORMAT(`Date`,'%Y-%m') = DATE_FORMAT(CURRENT_DATE(),'%Y-%m') AND (((TotalSellingExcl - TotalCost)/TotalSellingExcl)*100) < {1}", currentCompanyID, Convert.ToInt32(btnDashB_Items_GPperc.Text));
 
                 cmmMySql.CommandText = String.Format("(SELECT COUNT(RelatedID) AS Result FROM cash_sales_items {0})"
-                                               + "UNION (SELECT COUNT(RelatedID) AS Result FROM credit_sales_items {0})", strPeriod);
+                                               + "UNION ALL (SELECT COUNT(RelatedID) AS Result FROM credit_sales_items {0})", strPeriod);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {
@@ -283,10 +283,10 @@ namespace Navigator
                 strPeriod3 = string.Format("WHERE CompanyID = {0} AND Amount - TotalPaid <> 0", currentCompanyID);
 
                 cmmMySql.CommandText = String.Format("(SELECT IFNULL(SUM(TotalIncl - TotalPaid), 0) AS TotalDue FROM credit_sales {0})"
-                                               + "UNION (SELECT IFNULL(SUM((TotalIncl - TotalPaid) * -1), 0) AS TotalDue FROM credit_notes {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalCost - TotalPaid), 0) AS TotalDue FROM ibt {1})"
-                                               + "UNION (SELECT IFNULL(SUM((TotalCost - TotalPaid) * -1), 0) AS TotalDue FROM ibt_returns {1})"
-                                               + "UNION (SELECT IFNULL(SUM(Amount - TotalPaid), 0) AS TotalDue FROM debtor_journals {2})", strPeriod, strPeriod2, strPeriod3);
+                                               + "UNION ALL (SELECT IFNULL(SUM((TotalIncl - TotalPaid) * -1), 0) AS TotalDue FROM credit_notes {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalCost - TotalPaid), 0) AS TotalDue FROM ibt {1})"
+                                               + "UNION ALL (SELECT IFNULL(SUM((TotalCost - TotalPaid) * -1), 0) AS TotalDue FROM ibt_returns {1})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(Amount - TotalPaid), 0) AS TotalDue FROM debtor_journals {2})", strPeriod, strPeriod2, strPeriod3);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {
@@ -308,8 +308,8 @@ namespace Navigator
                 strPeriod = string.Format("WHERE CompanyID = {0} AND TotalIncl - TotalPaid <> 0", currentCompanyID);
                 strPeriod2 = string.Format("WHERE CompanyID = {0} AND Amount - TotalPaid <> 0", currentCompanyID);
                 cmmMySql.CommandText = String.Format("(SELECT IFNULL(SUM(TotalIncl - TotalPaid), 0) AS TotalDue FROM credit_purchases {0})"
-                                               + "UNION (SELECT IFNULL(SUM((TotalIncl - TotalPaid) * -1), 0) AS TotalDue FROM debit_notes {0})"
-                                               + "UNION (SELECT IFNULL(SUM(Amount - TotalPaid), 0) AS TotalDue FROM creditor_journals {1})", strPeriod, strPeriod2);
+                                               + "UNION ALL (SELECT IFNULL(SUM((TotalIncl - TotalPaid) * -1), 0) AS TotalDue FROM debit_notes {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(Amount - TotalPaid), 0) AS TotalDue FROM creditor_journals {1})", strPeriod, strPeriod2);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {
@@ -361,9 +361,9 @@ namespace Navigator
                 // Purchase returns and debit notes are negated, so the month's figure is net
                 // purchases excl.
                 cmmMySql.CommandText = String.Format("(SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl FROM cash_purchases {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl FROM cash_purchases_returns {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl FROM credit_purchases {0})"
-                                               + "UNION (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl FROM debit_notes {0})", strPeriod);
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl FROM cash_purchases_returns {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl), 0) AS TotalExcl FROM credit_purchases {0})"
+                                               + "UNION ALL (SELECT IFNULL(SUM(TotalExcl * -1), 0) AS TotalExcl FROM debit_notes {0})", strPeriod);
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows)
                 {

@@ -419,31 +419,38 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 BackgroundWorker refresh = Ui.Get<BackgroundWorker>(form, "bwDashBoard");
                 Func<string, int> figure = name => int.Parse(Ui.Get<Label>(form, name).Text);
+                Action counted = () => Assert.True(Wait.Until(() => !refresh.IsBusy), "still counting: " + string.Join(" / ", messages));
                 try
                 {
                     Navigator.Menu(form, "btnTools", "Dashboard");
-                    Assert.True(Wait.Until(() => !refresh.IsBusy));
+                    counted();
                     int orders = figure("lblDashB_Other_OutstandingSalesOrders"), below10 = figure("lblDashB_Items_BelowXgp");
+                    decimal today = decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text);
                     TableLayoutPanel dashboard = Ui.Get<TableLayoutPanel>(form, "tlpDashboard");
                     Assert.All(dashboard.Controls.OfType<Label>(), l => Assert.True(l.Width >= l.PreferredWidth && l.Right <= dashboard.ClientSize.Width, l.Name));
                     Pick(form, "btnDashB_Items_GPperc", "20");
                     Assert.Equal("20", Ui.Get<Button>(form, "btnDashB_Items_GPperc").Text);
-                    Assert.True(Wait.Until(() => !refresh.IsBusy));
+                    counted();
                     int below20 = figure("lblDashB_Items_BelowXgp");
 
-                    // A line sold this month at 15% GP: under 20%, not under 10%.
-                    Ui.Exec("INSERT INTO cash_sales_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
+                    // A cash and an account sale of 100 today, each with a line at 15% GP: under 20%, not under 10%.
+                    foreach (string sales in new[] { "cash_sales", "credit_sales" })
+                        Ui.Exec("INSERT INTO " + sales + " SET CompanyID = 1, TransID = 990002, `Date` = NOW(), TotalExcl = 100, TotalCost = 85; " +
+                            "INSERT INTO " + sales + "_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
                     Ui.Exec("INSERT INTO sales_orders SET CompanyID = 1, TransID = 990001, TotalExcl = 10, `Status` = 'Active'");
                     Pick(form, "btnDashB_Items_GPperc", "10");
-                    Assert.True(Wait.Until(() => !refresh.IsBusy && figure("lblDashB_Other_OutstandingSalesOrders") == orders + 1));
+                    counted();
+                    Assert.Equal(orders + 1, figure("lblDashB_Other_OutstandingSalesOrders"));
                     Assert.Equal(below10, figure("lblDashB_Items_BelowXgp"));
+                    Assert.Equal(today + 200, decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text));
                     Pick(form, "btnDashB_Items_GPperc", "20");
-                    Assert.True(Wait.Until(() => !refresh.IsBusy && figure("lblDashB_Items_BelowXgp") == below20 + 1));
+                    counted();
+                    Assert.Equal(below20 + 2, figure("lblDashB_Items_BelowXgp"));
                     Assert.Empty(messages);
                 }
                 finally
                 {
-                    Ui.Exec("DELETE FROM cash_sales_items WHERE RelatedID = 990002");
+                    Ui.Exec("DELETE FROM cash_sales WHERE TransID = 990002; DELETE FROM credit_sales WHERE TransID = 990002; DELETE FROM cash_sales_items WHERE RelatedID = 990002; DELETE FROM credit_sales_items WHERE RelatedID = 990002");
                     Ui.Exec("DELETE FROM sales_orders WHERE TransID = 990001");
                     Navigator.Close(form);
                 }
