@@ -64,7 +64,8 @@ namespace Navigator
 
         private void BwDashBoard_DoWork(object sender, DoWorkEventArgs e)
         {
-            RefreshDashBoard();
+            // The refresh sets the dashboard's labels, which only the form's thread may touch.
+            Invoke(new Action(RefreshDashBoard));
         }
 
         void BwDashBoard_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -73,10 +74,11 @@ namespace Navigator
         }
 
         /// <summary>
-        /// Runs on the background worker and recalculates every dashboard figure in a fixed order,
-        /// one query after another, on the shared command and reader. Each reader is closed before
-        /// the next command runs, because the connection can hold only one open reader. If any step
-        /// throws, the figures after it keep their previous values until the next refresh.
+        /// Runs on the form's thread, where bwDashBoard invokes it, and recalculates every dashboard
+        /// figure in a fixed order, one query after another, on the shared command and reader. Each
+        /// reader is closed before the next command runs, because the connection can hold only one
+        /// open reader. If any step throws, the figures after it keep their previous values until
+        /// the next refresh.
         /// </summary>
         private void RefreshDashBoard()
         {

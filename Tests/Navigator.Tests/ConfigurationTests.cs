@@ -419,7 +419,9 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 BackgroundWorker refresh = Ui.Get<BackgroundWorker>(form, "bwDashBoard");
                 Func<string, int> figure = name => int.Parse(Ui.Get<Label>(form, name).Text);
-                Action counted = () => Assert.True(Wait.Until(() => !refresh.IsBusy), "still counting: " + string.Join(" / ", messages));
+                Exception error = null;
+                refresh.RunWorkerCompleted += (s, e) => error = e.Error;
+                Action counted = () => { Assert.True(Wait.Until(() => !refresh.IsBusy), "still counting"); Assert.Null(error); Assert.Empty(messages); };
                 try
                 {
                     Navigator.Menu(form, "btnTools", "Dashboard");
@@ -446,7 +448,6 @@ namespace Tests
                     Pick(form, "btnDashB_Items_GPperc", "20");
                     counted();
                     Assert.Equal(below20 + 2, figure("lblDashB_Items_BelowXgp"));
-                    Assert.Empty(messages);
                 }
                 finally
                 {

@@ -25,9 +25,11 @@ namespace Tests
         public static Nav::Navigator.MainForm Start(out List<string> messages, params string[] answers)
         {
             TestDb.EnsureSetup();
-            // The report and device stand-ins record what they were given, and open no window
-            // (process-wide settings, put back in Close for the parts tested after these).
+            // The report and device stand-ins record what they were given, and open no window;
+            // a control touched from another thread throws (process-wide settings, put back in
+            // Close for the parts tested after these).
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", "1");
+            Control.CheckForIllegalCrossThreadCalls = true;
             Environment.SetEnvironmentVariable("POS_STUBS_DIR", Path.Combine(Here, "stand-ins"));
             Directory.CreateDirectory(Path.Combine(Here, "stand-ins"));
             // The single-user company the setup made (other parts' tests switch it for a while).
@@ -45,6 +47,7 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", null);
             Environment.SetEnvironmentVariable("POS_STUBS_DIR", null);
+            Control.CheckForIllegalCrossThreadCalls = false;
             form.Hide();
             form.Dispose();
             // The connection monitor is no component of the form: it ends with the process, here with the test.
