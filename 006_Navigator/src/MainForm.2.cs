@@ -138,7 +138,9 @@ namespace Navigator
 				btnAutoBackup.Text = drMySql.GetString(_AutoBackupInterval);
 				chkDoCompleteBackup.Checked = (drMySql.GetString(_DoCompleteBackup) == "1") ? true : false;
 				btnAutoBackup.Text = drMySql.GetString(_AutoBackupInterval);
-				lblChangeBackupDestination.Text = drMySql.GetString(_BackupDestination).Replace("/","\\");
+				// Saving writes lastBackupFolder back, so the page takes the saved folder on every machine.
+				lastBackupFolder = drMySql.GetString(_BackupDestination).Replace("/","\\");
+				lblChangeBackupDestination.Text = lastBackupFolder;
 			}
 			// Close runs whether or not a row was found, which frees the shared connection for the
 			// next command.

@@ -130,6 +130,8 @@ namespace Tests
             {
                 var form = Navigator.Start(out List<string> messages);
                 string before = (string)Ui.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1");
+                // The server's backup folder, which this workstation (the test runner) leaves as it is.
+                Ui.Exec("UPDATE general_config SET BackupDestination = '/tmp/server-backup' WHERE CompanyID = 1");
                 try
                 {
                     Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
@@ -138,6 +140,7 @@ namespace Tests
                     Pick(form, "btnAutoBackup", "7:00 PM");
                     Navigator.Press(form, "btnNext");
                     Assert.Equal("shop@example.test", Ui.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1"));
+                    Assert.Equal("/tmp/server-backup", Ui.Scalar("SELECT BackupDestination FROM general_config WHERE CompanyID = 1"));
                     Ui.Get<TextBox>(form, "txtConfEmailAddress").Text = string.Empty;
                     Navigator.Press(form, "btnConfCompany_GeneralOptions");
                     Assert.Equal("shop@example.test", Ui.Get<TextBox>(form, "txtConfEmailAddress").Text);
@@ -145,7 +148,7 @@ namespace Tests
                 }
                 finally
                 {
-                    Ui.Exec("UPDATE general_config SET EmailAddress = @p0, AutoBackup = 0 WHERE CompanyID = 1", before);
+                    Ui.Exec("UPDATE general_config SET EmailAddress = @p0, AutoBackup = 0, BackupDestination = '' WHERE CompanyID = 1", before);
                     Navigator.Close(form);
                 }
             });
