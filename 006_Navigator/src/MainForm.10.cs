@@ -391,8 +391,8 @@ namespace Navigator
         }
 
         /// <summary>
-        /// Copies the whole folder tree. Existing target files are overwritten, and missing target
-        /// folders are created.
+        /// Copies the whole folder tree but the dumps (see CopyAll). Existing target files are
+        /// overwritten, and missing target folders are created.
         /// </summary>
         public void CopyFoldersAndFiles(string sourceDirectory, string targetDirectory)
         {
@@ -416,6 +416,9 @@ namespace Navigator
             // Copy each file into the new directory.
             foreach (FileInfo fi in source.GetFiles())
             {
+                // The dumps stay in the backup folder: a restore that brought them into the
+                // program folder would have each later backup copy them over its fresh dump.
+                if (fi.Name.StartsWith(databaseName + "-") && fi.Extension == ".sql") continue;
                 // Passing true overwrites any file of the same name at the destination, so copying
                 // again into the same folder replaces earlier copies.
                 fi.CopyTo(Path.Combine(target.ToString(), fi.Name), true);
