@@ -352,7 +352,7 @@ namespace Tests
                     Navigator.Press(form, "btnPrevious");
                     Navigator.Press(form, "btnPrevious");
                     Navigator.Menu(form, "btnTools", "Backup");
-                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy));
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy), "still busy: " + string.Join(" / ", messages));
                     Assert.Empty(messages);
                     Assert.Contains("companies", File.ReadAllText(dump));
 
@@ -369,7 +369,7 @@ namespace Tests
                     dialogs.Dispose();
                     dialogs = Navigator.Dialogs(dump);
                     Navigator.Menu(form, "btnTools", "Restore");
-                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy));
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy), "still busy: " + string.Join(" / ", messages));
                     Assert.Empty(messages);
                     Assert.Equal(TestDb.UserName, Ui.Scalar("SELECT UserName FROM nav_restore_try.users WHERE CompanyID = 1 AND UserID = 1"));
                 }
@@ -402,7 +402,7 @@ namespace Tests
                 Process server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Navigator.Here, "Navigator.exe") + "\"") { WorkingDirectory = Navigator.Here, UseShellExecute = false });
                 try
                 {
-                    Assert.True(Wait.Until(() => File.Exists(dump) && File.ReadAllText(dump).Contains("companies"), 100));
+                    Assert.True(Wait.Until(() => File.Exists(dump) && File.ReadAllText(dump).Contains("companies"), 100), (server.HasExited ? "the server ended; " : "") + "no whole dump; the folder holds: " + string.Join(", ", Directory.GetFiles(folder)));
                 }
                 finally
                 {

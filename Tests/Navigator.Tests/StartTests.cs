@@ -148,13 +148,13 @@ namespace Tests
                     stop = true;
                     others.Join();
                     Assert.DoesNotContain(messages, m => m.StartsWith("Could not start program"));
-                    Assert.True(Wait.Until(() => started().Count(running) == 5));
+                    Assert.True(Wait.Until(() => started().Count(running) == 5), started().Count(running) + " of 5 running");
 
                     File.WriteAllText(Path.Combine(Navigator.Here, "Session.xml"), "<Session />");
                     Ui.Exec("INSERT INTO workstation_state SET CompanyID = 1, ComputerName = @p0", Environment.MachineName);
                     Navigator.Press(form, "btnPrevious");
                     Assert.Contains(messages, m => m.StartsWith("Close QUALALIA"));
-                    Assert.True(Wait.Until(() => !started().Any(running)));
+                    Assert.True(Wait.Until(() => !started().Any(running)), started().Count(running) + " still running; " + string.Join(" / ", messages));
                     Assert.False(File.Exists(Path.Combine(Navigator.Here, "Session.xml")));
                     Assert.Equal(0L, Ui.Scalar("SELECT COUNT(*) FROM workstation_state WHERE ComputerName = '" + Environment.MachineName + "'"));
                 }
