@@ -130,6 +130,8 @@ namespace Tests
             {
                 var form = Navigator.Start(out List<string> messages);
                 string before = (string)Ui.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1");
+                // The server's backup folder, which this workstation (the test runner) leaves as it is.
+                Ui.Exec("UPDATE general_config SET BackupDestination = '/tmp/server-backup' WHERE CompanyID = 1");
                 try
                 {
                     Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
@@ -138,6 +140,7 @@ namespace Tests
                     Pick(form, "btnAutoBackup", "7:00 PM");
                     Navigator.Press(form, "btnNext");
                     Assert.Equal("shop@example.test", Ui.Scalar("SELECT EmailAddress FROM general_config WHERE CompanyID = 1"));
+                    Assert.Equal("/tmp/server-backup", Ui.Scalar("SELECT BackupDestination FROM general_config WHERE CompanyID = 1"));
                     Ui.Get<TextBox>(form, "txtConfEmailAddress").Text = string.Empty;
                     Navigator.Press(form, "btnConfCompany_GeneralOptions");
                     Assert.Equal("shop@example.test", Ui.Get<TextBox>(form, "txtConfEmailAddress").Text);
@@ -145,7 +148,7 @@ namespace Tests
                 }
                 finally
                 {
-                    Ui.Exec("UPDATE general_config SET EmailAddress = @p0, AutoBackup = 0 WHERE CompanyID = 1", before);
+                    Ui.Exec("UPDATE general_config SET EmailAddress = @p0, AutoBackup = 0, BackupDestination = '' WHERE CompanyID = 1", before);
                     Navigator.Close(form);
                 }
             });
@@ -349,7 +352,7 @@ namespace Tests
                     Navigator.Press(form, "btnPrevious");
                     Navigator.Press(form, "btnPrevious");
                     Navigator.Menu(form, "btnTools", "Backup");
-                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy));
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwExport").IsBusy), "still busy: " + string.Join(" / ", messages));
                     Assert.Empty(messages);
                     Assert.Contains("companies", File.ReadAllText(dump));
 
@@ -366,7 +369,7 @@ namespace Tests
                     dialogs.Dispose();
                     dialogs = Navigator.Dialogs(dump);
                     Navigator.Menu(form, "btnTools", "Restore");
-                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy));
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy), "still busy: " + string.Join(" / ", messages));
                     Assert.Empty(messages);
                     Assert.Equal(TestDb.UserName, Ui.Scalar("SELECT UserName FROM nav_restore_try.users WHERE CompanyID = 1 AND UserID = 1"));
                 }
@@ -399,7 +402,7 @@ namespace Tests
                 Process server = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(Navigator.Here, "Navigator.exe") + "\"") { WorkingDirectory = Navigator.Here, UseShellExecute = false });
                 try
                 {
-                    Assert.True(Wait.Until(() => File.Exists(dump) && File.ReadAllText(dump).Contains("companies"), 100));
+                    Assert.True(Wait.Until(() => File.Exists(dump) && File.ReadAllText(dump).Contains("companies"), 100), (server.HasExited ? "the server ended; " : "") + "no whole dump; the folder holds: " + string.Join(", ", Directory.GetFiles(folder)));
                 }
                 finally
                 {
@@ -419,31 +422,39 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 BackgroundWorker refresh = Ui.Get<BackgroundWorker>(form, "bwDashBoard");
                 Func<string, int> figure = name => int.Parse(Ui.Get<Label>(form, name).Text);
+                Exception error = null;
+                refresh.RunWorkerCompleted += (s, e) => error = e.Error;
+                Action counted = () => { Assert.True(Wait.Until(() => !refresh.IsBusy), "still counting"); Assert.Null(error); Assert.Empty(messages); };
                 try
                 {
                     Navigator.Menu(form, "btnTools", "Dashboard");
-                    Assert.True(Wait.Until(() => !refresh.IsBusy));
+                    counted();
                     int orders = figure("lblDashB_Other_OutstandingSalesOrders"), below10 = figure("lblDashB_Items_BelowXgp");
+                    decimal today = decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text);
                     TableLayoutPanel dashboard = Ui.Get<TableLayoutPanel>(form, "tlpDashboard");
                     Assert.All(dashboard.Controls.OfType<Label>(), l => Assert.True(l.Width >= l.PreferredWidth && l.Right <= dashboard.ClientSize.Width, l.Name));
                     Pick(form, "btnDashB_Items_GPperc", "20");
                     Assert.Equal("20", Ui.Get<Button>(form, "btnDashB_Items_GPperc").Text);
-                    Assert.True(Wait.Until(() => !refresh.IsBusy));
+                    counted();
                     int below20 = figure("lblDashB_Items_BelowXgp");
 
-                    // A line sold this month at 15% GP: under 20%, not under 10%.
-                    Ui.Exec("INSERT INTO cash_sales_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
+                    // A cash and an account sale of 100 today, each with a line at 15% GP: under 20%, not under 10%.
+                    foreach (string sales in new[] { "cash_sales", "credit_sales" })
+                        Ui.Exec("INSERT INTO " + sales + " SET CompanyID = 1, TransID = 990002, `Date` = NOW(), TotalExcl = 100, TotalCost = 85; " +
+                            "INSERT INTO " + sales + "_items SET CompanyID = 1, RelatedID = 990002, `Date` = NOW(), TotalSellingExcl = 100, TotalCost = 85");
                     Ui.Exec("INSERT INTO sales_orders SET CompanyID = 1, TransID = 990001, TotalExcl = 10, `Status` = 'Active'");
                     Pick(form, "btnDashB_Items_GPperc", "10");
-                    Assert.True(Wait.Until(() => !refresh.IsBusy && figure("lblDashB_Other_OutstandingSalesOrders") == orders + 1));
+                    counted();
+                    Assert.Equal(orders + 1, figure("lblDashB_Other_OutstandingSalesOrders"));
                     Assert.Equal(below10, figure("lblDashB_Items_BelowXgp"));
+                    Assert.Equal(today + 200, decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text));
                     Pick(form, "btnDashB_Items_GPperc", "20");
-                    Assert.True(Wait.Until(() => !refresh.IsBusy && figure("lblDashB_Items_BelowXgp") == below20 + 1));
-                    Assert.Empty(messages);
+                    counted();
+                    Assert.Equal(below20 + 2, figure("lblDashB_Items_BelowXgp"));
                 }
                 finally
                 {
-                    Ui.Exec("DELETE FROM cash_sales_items WHERE RelatedID = 990002");
+                    Ui.Exec("DELETE FROM cash_sales WHERE TransID = 990002; DELETE FROM credit_sales WHERE TransID = 990002; DELETE FROM cash_sales_items WHERE RelatedID = 990002; DELETE FROM credit_sales_items WHERE RelatedID = 990002");
                     Ui.Exec("DELETE FROM sales_orders WHERE TransID = 990001");
                     Navigator.Close(form);
                 }
