@@ -422,6 +422,7 @@ namespace Tests
                 var form = Navigator.Start(out List<string> messages);
                 BackgroundWorker refresh = Ui.Get<BackgroundWorker>(form, "bwDashBoard");
                 Func<string, int> figure = name => int.Parse(Ui.Get<Label>(form, name).Text);
+                Func<decimal> today = () => decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text.Replace(" ", ""));   // "1 234.00"
                 Exception error = null;
                 refresh.RunWorkerCompleted += (s, e) => error = e.Error;
                 Action counted = () => { Assert.True(Wait.Until(() => !refresh.IsBusy), "still counting"); Assert.Null(error); Assert.Empty(messages); };
@@ -430,7 +431,7 @@ namespace Tests
                     Navigator.Menu(form, "btnTools", "Dashboard");
                     counted();
                     int orders = figure("lblDashB_Other_OutstandingSalesOrders"), below10 = figure("lblDashB_Items_BelowXgp");
-                    decimal today = decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text);
+                    decimal sold = today();
                     TableLayoutPanel dashboard = Ui.Get<TableLayoutPanel>(form, "tlpDashboard");
                     Assert.All(dashboard.Controls.OfType<Label>(), l => Assert.True(l.Width >= l.PreferredWidth && l.Right <= dashboard.ClientSize.Width, l.Name));
                     Pick(form, "btnDashB_Items_GPperc", "20");
@@ -447,7 +448,7 @@ namespace Tests
                     counted();
                     Assert.Equal(orders + 1, figure("lblDashB_Other_OutstandingSalesOrders"));
                     Assert.Equal(below10, figure("lblDashB_Items_BelowXgp"));
-                    Assert.Equal(today + 200, decimal.Parse(Ui.Get<Label>(form, "lblDashB_Sales_TodayVal").Text));
+                    Assert.Equal(sold + 200, today());
                     Pick(form, "btnDashB_Items_GPperc", "20");
                     counted();
                     Assert.Equal(below20 + 2, figure("lblDashB_Items_BelowXgp"));
