@@ -618,7 +618,7 @@ namespace Tests
                 Ui.Exec("UPDATE users SET UserName = 'S8 User', Password = MD5('s8pw') WHERE CompanyID = 1 AND UserID = 20");
                 Ui.Call(f, "LogOff");
                 Button user = C<FlowLayoutPanel>(f, "flpUsers").Controls.OfType<Button>().Single(b => b.Text == "S8 User");
-                Ui.Call(f, "BtnUser_Click", user, EventArgs.Empty);
+                user.PerformClick();
                 C<TextBox>(f, "txtUserLogin_Password").Text = "wrong";
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_UserLogin"), Page(f));
