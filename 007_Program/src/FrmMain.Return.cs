@@ -293,8 +293,9 @@ namespace Program
 
                     grdTransReturn[cTransReturnTotal.Index, x].Value = "0.00";
                     grdTransReturn[cTransReturnTotalTax.Index, x].Value = "0.00";
+                    grdTransReturn[cTransReturnTaxRate.Index, x].Value = "0.00";
                     // The tax rate is rebuilt from the purchase line: TotalVat / TotalExcl * 100.
-                    // For example, 15 / 100 * 100 = 15. A zero TotalExcl leaves the rate unset so
+                    // For example, 15 / 100 * 100 = 15. A zero TotalExcl keeps the rate of 0.00 so
                     // the division never runs.
                     if (drMySql.GetDecimal("TotalExcl") != 0)
                         grdTransReturn[cTransReturnTaxRate.Index, x].Value =

@@ -82,7 +82,7 @@ namespace Tests
             Ui.Pump();
         }
 
-        /// <summary>A cash purchase (goto = "GotoCashPurchase") or account purchase ("GotoAccountPurchase") of one PT-ITEM at 10.00 (the supplier charges no tax).</summary>
+        /// <summary>A cash purchase (goto = "GotoCashPurchase") or account purchase ("GotoAccountPurchase") of one PT-ITEM at its cost, 10.00 (the supplier charges no tax).</summary>
         static void Purchase(FrmMain f, string goTo, string invoiceNo)
         {
             Ui.Call(f, goTo);
@@ -95,8 +95,8 @@ namespace Tests
             Ui.Pump();
         }
 
-        /// <summary>Finds the purchase on the return screen (cash return or debit note), returns one of it and goes on.</summary>
-        static void ReturnOne(FrmMain f, string goTo, string invoiceNo)
+        /// <summary>Finds the purchase on the return screen (cash return or debit note), returns one of it (at the unit price typed, if given) and goes on.</summary>
+        static void ReturnOne(FrmMain f, string goTo, string invoiceNo, string price = null)
         {
             Ui.Call(f, goTo);
             C<TextBox>(f, "TxtTransSearch").Text = invoiceNo;
@@ -104,6 +104,7 @@ namespace Tests
             DataGridView s = C<DataGridView>(f, "GrdTransSearch");
             s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
             Ui.Click(f, "BtnNext_Click");
+            if (price != null) Type(C<DataGridView>(f, "grdTransReturn"), Col(f, "cTransReturnUnitPrice"), 0, price);
             Type(C<DataGridView>(f, "grdTransReturn"), Col(f, "cTransReturnQtyToReturn"), 0, "1");
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
@@ -193,12 +194,13 @@ namespace Tests
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
+            Ui.Exec("UPDATE products SET CostPrice = 0 WHERE CompanyID = 1 AND ProductID = " + Item);   // bought at no cost, the return line gets no tax rate from the purchase
             Purchase(f, "GotoAccountPurchase", "PT-INV6");
-            ReturnOne(f, "GotoDebitNote", "PT-INV6");
+            ReturnOne(f, "GotoDebitNote", "PT-INV6", "10.00");
             Assert.Empty(msgs);
             Assert.Equal(5m, Qty());
             Assert.Equal(10m, Dec("SELECT TotalIncl FROM debit_notes WHERE CompanyID = 1 AND SupplierID = " + Sup));
-            Assert.Equal(0m, Dec("SELECT TotalDue FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(-10m, Dec("SELECT TotalDue FROM suppliers WHERE CompanyID = 1 AND SupplierID = " + Sup));
             f.Dispose();
         }
 
