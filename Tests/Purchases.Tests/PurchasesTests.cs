@@ -82,13 +82,13 @@ namespace Tests
             Ui.Pump();
         }
 
-        /// <summary>A cash purchase (goto = "GotoCashPurchase") or account purchase ("GotoAccountPurchase") of one PT-ITEM at its cost, 10.00 (the supplier charges no tax).</summary>
+        /// <summary>A cash purchase (goto = "GotoCashPurchase"), account purchase ("GotoAccountPurchase") or purchase order ("GotoPurchaseOrder", no invoice number) of one PT-ITEM at its cost, 10.00 (the supplier charges no tax).</summary>
         static void Purchase(FrmMain f, string goTo, string invoiceNo)
         {
             Ui.Call(f, goTo);
             ChooseSupplier(f);
             EnterItem(f, "PT-ITEM");
-            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = invoiceNo;
+            if (invoiceNo != null) C<TextBox>(f, "TxtTrans_InvoiceNo").Text = invoiceNo;
             Ui.Click(f, "BtnNext_Click");
             if (goTo == "GotoCashPurchase") Pay(f, "10.00");
             else Ui.Click(f, "BtnNext_Click");
@@ -236,12 +236,7 @@ namespace Tests
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
-            Ui.Call(f, "GotoPurchaseOrder");
-            ChooseSupplier(f);
-            EnterItem(f, "PT-ITEM");
-            Ui.Click(f, "BtnNext_Click");
-            Ui.Click(f, "BtnNext_Click");
-            Ui.Pump();
+            Purchase(f, "GotoPurchaseOrder", null);
             Assert.Empty(msgs);
             string where = " FROM purchase_orders_items WHERE CompanyID = 1 AND SupplierID = " + Sup;
             Assert.Equal(1m, Convert.ToDecimal(Ui.Scalar("SELECT Qty" + where)));
@@ -435,11 +430,7 @@ namespace Tests
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
-            Ui.Call(f, "GotoPurchaseOrder");
-            ChooseSupplier(f);
-            EnterItem(f, "PT-ITEM");
-            Ui.Click(f, "BtnNext_Click");
-            Ui.Click(f, "BtnNext_Click");
+            Purchase(f, "GotoPurchaseOrder", null);
             FindPrevious(f, "Purchase Orders", "Purchases Test Supplier");
             C<Button>(f, "BtnTransEdit").PerformClick();
             C<Button>(f, "BtnTrans_ItemSearch").PerformClick();
