@@ -349,6 +349,7 @@ namespace Program
 			this.GrdTransSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
 																					| System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.GrdTransSearch.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+			this.GrdTransSearch.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;   // its columns fill the width; under Mono a horizontal bar shown with the vertical one repaints without end
 			this.GrdTransSearch.BackgroundColor = System.Drawing.Color.FromArgb(((System.Int32)(((System.Byte)(75)))), ((System.Int32)(((System.Byte)(75)))), ((System.Int32)(((System.Byte)(75))))
 			);
 			this.GrdTransSearch.BorderStyle = System.Windows.Forms.BorderStyle.None;
