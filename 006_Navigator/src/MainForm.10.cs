@@ -137,6 +137,7 @@ namespace Navigator
             // connection and store it in the shared conn and cmd fields, so a backup and a restore
             // must not run at the same time.
             string conStr = string.Format("server={0};user={1};pwd={2};database={3};port={4};", serverName, userName, passWord, databaseName, portName);
+            backupError = restoreError = fileCopyError = string.Empty;
             // The file name uses the day of the week, e.g. "shop-Monday.sql", so a folder holds at
             // most seven dumps and a backup on the same weekday overwrites last week's file.
             dumpFile = path + "\\" + databaseName + "-" + DateTime.Now.DayOfWeek.ToString() + ".sql";
@@ -294,6 +295,7 @@ namespace Navigator
             SetNavBarState(NavBarStates.Backup);
 
             string conStr = string.Format("server={0};user={1};pwd={2};database={3};port={4};", serverName, userName, passWord, databaseName, portName);
+            backupError = restoreError = fileCopyError = string.Empty;
             curBytes = 0;
             totalBytes = 0;
             conn = new MySqlConnection(conStr);
@@ -345,24 +347,24 @@ namespace Navigator
             System.Threading.Thread.Sleep(100);
             if (mb.LastError != null) restoreError = mb.LastError.ToString();
             timer2.Stop();
-            // When the complete-backup box is checked, the folder copy runs from backupPath into
-            // the program's base directory. In that case the copy's own completed handler shows a
-            // second message and switches back to the main menu.
+            // When the complete-backup box is checked, the folder copy runs from the chosen dump's
+            // folder into the program's base directory. In that case the copy's own completed
+            // handler shows a second message and switches back to the main menu.
             if (chkDoCompleteBackup.Checked)
             {
                 lblProgress.Text = "0%";
                 lblCurrProcedure.Text = "Copying files and folders...";
-                // The direction is reversed from backup here: files go from the backup folder into
-                // the application folder.
+                // The direction is reversed from backup here: files go from the folder of the
+                // chosen dump into the application folder.
                 destinationPath = AppDomain.CurrentDomain.BaseDirectory;
-                sourcePath = backupPath;
+                sourcePath = Path.GetDirectoryName(restoreFileName);
                 fileCount = GetFileCount(destinationPath);
                 bwCopy.RunWorkerAsync();
             }
 
             // This message is shown right away, even while bwCopy is still running in the
-            // background. For that reason fileCopyError here can only hold a value left over from
-            // an earlier copy.
+            // background. fileCopyError, cleared by RestoreDatabase, is therefore normally still
+            // empty here; the copy's own errors are shown by bwCopy_RunWorkerCompleted.
             if (string.IsNullOrEmpty(restoreError) && string.IsNullOrEmpty(fileCopyError))
                 ShowNotification("Restore completed", string.Empty, NotificationColor.Green);
             else

@@ -384,6 +384,43 @@ namespace Tests
         }
 
         [Fact]
+        public void ACompleteRestoreAfterAFailedOneReportsNoOldErrorAndCopiesTheFilesBesideTheChosenDump()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages);
+                // Named as backups name them, the dumps stay in their folder; the other file is copied into the program's folder.
+                string folder = Path.Combine(Path.GetTempPath(), "navrestore"), copied = Path.Combine(Navigator.Here, "navrestore.txt");
+                string broken = Path.Combine(folder, TestDb.Database + "-Broken.sql"), good = Path.Combine(folder, TestDb.Database + "-Good.sql");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(broken, "NO SQL;");
+                File.WriteAllText(good, "SELECT 1;");
+                File.WriteAllText(Path.Combine(folder, "navrestore.txt"), "beside the dump");
+                Action<string> restore = dump =>
+                {
+                    messages.Clear();
+                    using (Navigator.Dialogs(dump)) Navigator.Menu(form, "btnTools", "Restore");
+                    Assert.True(Wait.Until(() => !Ui.Get<BackgroundWorker>(form, "bwImport").IsBusy && !Ui.Get<BackgroundWorker>(form, "bwCopy").IsBusy), "still busy: " + string.Join(" / ", messages));
+                };
+                try
+                {
+                    // "Include PPOS system files" is on, as the Navigator starts.
+                    restore(broken);
+                    Assert.StartsWith("Completed with error(s).", Assert.Single(messages));
+                    restore(good);
+                    Assert.Empty(messages);
+                    Assert.Equal("beside the dump", File.ReadAllText(copied));
+                }
+                finally
+                {
+                    Navigator.Close(form);
+                    File.Delete(copied);
+                    Directory.Delete(folder, true);
+                }
+            });
+        }
+
+        [Fact]
         public void TheServerBacksUpByItselfAtTheChosenTime()
         {
             Navigator.Sta(() =>
