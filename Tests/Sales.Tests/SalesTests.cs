@@ -378,6 +378,9 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
                 Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM recurring WHERE CompanyID = @C AND Client_SupplierID = " + clientID, f)));
+                // Back on "Choose a Client" for the next one, Prev leaves for the main menu.
+                Ui.Click(f, "BtnPrev_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_MainMenu"), Page(f));
 
                 Ui.Call(f, "GotoRecurring");
                 DataGridView list = C<DataGridView>(f, "GrdTransSearch");
@@ -393,9 +396,10 @@ namespace Tests
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
 
-                // A sale parked right after is a new bookmark of its own.
+                // A sale parked right after is a new bookmark of its own; the sale is a real one again (Next, not the recurring OK).
                 int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
                 Ui.Call(f, "GotoCashInvoice");
+                Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
                 Sell(f, "S8-REC");
                 Key(f, Keys.Control | Keys.B);
                 Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
