@@ -275,7 +275,10 @@ namespace Program
               {
                 GrdTrans[cQtyAvailable.Index, gridRow.Index].Value = "0.00";
               }
-              GrdTrans[cTaxRate.Index, gridRow.Index].Value = drMySql.GetString("VatRate");
+              if (isVatRegistered)
+                GrdTrans[cTaxRate.Index, gridRow.Index].Value = drMySql.GetString("VatRate");
+              else
+                GrdTrans[cTaxRate.Index, gridRow.Index].Value = vatRate.ToString();
               if (ShowRetailPriceExcl)
               {
                 GrdTrans[cMargin.Index, gridRow.Index].Value = FormatToDecimal(CalcGrossProfitPercentage(drMySql.GetDecimal("CostPrice"), drMySql.GetDecimal("SellingPrice")).ToString(), 2);

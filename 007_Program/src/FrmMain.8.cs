@@ -787,9 +787,10 @@ namespace Program
             if (supplierState == SupplierState.Add)
             {
                 // A new supplier is inserted at the top of the grid, so Index stays 0. Its balance
-                // starts at zero.
+                // starts at zero and its delivery address empty, as saved (the form has none).
                 GrdSuppliers.Rows.Insert(0, 1);
                 GrdSuppliers[cSupplierTotalDue.Index, Index].Value = "0.00";
+                GrdSuppliers[cSupplierDeliveryAddress.Index, Index].Value = string.Empty;
             }
             else if (supplierState == SupplierState.Edit)
             {

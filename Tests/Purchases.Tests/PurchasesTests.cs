@@ -512,6 +512,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SupplierAddedOnTheSupplierListIsChosenForAPurchase()
+        {
+            FrmMain f = Start();
+            Ui.Call(f, "GotoCashPurchase");
+            Ui.Click(f, "BtnAdd_Click");
+            C<TextBox>(f, "TxtSupplierNumber").Text = "PT-SUP3";
+            C<TextBox>(f, "TxtSupplierName").Text = "Purchases Test Supplier Three";
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnPrev_Click");
+            DataGridView g = C<DataGridView>(f, "GrdSuppliers");
+            g.CurrentCell = g[Col(f, "cSupplierName"), 0];   // the new supplier, at the top of the list
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("Purchases Test Supplier Three", C<Button>(f, "BtnTrans_SupplierSearch").Text);
+            Assert.Empty(Messages);
+            f.Dispose();
+        }
+
+        [Fact]
         public void ItemIsAddedWithItsPricesWorkedOutEditedAndRemoved()
         {
             FrmMain f = Start();
@@ -728,6 +746,24 @@ namespace Tests
             Assert.Empty(msgs);
             Assert.Equal(8m, Qty());
             Assert.Equal(20m, Dec("SELECT TotalIncl FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV15' AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
+        public void EditedAccountPurchaseOfACompanyWithoutAVatNumberKeepsTheCompanysTaxRate()
+        {
+            // The tests' company has no VAT number and a rate of 0; the item's own rate is 15.
+            FrmMain f = Start();
+            Ui.Exec("UPDATE suppliers SET TaxOnInvoice = 'Inclusive' WHERE CompanyID = 1 AND SupplierID = " + Sup);
+            Purchase(f, "GotoAccountPurchase", "PT-INV21");
+            FindPrevious(f, "Account Purchase", "PT-INV21");
+            Ui.Click(f, "BtnTransEdit_Click");
+            Type(C<DataGridView>(f, "GrdTrans"), Col(f, "cQty"), 0, "2");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(Messages);
+            Assert.Equal("20.00|0.0000", Ui.Scalar("SELECT CONCAT(TotalIncl, '|', TotalVAT) FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV21' AND SupplierID = " + Sup));
             f.Dispose();
         }
 
