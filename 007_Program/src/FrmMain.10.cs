@@ -162,7 +162,7 @@ namespace Program
             // Both texts are parsed with the invariant culture set in the constructor, so "." is
             // the decimal mark. Group spaces are removed first.
             decimal costIncl = Convert.ToDecimal((TxtCostPrice.Text.Replace(" ", "")));
-            decimal vatRate = Convert.ToDecimal(TxtVAT.Text);
+            decimal vatRate = isVatRegistered ? Convert.ToDecimal(TxtVAT.Text) : this.vatRate;
 
             if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)
             {
@@ -184,7 +184,7 @@ namespace Program
             // The unit price column shows the cost as typed, not the VAT-raised costIncl above.
             GrdItemSearch[cSearchUnitPrice.Index, newRow].Value = TxtCostPrice.Text;
             GrdItemSearch[cSearchUnitTax.Index, newRow].Value = retailUnitTax.ToString();
-            GrdItemSearch[cSearchTaxRate.Index, newRow].Value = TxtVAT.Text;
+            GrdItemSearch[cSearchTaxRate.Index, newRow].Value = vatRate.ToString();
 
             if (OptProduct.Checked)
                 GrdItemSearch[cSearchIsProduct.Index, newRow].Value = "1";

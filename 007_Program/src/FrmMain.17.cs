@@ -594,7 +594,7 @@ namespace Program
                         prodPrice = drMySql.GetDecimal("CostPrice");
                     else
                         prodPrice = drMySql.GetDecimal("SellingPrice");
-                    taxRate = drMySql.GetDecimal("VatRate");
+                    taxRate = isVatRegistered ? drMySql.GetDecimal("VatRate") : vatRate;
                     itemTax = 0;
 
                     if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)

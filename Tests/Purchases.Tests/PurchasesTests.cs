@@ -768,6 +768,32 @@ namespace Tests
         }
 
         [Fact]
+        public void ItemPickedFromTheListOfACompanyWithoutAVatNumberGetsTheCompanysTaxRateAsWhenTyped()
+        {
+            // The tests' company has no VAT number and a rate of 0; the item's own rate is 15.
+            FrmMain f = Start();
+            Ui.Exec("UPDATE suppliers SET TaxOnInvoice = 'Exclusive' WHERE CompanyID = 1 AND SupplierID = " + Sup);
+            Ui.Call(f, "GotoAccountPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            Ui.Click(f, "BtnItemSearch_Click");
+            FindTestItem(f);
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnItemSearch_Click");
+            FindTestItem(f);
+            Ui.Click(f, "BtnEdit_Click");
+            Ui.Click(f, "BtnNext_Click");   // saves the item, whose list row is then written from the edit screen
+            Ui.Click(f, "BtnNext_Click");
+            C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV22";
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(Messages);
+            Assert.Equal("30.00|0.0000", Ui.Scalar("SELECT CONCAT(TotalIncl, '|', TotalVAT) FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV22' AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
         public void F6ListsTheItemsPurchaseHistory()
         {
             FrmMain f = Start();
