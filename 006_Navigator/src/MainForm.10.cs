@@ -75,10 +75,11 @@ namespace Navigator
                                 }
                                 // Rejects any folder whose path contains the drive of the Windows
                                 // system directory, e.g. "C:" taken from the first two characters
-                                // of Environment.SystemDirectory. This check runs only when the
+                                // of Environment.SystemDirectory; under Mono it is empty and no
+                                // folder is refused. This check runs only when the
                                 // remembered folder has gone missing; the first-time and
                                 // change-destination dialogs do not apply it.
-                                if (dialog.SelectedPath.ToString().Contains(Environment.SystemDirectory.Substring(0, 2)))
+                                if (Environment.SystemDirectory.Length > 0 && dialog.SelectedPath.ToString().Contains(Environment.SystemDirectory.Substring(0, 2)))
                                 {
                                     ShowMessage("Invalid destination", "Please specify an external destination for your backup\nFor example: F:\\Backup", "&OK", string.Empty, true, false, false, MessageColor.Red);
                                     return;
@@ -241,6 +242,7 @@ namespace Navigator
                 // fileCount is the denominator for the copy percentage. It counts every file in
                 // all subfolders of the source folder.
                 fileCount = GetFileCount(sourcePath);
+                currFile = 0;
                 bwCopy.RunWorkerAsync();
             }
             else
@@ -358,7 +360,8 @@ namespace Navigator
                 // chosen dump into the application folder.
                 destinationPath = AppDomain.CurrentDomain.BaseDirectory;
                 sourcePath = Path.GetDirectoryName(restoreFileName);
-                fileCount = GetFileCount(destinationPath);
+                fileCount = GetFileCount(sourcePath);
+                currFile = 0;
                 bwCopy.RunWorkerAsync();
             }
 
@@ -426,7 +429,7 @@ namespace Navigator
                 fi.CopyTo(Path.Combine(target.ToString(), fi.Name), true);
                 currFile++;
                 // The percentage is taken over the whole tree, e.g. file 30 of 120 reports 25.
-                // currFile is never reset inside this method, so it carries over between runs.
+                // currFile is set back to 0 before each copy starts, so one run does not carry over.
                 int result = (int)(((float)currFile / (float)fileCount) * 100);
                 // ReportProgress requires the worker to have WorkerReportsProgress enabled. The
                 // value is passed to bwCopy_ProgressChanged on the UI thread.

@@ -421,6 +421,47 @@ namespace Tests
         }
 
         [Fact]
+        public void ABackupIntoAnotherFolderWhenTheSavedOneIsGoneAndACompleteRestoreFromItStayAtMostAHundredPercent()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages);
+                // The folder chosen instead holds a file of the user's, which the restore copies into the program's folder too.
+                string folder = Path.Combine(Path.GetTempPath(), "navmoved"), kept = Path.Combine(Navigator.Here, "navmoved.txt");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "navmoved.txt"), "kept");
+                Ui.Exec("UPDATE general_config SET BackupDestination = '/tmp/navgone' WHERE CompanyID = 1");
+                Label progress = Ui.Get<Label>(form, "lblProgress");
+                int most = 0;
+                progress.TextChanged += (s, e) => most = Math.Max(most, int.Parse("0" + progress.Text.TrimEnd('%')));
+                Action<string, string> run = (entry, path) =>
+                {
+                    using (Navigator.Dialogs(path)) Navigator.Menu(form, "btnTools", entry);
+                    Assert.True(Wait.Until(() => new[] { "bwExport", "bwImport", "bwCopy" }.All(w => !Ui.Get<BackgroundWorker>(form, w).IsBusy)), "still busy: " + string.Join(" / ", messages));
+                    Assert.Equal("Backup completed", Ui.Get<Label>(form, "LblNotificationMessage").Text);
+                };
+                try
+                {
+                    // This workstation takes the saved folder with the general options.
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
+                    for (int i = 0; i < 3; i++) Navigator.Press(form, "btnPrevious");
+                    run("Backup", folder);
+                    Assert.StartsWith("Check backup destination", Assert.Single(messages));
+                    run("Restore", Path.Combine(folder, TestDb.Database + "-" + DateTime.Now.DayOfWeek + ".sql"));
+                    Assert.Single(messages);
+                    Assert.InRange(most, 90, 100);
+                }
+                finally
+                {
+                    Navigator.Close(form);
+                    File.Delete(kept);
+                    Directory.Delete(folder, true);
+                    Ui.Exec("UPDATE general_config SET BackupDestination = '' WHERE CompanyID = 1");
+                }
+            });
+        }
+
+        [Fact]
         public void TheServerBacksUpByItselfAtTheChosenTime()
         {
             Navigator.Sta(() =>
