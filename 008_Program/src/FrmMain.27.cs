@@ -40,10 +40,11 @@ namespace Program
                         // transType is put back to Recurring before the layout is prepared.
                         this.transType = FrmMain.TransType.Recurring;
                         this.PrepareScreenLayout(FrmMain.ScreenLayout.TransSearch);
-                        // The recurring flags are cleared so later invoices are not treated as
-                        // edits of the recurring record that was just left.
+                        // The recurring flags and selTransID are cleared so later invoices and
+                        // bookmarks are not treated as edits of the recurring record just left.
                         this.isRecurringTrans = false;
                         this.origRecurringTransID = 0;
+                        this.selTransID = 0;
                         // Edit and Remove are only offered when the grid holds at least one row.
                         // With an empty list they are hidden, because those handlers need a
                         // selected row.
@@ -472,17 +473,17 @@ namespace Program
                     // record but does not change the screen.
                     if (this.GrdTransSearch[this.cTransSearchTotDue.Index, this.GrdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString().ToLower() == "cash invoice")
                     {
+                        this.isRecurringTrans = true;
                         this.GotoCashInvoice();
                         this.transState = FrmMain.TransState.Edit;
                         this.LblNavBar_Title.Text = "Cash Invoice (Recurring - Edit)";
-                        this.isRecurringTrans = true;
                     }
                     else if (this.GrdTransSearch[this.cTransSearchTotDue.Index, this.GrdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString().ToLower() == "account invoice" && this.doAccountInvoices)
                     {
+                        this.isRecurringTrans = true;
                         this.GotoAccountInvoice();
                         this.transState = FrmMain.TransState.Edit;
                         this.LblNavBar_Title.Text = "Account Invoice (Recurring - Edit)";
-                        this.isRecurringTrans = true;
                     }
                 }
                 else

@@ -268,6 +268,7 @@ namespace Program
                     PrepareScreenLayout(ScreenLayout.TransSearch);
                     isRecurringTrans = false;
                     origRecurringTransID = 0;
+                    selTransID = 0;
                     // Only top-level recurring headers (TransGroup 0) are listed, newest first,
                     // capped at 200 rows.
                     string sqlCommand = string.Format("SELECT * FROM recurring WHERE TransGroup = 0 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200;", companyID);

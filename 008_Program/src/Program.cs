@@ -270,6 +270,9 @@ namespace Program
                 else
                 {
                     e.Handled = true;
+                    // A shortcut starts a real document, not a recurring one.
+                    isRecurringTrans = false;
+                    origRecurringTransID = 0;
                     GotoAccountInvoice();
                 }
             }
@@ -297,6 +300,9 @@ namespace Program
                 else
                 {
                     e.Handled = true;
+                    // A shortcut starts a real document, not a recurring one.
+                    isRecurringTrans = false;
+                    origRecurringTransID = 0;
                     GotoCashInvoice();
                 }
             }

@@ -396,14 +396,35 @@ namespace Tests
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
 
-                // A sale parked right after is a new bookmark of its own; the sale is a real one again (Next, not the recurring OK).
-                int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
-                Ui.Call(f, "GotoCashInvoice");
-                Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
-                Sell(f, "S8-REC");
-                Key(f, Keys.Control | Keys.B);
-                Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
-                Assert.Equal("S8-REC", Value("SELECT ProductCode FROM bookmarks_items WHERE CompanyID = @C AND RelatedID = (SELECT MAX(TransID) FROM bookmarks WHERE CompanyID = @C)", f));
+                // A sale parked right after the run, or after an edit left with Prev or saved with OK, is a new bookmark of its own;
+                // the sale is a real one again (Next, not the recurring OK).
+                foreach (string leave in new[] { "", "BtnPrev_Click", "BtnNext_Click" })
+                {
+                    if (leave != "")
+                    {
+                        Ui.Call(f, "GotoRecurring");
+                        Ui.Click(f, "BtnEdit_Click");
+                        // An edited row ends with OK, as a new one does.
+                        Assert.Equal("OK", C<Button>(f, "BtnNavBar_Next").Text);
+                        Ui.Click(f, leave);
+                    }
+                    int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    Ui.Call(f, "GotoCashInvoice");
+                    Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
+                    Sell(f, "S8-REC");
+                    Key(f, Keys.Control | Keys.B);
+                    Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                    Assert.Equal("S8-REC", Value("SELECT ProductCode FROM bookmarks_items WHERE CompanyID = @C AND RelatedID = (SELECT MAX(TransID) FROM bookmarks WHERE CompanyID = @C)", f));
+                }
+
+                // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one.
+                foreach (Keys key in new[] { Keys.A, Keys.C })
+                {
+                    Ui.Call(f, "GotoRecurring");
+                    Ui.Click(f, "BtnEdit_Click");
+                    Key(f, Keys.Control | key);
+                    Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
+                }
             }
             finally { f.Dispose(); }
         }
