@@ -270,7 +270,8 @@ namespace Program
                 else
                 {
                     e.Handled = true;
-                    // A shortcut starts a real document, not a recurring one.
+                    // A shortcut starts a real document, not a recurring one, nor an edit of it.
+                    if (origRecurringTransID > 0) selTransID = 0;
                     isRecurringTrans = false;
                     origRecurringTransID = 0;
                     GotoAccountInvoice();
@@ -300,7 +301,8 @@ namespace Program
                 else
                 {
                     e.Handled = true;
-                    // A shortcut starts a real document, not a recurring one.
+                    // A shortcut starts a real document, not a recurring one, nor an edit of it.
+                    if (origRecurringTransID > 0) selTransID = 0;
                     isRecurringTrans = false;
                     origRecurringTransID = 0;
                     GotoCashInvoice();

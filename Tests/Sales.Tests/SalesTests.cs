@@ -417,13 +417,16 @@ namespace Tests
                     Assert.Equal("S8-REC", Value("SELECT ProductCode FROM bookmarks_items WHERE CompanyID = @C AND RelatedID = (SELECT MAX(TransID) FROM bookmarks WHERE CompanyID = @C)", f));
                 }
 
-                // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one.
+                // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one, and parks as a new bookmark.
                 foreach (Keys key in new[] { Keys.A, Keys.C })
                 {
                     Ui.Call(f, "GotoRecurring");
                     Ui.Click(f, "BtnEdit_Click");
                     Key(f, Keys.Control | key);
                     Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
+                    int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    Key(f, Keys.Control | Keys.B);
+                    Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
                 }
             }
             finally { f.Dispose(); }
