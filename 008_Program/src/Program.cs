@@ -270,6 +270,10 @@ namespace Program
                 else
                 {
                     e.Handled = true;
+                    // A shortcut starts a real document, not a recurring one, nor an edit of it.
+                    if (origRecurringTransID > 0) selTransID = 0;
+                    isRecurringTrans = false;
+                    origRecurringTransID = 0;
                     GotoAccountInvoice();
                 }
             }
@@ -297,6 +301,10 @@ namespace Program
                 else
                 {
                     e.Handled = true;
+                    // A shortcut starts a real document, not a recurring one, nor an edit of it.
+                    if (origRecurringTransID > 0) selTransID = 0;
+                    isRecurringTrans = false;
+                    origRecurringTransID = 0;
                     GotoCashInvoice();
                 }
             }
