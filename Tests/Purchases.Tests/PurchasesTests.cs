@@ -750,29 +750,11 @@ namespace Tests
         }
 
         [Fact]
-        public void EditedAccountPurchaseOfACompanyWithoutAVatNumberKeepsTheCompanysTaxRate()
+        public void AccountPurchaseOfACompanyWithoutAVatNumberTakesTheCompanysTaxRateForListedItemsAndKeepsItWhenEdited()
         {
             // The tests' company has no VAT number and a rate of 0; the item's own rate is 15.
             FrmMain f = Start();
             Ui.Exec("UPDATE suppliers SET TaxOnInvoice = 'Inclusive' WHERE CompanyID = 1 AND SupplierID = " + Sup);
-            Purchase(f, "GotoAccountPurchase", "PT-INV21");
-            FindPrevious(f, "Account Purchase", "PT-INV21");
-            Ui.Click(f, "BtnTransEdit_Click");
-            Type(C<DataGridView>(f, "GrdTrans"), Col(f, "cQty"), 0, "2");
-            Ui.Click(f, "BtnNext_Click");
-            Ui.Click(f, "BtnNext_Click");
-            Ui.Pump();
-            Assert.Empty(Messages);
-            Assert.Equal("20.00|0.0000", Ui.Scalar("SELECT CONCAT(TotalIncl, '|', TotalVAT) FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV21' AND SupplierID = " + Sup));
-            f.Dispose();
-        }
-
-        [Fact]
-        public void ItemPickedFromTheListOfACompanyWithoutAVatNumberGetsTheCompanysTaxRateAsWhenTyped()
-        {
-            // The tests' company has no VAT number and a rate of 0; the item's own rate is 15.
-            FrmMain f = Start();
-            Ui.Exec("UPDATE suppliers SET TaxOnInvoice = 'Exclusive' WHERE CompanyID = 1 AND SupplierID = " + Sup);
             Ui.Call(f, "GotoAccountPurchase");
             ChooseSupplier(f);
             EnterItem(f, "PT-ITEM");
@@ -788,8 +770,18 @@ namespace Tests
             Ui.Click(f, "BtnNext_Click");
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
+            string totals = "SELECT CONCAT(TotalIncl, '|', TotalVAT) FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV22' AND SupplierID = " + Sup;
             Assert.Empty(Messages);
-            Assert.Equal("30.00|0.0000", Ui.Scalar("SELECT CONCAT(TotalIncl, '|', TotalVAT) FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV22' AND SupplierID = " + Sup));
+            Assert.Equal("30.00|0.0000", Ui.Scalar(totals));
+            // Edited, the three lines keep the company's rate.
+            FindPrevious(f, "Account Purchase", "PT-INV22");
+            Ui.Click(f, "BtnTransEdit_Click");
+            Type(C<DataGridView>(f, "GrdTrans"), Col(f, "cQty"), 0, "2");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(Messages);
+            Assert.Equal("40.00|0.0000", Ui.Scalar(totals));
             f.Dispose();
         }
 
