@@ -40,11 +40,9 @@ namespace Program
                         // transType is put back to Recurring before the layout is prepared.
                         this.transType = FrmMain.TransType.Recurring;
                         this.PrepareScreenLayout(FrmMain.ScreenLayout.TransSearch);
-                        // The recurring flags and selTransID are cleared so later invoices and
-                        // bookmarks are not treated as edits of the recurring record just left.
-                        this.isRecurringTrans = false;
-                        this.origRecurringTransID = 0;
-                        this.selTransID = 0;
+                        // The recurring edit ends, so later invoices and bookmarks are not
+                        // treated as edits of the recurring record just left.
+                        this.EndRecurringTrans();
                         // Edit and Remove are only offered when the grid holds at least one row.
                         // With an empty list they are hidden, because those handlers need a
                         // selected row.

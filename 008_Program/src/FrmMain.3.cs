@@ -214,6 +214,17 @@ namespace Program
 
         #region Recurring Transactions
 
+        /// <summary>
+        /// Ends a recurring add or edit, so that the next document is a real one and an edited
+        /// recurring record's TransID, kept in selTransID, is not taken as a bookmark's.
+        /// </summary>
+        private void EndRecurringTrans()
+        {
+            if (origRecurringTransID > 0) selTransID = 0;
+            isRecurringTrans = false;
+            origRecurringTransID = 0;
+        }
+
         private void BtnRecurringTransChoose_CashInvoice_Click(object sender, EventArgs e)
         {
             GotoCashInvoice();
@@ -266,9 +277,7 @@ namespace Program
                     transType = TransType.Recurring;
                     transState = TransState.NA;
                     PrepareScreenLayout(ScreenLayout.TransSearch);
-                    isRecurringTrans = false;
-                    origRecurringTransID = 0;
-                    selTransID = 0;
+                    EndRecurringTrans();
                     // Only top-level recurring headers (TransGroup 0) are listed, newest first,
                     // capped at 200 rows.
                     string sqlCommand = string.Format("SELECT * FROM recurring WHERE TransGroup = 0 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200;", companyID);

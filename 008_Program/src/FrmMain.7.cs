@@ -177,8 +177,7 @@ namespace Program
                     navBarText = programName;
                     // No recurring invoice is being built once the menu shows, so a document
                     // started from it is a real one.
-                    isRecurringTrans = false;
-                    origRecurringTransID = 0;
+                    EndRecurringTrans();
 
                     // On the first page the left button closes the program. Later it goes back,
                     // and the "More" button is shown disabled.

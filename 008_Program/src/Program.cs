@@ -271,9 +271,7 @@ namespace Program
                 {
                     e.Handled = true;
                     // A shortcut starts a real document, not a recurring one, nor an edit of it.
-                    if (origRecurringTransID > 0) selTransID = 0;
-                    isRecurringTrans = false;
-                    origRecurringTransID = 0;
+                    EndRecurringTrans();
                     GotoAccountInvoice();
                 }
             }
@@ -302,9 +300,7 @@ namespace Program
                 {
                     e.Handled = true;
                     // A shortcut starts a real document, not a recurring one, nor an edit of it.
-                    if (origRecurringTransID > 0) selTransID = 0;
-                    isRecurringTrans = false;
-                    origRecurringTransID = 0;
+                    EndRecurringTrans();
                     GotoCashInvoice();
                 }
             }
