@@ -261,6 +261,8 @@ namespace Program
                 
                 Application.DoEvents();
                 VoidCommonTransaction();
+                // As after a parked sale, the next document is a new one.
+                selTransID = 0;
                 // After a new recurring account invoice the screen returns to client search for
                 // the next entry; after an edit it goes back to the recurring list.
                 if (transState == TransState.Add)
@@ -352,9 +354,9 @@ namespace Program
                 cmmMySql.Parameters.Clear();
 
                 // Old item rows are removed before the grid rows are written again, so an edit
-                // replaces the full item list rather than adding to it.
-                if (selTransID > 0)
-                    sqlCommand.AppendFormat("DELETE FROM recurring_items WHERE RelatedID = '{0}' AND CompanyID = {1};\r\n", selTransID, companyID);
+                // replaces the full item list rather than adding to it; a new header has none.
+                if (origRecurringTransID > 0)
+                    sqlCommand.AppendFormat("DELETE FROM recurring_items WHERE RelatedID = '{0}' AND CompanyID = {1};\r\n", origRecurringTransID, companyID);
 
                 foreach (DataGridViewRow row in GrdTrans.Rows)
                 {

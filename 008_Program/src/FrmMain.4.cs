@@ -398,6 +398,15 @@ namespace Program
             {
                 int bookmarkID = 0;
 
+                // A recurring screen is parked as the ordinary sale it shows, as Ctrl+A and Ctrl+C
+                // make it: a new bookmark that leaves the template as it was, then a new sale.
+                if (isRecurringTrans)
+                {
+                    EndRecurringTrans();
+                    transState = TransState.Add;
+                    PrepareScreenLayout(ScreenLayout.TransCommon);
+                }
+
                 // selTransID is saved first because AddBookmark's outcome decides the message, and
                 // selTransID is reset to 0 after success. A value of 0 means a new bookmark; any
                 // other value means an update.
@@ -647,6 +656,9 @@ namespace Program
             VoidCommonTransaction();
 
             selTransID = 0;
+            // Searched from a recurring screen, a bookmark taken back (or Prev) is a real new document.
+            if (isRecurringTrans) transState = TransState.Add;
+            EndRecurringTrans();
 
             BtnTransSearchSelection.Image = null;
             BtnTransSearchSelection.TextAlign = ContentAlignment.MiddleRight;

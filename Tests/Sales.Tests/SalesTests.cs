@@ -358,6 +358,13 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-BMK", g[code, 0].EditedFormattedValue.ToString());
                 Assert.Equal(23m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
+
+                // Sold, the sale taken back leaves a new one: the next parked sale is a new bookmark, not an update of this one.
+                int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                CashSale(f, "S8-BMK");
+                Sell(f, "S8-BMK");
+                Key(f, Keys.Control | Keys.B);
+                Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
             }
             finally { f.Dispose(); }
         }
@@ -417,15 +424,42 @@ namespace Tests
                     Assert.Equal("S8-REC", Value("SELECT ProductCode FROM bookmarks_items WHERE CompanyID = @C AND RelatedID = (SELECT MAX(TransID) FROM bookmarks WHERE CompanyID = @C)", f));
                 }
 
-                // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one, and parks as a new bookmark.
-                foreach (Keys key in new[] { Keys.A, Keys.C })
+                // A bookmark searched from an edited row comes back as a real sale (Next, not OK). Left for a new template, its
+                // number deletes no template's lines, and a sale parked after that template is a new bookmark.
+                Ui.Call(f, "GotoRecurring");
+                Ui.Click(f, "BtnEdit_Click");
+                Key(f, Keys.Control | Keys.Shift | Keys.B);
+                // A template line under the number of the bookmark taken back (one left by an earlier run is removed first).
+                Ui.Exec("DELETE FROM recurring_items WHERE Description = 'S8-KEEP'; INSERT INTO recurring_items SET CompanyID = @p0, RelatedID = @p1, Description = 'S8-KEEP'",
+                    Company(f), list[C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, 0].Value);
+                list.CurrentCell = list[0, 0];
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
+                Ui.Click(f, "BtnPrev_Click");
+                Ui.Call(f, "GotoRecurring");
+                Ui.Click(f, "BtnAdd_Click");
+                Ui.Click(f, "BtnRecurringTransChoose_Account_Click");
+                if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-REC1");
+                Sell(f, "S8-REC");
+                Ui.Click(f, "BtnNext_Click");
+                Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM recurring_items WHERE CompanyID = @C AND Description = 'S8-KEEP'", f)));
+                Ui.Click(f, "BtnPrev_Click");
+                int parked = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-REC");
+                Key(f, Keys.Control | Keys.B);
+                Assert.Equal(parked + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+
+                // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one, and parks as a new bookmark;
+                // Ctrl+B on the edited row parks it as a new bookmark too, and a real invoice follows.
+                foreach (Keys key in new[] { Keys.A, Keys.C, Keys.B })
                 {
                     Ui.Call(f, "GotoRecurring");
                     Ui.Click(f, "BtnEdit_Click");
-                    Key(f, Keys.Control | key);
-                    Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
                     int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    if (key != Keys.B) Key(f, Keys.Control | key);
                     Key(f, Keys.Control | Keys.B);
+                    Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
                     Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
                 }
             }
