@@ -261,8 +261,6 @@ namespace Program
                 
                 Application.DoEvents();
                 VoidCommonTransaction();
-                // As after a parked sale, the next document is a new one.
-                selTransID = 0;
                 // After a new recurring account invoice the screen returns to client search for
                 // the next entry; after an edit it goes back to the recurring list.
                 if (transState == TransState.Add)

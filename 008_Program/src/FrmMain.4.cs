@@ -407,10 +407,10 @@ namespace Program
                     PrepareScreenLayout(ScreenLayout.TransCommon);
                 }
 
-                // selTransID is saved first because AddBookmark's outcome decides the message, and
-                // selTransID is reset to 0 after success. A value of 0 means a new bookmark; any
-                // other value means an update.
-                int origSelTransID = selTransID;
+                // The number of the bookmark taken back (selBookmarkID) is saved first because
+                // AddBookmark's outcome decides the message, and it is reset to 0 after success. A
+                // value of 0 means a new bookmark; any other value means an update.
+                int origSelTransID = selBookmarkID;
 
                 string result = AddBookmark();
 
@@ -469,9 +469,9 @@ namespace Program
             else if (transType == TransType.Quotation)
                 bookmarkStr = quotationDefaultName;
 
-            // A selTransID of 0 means a new bookmark: a number is reserved per company as MAX + 1,
-            // starting at 1. Otherwise the existing bookmark is rewritten in place.
-            if (selTransID == 0)
+            // A selBookmarkID of 0 means a new bookmark: a number is reserved per company as MAX + 1,
+            // starting at 1. Otherwise the bookmark taken back is rewritten in place.
+            if (selBookmarkID == 0)
             {
                 cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM bookmarks WHERE CompanyID = {0}", companyID);
                 tempTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
@@ -482,7 +482,7 @@ namespace Program
             }
             else
             {
-                tempTransID = selTransID;
+                tempTransID = selBookmarkID;
             }
 
             MySqlTransaction myTrans = cnnMySql.BeginTransaction();
@@ -537,11 +537,11 @@ namespace Program
 
                 updateItemsSQL.AppendFormat("UPDATE bookmarks SET {0} WHERE TransID = {1} AND CompanyID = {2};\r\n", txtUpdateQuery.ToString(), tempTransID, companyID);
 
-                if (selTransID > 0)
+                if (selBookmarkID > 0)
                 {
                     // On update, the old items are deleted before the current grid rows are
                     // re-inserted, so the item list always mirrors the grid.
-                    updateItemsSQL.AppendFormat("DELETE FROM bookmarks_items WHERE RelatedID = '{0}' AND CompanyID = {1};\r\n", selTransID, companyID);
+                    updateItemsSQL.AppendFormat("DELETE FROM bookmarks_items WHERE RelatedID = '{0}' AND CompanyID = {1};\r\n", selBookmarkID, companyID);
                 }
 
                 foreach (DataGridViewRow r in GrdTrans.Rows)

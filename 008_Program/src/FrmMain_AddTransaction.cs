@@ -184,9 +184,6 @@ namespace Program
                 cmmMySql.ExecuteNonQuery();
 
                 trans.Commit();
-                // A saved document leaves a new one on the screen, as a parked one does, so the
-                // number of a bookmark it was taken back from is not updated by the next bookmark.
-                selTransID = 0;
 
                 //set return value
                 return "|" + transactionID.ToString();

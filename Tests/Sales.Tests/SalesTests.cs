@@ -457,9 +457,9 @@ namespace Tests
                     Ui.Call(f, "GotoRecurring");
                     Ui.Click(f, "BtnEdit_Click");
                     int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
-                    if (key != Keys.B) Key(f, Keys.Control | key);
-                    Key(f, Keys.Control | Keys.B);
+                    Key(f, Keys.Control | key);
                     Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
+                    if (key != Keys.B) Key(f, Keys.Control | Keys.B);
                     Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
                 }
             }
@@ -930,6 +930,16 @@ namespace Tests
                 Assert.Equal(C<TabPage>(f, "TabPage_TransSearch"), Page(f));
                 int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index;
                 Assert.Contains(invoice, C<DataGridView>(f, "GrdTransSearch").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[docNo].Value?.ToString()));
+
+                // Parked while it is edited again, the invoice is a new bookmark: its number is no bookmark's.
+                int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                Key(f, Keys.Control | Keys.T);
+                Choose(f, "BtnTransSearchSelection", "Account Invoices");
+                SelectListed(f, invoice);
+                Ui.Call(f, "ShowTransOptions");
+                Ui.Click(f, "BtnTransEdit_Click");
+                Key(f, Keys.Control | Keys.B);
+                Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
             }
             finally { f.Dispose(); }
         }
