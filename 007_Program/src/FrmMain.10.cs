@@ -181,8 +181,8 @@ namespace Program
             GrdItemSearch[cSearchItemCode.Index, newRow].Value = TxtItemCode.Text;
             GrdItemSearch[cSearchDescription.Index, newRow].Value = TxtDescription.Text;
             GrdItemSearch[cSearchQtyAvailable.Index, newRow].Value = TxtQty.Text;
-            // The unit price column shows the cost as typed, not the VAT-raised costIncl above.
-            GrdItemSearch[cSearchUnitPrice.Index, newRow].Value = TxtCostPrice.Text;
+            // The unit price column shows costIncl, VAT-raised above for an inclusive supplier.
+            GrdItemSearch[cSearchUnitPrice.Index, newRow].Value = FormatToDecimal(costIncl.ToString(), 2, false);
             GrdItemSearch[cSearchUnitTax.Index, newRow].Value = retailUnitTax.ToString();
             GrdItemSearch[cSearchTaxRate.Index, newRow].Value = vatRate.ToString();
 
@@ -193,6 +193,8 @@ namespace Program
 
             GrdItemSearch[cSearchItemID.Index, newRow].Value = itemID;
             GrdItemSearch[cSearchMaxDiscount.Index, newRow].Value = TxtMaxDiscount.Text;
+            GrdItemSearch[cSearchSellingPriceExcl.Index, newRow].Value = TxtSellingPrice.Text;
+            GrdItemSearch[cSearchSellingPriceIncl.Index, newRow].Value = TxtSellingIncl.Text;
             // New and edited rows get every flag column reset to "0", whatever the item held
             // before.
             GrdItemSearch[cSearchIsNegativeItem.Index, newRow].Value = "0";

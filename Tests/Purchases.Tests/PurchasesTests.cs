@@ -551,10 +551,15 @@ namespace Tests
             string where = " FROM products WHERE CompanyID = 1 AND ProductCode = 'PT-ITEM2'";
             Assert.Equal(60m, Dec("SELECT SellingPrice" + where));
             Ui.Click(f, "BtnPrev_Click");
+            DataGridView s = C<DataGridView>(f, "GrdItemSearch");
+            s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];   // the new item, at the top of the list
+            s.Rows[0].Selected = true;
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("69.00", C<DataGridView>(f, "GrdTrans")[Col(f, "cSellingPrice"), 0].Value.ToString().Trim());
+            Ui.Click(f, "BtnItemSearch_Click");
 
             C<TextBox>(f, "TxtItemSearch").Text = "PT-ITEM2";
             Ui.Call(f, "SearchForItemFromItemSearch");
-            DataGridView s = C<DataGridView>(f, "GrdItemSearch");
             s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];
             s.Rows[0].Selected = true;
             Ui.Click(f, "BtnEdit_Click");
@@ -752,8 +757,13 @@ namespace Tests
         [Fact]
         public void AccountPurchaseOfACompanyWithoutAVatNumberTakesTheCompanysTaxRateForListedItemsAndKeepsItWhenEdited()
         {
-            // The tests' company has no VAT number and a rate of 0; the item's own rate is 15.
-            FrmMain f = Start();
+            // The tests' company has no VAT number and a rate of 0, which the form reads as it starts: here 10,
+            // so that an inclusive price is above the cost. The item's own rate is 15.
+            TestDb.EnsureSetup();
+            Ui.Exec("UPDATE companies SET VATrate = 10 WHERE ID = 1");
+            FrmMain f;
+            try { f = Start(); }
+            finally { Ui.Exec("UPDATE companies SET VATrate = 0 WHERE ID = 1"); }
             Ui.Exec("UPDATE suppliers SET TaxOnInvoice = 'Inclusive' WHERE CompanyID = 1 AND SupplierID = " + Sup);
             Ui.Call(f, "GotoAccountPurchase");
             ChooseSupplier(f);
@@ -772,7 +782,7 @@ namespace Tests
             Ui.Pump();
             string totals = "SELECT CONCAT(TotalIncl, '|', TotalVAT) FROM credit_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV22' AND SupplierID = " + Sup;
             Assert.Empty(Messages);
-            Assert.Equal("30.00|0.0000", Ui.Scalar(totals));
+            Assert.Equal("33.00|3.0000", Ui.Scalar(totals));
             // Edited, the three lines keep the company's rate.
             FindPrevious(f, "Account Purchase", "PT-INV22");
             Ui.Click(f, "BtnTransEdit_Click");
@@ -781,7 +791,7 @@ namespace Tests
             Ui.Click(f, "BtnNext_Click");
             Ui.Pump();
             Assert.Empty(Messages);
-            Assert.Equal("40.00|0.0000", Ui.Scalar(totals));
+            Assert.Equal("44.00|4.0000", Ui.Scalar(totals));
             f.Dispose();
         }
 
