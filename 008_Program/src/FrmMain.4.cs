@@ -398,9 +398,10 @@ namespace Program
             {
                 int bookmarkID = 0;
 
-                // A recurring screen is parked as the ordinary sale it shows, as Ctrl+A and Ctrl+C
-                // make it: a new bookmark that leaves the template as it was, then a new sale.
-                if (isRecurringTrans)
+                // A recurring or edited document is parked as the ordinary sale it shows, as Ctrl+A
+                // and Ctrl+C make it: a new bookmark that leaves the template or saved document as
+                // it was, then a new sale.
+                if (isRecurringTrans || transState == TransState.Edit)
                 {
                     EndRecurringTrans();
                     transState = TransState.Add;
