@@ -657,8 +657,9 @@ namespace Program
             VoidCommonTransaction();
 
             selTransID = 0;
-            // Searched from a recurring screen, a bookmark taken back (or Prev) is a real new document.
-            if (isRecurringTrans) transState = TransState.Add;
+            // Searched from a recurring or edited document, which is voided above, a bookmark taken
+            // back (or Prev) is a real new document.
+            if (isRecurringTrans || transState == TransState.Edit) transState = TransState.Add;
             EndRecurringTrans();
 
             BtnTransSearchSelection.Image = null;

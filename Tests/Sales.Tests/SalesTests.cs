@@ -931,16 +931,21 @@ namespace Tests
                 int docNo = C<DataGridViewColumn>(f, "cTransSearchDocNo").Index;
                 Assert.Contains(invoice, C<DataGridView>(f, "GrdTransSearch").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[docNo].Value?.ToString()));
 
-                // Parked while it is edited again, the invoice is a new bookmark (its number is no bookmark's), and a new sale follows.
-                int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
-                Key(f, Keys.Control | Keys.T);
-                Choose(f, "BtnTransSearchSelection", "Account Invoices");
-                SelectListed(f, invoice);
-                Ui.Call(f, "ShowTransOptions");
-                Ui.Click(f, "BtnTransEdit_Click");
-                Key(f, Keys.Control | Keys.B);
-                Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
-                Assert.Equal("Account Invoice", C<Label>(f, "LblNavBar_Title").Text.Trim());
+                // Parked while it is edited again, the invoice is a new bookmark (its number is no bookmark's); parked, or left
+                // for the bookmarks and back, a new sale follows.
+                foreach (Keys key in new[] { Keys.Control | Keys.B, Keys.Control | Keys.Shift | Keys.B })
+                {
+                    int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    Key(f, Keys.Control | Keys.T);
+                    Choose(f, "BtnTransSearchSelection", "Account Invoices");
+                    SelectListed(f, invoice);
+                    Ui.Call(f, "ShowTransOptions");
+                    Ui.Click(f, "BtnTransEdit_Click");
+                    Key(f, key);
+                    if (key.HasFlag(Keys.Shift)) Ui.Click(f, "BtnPrev_Click");
+                    else Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                    Assert.Equal("Account Invoice", C<Label>(f, "LblNavBar_Title").Text.Trim());
+                }
             }
             finally { f.Dispose(); }
         }
