@@ -215,12 +215,10 @@ namespace Program
         #region Recurring Transactions
 
         /// <summary>
-        /// Ends a recurring add or edit, so that the next document is a real one and an edited
-        /// recurring record's TransID, kept in selTransID, is not taken as a bookmark's.
+        /// Ends a recurring add or edit, so that the next document is a real one.
         /// </summary>
         private void EndRecurringTrans()
         {
-            if (origRecurringTransID > 0) selTransID = 0;
             isRecurringTrans = false;
             origRecurringTransID = 0;
         }
