@@ -372,7 +372,8 @@ namespace Tests
         [Fact]
         public void RecurringAccountInvoiceIsSavedListedAndInvoiced()
         {
-            FrmMain f = Start("", "BtnMessageCancel");
+            // The template line an earlier run put under a bookmark's number (below) would come back in a new template of that number.
+            FrmMain f = Start("DELETE FROM recurring_items WHERE Description = 'S8-KEEP'", "BtnMessageCancel");
             try
             {
                 AddProduct(f, "S8-REC", 5, 10);
@@ -429,8 +430,8 @@ namespace Tests
                 Ui.Call(f, "GotoRecurring");
                 Ui.Click(f, "BtnEdit_Click");
                 Key(f, Keys.Control | Keys.Shift | Keys.B);
-                // A template line under the number of the bookmark taken back (one left by an earlier run is removed first).
-                Ui.Exec("DELETE FROM recurring_items WHERE Description = 'S8-KEEP'; INSERT INTO recurring_items SET CompanyID = @p0, RelatedID = @p1, Description = 'S8-KEEP'",
+                // A template line under the number of the bookmark taken back.
+                Ui.Exec("INSERT INTO recurring_items SET CompanyID = @p0, RelatedID = @p1, Description = 'S8-KEEP'",
                     Company(f), list[C<DataGridViewColumn>(f, "cTransSearchDocNo").Index, 0].Value);
                 list.CurrentCell = list[0, 0];
                 Ui.Click(f, "BtnNext_Click");
