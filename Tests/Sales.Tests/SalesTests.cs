@@ -125,6 +125,9 @@ namespace Tests
 
         static object Value(string sql, FrmMain f) => Ui.Scalar(sql.Replace("@C", Company(f).ToString()));
 
+        /// <summary>How many bookmarks the company has.</summary>
+        static int Bookmarks(FrmMain f) => Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+
         [Fact]
         public void StartsOnTheNavigatorsCompanyAndShowsTheMenu()
         {
@@ -360,11 +363,11 @@ namespace Tests
                 Assert.Equal(23m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
 
                 // Sold, the sale taken back leaves a new one: the next parked sale is a new bookmark, not an update of this one.
-                int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                int bookmarks = Bookmarks(f);
                 CashSale(f, "S8-BMK");
                 Sell(f, "S8-BMK");
                 Key(f, Keys.Control | Keys.B);
-                Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                Assert.Equal(bookmarks + 1, Bookmarks(f));
             }
             finally { f.Dispose(); }
         }
@@ -416,12 +419,12 @@ namespace Tests
                         Assert.Equal("OK", C<Button>(f, "BtnNavBar_Next").Text);
                         Ui.Click(f, leave);
                     }
-                    int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    int bookmarks = Bookmarks(f);
                     Ui.Call(f, "GotoCashInvoice");
                     Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
                     Sell(f, "S8-REC");
                     Key(f, Keys.Control | Keys.B);
-                    Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                    Assert.Equal(bookmarks + 1, Bookmarks(f));
                     Assert.Equal("S8-REC", Value("SELECT ProductCode FROM bookmarks_items WHERE CompanyID = @C AND RelatedID = (SELECT MAX(TransID) FROM bookmarks WHERE CompanyID = @C)", f));
                 }
 
@@ -445,11 +448,11 @@ namespace Tests
                 Ui.Click(f, "BtnNext_Click");
                 Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM recurring_items WHERE CompanyID = @C AND Description = 'S8-KEEP'", f)));
                 Ui.Click(f, "BtnPrev_Click");
-                int parked = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                int parked = Bookmarks(f);
                 Ui.Call(f, "GotoCashInvoice");
                 Sell(f, "S8-REC");
                 Key(f, Keys.Control | Keys.B);
-                Assert.Equal(parked + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                Assert.Equal(parked + 1, Bookmarks(f));
 
                 // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one, and parks as a new bookmark;
                 // Ctrl+B on the edited row parks it as a new bookmark too, and a real invoice follows.
@@ -457,11 +460,11 @@ namespace Tests
                 {
                     Ui.Call(f, "GotoRecurring");
                     Ui.Click(f, "BtnEdit_Click");
-                    int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    int bookmarks = Bookmarks(f);
                     Key(f, Keys.Control | key);
                     Assert.Equal("Next", C<Button>(f, "BtnNavBar_Next").Text);
                     if (key != Keys.B) Key(f, Keys.Control | Keys.B);
-                    Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                    Assert.Equal(bookmarks + 1, Bookmarks(f));
                 }
             }
             finally { f.Dispose(); }
@@ -936,7 +939,7 @@ namespace Tests
                 // for the bookmarks and back, a new sale follows.
                 foreach (Keys key in new[] { Keys.Control | Keys.B, Keys.Control | Keys.Shift | Keys.B })
                 {
-                    int bookmarks = Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f));
+                    int bookmarks = Bookmarks(f);
                     Key(f, Keys.Control | Keys.T);
                     Choose(f, "BtnTransSearchSelection", "Account Invoices");
                     SelectListed(f, invoice);
@@ -944,7 +947,7 @@ namespace Tests
                     Ui.Click(f, "BtnTransEdit_Click");
                     Key(f, key);
                     if (key.HasFlag(Keys.Shift)) Ui.Click(f, "BtnPrev_Click");
-                    else Assert.Equal(bookmarks + 1, Convert.ToInt32(Value("SELECT COUNT(*) FROM bookmarks WHERE CompanyID = @C", f)));
+                    else Assert.Equal(bookmarks + 1, Bookmarks(f));
                     Assert.Equal("Account Invoice", C<Label>(f, "LblNavBar_Title").Text.Trim());
                 }
             }
