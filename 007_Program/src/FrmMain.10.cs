@@ -159,9 +159,10 @@ namespace Program
             decimal retailUnitTax;
             retailUnitTax = 0;
 
-            // Both texts are parsed with the invariant culture set in the constructor, so "." is
-            // the decimal mark. Group spaces are removed first.
-            decimal costIncl = Convert.ToDecimal((TxtCostPrice.Text.Replace(" ", "")));
+            // Products are priced at cost and services at their selling price, as FillItemSearchGrid
+            // does. Both texts are parsed with the invariant culture set in the constructor, so "."
+            // is the decimal mark. Group spaces are removed first.
+            decimal costIncl = Convert.ToDecimal(((OptProduct.Checked ? TxtCostPrice : TxtSellingPrice).Text.Replace(" ", "")));
             decimal vatRate = isVatRegistered ? Convert.ToDecimal(TxtVAT.Text) : this.vatRate;
 
             if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)

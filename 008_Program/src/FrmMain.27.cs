@@ -461,9 +461,11 @@ namespace Program
                 if (this.GrdTransSearch.SelectedRows.Count > 0)
                 {
                     // The document number column holds the recurring record ID, which is also kept
-                    // as origRecurringTransID for the later update.
+                    // as origRecurringTransID for the later update. A template is no bookmark taken
+                    // back, so a bookmark parked from it is a new one.
                     string s = this.GrdTransSearch[this.cTransSearchDocNo.Index, this.GrdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString();
                     this.selTransID = Convert.ToInt32(s);
+                    this.selBookmarkID = 0;
                     this.origRecurringTransID = Convert.ToInt32(s);
                     this.LoadSelTrans("recurring", s);
                     // The TotDue column is compared with the transaction type name here. Account

@@ -566,8 +566,11 @@ namespace Tests
             C<TextBox>(f, "TxtSellingPrice").Text = "80";
             Ui.Call(f, "TxtSellingPrice_Leave", null, EventArgs.Empty);
             Assert.Equal("100.00", C<TextBox>(f, "TxtMup").Text);
+            C<RadioButton>(f, "OptService").PerformClick();
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(80m, Dec("SELECT SellingPrice" + where));
+            // A service's row is priced at its selling price, as the filled list prices it.
+            Assert.Equal("80.00", s[Col(f, "cSearchUnitPrice"), 0].Value.ToString().Trim());
 
             s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];
             s.Rows[0].Selected = true;

@@ -455,9 +455,15 @@ namespace Tests
                 Assert.Equal(parked + 1, Bookmarks(f));
 
                 // Ctrl+A or Ctrl+C from an edited row starts a real invoice (Next), not a recurring one, and parks as a new bookmark;
-                // Ctrl+B on the edited row parks it as a new bookmark too, and a real invoice follows.
+                // Ctrl+B on the edited row parks it as a new bookmark too, and a real invoice follows. Each time a bookmark was
+                // taken back and left unparked first, and it is not the one parked.
                 foreach (Keys key in new[] { Keys.A, Keys.C, Keys.B })
                 {
+                    Ui.Call(f, "GotoCashInvoice");
+                    Key(f, Keys.Control | Keys.Shift | Keys.B);
+                    list.CurrentCell = list[0, 0];
+                    Ui.Click(f, "BtnNext_Click");
+                    Ui.Click(f, "BtnPrev_Click");
                     Ui.Call(f, "GotoRecurring");
                     Ui.Click(f, "BtnEdit_Click");
                     int bookmarks = Bookmarks(f);
