@@ -411,7 +411,7 @@ namespace Program
                 // The number of the bookmark taken back (selBookmarkID) is saved first because
                 // AddBookmark's outcome decides the message, and it is reset to 0 after success. A
                 // value of 0 means a new bookmark; any other value means an update.
-                int origSelTransID = selBookmarkID;
+                int origSelBookmarkID = selBookmarkID;
 
                 string result = AddBookmark();
 
@@ -419,7 +419,7 @@ namespace Program
                 {
                     bookmarkID = Convert.ToInt32(result.Substring(1));
 
-                    if (origSelTransID == 0)
+                    if (origSelBookmarkID == 0)
                         ShowNotification("New Bookmark added.", string.Format("A Bookmark was created for `{0}`", BtnTrans_ClientSearch.Text), NotificationColor.Green);
                     else
                         ShowNotification("Bookmark updated.", string.Format("A Bookmark was updated for `{0}`", BtnTrans_ClientSearch.Text), NotificationColor.Green);
@@ -438,7 +438,7 @@ namespace Program
                 {
                     tConnectionStatus.Stop();
 
-                    if (origSelTransID == 0)
+                    if (origSelBookmarkID == 0)
                         ShowMessage("New Bookmark failed", result, "&OK", string.Empty, true, false, false, MessageColor.Red);
                     else
                         ShowMessage("Bookmark update failed", result, "&OK", string.Empty, true, false, false, MessageColor.Red);
