@@ -368,11 +368,12 @@ namespace Program
             else
                 taxRate = vatRate;
 
-            decimal newUnitPrice = Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", ""));
+            // Products come in at cost and services at their selling price, as a typed code does.
+            decimal newUnitPrice = Convert.ToDecimal((OptProduct.Checked ? TxtCostPrice : TxtSellingPrice).Text.Replace(" ", ""));
 
             if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)
             {                
-                // The stored cost is tax-exclusive, so for an inclusive supplier the tax is added
+                // The stored price is tax-exclusive, so for an inclusive supplier the tax is added
                 // on, and the tax portion is then taken back out of the grossed-up price. Example:
                 // 100 at 15% becomes 115, with 15 tax.
                 newUnitPrice = newUnitPrice * (1 + (taxRate / 100));
@@ -380,7 +381,7 @@ namespace Program
             }
             else if (selSupplierTaxStatus == TaxOnInvoice.Exclusive)
             {
-                // For an exclusive supplier the tax is taken on the cost rounded to 2 decimals, so
+                // For an exclusive supplier the tax is taken on the price rounded to 2 decimals, so
                 // it matches the price shown on the line.
                 taxAmount = Math.Round(newUnitPrice, 2) * (taxRate / 100.0M);                
             }

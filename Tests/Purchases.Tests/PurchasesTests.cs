@@ -556,6 +556,14 @@ namespace Tests
             s.Rows[0].Selected = true;
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal("69.00", C<DataGridView>(f, "GrdTrans")[Col(f, "cSellingPrice"), 0].Value.ToString().Trim());
+            // A service made with "Create a new item" comes onto the purchase at its selling price, as a typed code does.
+            Ui.Click(f, "BtnTrans_ItemAdd_Click");
+            C<RadioButton>(f, "OptService").PerformClick();
+            C<TextBox>(f, "TxtItemCode").Text = "PT-SVC";
+            C<TextBox>(f, "TxtDescription").Text = "Purchases Test Service";
+            C<TextBox>(f, "TxtSellingPrice").Text = "10";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("10.00", C<DataGridView>(f, "GrdTrans")[Col(f, "cOrigUnitPrice"), 1].Value.ToString().Trim());
             Ui.Click(f, "BtnItemSearch_Click");
 
             C<TextBox>(f, "TxtItemSearch").Text = "PT-ITEM2";
