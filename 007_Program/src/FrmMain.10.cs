@@ -167,14 +167,14 @@ namespace Program
 
             if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)
             {
-                // For an inclusive supplier the cost is raised by VAT, then the tax part is taken
-                // back out. E.g. cost 100 at 15% gives 115, and the tax is 115 × 15/115 = 15.
+                // For an inclusive supplier the price is raised by VAT, then the tax part is taken
+                // back out. E.g. 100 at 15% gives 115, and the tax is 115 × 15/115 = 15.
                 costIncl = costIncl * (1 + (vatRate / 100));
                 retailUnitTax = costIncl * (vatRate / (vatRate + 100));
             }
             else if (selSupplierTaxStatus == TaxOnInvoice.Exclusive)
             {
-                // For an exclusive supplier the tax is on the cost rounded to 2 places. E.g.
+                // For an exclusive supplier the tax is on the price rounded to 2 places. E.g.
                 // 100.004 at 15% gives 100.00 × 0.15 = 15.
                 retailUnitTax = Math.Round(costIncl, 2) * (vatRate / 100);
             }
