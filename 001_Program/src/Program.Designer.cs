@@ -434,6 +434,8 @@ namespace Program
             catch (Exception e) 
             { 
                 ret = e.Message;
+                if (drMySql != null && !drMySql.IsClosed)
+                    drMySql.Close();
             }
             return ret;
         }
