@@ -320,6 +320,7 @@ namespace Program
             catch (Exception ex)
             {
                 errMsg = ex.Message;
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
             }
             return errMsg;
         }
