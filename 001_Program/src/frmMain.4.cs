@@ -51,8 +51,8 @@ namespace Program
 
             string ApplicationPath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath;
             string Convert1 = ApplicationPath.Replace("/", "\\");
-            // AbsolutePath escapes spaces as %20; only that escape is undone here.
-            string Convert2 = Convert1.Replace("%20", " ").Trim();
+            // AbsolutePath escapes spaces and other characters; all escapes are undone here.
+            string Convert2 = Uri.UnescapeDataString(Convert1).Trim();
 
             // Only lengths are compared, so any extra argument lengthens the command line and
             // yields false.
