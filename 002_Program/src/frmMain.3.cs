@@ -177,7 +177,7 @@ namespace Program
 			switch (e.KeyCode)
 			{
 				case Keys.Escape:
-					if (grdClientSearch.Focused && grdClientSearch.CurrentCell.IsInEditMode)
+					if (grdClientSearch.Focused && grdClientSearch.CurrentCell != null && grdClientSearch.CurrentCell.IsInEditMode)
 						grdClientSearch.CancelEdit();
 					else
 					{
