@@ -84,7 +84,7 @@ namespace Program
 
     private void BtnEdit_Click(object sender, EventArgs e)
     {
-      if (grdClientSearch.RowCount > 0)
+      if (grdClientSearch.SelectedRows.Count > 0)
       {
         clientState = ClientStates.Edit;
         // Reads the client ID from the ID column of the first selected row; this needs at least
