@@ -654,8 +654,17 @@ namespace Program {
                 cmmMySql.Parameters.AddWithValue("@ClientNumber", TxtClientNumber.Text);
                 // ExecuteScalar returns null when no active client has this number, and
                 // Convert.ToInt32 turns null into 0, which hides the warning.
-                int clientID = Convert.ToInt32(cmmMySql.ExecuteScalar());
-                cmmMySql.Parameters.Clear();
+                int clientID = 0;
+                try {
+                    clientID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+                } catch (Exception exMySql) {
+                    tConnectionStatus.Stop();
+                    ShowMessage("Problem checking the client number in the database.", exMySql.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    tConnectionStatus.Start();
+                    return;
+                } finally {
+                    cmmMySql.Parameters.Clear();
+                }
                 if (clientID > 0) {
                     lblClientExist.Visible = true;
                     // Focus and selection are put back on the number, so the user sees which field
