@@ -562,7 +562,7 @@ namespace Program
         /// </summary>
         private void TxtPromPriceIncl_TextChanged(object sender, EventArgs e)
         {
-            if (txtPromPriceIncl.Text.Length > 0)
+            if (txtPromPriceIncl.Text.Length > 0 && txtPromPriceIncl.Text.Replace(" ", "") != ".")
             {
                 decimal promSPI = Convert.ToDecimal(txtPromPriceIncl.Text.Replace(" ", ""));
                 decimal promCP = Convert.ToDecimal(lblPromCostPrice.Text.Replace(" ", ""));
