@@ -513,13 +513,14 @@ namespace Program
                 {
                     bool tBreakLoop = false;
                     // Rows with no item code, such as the grid's new row, are skipped. Any coded
-                    // row with qty 0 stops the print. A qty that isn't numeric throws from
-                    // Convert.ToDecimal.
+                    // row with qty 0 stops the print. A qty that isn't numeric also stops the
+                    // print.
+                    decimal tLabelQty;
                     foreach (DataGridViewRow tRow in grdLabels.Rows)
                     {
                         if (grdLabels[cLabelsItemCode.Index, tRow.Index].EditedFormattedValue.ToString().Length > 0)
                         {
-                            if (Convert.ToDecimal(grdLabels[cLabelsQty.Index, tRow.Index].EditedFormattedValue.ToString()) == 0)
+                            if (!decimal.TryParse(grdLabels[cLabelsQty.Index, tRow.Index].EditedFormattedValue.ToString().Replace(" ", ""), out tLabelQty) || tLabelQty == 0)
                             {
                                 tBreakLoop = true;
                                 break;
