@@ -232,11 +232,15 @@ namespace Program
                 cmmMySql.Parameters.Clear();
                 cmmMySql.Parameters.AddRange(batchParameters.ToArray());
                 // Every row with a quantity above zero leaves a trailing comma after its last
-                // tuple, so the finished text always ends in one comma, and this trim removes it.
+                // tuple, so when any tuple was added the text ends in one comma, and this trim
+                // removes it. With no tuples the insert is not run.
                 // For example, one row with quantity 2 builds "(...0...),(...0...)," and is sent
                 // as "(...0...),(...0...)".
-                cmmMySql.CommandText = tmpQuery.Substring(0, tmpQuery.Length - 1);
-                cmmMySql.ExecuteNonQuery();
+                if (tmpQuery.EndsWith(","))
+                {
+                    cmmMySql.CommandText = tmpQuery.Substring(0, tmpQuery.Length - 1);
+                    cmmMySql.ExecuteNonQuery();
+                }
 
                 FastReport.Report report1 = new FastReport.Report();
                 RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
@@ -255,6 +259,7 @@ namespace Program
             }
             catch (Exception error)
             {
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
                 ShowMessage("Problem loading labels", "The labels could not be generated due to the following error: \n" + error.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
             }
             this.Cursor = Cursors.Default;
@@ -322,25 +327,31 @@ namespace Program
                 cmmMySql.CommandText = string.Format("SELECT LinkedItemID, QtyToLink, Description FROM linked_items " +
                     "WHERE CompanyID = {0} AND MainItemID = {1}", companyID, itemID);
                 drMySql = cmmMySql.ExecuteReader();
-                if (drMySql.HasRows)
+                try
                 {
-                    // Each row is inserted just above the new-row placeholder, and this index
-                    // follows the inserted rows in the order they arrive.
-                    int row = grdLinkedItems.Rows.Count - 1;
-                    while (drMySql.Read())
+                    if (drMySql.HasRows)
                     {
-                        grdLinkedItems.Rows.Insert(grdLinkedItems.Rows.Count - 1);
-                        grdLinkedItems[cLink_ItemID.Index, row].Value = drMySql.GetString("LinkedItemID");
-                        grdLinkedItems[cLink_ItemDescription.Index, row].Value = drMySql.GetString("Description");
-                        // A quantity of zero or less leaves the quantity cell empty. Rows with no
-                        // item ID are plain description lines.
-                        if (drMySql.GetDecimal("QtyToLink") > 0)
-                            grdLinkedItems[cLink_QtyToLink.Index, row].Value = FormatQty(drMySql.GetDecimal("QtyToLink"));
-                        row++;
-                        count++;
+                        // Each row is inserted just above the new-row placeholder, and this index
+                        // follows the inserted rows in the order they arrive.
+                        int row = grdLinkedItems.Rows.Count - 1;
+                        while (drMySql.Read())
+                        {
+                            grdLinkedItems.Rows.Insert(grdLinkedItems.Rows.Count - 1);
+                            grdLinkedItems[cLink_ItemID.Index, row].Value = drMySql.GetString("LinkedItemID");
+                            grdLinkedItems[cLink_ItemDescription.Index, row].Value = drMySql.GetString("Description");
+                            // A quantity of zero or less leaves the quantity cell empty. Rows with no
+                            // item ID are plain description lines.
+                            if (drMySql.GetDecimal("QtyToLink") > 0)
+                                grdLinkedItems[cLink_QtyToLink.Index, row].Value = FormatQty(drMySql.GetDecimal("QtyToLink"));
+                            row++;
+                            count++;
+                        }
                     }
                 }
-                drMySql.Close();
+                finally
+                {
+                    drMySql.Close();
+                }
 
                 // LOAD LINKED ITEM DETAILS
                 foreach (DataGridViewRow row in grdLinkedItems.Rows)
@@ -356,16 +367,22 @@ namespace Program
                             companyID);
 
                         drMySql = cmmMySql.ExecuteReader();
-                        if (drMySql.HasRows)
+                        try
                         {
-                            while (drMySql.Read())
+                            if (drMySql.HasRows)
                             {
-                                grdLinkedItems[cLink_ItemCode.Index, row.Index].Value = drMySql.GetString("ProductCode");
-                                grdLinkedItems[cLink_ItemDescription.Index, row.Index].Value = drMySql.GetString("Description");
-                                grdLinkedItems[cLink_CostPrice.Index, row.Index].Value = drMySql.GetString("CostPrice");
+                                while (drMySql.Read())
+                                {
+                                    grdLinkedItems[cLink_ItemCode.Index, row.Index].Value = drMySql.GetString("ProductCode");
+                                    grdLinkedItems[cLink_ItemDescription.Index, row.Index].Value = drMySql.GetString("Description");
+                                    grdLinkedItems[cLink_CostPrice.Index, row.Index].Value = drMySql.GetString("CostPrice");
+                                }
                             }
                         }
-                        drMySql.Close();
+                        finally
+                        {
+                            drMySql.Close();
+                        }
                     }
                 }
             }
@@ -486,7 +503,11 @@ namespace Program
                 else
                 {
                     // A quantity that is not empty is reformatted to the standard quantity format.
-                    grdLinkedItems[cLink_QtyToLink.Index, e.RowIndex].Value = FormatQty(Convert.ToDecimal(grdLinkedItems[cLink_QtyToLink.Index, e.RowIndex].EditedFormattedValue.ToString()));
+                    decimal parsedQty;
+                    if (decimal.TryParse(grdLinkedItems[cLink_QtyToLink.Index, e.RowIndex].EditedFormattedValue.ToString().Replace(" ", ""), out parsedQty))
+                        grdLinkedItems[cLink_QtyToLink.Index, e.RowIndex].Value = FormatQty(parsedQty);
+                    else
+                        grdLinkedItems[cLink_QtyToLink.Index, e.RowIndex].Value = prevQty;
                 }
             }
         }
@@ -554,7 +575,8 @@ namespace Program
                     {
                         // On the stock-take count cell, the jump only happens when the next row
                         // has no item code.
-                        if (grdStockTake[cStockTake_ItemCode.Index, grdStockTake.CurrentRow.Index + 1].EditedFormattedValue.ToString().Length == 0)
+                        if (grdStockTake.CurrentRow.Index + 1 >= grdStockTake.Rows.Count
+                            || grdStockTake[cStockTake_ItemCode.Index, grdStockTake.CurrentRow.Index + 1].EditedFormattedValue.ToString().Length == 0)
                         {
                             SendKeys.Send("{HOME}");
                             SendKeys.Send("{PGDN}");
