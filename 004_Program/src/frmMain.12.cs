@@ -404,7 +404,7 @@ namespace Program
         }
         /// <summary>
         /// Only digits, control keys and a single decimal point are let through. A pasted value can
-        /// still hold other characters, and Convert.ToDecimal then throws on Leave.
+        /// still hold other characters, and Leave then reverts it.
         /// </summary>
         private void TxtQtyToConvert_KeyPress(object sender, KeyPressEventArgs e)
         {
@@ -420,11 +420,14 @@ namespace Program
         }
         private void TxtQtyToConvert_Leave(object sender, EventArgs e)
         {
-            // Empty input reverts to the value held when the box was entered.
+            // Empty or non-numeric input reverts to the value held when the box was entered.
+            decimal enteredQty;
             if (txtQtyToConvert.Text.Length == 0)
                 txtQtyToConvert.Text = origQtyToConvert;
+            else if (decimal.TryParse(txtQtyToConvert.Text.Replace(" ", ""), out enteredQty))
+                txtQtyToConvert.Text = FormatQty(enteredQty);
             else
-                txtQtyToConvert.Text = FormatQty(Convert.ToDecimal(txtQtyToConvert.Text.Replace(" ", "")));
+                txtQtyToConvert.Text = origQtyToConvert;
         }
 
         private void ConvertQty()
@@ -569,8 +572,8 @@ namespace Program
                             + "WHERE ProductID = {0} AND CompanyID = {1}", AddQueryParameter(grdQtyConverter[cConvertItemID.Index, drConvertLines.Index].EditedFormattedValue.ToString()), AddQueryParameter(companyID));
 
                         // Each reader must be closed before the next ExecuteReader or the final
-                        // ExecuteNonQuery on the same connection. If a Get call throws, drMySql
-                        // stays open and the catch block does not close it.
+                        // ExecuteNonQuery on the same connection. If a Get call throws, the catch
+                        // block closes drMySql.
                         drMySql = cmmMySql.ExecuteReader();
                         if (drMySql.HasRows)
                         {
@@ -671,6 +674,8 @@ namespace Program
             }
             catch (Exception ex)
             {
+                if (drMySql != null && !drMySql.IsClosed)
+                    drMySql.Close();
                 ShowMessage("Problem converting / manufacturing", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
             }
         }
