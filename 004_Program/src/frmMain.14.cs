@@ -593,13 +593,13 @@ namespace Program {
 
     /// <summary>
     /// Rounds the cents down to a multiple of RoundToValue, e.g. 12.37 with 5 gives 12.35. A value
-    /// is only changed when its text has exactly two decimal digits; any other value is returned as
+    /// is only changed when its text has at least two decimal digits; any other value is returned as
     /// it is.
     /// </summary>
     private decimal RoundOffValue(decimal value) {
       if (RoundToValue > 0 & value.ToString().Contains(".")) {
         string[] valueArray = value.ToString().Split(new char[] {'.'});
-        if (valueArray[1].Length == 2) { 
+        if (valueArray[1].Length >= 2) { 
           // 1st item = numbers before the decimal place
           // 2nd item = numbers after the decimal place
           decimal priceCents = Convert.ToDecimal(valueArray[1].Substring(0, 2));
