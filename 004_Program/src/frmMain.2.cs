@@ -142,7 +142,7 @@ namespace Program
                     {
                         // Convert.ToDecimal on the typed text throws for empty or invalid input,
                         // which aborts the batch before anything runs.
-                        linkedItems.Rows.Add(new object[] { drMySql.GetString("ProductID"), drMySql.GetDecimal("LinkedItemQty") * Convert.ToDecimal(txtManufactureQty.Text), drMySql.GetString("ProductCode"), drMySql.GetString("Description"), drMySql.GetString("CostPrice"), drMySql.GetString("SellingPrice"), drMySql.GetString("SellingPriceIncl"), drMySql.GetDecimal("QtyAvailable"), drMySql.GetString("IsProduct") });
+                        linkedItems.Rows.Add(new object[] { drMySql.GetString("ProductID"), drMySql.GetDecimal("LinkedItemQty") * Convert.ToDecimal(txtManufactureQty.Text.Replace(" ", "")), drMySql.GetString("ProductCode"), drMySql.GetString("Description"), drMySql.GetString("CostPrice"), drMySql.GetString("SellingPrice"), drMySql.GetString("SellingPriceIncl"), drMySql.GetDecimal("QtyAvailable"), drMySql.GetString("IsProduct") });
                     }
                 }
                 drMySql.Close();
@@ -190,7 +190,7 @@ namespace Program
                 // later statement fails, the earlier ones stay applied.
                 cmmMySql.CommandText = mainItem.ToString();
                 cmmMySql.Parameters.Clear();
-                cmmMySql.Parameters.AddWithValue("@ManufactureQty", Convert.ToDecimal(txtManufactureQty.Text));
+                cmmMySql.Parameters.AddWithValue("@ManufactureQty", Convert.ToDecimal(txtManufactureQty.Text.Replace(" ", "")));
                 cmmMySql.ExecuteNonQuery();
                 cmmMySql.Parameters.Clear();
 
@@ -205,6 +205,7 @@ namespace Program
             }
             catch (Exception err)
             {
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
                 ShowMessage("Problem manufacturing", err.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
             }
         }
