@@ -243,7 +243,7 @@ namespace Program
 
         private void RemoveSelGridLine()
         {
-            if (grdStockTake.Visible & (!grdStockTake.CurrentCell.IsInEditMode))            
+            if (grdStockTake.Visible && grdStockTake.CurrentCell != null && (!grdStockTake.CurrentCell.IsInEditMode))            
                 RemoveSelectedGridItem();            
         }
 
