@@ -136,9 +136,9 @@ namespace Program
                     // Zero-rated products are skipped. @bulkTo is the new rate, so an incl price
                     // of 115 at 15% gives an excl price of 100.
                     if (btnBulkChange.Text == "Tax Rate (Update Selling Price Excl)")
-                        strBuilder.AppendFormat("UPDATE products SET SellingPrice = SellingPriceIncl / ( 1 + (@bulkTo/100)) WHERE VatRate <> 0 AND CompanyID = {0} AND `Status` = 'Active';", companyID);
+                        strBuilder.AppendFormat("UPDATE products SET SellingPrice = SellingPriceIncl / ( 1 + (@bulkTo/100)) WHERE VatRate <> 0 AND CompanyID = {0} AND `Status` = 'Active'{1};", companyID, whereFormat.Length > 0 ? " AND " + whereFormat : String.Empty);
                     else if (btnBulkChange.Text == "Tax Rate (Update Selling Price Incl)")
-                        strBuilder.AppendFormat("UPDATE products SET SellingPriceIncl = SellingPrice * ( 1 + (@bulkTo/100)) WHERE VatRate <> 0 AND CompanyID = {0} AND `Status` = 'Active';", companyID);
+                        strBuilder.AppendFormat("UPDATE products SET SellingPriceIncl = SellingPrice * ( 1 + (@bulkTo/100)) WHERE VatRate <> 0 AND CompanyID = {0} AND `Status` = 'Active'{1};", companyID, whereFormat.Length > 0 ? " AND " + whereFormat : String.Empty);
                     // All statements go to the server in one command, separated by ';', in the
                     // order they were appended.
                     cmmMySql.CommandText = strBuilder.ToString();
@@ -172,11 +172,11 @@ namespace Program
                             // The rate is written into the SQL as a number rather than a
                             // parameter. The thread culture is invariant, so the decimal prints
                             // with a '.'.
-                            strBuilder.AppendFormat("UPDATE products SET SellingPrice = SellingPriceIncl / ( 1 + ({0}/100)) WHERE VatRate <> 0 AND CompanyID = {1} AND ProductID = @itemCode{2} AND `Status` = 'Active';", fmtNum, companyID, i);
+                            strBuilder.AppendFormat("UPDATE products SET SellingPrice = SellingPriceIncl / ( 1 + ({0}/100)) WHERE VatRate <> 0 AND CompanyID = {1} AND ProductID = @itemCode{2} AND `Status` = 'Active'{3};", fmtNum, companyID, i, whereFormat.Length > 0 ? " AND " + whereFormat : String.Empty);
                         }
                         else if (btnBulkChange.Text == "Tax Rate (Update Selling Price Incl)") {
                             fmtNum = Convert.ToDecimal(txtBulkTo.Text.Replace(" ", ""));
-                            strBuilder.AppendFormat("UPDATE products SET SellingPriceIncl = SellingPrice * ( 1 + ({0}/100)) WHERE VatRate <> 0 AND CompanyID = {1} AND ProductID = @itemCode{2} AND `Status` = 'Active';", fmtNum, companyID, i);
+                            strBuilder.AppendFormat("UPDATE products SET SellingPriceIncl = SellingPrice * ( 1 + ({0}/100)) WHERE VatRate <> 0 AND CompanyID = {1} AND ProductID = @itemCode{2} AND `Status` = 'Active'{3};", fmtNum, companyID, i, whereFormat.Length > 0 ? " AND " + whereFormat : String.Empty);
                         }
                         else if (btnBulkChange.Text == "Qty Available") {
                             fmtNum = Convert.ToDecimal(txtBulkTo.Text.Replace(" ", ""));
