@@ -105,7 +105,19 @@ namespace Program
             // twice.
             frmDropDownMenu.Visible = false;
             callingControl = Caller;
+            Control[] oldItems = new Control[flpDropDownMenu.Controls.Count];
+            flpDropDownMenu.Controls.CopyTo(oldItems, 0);
+            Font[] oldFonts = new Font[oldItems.Length];
+            for (int i = 0; i < oldItems.Length; i++)
+	            if (!ReferenceEquals(oldItems[i].Font, flpDropDownMenu.Font))
+		            oldFonts[i] = oldItems[i].Font;
             flpDropDownMenu.Controls.Clear();
+            for (int i = 0; i < oldItems.Length; i++)
+            {
+	            oldItems[i].Dispose();
+	            if (oldFonts[i] != null)
+		            oldFonts[i].Dispose();
+            }
             frmDropDownMenu.BackColor = StyleColorPlusX(5, schemeBackColor);
 
             foreach (DataRow r in dropDownItemData.Rows)
