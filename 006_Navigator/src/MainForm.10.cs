@@ -151,7 +151,18 @@ namespace Navigator
             _currentTableIndex = 0;
             conn = new MySqlConnection(conStr);
             cmd = new MySqlCommand { Connection = conn };
-            conn.Open();
+            try
+            {
+                conn.Open();
+            }
+            catch (Exception ex)
+            {
+                cmd.Dispose();
+                conn.Dispose();
+                ShowMessage("Completed with error(s).", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                SetNavBarState(NavBarStates.MainMenu);
+                return;
+            }
             timer1.Start();
             // Asks MySqlBackup to raise ExportProgressChanged every 100 ms. Counting total rows
             // first is what gives TotalRowsInAllTables a value for the percentage shown by timer1.
