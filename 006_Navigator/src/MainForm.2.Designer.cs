@@ -393,10 +393,10 @@ namespace Navigator
             this.tlpDrawerCode.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.5F));
             this.tlpDrawerCode.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.5F));
             this.tlpDrawerCode.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12.5F));
-            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode2, 0, 0);
-            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode5, 3, 0);
-            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode4, 2, 0);
-            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode3, 1, 0);
+            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode2, 1, 0);
+            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode5, 4, 0);
+            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode4, 3, 0);
+            this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode3, 2, 0);
             this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode1, 0, 0);
             this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode6, 5, 0);
             this.tlpDrawerCode.Controls.Add(this.txtConfDrawerCode7, 6, 0);
