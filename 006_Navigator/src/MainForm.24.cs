@@ -406,7 +406,7 @@ namespace Navigator {
         /// <summary>
         /// Runs the schema pass only when the file is missing or its stored revision differs from
         /// the running build, so a restart on the same build skips the database work. The file is
-        /// written again afterwards in every case, including after a parse error.
+        /// written again afterwards unless the schema pass throws, including after a parse error.
         /// </summary>
         void InitDatabaseUpdate() {
             System.Console.WriteLine("Updating the (InitDatabaseUpdate()) DB " + System.DateTime.Now.ToString());
@@ -414,18 +414,22 @@ namespace Navigator {
             // get version from XML "LastVersion.xml"
             string fileName = AppDomain.CurrentDomain.BaseDirectory + "LastVersion.xml";
             if (File.Exists(fileName)) {
+                bool mustUpdate = false;
                 try {
                     Version applicationVersion = new Version(Application.ProductVersion);
                     // returns the version string from the XML file
                     Version lastVersion = new Version(GetLastVersionFromXML(fileName));
                     // if the versions mismatch (versions are stored in revision)
                     if (applicationVersion.Revision != lastVersion.Revision) {
-                        UpdateTable();
+                        mustUpdate = true;
                     }
                 } catch (Exception) {
                     // This write is followed by the unconditional write below, so after an
                     // exception the file is written twice.
                     WriteLastVersionToXML(fileName);
+                }
+                if (mustUpdate) {
+                    UpdateTable();
                 }
             } else {
                 // With no version file, as on a first run, the full check always runs.
