@@ -352,6 +352,7 @@ namespace Navigator
             }
             catch (Exception exMySql)
             {
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
                 // Reset cursor
                 this.Cursor = Cursors.Default;
                 ShowMessage("Problem loading workstation configuration",
@@ -425,7 +426,7 @@ namespace Navigator
                 {_InvoiceDate,false},
                 {_Invoice_RefNo,false},
                 {_ComputerName,false},
-                {_SalesRep, false},
+                {_SalesRep_User, false},
                 {_Client_SupplierID,false},
                 {_MainClient_SupplierID,false},
                 {_Client_SupplierNumber,false},
