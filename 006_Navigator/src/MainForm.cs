@@ -391,12 +391,14 @@ namespace Navigator
                     LoadStyle(stylesFolder + "\\Samples\\" + styleName);
                     LoadLogo(logosFolder + logoName);
                 }
-                // The reader is only closed when no exception occurs. On an error the message is
-                // shown and the reader is left open.
+                // The reader is closed here when no exception occurs. On an error it is closed in
+                // the catch block before the message is shown.
                 drMySql.Close();
             }
             catch (Exception ex)
             {
+                if (drMySql != null && !drMySql.IsClosed)
+                    drMySql.Close();
                 ShowMessage("Problem loading the company details", 
                         "Error:" + ex.Message, 
                         "&OK", string.Empty, 
