@@ -12,8 +12,10 @@ namespace NetFwTypeLib
     [ComImport, Guid("9C4C6277-5027-441E-AFAE-CA1F542DA009"), TypeIdentifier]
     public interface INetFwRules : IEnumerable
     {
+        void _VtblGap1_1();
         /// <summary>
-        /// Only Add is declared; DispId 2 must match the type library's slot for Add.
+        /// Only Add is declared, after a gap for the Count slot that comes before it; DispId 2
+        /// must match the type library's id for Add.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
