@@ -30,15 +30,20 @@ namespace Program
         int SaveItemDetails()
         {
             int newItemID = 0;
+            MySqlTransaction itemTrans = null;
             this.Cursor = Cursors.WaitCursor;
 
+            try
+            {
             // add new item
             if (itemState == ItemState.Add)
             {
                 // The next ProductID is MAX + 1 within this company only, so IDs repeat across
                 // companies. IFNULL makes the first product of a company get 1, e.g. no rows gives
                 // 1 and MAX 41 gives 42.
-                this.cmmMySql.CommandText = "SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + companyID;
+                itemTrans = this.cmmMySql.Connection.BeginTransaction();
+                this.cmmMySql.Transaction = itemTrans;
+                this.cmmMySql.CommandText = "SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + companyID + " FOR UPDATE";
                 // The allocated ID is also kept in lastItemInsertID so code outside this method
                 // can reach the new item after the insert.
                 lastItemInsertID = Convert.ToInt32(cmmMySql.ExecuteScalar());
@@ -54,8 +59,6 @@ namespace Program
                 this.cmmMySql.CommandText = "UPDATE products SET ";
             }
 
-            try
-            {
                 StringBuilder q = new StringBuilder();
 
                 // ProductID is written in both add and edit. Add uses the value just computed, and
@@ -101,8 +104,9 @@ namespace Program
                 this.cmmMySql.Parameters.AddWithValue("@QtyAvailable", TxtQty.Text.Replace(" ", ""));
 
                 // When adding, ProductID is read first and inserted here as two separate
-                // statements with no lock between them.
+                // statements inside one transaction that holds the company's product rows locked.
                 this.cmmMySql.ExecuteNonQuery();
+                if (itemTrans != null) itemTrans.Commit();
 
                 // The returned ID is the one that was saved: new on add, unchanged on edit.
                 return newItemID;
@@ -130,6 +134,8 @@ namespace Program
                 // Parameters are cleared on success and failure alike, so the next use of the
                 // shared command starts without them.
                 this.cmmMySql.Parameters.Clear();
+                if (itemTrans != null) itemTrans.Dispose();
+                this.cmmMySql.Transaction = null;
                 this.Cursor = Cursors.Default;
             }
         } 
