@@ -285,6 +285,8 @@ namespace Program
             }
             catch (Exception ex)
             {
+                if (drMySql != null && !drMySql.IsClosed)
+                    drMySql.Close();
                 this.Cursor = Cursors.Default;
                 ShowMessage("Problem opening workstation config. file", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Blue);
             }
