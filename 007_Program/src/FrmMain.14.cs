@@ -31,6 +31,8 @@ namespace Program
             // Layout is suspended while rows are added one by one and resumed after the reader
             // closes.
             GrdTransSearch.SuspendLayout();
+            try
+            {
             if (drMySql.HasRows)
             {
                 i = 0;
@@ -145,6 +147,9 @@ namespace Program
                     }
                 }
             }
+            }
+            finally
+            {
             // The reader is closed even when there are no rows, since the same command object is
             // reused for later queries.
             drMySql.Close();
@@ -153,6 +158,7 @@ namespace Program
             TotalCheckedCheckBoxes = 0;
             GrdTransSearch.ResumeLayout();
             this.Cursor = Cursors.Default;
+            }
         }
         #endregion
         #region ShowTransOptions ...
