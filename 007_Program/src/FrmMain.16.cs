@@ -29,22 +29,24 @@ namespace Program
             StringBuilder stbMainTransPayFields = new StringBuilder();
             StringBuilder stbLinkedItems = new StringBuilder();
 
-            // Numbering is per company and taken before the transaction starts. IFNULL makes the
-            // first return of a company get 1 when it has no rows yet.
-            cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1}", strTableName, companyID);
-            int maxTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
-            // The batch starts by inserting an empty row with this TransID. The UPDATE built below
-            // fills it in, so that UPDATE must stay after this INSERT in the batch.
-            stbQuery.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", strTableName, companyID, maxTransID); //insert new, empty record to get transID
-
             // Every later read in the loop, including the linked-item lookup, runs on this
             // transaction. Nothing in stbQuery is written until the single ExecuteNonQuery at the
             // end.
             MySqlTransaction mTrans = mySqlConnection.BeginTransaction();
             cmmMySql.Connection = mySqlConnection;
             cmmMySql.Transaction = mTrans;
+            int maxTransID = 0;
             try
             {
+                // Numbering is per company and taken inside the transaction with a locking read,
+                // so a concurrent save waits for this one. IFNULL makes the
+                // first return of a company get 1 when it has no rows yet.
+                cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1} FOR UPDATE", strTableName, companyID);
+                maxTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+                // The batch starts by inserting an empty row with this TransID. The UPDATE built below
+                // fills it in, so that UPDATE must stay after this INSERT in the batch.
+                stbQuery.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", strTableName, companyID, maxTransID); //insert new, empty record to get transID
+
                 if (transType == TransType.CashReturn)
                 {
                     stbQuery.AppendFormat("UPDATE suppliers SET LastCashPurchaseReturnDate = NOW(), LastTransDate = NOW() WHERE SupplierID = {0} AND CompanyID = {1};", supplierID_Return, companyID);
