@@ -597,8 +597,8 @@ namespace Program
         }
         void TxtClaim_Qty_Leave(object sender, EventArgs e)
         {
-            // If the box is left empty, the quantity it had on entry is put back.
-            if (TxtClaim_Qty.Text.Length == 0)
+            // If the box is left empty or holding only a decimal point, the quantity it had on entry is put back.
+            if (TxtClaim_Qty.Text.Length == 0 || TxtClaim_Qty.Text.Trim() == ".")
                 TxtClaim_Qty.Text = origQty;
             else
             {
