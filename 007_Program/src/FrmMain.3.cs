@@ -32,15 +32,25 @@ namespace Program {
                 // company has no claims yet. For example, with existing IDs 1 to 7 the new claim
                 // gets 8. This read and the insert below run before the transaction begins, so the
                 // placeholder row stays even if the later updates roll back.
-                cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM claims WHERE CompanyID = @CompanyID";
-                intTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
-
-                cmmMySql.Parameters.AddWithValue("@TransID", intTransID);
-                // This inserts a placeholder row holding only the keys. The UPDATE in the
-                // new-claim branch fills in the other columns. The catch block writes the error
-                // text into this same row.
-                cmmMySql.CommandText = @"INSERT INTO claims SET CompanyID = @CompanyID, TransID = @TransID";
+                // The table is locked so that no other session can take the same TransID
+                // between the read and the insert.
+                cmmMySql.CommandText = "LOCK TABLES claims WRITE";
                 cmmMySql.ExecuteNonQuery();
+                try {
+                    cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM claims WHERE CompanyID = @CompanyID";
+                    intTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+
+                    cmmMySql.Parameters.AddWithValue("@TransID", intTransID);
+                    // This inserts a placeholder row holding only the keys. The UPDATE in the
+                    // new-claim branch fills in the other columns. The catch block writes the error
+                    // text into this same row.
+                    cmmMySql.CommandText = @"INSERT INTO claims SET CompanyID = @CompanyID, TransID = @TransID";
+                    cmmMySql.ExecuteNonQuery();
+                }
+                finally {
+                    cmmMySql.CommandText = "UNLOCK TABLES";
+                    cmmMySql.ExecuteNonQuery();
+                }
             }
 
             // Only the product lookup and the multi-statement batch run inside this transaction.
