@@ -310,6 +310,7 @@ namespace Program
       }
       catch (Exception ex)
       {
+        if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
         return ex.Message;
       }
     }
