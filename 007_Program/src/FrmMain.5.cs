@@ -27,16 +27,35 @@ namespace Program
 		{
 			// The next TransID is the highest one for this company plus one. With no rows, IFNULL
 			// makes it 1, so a company with journals 1 to 7 gets 8.
-			cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM creditor_journals WHERE CompanyID = " + companyID;
+			// The read locks the company's rows until the placeholder below is committed, so two
+			// workstations cannot take the same TransID.
+			MySqlTransaction claimTrans = mySqlConnection.BeginTransaction();
 
-			int transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+			cmmMySql.Transaction = claimTrans;
 
-			// This placeholder row claims the TransID before the transaction starts, so the UPDATE
-			// below fills it in. Because the insert runs outside the transaction, a rollback
-			// leaves the row in place.
-			cmmMySql.CommandText = "INSERT INTO creditor_journals SET CompanyID = " + companyID + ", TransID = " + transID;
+			int transID;
 
-			cmmMySql.ExecuteNonQuery();
+			try
+			{
+				cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM creditor_journals WHERE CompanyID = " + companyID + " FOR UPDATE";
+
+				transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+
+				// This placeholder row claims the TransID before the main transaction starts, so the
+				// UPDATE below fills it in. Because the insert runs outside the main transaction, a
+				// rollback leaves the row in place.
+				cmmMySql.CommandText = "INSERT INTO creditor_journals SET CompanyID = " + companyID + ", TransID = " + transID;
+
+				cmmMySql.ExecuteNonQuery();
+
+				claimTrans.Commit();
+			}
+			catch
+			{
+				claimTrans.Rollback();
+
+				throw;
+			}
 
 			// Only the UPDATE of the journal and the balance change on the supplier are atomic.
 			// They commit together or roll back together.
@@ -331,9 +350,9 @@ namespace Program
 
 		public void RemoveSelGridLine()
 		{
-			// A line is removed only when the grid is visible and the current cell is not being
-			// edited.
-			if (GrdTrans.Visible & !GrdTrans.CurrentCell.IsInEditMode) RemoveSelectedGridItem();
+			// A line is removed only when the grid is visible and has a current cell that is not
+			// being edited.
+			if (GrdTrans.Visible && GrdTrans.CurrentCell != null && !GrdTrans.CurrentCell.IsInEditMode) RemoveSelectedGridItem();
 		}
 
 		public void InsertGridLine()
