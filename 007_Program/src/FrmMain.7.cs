@@ -161,9 +161,8 @@ namespace Program
 
                     // Unit price is recovered from the line total, so editing the total changes
                     // the unit price rather than the other way round. Example: total 115.00 with
-                    // qty 5 gives 23 per unit. A qty of zero would throw here, because decimal
-                    // division by zero raises an exception.
-                    decimal newUnitPrice = lineTotal / qty;
+                    // qty 5 gives 23 per unit. With a qty of zero the current unit price is kept.
+                    decimal newUnitPrice = qty != 0 ? lineTotal / qty : Convert.ToDecimal(GrdTrans[cUnitPrice.Index, e.RowIndex].Value.ToString().Replace(" ", ""));
                     decimal taxRate = Convert.ToDecimal(GrdTrans[cTaxRate.Index, e.RowIndex].Value.ToString());
 
                     // This check is >= 0, unlike the > 0 used elsewhere, so a zero rate also
@@ -721,8 +720,8 @@ namespace Program
             {
                 // The inclusive tax per unit is recomputed from the unit price rather than read
                 // from the cell, so it stays in step with qty and price edits. Example: 115 at 15%
-                // gives 115 − 115/1.15 = 15. Dividing by qty means a qty of zero throws here.
-                taxAmount = ((newTotalAmount / qty) - (newTotalAmount / qty / (1 + ((taxRate / 100)))));
+                // gives 115 − 115/1.15 = 15.
+                taxAmount = (newUnitPrice - (newUnitPrice / (1 + ((taxRate / 100)))));
             }
             else if (selSupplierTaxStatus == TaxOnInvoice.Exclusive)
             {
