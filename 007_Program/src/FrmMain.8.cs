@@ -449,7 +449,7 @@ namespace Program
             // SetSelectedSupplierVariablesFromSupplierSearch, or this label shows a stale balance.
             lblTotalOwing.Text = " Total owing: " + FormatToDecimal(selSupplierTotalOwing.ToString(), 2, false);
 
-            txtDeliveryAddress.Text = GrdSuppliers[cSupplierDeliveryAddress.Index, index].Value.ToString();
+            txtDeliveryAddress.Text = Convert.ToString(GrdSuppliers[cSupplierDeliveryAddress.Index, index].Value);
 
             PrepareScreenLayout(ScreenLayout.TransCommon);
 
