@@ -352,6 +352,16 @@ namespace Program
             // The combo and text box handlers later write their result into this control, so it
             // has to be set before any item can be clicked.
             callingControl = Caller;
+            for (int i = flpDropDownMenu.Controls.Count - 1; i >= 0; i--)
+            {
+                Control oldItem = flpDropDownMenu.Controls[i];
+                Font oldFont = oldItem.Font;
+                // Only fonts created for an item are released; an inherited font is shared.
+                bool ownFont = !ReferenceEquals(oldFont, flpDropDownMenu.Font);
+                oldItem.Dispose();
+                if (ownFont)
+                    oldFont.Dispose();
+            }
             flpDropDownMenu.Controls.Clear();
             frmDropDownMenu.BackColor = StyleColorPlusX(5, schemeBackColor);
             foreach (DataRow row in dropDownItemData.Rows)
