@@ -129,9 +129,11 @@ namespace Program
         {
             if (e.ColumnIndex == cTransReturnQtyToReturn.Index)
             {
-                // An empty entry cancels the edit and restores the quantity held when editing
-                // began, so the conversion below has a number to read.
-                if (grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString().Length == 0)
+                // An empty entry, a lone "-" or a lone "." cancels the edit and restores the quantity
+                // held when editing began, so the conversion below has a number to read.
+                if (grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString().Length == 0
+                    | grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString() == "-"
+                    | grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString() == ".")
                 {
                     grdTransReturn.CancelEdit();
                     grdTransReturn[e.ColumnIndex, e.RowIndex].Value = origReturnQty;
