@@ -159,7 +159,7 @@ namespace Program {
 
 
                     string defaultPrinter = string.Empty;
-                    string selectedPrinter = string.Empty;
+                    string selectedPrinter = confDrawerSlipPrinter;
 
                     PrintDocument pd = new PrintDocument();
 
