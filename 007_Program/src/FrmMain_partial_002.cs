@@ -298,8 +298,8 @@ namespace Program
                                         // CostPrice, and applies it to the new average cost. This
                                         // expression is evaluated in the database before CostPrice
                                         // is overwritten in the same statement.
-                                        sellInfoDetails = string.Format("(1 + (SellingPrice - CostPrice) / CostPrice) * " +
-                                            "IF(QtyAvailable > 0, ((QtyAvailable * CostPrice) + ({0} * {1})) / (QtyAvailable + {0}), {1})",
+                                        sellInfoDetails = string.Format("IF(CostPrice = 0, SellingPrice, (1 + (SellingPrice - CostPrice) / CostPrice) * " +
+                                            "IF(QtyAvailable > 0, ((QtyAvailable * CostPrice) + ({0} * {1})) / (QtyAvailable + {0}), {1}))",
                                             qty, unitPrice);
 
                                         if (taxRate > 0)
@@ -477,6 +477,7 @@ namespace Program
                 // The rollback undoes everything queued, so the error is written to SlipNote after
                 // it, outside the transaction. Single quotes become backticks so the message
                 // cannot close the string literal.
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
                 updateTrans.Rollback();
 
                 try
