@@ -377,12 +377,14 @@ namespace Program
                 {
                     System.Net.HttpWebRequest request = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://www.microsoft.com");
                     request.Timeout = 10000;
-                    System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse();
-                    if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                    using (System.Net.HttpWebResponse response = (System.Net.HttpWebResponse)request.GetResponse())
                     {
-                        return true;
+                        if (response.StatusCode == System.Net.HttpStatusCode.OK)
+                        {
+                            return true;
+                        }
+                        return false;
                     }
-                    return false;
                 }
                 catch
                 {
