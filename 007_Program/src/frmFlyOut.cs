@@ -345,7 +345,13 @@ namespace Program
         {
             // The frame is cloned because AForge reuses the frame bitmap after this handler
             // returns. This event is raised on the capture thread, not the UI thread.
-            picBarcode.BackgroundImage = (Bitmap)eventArgs.Frame.Clone();
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            picBarcode.BeginInvoke((MethodInvoker)delegate
+            {
+                Image oldFrame = picBarcode.BackgroundImage;
+                picBarcode.BackgroundImage = frame;
+                if (oldFrame != null) oldFrame.Dispose();
+            });
         }
 
         private void tBarcode_Tick(object sender, EventArgs e)
