@@ -639,6 +639,7 @@ namespace Program
                             // All checked rows must belong to one supplier. The first checked
                             // row's supplier is kept and each later one is compared with it.
                             int currSuppID = 0;
+                            string currSuppName = string.Empty;
                             bool differentSuppliersFound = false;
 
                             int numChecked = 0;
@@ -651,6 +652,7 @@ namespace Program
                                     if (numChecked == 0)
                                     {
                                         currSuppID = Convert.ToInt32(grdTransSearch[cTransSearchSupplierID.Index, thisRow.Index].Value);
+                                        currSuppName = grdTransSearch[cTransSearchSupplierName.Index, thisRow.Index].Value.ToString();
                                     }
                                     else
                                     {
@@ -669,10 +671,10 @@ namespace Program
 
                             if (!differentSuppliersFound)
                             {
-                                // The supplier is taken from the current row, not from the checked
-                                // rows.
-                                supplierID_Payment = Convert.ToInt32(grdTransSearch[cTransSearchSupplierID.Index, grdTransSearch.CurrentCell.RowIndex].Value.ToString());
-                                supplierName_Payment = grdTransSearch[cTransSearchSupplierName.Index, grdTransSearch.CurrentCell.RowIndex].Value.ToString();
+                                // The supplier is taken from the checked rows, not from the
+                                // current row.
+                                supplierID_Payment = currSuppID;
+                                supplierName_Payment = currSuppName;
                                 ShowAccPaymentScreen();
                             }
                             else
