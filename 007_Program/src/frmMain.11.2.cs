@@ -183,7 +183,8 @@ namespace Program
             {
                 // Cannot return more than the qty sold for this line item
                 decimal maxQty = Convert.ToDecimal(grdTransReturn[cTransReturnQtySold.Index, e.RowIndex].EditedFormattedValue.ToString());
-                decimal currQty = Convert.ToDecimal(grdTransReturn[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString());
+                decimal currQty;
+                if (!decimal.TryParse(grdTransReturn[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString(), out currQty)) currQty = 0;
 
                 // A negative sold quantity means the original line was itself negative, so the
                 // return quantity is forced to the same sign and must not go below it. Example:
@@ -348,7 +349,7 @@ namespace Program
                     }
 
                     // Vat rate
-                    grdTransReturn[cTransReturnTaxRate.Index, lastRow].Value = FormatToDecimal(((vatVal / drMySql.GetDecimal("TotalExcl")) * 100).ToString(), 2, true);
+                    grdTransReturn[cTransReturnTaxRate.Index, lastRow].Value = FormatToDecimal((drMySql.GetDecimal("TotalExcl") == 0 ? 0m : (vatVal / drMySql.GetDecimal("TotalExcl")) * 100).ToString(), 2, true);
                     // Line item Tax Amount (not visible)
                     grdTransReturn[cTransReturnTotalTax.Index, lastRow].Value = vatVal.ToString();
                     // Unit Tax Amount (not visible)
