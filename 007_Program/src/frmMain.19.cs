@@ -154,20 +154,19 @@ namespace Program
 
                             if (selSupplierTaxStatus == frmFlyOut.TaxOnInvoice.Inclusive)
                             {
-                                // A line with Qty of zero makes this division throw, and the catch
-                                // then returns the message with the grid only partly filled.
-                                UnitExcl = (drMySql.GetDecimal("TotalIncl") / drMySql.GetDecimal("Qty"));
+                                // A line with Qty of zero gets a unit price of zero.
+                                UnitExcl = drMySql.GetDecimal("Qty") == 0 ? 0 : (drMySql.GetDecimal("TotalIncl") / drMySql.GetDecimal("Qty"));
                                 grdTrans[cUnitPrice.Index, rowIndex].Value = FormatToDecimal(UnitExcl.ToString(), 2, false);
                                 grdTrans[cTotal.Index, rowIndex].Value = FormatToDecimal(drMySql.GetString("TotalIncl"), 2, false);
                             }
                             else if (selSupplierTaxStatus == frmFlyOut.TaxOnInvoice.Exclusive || selSupplierTaxStatus == frmFlyOut.TaxOnInvoice.NoTax)
                             {
-                                UnitExcl = (drMySql.GetDecimal("TotalExcl") / drMySql.GetDecimal("Qty"));
+                                UnitExcl = drMySql.GetDecimal("Qty") == 0 ? 0 : (drMySql.GetDecimal("TotalExcl") / drMySql.GetDecimal("Qty"));
                                 grdTrans[cUnitPrice.Index, rowIndex].Value = FormatToDecimal(UnitExcl.ToString(), 2, false);
                                 grdTrans[cTotal.Index, rowIndex].Value = FormatToDecimal(drMySql.GetString("TotalExcl"), 2, false);
                             }
 
-                            UnitTax = (drMySql.GetDecimal("TotalVAT") / drMySql.GetDecimal("Qty"));
+                            UnitTax = drMySql.GetDecimal("Qty") == 0 ? 0 : (drMySql.GetDecimal("TotalVAT") / drMySql.GetDecimal("Qty"));
 
                             grdTrans[cTotTax.Index, rowIndex].Value = drMySql.GetString("TotalVAT");
                             grdTrans[cUnitTax.Index, rowIndex].Value = UnitTax.ToString();
@@ -250,6 +249,10 @@ namespace Program
             catch (Exception ex)
             {
                 return ex.Message;
+            }
+            finally
+            {
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
             }
 
             return String.Empty;
