@@ -584,8 +584,14 @@ namespace Program
                     // total c.f. qty
                     decimal total = Convert.ToDecimal(this.grdTrans[this.cTotal.Index, e.RowIndex].EditedFormattedValue.ToString().Replace(" ", ""));
                     decimal qty = Convert.ToDecimal(this.grdTrans[this.cQty.Index, e.RowIndex].Value.ToString().Replace(" ", ""));
+                    if (qty == 0)
+                    {
+                        grdTrans.CancelEdit();
+                        this.grdTrans[e.ColumnIndex, e.RowIndex].Value = this.prevTotal;
+                        return;
+                    }
                     // The unit price is derived by dividing the typed total by the row quantity,
-                    // so a quantity of 0 throws DivideByZeroException. Example: total 25.00 with
+                    // so a quantity of 0 puts the previous total back. Example: total 25.00 with
                     // qty 4 gives price 6.25, which is stored to 4 decimals so small remainders
                     // survive.
                     decimal price = total / qty;
