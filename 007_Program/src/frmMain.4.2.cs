@@ -620,7 +620,7 @@ namespace Program
                     break;
 
                 case Keys.F4:
-                    if (doPreviousTransactions)
+                    if (doReprintLastTransactions)
                        ReprintLastTrans();
                     break;
 
