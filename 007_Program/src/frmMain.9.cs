@@ -41,15 +41,15 @@ namespace Program
         }
 
         /// <summary>
-        /// Counts the payment rows whose amount is above zero. Unlike CalcTotPaid, it does not skip
-        /// blank cells first.
+        /// Counts the payment rows whose amount is above zero. Blank cells are skipped, as in
+        /// CalcTotPaid.
         /// </summary>
         private int CountPaymentMethodsUsed()
         {
             var count = 0;
             foreach(DataGridViewRow dr in GrdPayments.Rows)
             {
-                if (System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) > 0)
+                if (GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Length > 0 && System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) > 0)
                     count += 1;
             }
 
@@ -880,6 +880,7 @@ namespace Program
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows) {
                     drMySql.Read();
+                    TxtQty.Text = FormatQty(drMySql.GetDecimal("QtyAvailable"));
                     if (drMySql.GetString("IsProduct") == "1")
                         OptProduct.Checked = true;
                     else
