@@ -238,7 +238,7 @@ namespace Program
                     cmmMySql.Parameters.Clear();
                     cmmMySql.Parameters.AddWithValue("@ErrorNote", ex2.Message.Replace("'", "`"));
                     cmmMySql.CommandText = string.Format("UPDATE bookmarks SET SlipNote = @ErrorNote WHERE TransID = {0} AND CompanyID = {1}", transid, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return ex2.Message;
                 }
             }
