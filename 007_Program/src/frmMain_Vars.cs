@@ -239,7 +239,15 @@ namespace Program
         {
             frmPopupMenu.Visible = false;
             callingControl = Caller;
+            var oldControls = flpMenu.Controls.Cast<Control>().ToArray();
             flpMenu.Controls.Clear();
+            foreach (var oldControl in oldControls)
+            {
+                var oldFont = oldControl.Font;
+                oldControl.Dispose();
+                if (oldFont != Control.DefaultFont)
+                    oldFont.Dispose();
+            }
             if (ColorScheme == colorScheme.MainForm)
                 frmPopupMenu.BackColor = this.StyleColorPlusX(5, schemeBackColor);
             else if (ColorScheme == colorScheme.FlyOut)
@@ -409,10 +417,10 @@ namespace Program
                 }
             }
             // Whatever placement was chosen, the height is clipped so the bottom stays 10 pixels
-            // inside the form's height. The FlowLayoutPanel's AutoScroll then handles the
+            // inside the form's bottom edge. The FlowLayoutPanel's AutoScroll then handles the
             // overflow.
-            if (frmPopupMenu.Location.Y + menuHeight > Height)
-                frmPopupMenu.Height = Height - frmPopupMenu.Location.Y - 10;
+            if (frmPopupMenu.Location.Y + menuHeight > Bottom)
+                frmPopupMenu.Height = Bottom - frmPopupMenu.Location.Y - 10;
 
             // The queue is emptied only after the controls have been built and measured. The next
             // menu starts empty, and ControlCount goes back to zero with it.
