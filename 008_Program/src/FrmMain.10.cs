@@ -46,6 +46,8 @@ namespace Program
             grdClients.Rows.Clear();
             cmmMySql.CommandText = query;
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows)
             {
                 int r = 0;
@@ -76,10 +78,14 @@ namespace Program
                     grdClients[cMainClientID.Index, r].Value = drMySql.GetString("MainClientID");
                 }
             }
+            }
+            finally
+            {
             // The reader is closed whether or not any rows came back, because the shared
             // connection allows only one open reader at a time.
             drMySql.Close();
             grdClients.ResumeLayout();
+            }
         }
         /// <summary>
         /// Searches active clients of the current company across several text columns, showing at
@@ -123,10 +129,10 @@ namespace Program
         /// </summary>
         private void RemoveSelectedClient()
         {
-            if (grdClients.RowCount > 0)
+            if (grdClients.RowCount > 0 && grdClients.SelectedRows.Count > 0)
             {
-                // The ID is read from the first selected row. The RowCount check above does not
-                // guarantee that any row is selected.
+                // The ID is read from the first selected row. The check above ensures that a row
+                // is selected.
                 int clientID = Convert.ToInt32(grdClients.SelectedRows[0].Cells["cClientID"].EditedFormattedValue.ToString());
                 decimal totOwing = GetTotOwingForSelClient(clientID);
                 if (totOwing != 0)
