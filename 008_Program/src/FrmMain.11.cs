@@ -553,7 +553,7 @@ namespace Program
         {
             if (transType == "RCPT-CR")
             {
-                cmmMySql.CommandText = string.Format("UPDATE receipts SET TransNumbersPaid = '{0}' WHERE TransID = {1} AND CompanyID = {2}", lastInsertID.ToString(), relatedID, companyID);
+                cmmMySql.CommandText = string.Format("UPDATE receipts SET TransNumbersPaid = '{0}' WHERE IsForAccount = 1 AND TransID = {1} AND CompanyID = {2}", lastInsertID.ToString(), relatedID, companyID);
             }
             else
             {
