@@ -299,7 +299,7 @@ namespace Program
 
                     Prev_AccInvoices();
 
-                    PrintDocumentAfterTrans(transTypeTemp, selTransID, clientID_Invoice);
+                    PrintDocumentAfterTrans(transTypeTemp, nSelTransID, clientIDTemp);
                     ResetPrinterOverride();
                 }
                 else
