@@ -363,7 +363,7 @@ public partial class FrmMain  : Form
 		this.txtDeposit_Email.BorderStyle = BorderStyle.FixedSingle;
 		this.txtDeposit_Email.Font = new Font("Segoe UI", 11F);
 		this.txtDeposit_Email.Location = new Point(358, 329);
-		this.txtDeposit_Email.MaxLength = 19;
+		this.txtDeposit_Email.MaxLength = 32767;
 		this.txtDeposit_Email.Name = "txtDeposit_Email";
 		this.txtDeposit_Email.Size = new Size(448, 27);
 		this.txtDeposit_Email.TabIndex = 7;
