@@ -78,7 +78,7 @@ namespace Program
 
                     string sDefaultPrinter = string.Empty;
 
-                    string DocName = string.Empty;
+                    string DocName = confDrawerSlipPrinter;
 
                     PrintDocument pd = new PrintDocument();
 
