@@ -116,10 +116,13 @@ namespace Program
                         else
                             grdTransReturn[cTransReturnUnitPrice.Index, rowNo].Value = 0;
 
-                        // In the IBT return branch this line total divides by the quantity without
-                        // the zero check used for the unit price just above. A line loaded with
-                        // Qty 0 therefore throws here.
-                        grdTransReturn[cTransReturnTotal.Index, rowNo].Value = FormatToDecimal((drMySql.GetDecimal("TotalCost") / itemsReturnQty).ToString(), 2, false);
+                        // In the IBT return branch this line total divides by the quantity with
+                        // the same zero check used for the unit price just above. A line loaded
+                        // with Qty 0 therefore gets a total of 0.
+                        if (itemsReturnQty != 0)
+                            grdTransReturn[cTransReturnTotal.Index, rowNo].Value = FormatToDecimal((drMySql.GetDecimal("TotalCost") / itemsReturnQty).ToString(), 2, false);
+                        else
+                            grdTransReturn[cTransReturnTotal.Index, rowNo].Value = 0;
                         grdTransReturn[cTransReturnTotalTax.Index, rowNo].Value =  "0.00";
                         grdTransReturn[cTransReturnUnitTax.Index, rowNo].Value =  "0.00";
                     }
@@ -134,21 +137,30 @@ namespace Program
                             else
                                 grdTransReturn[cTransReturnUnitPrice.Index, rowNo].Value = 0;
 
-                            grdTransReturn[cTransReturnTotal.Index, rowNo].Value = FormatToDecimal((drMySql.GetDecimal("TotalSellingExcl") / itemsReturnQty).ToString(), 2, false);
+                            if (itemsReturnQty != 0)
+                                grdTransReturn[cTransReturnTotal.Index, rowNo].Value = FormatToDecimal((drMySql.GetDecimal("TotalSellingExcl") / itemsReturnQty).ToString(), 2, false);
+                            else
+                                grdTransReturn[cTransReturnTotal.Index, rowNo].Value = 0;
                         }
                         else
                         {
                             // In the VAT-inclusive branch the unit price comes from
-                            // TotalSellingIncl divided by the quantity, with no zero check. The
+                            // TotalSellingIncl divided by the quantity, or 0 when the quantity is 0. The
                             // line total starts at 0.00 until a quantity to return is entered.
-                            grdTransReturn[cTransReturnUnitPrice.Index, rowNo].Value = FormatToDecimal((drMySql.GetDecimal("TotalSellingIncl") / itemsReturnQty).ToString(), 2, false);
+                            if (itemsReturnQty != 0)
+                                grdTransReturn[cTransReturnUnitPrice.Index, rowNo].Value = FormatToDecimal((drMySql.GetDecimal("TotalSellingIncl") / itemsReturnQty).ToString(), 2, false);
+                            else
+                                grdTransReturn[cTransReturnUnitPrice.Index, rowNo].Value = 0;
                             grdTransReturn[cTransReturnTotal.Index, rowNo].Value = "0.00";
                         }
                         grdTransReturn[cTransReturnTotalTax.Index, rowNo].Value =  "0.00";
                         // Despite its name, vatRate holds the line's total VAT amount. Dividing by
                         // quantity gives the VAT per unit, so a TotalVat of 6 over Qty 4 gives
                         // 1.5.
-                        grdTransReturn[cTransReturnUnitTax.Index, rowNo].Value = (vatRate / itemsReturnQty).ToString();
+                        if (itemsReturnQty != 0)
+                            grdTransReturn[cTransReturnUnitTax.Index, rowNo].Value = (vatRate / itemsReturnQty).ToString();
+                        else
+                            grdTransReturn[cTransReturnUnitTax.Index, rowNo].Value = 0;
                         grdTransReturn[cTransReturnIsOnPromotion.Index,rowNo].Value = drMySql.GetString("IsOnPromotion");
                         if (drMySql.GetDecimal("TotalSellingExcl") != 0)
                             grdTransReturn[cTransReturnTaxRate.Index, rowNo].Value =  FormatToDecimal(((vatRate / drMySql.GetDecimal("TotalSellingExcl")) * 100).ToString(), 2, true);
@@ -501,13 +513,13 @@ namespace Program
                 {
                     if (confShowExcl)
                     {
-                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal((drMySql.GetDecimal("SellingPrice")).ToString(), 2, false);
-                        grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = FormatToDecimal((drMySql.GetString("SellingPrice")), 2, false);
+                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal((isPriceEmbeddedItem ? itemPrice : unitPrice).ToString(), 2, false);
+                        grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = FormatToDecimal((isPriceEmbeddedItem ? itemPrice : unitPrice).ToString(), 2, false);
                     }
                     else
                     {
-                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal((drMySql.GetDecimal("SellingPriceIncl")).ToString(), 2, false);
-                        grdTransReturn[cTransReturnTotal.Index, rowIndex].Value =  FormatToDecimal((drMySql.GetString("SellingPriceIncl")), 2, false);
+                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal(unitPrice.ToString(), 2, false);
+                        grdTransReturn[cTransReturnTotal.Index, rowIndex].Value =  FormatToDecimal(unitPrice.ToString(), 2, false);
                     }
 
                     // Both the total tax and the unit tax start at the unit tax, matching the
