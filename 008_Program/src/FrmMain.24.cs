@@ -125,7 +125,7 @@ namespace Program
 
                             if (transType == TransType.CashRefund)
                             {
-                                sb.AppendFormat("UPDATE cash_sales_items SET RelCashRefundIDs = CONCAT(RelCashRefundIDs, '{0}'), RelCashRefundQtys = RelCashRefundQtys + {1} WHERE CompanyID = {2} AND RelatedID = {3} AND ProductID = {4};",
+                                sb.AppendFormat("UPDATE cash_sales_items SET RelCashRefundIDs = CONCAT(RelCashRefundIDs, '{0} '), RelCashRefundQtys = RelCashRefundQtys + {1} WHERE CompanyID = {2} AND RelatedID = {3} AND ProductID = {4};",
                                     transID,
                                     Convert.ToDecimal(grdTransReturn[cTransReturnQtyToReturn.Index, row.Index].Value.ToString().Replace(" ", "")),
                                     companyID,
@@ -134,7 +134,7 @@ namespace Program
                             }
                             else if (transType == TransType.CreditNote)
                             {
-                                sb.AppendFormat("UPDATE credit_sales_items SET RelCreditNoteIDs = CONCAT(RelCreditNoteIDs, '{0}'), RelCreditNoteQtys = RelCreditNoteQtys + {1} WHERE CompanyID = {2} AND RelatedID = {3} AND ProductID = {4};",
+                                sb.AppendFormat("UPDATE credit_sales_items SET RelCreditNoteIDs = CONCAT(RelCreditNoteIDs, '{0} '), RelCreditNoteQtys = RelCreditNoteQtys + {1} WHERE CompanyID = {2} AND RelatedID = {3} AND ProductID = {4};",
                                     transID,
                                     Convert.ToDecimal(grdTransReturn[cTransReturnQtyToReturn.Index, row.Index].Value.ToString().Replace(" ", "")),
                                     companyID,
@@ -143,7 +143,7 @@ namespace Program
                             }
                             else if (transType == TransType.IbtReturn)
                             {
-                                sb.AppendFormat("UPDATE ibt_items SET RelIBTreturnIDs = CONCAT(RelIBTreturnIDs, '{0}'), RelIBTreturnQtys = RelIBTreturnQtys + {1} WHERE CompanyID = {2} AND RelatedID = {3} AND ProductID = {4};",
+                                sb.AppendFormat("UPDATE ibt_items SET RelIBTreturnIDs = CONCAT(RelIBTreturnIDs, '{0} '), RelIBTreturnQtys = RelIBTreturnQtys + {1} WHERE CompanyID = {2} AND RelatedID = {3} AND ProductID = {4};",
                                     transID,
                                     Convert.ToDecimal(grdTransReturn[cTransReturnQtyToReturn.Index, row.Index].Value.ToString().Replace(" ", "")),
                                     companyID,
@@ -340,7 +340,13 @@ namespace Program
                     cmmMySql.CommandText = string.Format("UPDATE {0} SET SlipNote = '{1}' WHERE TransID = {2} AND CompanyID = {3}",
                         tblName, mex.Message.Replace("'", "`"), transID, companyID);
 
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
                     return mex.Message;
                 }
             }
