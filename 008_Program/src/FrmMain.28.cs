@@ -733,7 +733,7 @@ namespace Program
                                 this.cTransReturnQtySold.Visible = true;
                             }
 
-                            if (this.grdTransReturn.Visible)
+                            if (this.grdTransReturn.Visible && this.grdTransReturn.RowCount > 0)
                             {
                                 this.grdTransReturn.CurrentCell = this.grdTransReturn[this.cTransReturnProductCode.Index, 0];
                                 this.grdTransReturn.Focus();
