@@ -542,7 +542,13 @@ namespace Program
                     cmmMySql.Parameters.AddWithValue("@Reason", e.Message.Replace("'", "`"));
                     cmmMySql.CommandText = string.Format("UPDATE payouts SET Reason = @Reason WHERE TransID = {0} AND CompanyID = {1}",
                         transNr, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySql.Data.MySqlClient.MySqlException)
+                    {
+                    }
                     retVal = ex.Message;
                 }
 
