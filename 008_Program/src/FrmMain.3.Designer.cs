@@ -208,7 +208,7 @@ namespace Program
 			this.lblCustom6_.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.lblCustom6_.Visible = false;
 			this.dtpTransDate.Anchor = (AnchorStyles) (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
-			this.dtpTransDate.CustomFormat = "dd MMM yyy hh:mm:ss";
+			this.dtpTransDate.CustomFormat = "dd MMM yyy HH:mm:ss";
 			this.dtpTransDate.Font = new System.Drawing.Font("Segoe UI", 11F);
 			this.dtpTransDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.dtpTransDate.Location = new System.Drawing.Point(395, 665);
