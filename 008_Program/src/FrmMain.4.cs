@@ -37,14 +37,14 @@ namespace Program
 
                 //If the current template was designed to only print one copy (with PrintSettings.Copies) then put this to 1 else if will print multiple copies of the pdf
                 report.PrintSettings.Copies = 1;
-                // The report is prepared before the "Copy" parameter is set, so the rendered
-                // output is already built when the value changes.
-                report.Prepare();
-
+                // The "Copy" parameter is set before the report is prepared, so the rendered
+                // output shows the value.
                 if (isOriginal)
                     report.SetParameterValue("Copy", "Original");
                 else
                     report.SetParameterValue("Copy", "Copy");
+
+                report.Prepare();
 
                 // The file name is the transaction type plus the ID, for example
                 // "Cash_Invoice_42.pdf", so a later email for the same document overwrites the
@@ -287,7 +287,7 @@ namespace Program
                     // On refund, the original receipt's payment method is looked up by the
                     // selected document number so the refund receipt can reuse it with a "(Deposit
                     // Refund)" suffix.
-                    cmmMySql.CommandText = string.Format("SELECT PaymentMethod FROM receipts WHERE CompanyID = {0} AND TransID = {1}", companyID, AddQueryParameter(GrdTransSearch[cTransSearchDocNo.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString()));
+                    cmmMySql.CommandText = string.Format("SELECT PaymentMethod FROM receipts WHERE IsForDeposit = 1 AND CompanyID = {0} AND TransID = {1}", companyID, AddQueryParameter(GrdTransSearch[cTransSearchDocNo.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString()));
                     string pm = Convert.ToString(cmmMySql.ExecuteScalar());
 
                     sql.AppendFormat("ClientID = {0}, ", AddQueryParameter(GrdTransSearch[cTransSearchClientID.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString()));
