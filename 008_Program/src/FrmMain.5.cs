@@ -227,6 +227,7 @@ namespace Program
         }
         private void SendEmail(bool IsOriginal)
         {
+            MailMessage message = null;
             try
             {
                 Cursor = Cursors.WaitCursor;
@@ -234,12 +235,12 @@ namespace Program
                 if (!Directory.Exists(exportPath)) Directory.CreateDirectory(exportPath);
 
                 report.PrintSettings.Copies = 1;
-                // The report is prepared before the Copy parameter is set, and is not prepared
-                // again before the export.
-                report.Prepare();
-
+                // The Copy parameter is set before the report is prepared, so the export carries
+                // it.
                 if (IsOriginal) report.SetParameterValue("Copy", "Original");
                 else report.SetParameterValue("Copy", "Copy");
+
+                report.Prepare();
 
                 // The file name is based on the transaction, so sending the same document again
                 // overwrites its earlier export.
@@ -273,7 +274,7 @@ namespace Program
 
                 // mm is a field, not a local, so the completion callback can dispose the same
                 // message once the send has finished.
-                mm = new MailMessage(confEmailAddress, TxtEmailTo.Text, TxtEmailSubject.Text, TxtEmailMessage.Text);
+                message = mm = new MailMessage(confEmailAddress, TxtEmailTo.Text, TxtEmailSubject.Text, TxtEmailMessage.Text);
                 mm.BodyEncoding = System.Text.Encoding.UTF8;
 
                 Attachment attachment = new Attachment(expFilePath);
@@ -297,6 +298,8 @@ namespace Program
                 tConnectionStatus.Stop();
                 ShowMessage("Sending of Mail Failed", "The document could not be mailed with the following message:\n" + ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
                 tConnectionStatus.Start();
+
+                if (message != null) message.Dispose();
 
                 // Logs the failure after the message box closes. An exception thrown by this
                 // insert is not caught here.
@@ -354,9 +357,11 @@ namespace Program
                 {
                     HttpWebRequest request = (HttpWebRequest)HttpWebRequest.Create(System.Configuration.ConfigurationManager.AppSettings["InternetCheckAddress"] ?? "http://www.microsoft.com");
                     request.Timeout = 10000;
-                    HttpWebResponse responce = (HttpWebResponse)request.GetResponse();
-                    if (responce.StatusCode == HttpStatusCode.OK) { return true; }
-                    else return false;
+                    using (HttpWebResponse responce = (HttpWebResponse)request.GetResponse())
+                    {
+                        if (responce.StatusCode == HttpStatusCode.OK) { return true; }
+                        else return false;
+                    }
                 }
                 catch { return false; }
             }
@@ -441,10 +446,10 @@ namespace Program
                     if (!Directory.Exists(exportPath)) Directory.CreateDirectory(exportPath);
                 }
 
-                report.Prepare();
-
                 if (isOriginal) report.SetParameterValue("Copy", "Original");
                 else report.SetParameterValue("Copy", "Copy");
+
+                report.Prepare();
 
                 FastReport.Export.Pdf.PDFExport pdfExport = new FastReport.Export.Pdf.PDFExport();
 
