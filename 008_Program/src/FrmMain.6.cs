@@ -240,6 +240,18 @@ namespace Program
 					transName = "Account_Invoice";
 					tableName = "credit_sales";
 				}
+				else if (transType == TransType.CreditNote) {
+					transName = "Credit_Note";
+					tableName = "credit_notes";
+				}
+				else if (transType == TransType.Quotation) {
+					transName = quotationDefaultName.Replace(" ", "_");
+					tableName = "quotations";
+				}
+				else if (transType == TransType.IbtReturn) {
+					transName = "IBT_Return";
+					tableName = "ibt_returns";
+				}
 				else if (transType == TransType.ProformaInvoice) {
 					transName = proformaDefaultName.Replace(" ", "_");
 					tableName = "proforma_invoices";
@@ -281,8 +293,7 @@ namespace Program
 				report.SetParameterValue("CompanyID", companyID);
 				report.SetParameterValue("MainAppPath", pposInstallationPath);
 				System.Console.WriteLine(pposInstallationPath);
-				// Quotation never sets tableName above, so this DefaultName branch cannot make a
-				// quotation picking slip correct on its own.
+				// Quotation sets tableName above; this branch supplies its DefaultName.
 				if (transType == TransType.ProformaInvoice) report.SetParameterValue("DefaultName", proformaDefaultName);
 				else if (transType == TransType.Quotation) report.SetParameterValue("DefaultName", quotationDefaultName);
 				
@@ -444,25 +455,25 @@ namespace Program
 			switch (afterTrans) {
 				case AfterTrans.askToPrint:
 					if (ShowMessage("Print document?", "Do you want to print the document?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK) {
-						// The string PrepareDocument returns is ignored here and in the cases
-						// below, so a failed load still goes on to print, e-mail or save whatever
-						// the report last held.
-						PrepareDocument(transID, transType, clientID);
-						PrintDocument(transType, true);
+						// The document is only printed, e-mailed or saved here and in the cases
+						// below when PrepareDocument returns an empty string.
+						if (PrepareDocument(transID, transType, clientID).Length == 0)
+							PrintDocument(transType, true);
 					}
 					break;
 				case AfterTrans.print:
-					PrepareDocument(transID, transType, clientID);
-					PrintDocument(transType, true);
+					if (PrepareDocument(transID, transType, clientID).Length == 0)
+						PrintDocument(transType, true);
 					break;
 				case AfterTrans.email:
-					PrepareDocument(transID, transType, clientID);
-					selTransID = transID;
-					ShowEmailOptions(transID, clientID, true);
+					if (PrepareDocument(transID, transType, clientID).Length == 0) {
+						selTransID = transID;
+						ShowEmailOptions(transID, clientID, true);
+					}
 					break;
 				case AfterTrans.save:
-					PrepareDocument(transID, transType, clientID);
-					SaveDocumentToPDF(transID, true, "", "");
+					if (PrepareDocument(transID, transType, clientID).Length == 0)
+						SaveDocumentToPDF(transID, true, "", "");
 					break;
 				case AfterTrans.askToPrintPickingSlip:
 					if (ShowMessage("Print Picking Slip?", "Do you want to print the picking slip?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK) {
