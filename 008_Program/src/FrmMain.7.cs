@@ -127,12 +127,13 @@ namespace Program
                             BtnTrans_ClientAdd.Enabled = false;
                         }
                         // An IBT shows no price, total, GP or discount columns. It still shows the
-                        // owing label, even though that label's text is not set in this branch, so
-                        // it shows whatever text it held before.
+                        // owing label, with the balance read for the chosen client when the
+                        // screen opens.
                         cGP.Visible = false;
                         cUnitPrice.Visible = false;
                         cTotal.Visible = false;
                         cDiscount.Visible = false;
+                        LblTotalOwing.Text = " Total owing: " + FormatToDecimal(GetTotOwingForSelClient(clientID_Invoice).ToString(), 2, true);
                         LblTotalOwing.Visible = true;
                         txtTransSlipNote.Text = string.Empty;
                     }
