@@ -105,7 +105,7 @@ namespace Program {
                         calcSpUnit = origUnitPrice - origUnitPrice * (maxDiscount / 100);
                     }
 
-                    if(calcSpUnit < costPrice) {
+                    if(IsSellingUnderCost(calcSpUnit, taxRate, costPrice)) {
                         // The connection status timer is stopped while the modal message is shown
                         // and started again afterwards.
                         tConnectionStatus.Stop();
@@ -151,7 +151,9 @@ namespace Program {
                 decimal gp = Convert.ToDecimal(GrdTrans[cGP.Index, e.RowIndex].EditedFormattedValue.ToString());
                 decimal newUnitPrice = 0;
 
-                if(confShowExcl) {
+                if(gp == 100) {
+                    newUnitPrice = 0;
+                } else if(confShowExcl) {
                     // The price is solved from the target margin on cost. For example, cost 80 at
                     // a GP of 20 gives 80 / 0.8 = 100.00 exclusive, or 115.00 inclusive at 15%
                     // VAT.
@@ -269,6 +271,10 @@ namespace Program {
 
                 decimal newTotal = Convert.ToDecimal(GrdTrans[cTotal.Index, GrdTrans.CurrentCell.RowIndex].Value.ToString().Replace(" ", ""));
                 decimal qty = Convert.ToDecimal(GrdTrans[cQty.Index, GrdTrans.CurrentCell.RowIndex].Value.ToString().Replace(" ", ""));
+                if(qty == 0) {
+                    this.GrdTrans[e.ColumnIndex, e.RowIndex].Value = this.prevTotal;
+                    return;
+                }
                 // The unit price is derived from the typed line total. For example, a total of
                 // 30.00 over 4 units gives 7.50.
                 decimal newUnitPrice = newTotal / qty;
@@ -528,7 +534,7 @@ namespace Program {
 
             decimal sellingPrice = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
             // The initial GP uses the exclusive selling price and the cost.
-            GrdTrans[this.cGP.Index, newIndex].Value = FormatToDecimal((((sellingPrice - cost) / sellingPrice) * 100).ToString(), 2, false);
+            GrdTrans[this.cGP.Index, newIndex].Value = sellingPrice == 0 ? "0.00" : FormatToDecimal((((sellingPrice - cost) / sellingPrice) * 100).ToString(), 2, false);
             GrdTrans[this.cMinGP.Index, newIndex].Value = "0";
             
             if(transType == TransType.SalesOrder) {
@@ -553,7 +559,7 @@ namespace Program {
 
             // A price-embedded barcode starts with the configured prefix. An empty prefix turns
             // this lookup off.
-            if(itemCode.StartsWith(this.priceEmbeddedPrefix) & this.priceEmbeddedPrefix.Length > 0) {
+            if(itemCode.StartsWith(this.priceEmbeddedPrefix) & this.priceEmbeddedPrefix.Length > 0 & itemCode.Length >= this.itemCodeLength) {
                 isUom = true;
             }
 
