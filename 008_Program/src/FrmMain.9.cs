@@ -54,6 +54,8 @@ namespace Program
 
                     // Calc vat: VatPrice * (VatRate/(VatRate+100))
                     vatCalculatedPerRow = priceInclEmbedded * (vatRate / (vatRate + 100));
+                    if (confShowExcl)
+                        priceInclEmbedded = sellingPrice;
                 }
                 else {
                     if (transType == TransType.IBT) {	// Selling price is always costprice for an IBT
@@ -233,7 +235,7 @@ namespace Program
             }
             drMySql.Close();
 
-            if (itemFoundInDB) {
+            if (itemFoundInDB && addItemToGrid) {
                 if (ShowSidePanelItemDetails) {
                     UpdateSidePanelItemDetails(curRowIndex);
                 }
@@ -266,7 +268,7 @@ namespace Program
                 cmmMySql.Parameters.Clear();
                 cmmMySql.Parameters.AddWithValue("@CompanyID", companyID);
                 cmmMySql.Parameters.AddWithValue("@MainItemID", itemID);
-                cmmMySql.CommandText = "SELECT IF(LinkedItemID = 0, 0, LinkedItemID) AS LinkedItemID, IF(LinkedItemID = 0, '', QtyToLink) AS QtyToLink, IF(LinkedItemID = 0, Description, '') AS Description FROM linked_items WHERE CompanyID = @CompanyID AND MainItemID = @MainItemID";
+                cmmMySql.CommandText = "SELECT IF(LinkedItemID = 0, 0, LinkedItemID) AS LinkedItemID, IF(LinkedItemID = 0, 0, QtyToLink) AS QtyToLink, IF(LinkedItemID = 0, Description, '') AS Description FROM linked_items WHERE CompanyID = @CompanyID AND MainItemID = @MainItemID";
 
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows) {
@@ -284,7 +286,7 @@ namespace Program
                 }
                 drMySql.Close();
 
-                for (int i = vRowIndex; i <= iRows; i++) {
+                for (int i = vRowIndex; i < iRows; i++) {
                     if (GrdTrans[cProductID.Index, i].EditedFormattedValue.ToString().Length > 0) {
                         if (Convert.ToInt32(GrdTrans[cProductID.Index, i].EditedFormattedValue.ToString()) > 0) {
                             string iPriceInclOnPromotion = $"If(date_format(NOW(),'%Y-%m-%d %H:%i') BETWEEN date_format(PromotionFromDate,'%Y-%m-%d %H:%i') AND date_format(PromotionToDate,'%Y-%m-%d %H:%i'), PromotionPriceIncl, 0) as PriceInclOnPromotion";
@@ -324,6 +326,12 @@ namespace Program
                                         // If override is set, use the specified value (% / R gross profit / Different selling prices)
                                         if (overrideRule != OverrideRules.None) {
                                             decimal overrideUnitPriceExcl = GetOverrideUnitPriceExcl(Math.Round(sellingPrice, 2), costPrice);
+                                            if (overrideRule == OverrideRules.Price1 && drMySql.GetDecimal("PriceOverrideExcl1") != 0)
+                                                overrideUnitPriceExcl = drMySql.GetDecimal("PriceOverrideExcl1");
+                                            else if (overrideRule == OverrideRules.Price2 && drMySql.GetDecimal("PriceOverrideExcl2") != 0)
+                                                overrideUnitPriceExcl = drMySql.GetDecimal("PriceOverrideExcl2");
+                                            else if (overrideRule == OverrideRules.Price3 && drMySql.GetDecimal("PriceOverrideExcl3") != 0)
+                                                overrideUnitPriceExcl = drMySql.GetDecimal("PriceOverrideExcl3");
 
                                             // Only use the overriden value if it is less then the original price
                                             if (overrideUnitPriceExcl < priceInclEmbedded) {
@@ -347,9 +355,15 @@ namespace Program
                                         // If override is set, use the specified sellingprice / gross profit (%)
                                         if (overrideRule != OverrideRules.None) {
                                             decimal overrideUnitPriceInc = GetOverrideUnitPriceExcl(drMySql.GetDecimal("SellingPriceIncl") / (1 + (vatRate / 100)), costPrice) * (1 + (vatRate / 100));
+                                            if (overrideRule == OverrideRules.Price1 && drMySql.GetDecimal("PriceOverrideExcl1") != 0)
+                                                overrideUnitPriceInc = drMySql.GetDecimal("PriceOverrideExcl1") * (1 + (vatRate / 100));
+                                            else if (overrideRule == OverrideRules.Price2 && drMySql.GetDecimal("PriceOverrideExcl2") != 0)
+                                                overrideUnitPriceInc = drMySql.GetDecimal("PriceOverrideExcl2") * (1 + (vatRate / 100));
+                                            else if (overrideRule == OverrideRules.Price3 && drMySql.GetDecimal("PriceOverrideExcl3") != 0)
+                                                overrideUnitPriceInc = drMySql.GetDecimal("PriceOverrideExcl3") * (1 + (vatRate / 100));
                                             if (overrideUnitPriceInc < priceInclEmbedded) {
                                                 priceInclEmbedded = overrideUnitPriceInc;
-                                                sellingPrice = GetOverrideUnitPriceExcl(drMySql.GetDecimal("SellingPrice"), costPrice);
+                                                sellingPrice = overrideUnitPriceInc / (1 + (vatRate / 100));
                                             }
                                         }
 
