@@ -132,7 +132,7 @@ namespace Program
                     {
                         // The grid counts as holding items only when row 0 has a description. On
                         // an empty grid F5 does nothing.
-                        if (GrdTrans.RowCount >= 1 & GrdTrans[cDescription.Index, 0].EditedFormattedValue.ToString().Length > 0)
+                        if (GrdTrans.RowCount >= 1 && GrdTrans[cDescription.Index, 0].EditedFormattedValue.ToString().Length > 0)
                         {
                             // When removal is disabled, a configured override password lets a
                             // supervisor authorise removal. Without one the user is told it is
