@@ -237,7 +237,7 @@ namespace Program
 
                     report.Load(mainForm.pposInstallationPath + "\\Documents\\IBT_" + templatePath + ".frx");
                     Console.WriteLine(mainForm.pposInstallationPath + "\\Documents\\IBT_" + templatePath + ".frx");
-                    transType = mainForm.ProformaDefaultName.Replace(" ", "_");
+                    transType = "IBT";
                     TableDataSource srcTrans = report.GetDataSource("trans") as TableDataSource;
                     srcTrans.SelectCommand = string.Format("SELECT * FROM ibt WHERE CompanyID = {0} AND TransID = {1}", companyID, transID);
                     Console.WriteLine(srcTrans.SelectCommand);
@@ -258,7 +258,7 @@ namespace Program
 
                     report.Load(mainForm.pposInstallationPath + "\\Documents\\IBT_Return_" + templatePath + ".frx");
                     Console.WriteLine(mainForm.pposInstallationPath + "\\Documents\\IBT_Return_" + templatePath + ".frx");
-                    transType = mainForm.ProformaDefaultName.Replace(" ", "_");
+                    transType = "IBT_Return";
                     TableDataSource srcTrans = report.GetDataSource("trans") as TableDataSource;
                     srcTrans.SelectCommand = string.Format("SELECT * FROM ibt_returns WHERE CompanyID = {0} AND TransID = {1}", companyID, transID);
                     Console.WriteLine(srcTrans.SelectCommand);
@@ -809,15 +809,16 @@ namespace Program
         {
             if ((AfterTransDo == frmMain.afterTransDo.Print))
             {
-                // The return value is not checked here. If preparation fails, the report still
-                // holds whatever template was loaded before, and that is what gets printed,
+                // The return value is checked here. If preparation fails, the report still
+                // holds whatever template was loaded before, so nothing is printed,
                 // e-mailed or saved.
-                PrepareDocument(transID, tType, clientID, companyID);
-                PrintDocument(tType, true);
+                if (string.IsNullOrEmpty(PrepareDocument(transID, tType, clientID, companyID)))
+                    PrintDocument(tType, true);
             }
             else if ((AfterTransDo == frmMain.afterTransDo.Email))
             {
-                PrepareDocument(transID, tType, clientID, companyID);
+                if (!string.IsNullOrEmpty(PrepareDocument(transID, tType, clientID, companyID)))
+                    return;
                 // selTransID is set before the options are shown, because the send callback and
                 // the failure record read selTransID, not the docID passed in.
                 this.selTransID = transID;
@@ -827,8 +828,8 @@ namespace Program
             }
             else if ((AfterTransDo == frmMain.afterTransDo.SaveAsPDF))
             {
-                PrepareDocument(transID, tType, clientID, companyID);
-                SaveDocumentToPDF(transID, true);
+                if (string.IsNullOrEmpty(PrepareDocument(transID, tType, clientID, companyID)))
+                    SaveDocumentToPDF(transID, true);
             }
 
         }
