@@ -311,8 +311,8 @@ namespace Program
                 mainForm.cmmMySql.Parameters.Clear();
                 mainForm.cmmMySql.Parameters.AddWithValue("@ProductCode", txtItemCode.Text);
                 // ExecuteScalar returns the first matching ProductID, not a count, or null when
-                // there is no match. Null converts to 0. An ID above 32767 overflows Int16.
-                int itemCount = Convert.ToInt16(mainForm.cmmMySql.ExecuteScalar());
+                // there is no match. Null converts to 0.
+                int itemCount = Convert.ToInt32(mainForm.cmmMySql.ExecuteScalar());
                 mainForm.cmmMySql.Parameters.Clear();
                 if (itemCount > 0)
                 {
@@ -620,9 +620,9 @@ namespace Program
                         optService.Checked = true;
                     // The VAT rate is set before the prices are loaded, so the stored prices
                     // overwrite anything numVAT_ValueChanged computes.
-                    numVAT.Value = mainForm.drMySql.GetDecimal("VatRate");
                     chkTaxable.Checked = isVatRegistered;
                     chkTaxable.Visible = isVatRegistered;
+                    numVAT.Value = mainForm.drMySql.GetDecimal("VatRate");
                     txtItemCode.Text = mainForm.drMySql.GetString("ProductCode");
                     origItemCode = txtItemCode.Text;
                     txtDescription.Text = mainForm.drMySql.GetString("Description");
