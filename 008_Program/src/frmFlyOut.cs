@@ -555,7 +555,14 @@ namespace Program
         {
             // The frame belongs to the video source and is released after the handler returns, so
             // a copy is kept. This runs on the capture thread, not the UI thread.
-            this.picBarcode.BackgroundImage = (Bitmap)eventArgs.Frame.Clone();
+            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            this.picBarcode.BeginInvoke((MethodInvoker)delegate
+            {
+                Image oldFrame = this.picBarcode.BackgroundImage;
+                this.picBarcode.BackgroundImage = frame;
+                if (oldFrame != null)
+                    oldFrame.Dispose();
+            });
         }
 
         private void tBarcode_Tick(object sender, EventArgs e)
