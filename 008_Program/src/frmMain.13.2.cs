@@ -369,6 +369,7 @@ namespace Program
                             int tempClientID1 = 0;
                             bool multiClients = false;
                             int cntChecked = 0;
+                            int firstCheckedRow = 0;
 
                             foreach (DataGridViewRow resultRow in grdTransSearch.Rows)
                             {
@@ -380,7 +381,10 @@ namespace Program
                                     // checked row with a different client marks the selection as
                                     // mixed.
                                     if (cntChecked == 0)
+                                    {
                                         tempClientID1 = Convert.ToInt32(grdTransSearch[cTransSearchClientID.Index, resultRow.Index].Value);
+                                        firstCheckedRow = resultRow.Index;
+                                    }
                                     else
                                     {
                                         if (Convert.ToInt32(grdTransSearch[cTransSearchClientID.Index, resultRow.Index].Value) != tempClientID1)
@@ -398,11 +402,10 @@ namespace Program
                             {
                                 if (!multiClients)
                                 {
-                                    // The receipt client is taken from the current row, which can
-                                    // differ from the checked rows; the single-client check only
-                                    // ensures all checked rows share one client.
-                                    clientID_Receipt = Convert.ToInt32(grdTransSearch[cTransSearchClientID.Index, grdTransSearch.CurrentCell.RowIndex].Value.ToString());
-                                    clientName_Receipt = grdTransSearch[cTransSearchClientName.Index, grdTransSearch.CurrentCell.RowIndex].Value.ToString();
+                                    // The receipt client is taken from the first checked row; the
+                                    // single-client check ensures all checked rows share one client.
+                                    clientID_Receipt = Convert.ToInt32(grdTransSearch[cTransSearchClientID.Index, firstCheckedRow].Value.ToString());
+                                    clientName_Receipt = grdTransSearch[cTransSearchClientName.Index, firstCheckedRow].Value.ToString();
 
                                     ShowAccReceiptScreen();
                                 }
