@@ -116,7 +116,9 @@ namespace Program
             if (e.ColumnIndex == this.cTransReturnQtyToReturn.Index)
             {
                 decimal qtySold = Convert.ToDecimal(this.grdTransReturn[this.cTransReturnQtySold.Index, e.RowIndex].EditedFormattedValue.ToString());
-                decimal qtyToReturn = Convert.ToDecimal(this.grdTransReturn[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString());
+                decimal qtyToReturn;
+                if (!decimal.TryParse(this.grdTransReturn[e.ColumnIndex, e.RowIndex].EditedFormattedValue.ToString(), out qtyToReturn))
+                    qtyToReturn = 0;
 
                 if (qtySold < 0)
                 {
