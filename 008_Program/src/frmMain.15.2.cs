@@ -425,7 +425,11 @@ namespace Program
                 grdTrans.CurrentCell = grdTrans[cItemCode.Index, grdTrans.Rows.Count - 1];
                 return string.Empty;
             }
-            catch (Exception ex) { return ex.Message; }
+            catch (Exception ex)
+            {
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
+                return ex.Message;
+            }
         }
     }
 }
