@@ -302,10 +302,12 @@ namespace Program {
 					int accountTransID = 0;
 					foreach (DataGridViewRow row in Rightflyout.grdPayments.Rows)
 					{
-						// The next receipt number is read inside the transaction, one read per
-						// payment row.
-						cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM receipts WHERE CompanyID = " + companyID;
-						accountTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+						// The next receipt number is read once inside the transaction and then
+						// counted up for each written payment.
+						if (accountTransID == 0) {
+							cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM receipts WHERE CompanyID = " + companyID;
+							accountTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+						}
 						
 						paymentStr.Clear();
 						// Payment rows with no paid date are skipped. The cleared builder then
@@ -321,6 +323,7 @@ namespace Program {
 							paymentStr.AppendFormat("PaymentMethod = '{0}', ", SqlEscape(Rightflyout.grdPayments[this.Rightflyout.cPaymentsPaymentMethod.Index, row.Index].Value.ToString()));
 							paymentStr.AppendFormat("SalesRep = '{0}', ", isMultiUser==true?SqlEscape(currentUserName):string.Empty);
 							paymentStr.Append("IsForAccount = 0;\r\n");
+							accountTransID++;
 						}
 						transQueryStr.Append(paymentStr.ToString());
 					}
