@@ -217,6 +217,8 @@ namespace Program
 
                 mysqlTran.Rollback();
 
+                cmmMySql.Transaction = null;
+
                 try
                 {
                     cmmMySql.Parameters.Clear();
@@ -226,12 +228,9 @@ namespace Program
 
                     return x.Message;
                 }
-                catch (MySqlException mx)
+                catch (Exception mx)
                 {
                     cmmMySql.Parameters.Clear();
-                    cmmMySql.Parameters.AddWithValue("@ErrorMessage", mx.Message.Replace("'", "`"));
-                    cmmMySql.CommandText = string.Format("UPDATE bookmarks SET SlipNote = @ErrorMessage WHERE TransID = {0} AND CompanyID = {1}", newTransID, companyID);
-                    cmmMySql.ExecuteNonQuery();
 
                     return mx.Message;
                 }
