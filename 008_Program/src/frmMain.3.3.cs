@@ -154,6 +154,7 @@ namespace Program
                 else
                 {
                     ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    return;
                 }
 
                 //Void old trans
@@ -212,6 +213,7 @@ namespace Program
                 else
                 {
                     ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    return;
                 }
 
                 //Void old trans
@@ -266,6 +268,7 @@ namespace Program
                 else
                 {
                     ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    return;
                 }
 
                 //Void old trans
