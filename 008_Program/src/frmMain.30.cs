@@ -322,7 +322,13 @@ namespace Program
             
             
             //Clear contols in flpMenu;
+            Control[] oldItems = flpMenu.Controls.Cast<Control>().ToArray();
+            Font[] oldFonts = oldItems.Select(c => c.Font).Where(f => !ReferenceEquals(f, flpMenu.Font)).Distinct().ToArray();
             flpMenu.Controls.Clear();
+            foreach (Control oldItem in oldItems)
+                oldItem.Dispose();
+            foreach (Font oldFont in oldFonts)
+                oldFont.Dispose();
 
             if (ColorScheme == colorScheme.MainForm)
                 frmPopupMenu.BackColor = StyleColorPlusX(5, this.schemeBackColor);
