@@ -104,7 +104,7 @@ namespace Program {
 
 						// If the discounted price falls below cost, the unit price, tax and totals
 						// are left as they were.
-						if (newUnitPrice < costPrice) {
+						if ((confShowExcl ? newUnitPrice : newUnitPrice / (1 + (taxRate / 100))) < costPrice) {
 							ShowMessage("Under Cost", "The discount you are about to give will result in a selling price that is lower than its cost price\nPlease try a lower discount.", "&OK", String.Empty, true, false, false, MessageColor.Blue);
 						} else {
 							grdTrans[cUnitPrice.Index, e.RowIndex].Value = FormatToDecimal(newUnitPrice.ToString(), 2);
@@ -371,7 +371,7 @@ namespace Program {
 
 			// The length check is needed because every string starts with an empty prefix, so
 			// without it every code would be treated as price-embedded.
-			if (itemCode.StartsWith(priceEmbeddedPrefix) & priceEmbeddedPrefix.Length > 0)
+			if (itemCode.StartsWith(priceEmbeddedPrefix) & priceEmbeddedPrefix.Length > 0 & itemCode.Length >= 7)
 				isCorrectItem = true;
 
 			cmmMySql.Parameters.Clear();
