@@ -25,9 +25,11 @@ namespace Program
             grdClients.Rows.Clear();
             cmmMySql.CommandText = query;
             // The reader is opened on the shared command and must be closed before that command
-            // runs anything else. The Close below handles this, but an exception while reading
-            // skips it.
+            // runs anything else. The Close in the finally block below handles this, even when
+            // an exception is thrown while reading.
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows)
             {
                 int i = 0;
@@ -53,7 +55,11 @@ namespace Program
                     grdClients[cClientCreditLimit.Index, i].Value = drMySql.GetString("CreditLimit"); //Credit Limit
                 }
             }
-            drMySql.Close();
+            }
+            finally
+            {
+                drMySql.Close();
+            }
             grdClients.ResumeLayout();
         }
 
