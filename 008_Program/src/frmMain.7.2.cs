@@ -12,6 +12,7 @@ namespace Program {
                 cmmMySql.Parameters.AddWithValue("@computerName", GetComputerName());
                 cmmMySql.Parameters.AddWithValue("@computerIP", GetCurrentIP());
                 drMySql = cmmMySql.ExecuteReader();
+                try {
 
                 // With no matching row, currentUserName keeps its previous value. When several
                 // rows match by name or IP, only the first is read, and the query sets no order.
@@ -19,7 +20,9 @@ namespace Program {
                     drMySql.Read();
                     currentUserName = drMySql.GetString("LastUserName");
                 }
-                drMySql.Close();
+                } finally {
+                    drMySql.Close();
+                }
             }
         }
 
