@@ -737,6 +737,8 @@ namespace Program
                 // The cursor is reset before the message box, so the dialog is not shown under a
                 // busy cursor.
                 this.Cursor = Cursors.Default;
+                if (drMySql != null && !drMySql.IsClosed)
+                    drMySql.Close();
                 ShowMessage("Problem loading workstation configuration", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Blue);
             }
         }
