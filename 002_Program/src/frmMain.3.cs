@@ -339,11 +339,10 @@ namespace Program
 			// See if this exe was called without parameters. If so, this workstation is the server...
 			string commandLine = System.Environment.CommandLine.ToString().Replace("\"", "").Trim();
 			string thisDir = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
-			string thisDirClean = thisDir.Replace("%20", " ").Trim();
+			string thisDirClean = Uri.UnescapeDataString(thisDir).Trim();
 
 			// Only a launch with no arguments counts as the server: any argument makes the
-			// quote-stripped command line longer than the exe path, with %20 turned back into
-			// spaces.
+			// quote-stripped command line longer than the exe path, with its escapes undone.
 			if (commandLine.Length == thisDirClean.Length) return true;
 			else return false;
 		}

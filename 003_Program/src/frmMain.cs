@@ -854,9 +854,9 @@ public MessageReturn msgReturn = MessageReturn.NA;
 
             string path = new Uri(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).AbsolutePath;
             path = path.Replace("/", @"\");
-            // CodeBase is a URI, so spaces appear as "%20" and forward slashes as separators. Both
-            // are turned back to match the command line. No other escapes are undone.
-            path = path.Replace("%20", " ");
+            // CodeBase is a URI, so spaces appear as "%20" and forward slashes as separators. Both,
+            // and every other escape, are turned back to match the command line.
+            path = Uri.UnescapeDataString(path);
             path = path.Trim();
 
             if (startupPath.Length == path.Length)

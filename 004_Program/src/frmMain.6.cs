@@ -756,9 +756,8 @@ namespace Program
             // executable's path. In practice this means the program was started without arguments.
             string CommandLine = Environment.CommandLine.ToString().Replace("\"", "").Trim();
             string currentPath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
-            // Only %20 is decoded back to a space. Other escaped characters in the path stay
-            // escaped.
-            string URIfullpath = currentPath.Replace("%20", " ").Trim();
+            // Every escape in the path, such as %20 for a space, is decoded back.
+            string URIfullpath = Uri.UnescapeDataString(currentPath).Trim();
             if (CommandLine.Length == URIfullpath.Length) return true;
             else return false;
         }

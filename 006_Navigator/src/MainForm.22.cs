@@ -102,7 +102,7 @@ namespace Navigator
         {
             string a = System.Environment.CommandLine.ToString().Replace("\"", "").Trim();
             string u = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
-            string l = u.Replace("%20", " ").Trim();
+            string l = Uri.UnescapeDataString(u).Trim();
 
             if (a.Length == l.Length) return true;
             else return false;

@@ -351,12 +351,12 @@ namespace Program
         {
             // This treats the process as "server" when the quote-stripped command line is exactly
             // as long as the executable path, which means no arguments were passed. Only the
-            // lengths are compared, not the text. "%20" is turned back to spaces because CodeBase
+            // lengths are compared, not the text. Escapes such as "%20" are undone because CodeBase
             // is a URI.
             string commandLine = Environment.CommandLine.ToString().Replace("\"", "").Trim();
             string exePath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath;
             exePath = exePath.Replace("/", @"\");
-            string lastPath = exePath.Replace("%20", " ").Trim();
+            string lastPath = Uri.UnescapeDataString(exePath).Trim();
 
             if (commandLine.Length == lastPath.Length)
                 return true;

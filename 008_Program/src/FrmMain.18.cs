@@ -331,9 +331,8 @@ namespace Program
         {
             string exePath = Environment.CommandLine.ToString().Replace("\"", "").Trim();
             string exePathInDirectory = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", @"\");
-            // Only "%20" is decoded, so a path with other escaped characters will not match in
-            // length.
-            exePathInDirectory = exePathInDirectory.Replace("%20", " ").Trim();
+            // Every escape, such as "%20", is decoded, so the path matches the command line in length.
+            exePathInDirectory = Uri.UnescapeDataString(exePathInDirectory).Trim();
 
             if (exePath.Length == exePathInDirectory.Length)
                 return true;
