@@ -281,6 +281,21 @@ namespace Tests
             Assert.Equal(0L, Convert.ToInt64(Sql("SELECT COUNT(*) FROM cashup_addin_deposit WHERE CompanyID = @c")));
         }
 
+        [Theory]
+        [InlineData("goto_previous_cashups", "INSERT INTO cashup_addin SET CompanyID = @c, CashUpDataDate = '2009-12-31', TotalCounted = 80")]
+        [InlineData("goto_previous_deposits", "INSERT INTO cashup_addin_deposit SET CompanyID = @c, CashUpDate = '2009-12-31', DepositDate = @d, TotalDeposit = 70")]
+        public void AnEntryBeforeTheDatePickersFirstDayIsToldAndTheListLoadsAgain(string tag, string insert)
+        {
+            Sql(insert);
+            Menu(tag);
+            Call("grdTransSearch_CellClick", f.grdTransSearch, new DataGridViewCellEventArgs(0, 0));
+            f.Rightflyout.btnEditTrans.PerformClick();
+            Assert.StartsWith("Problem loading transaction", Assert.Single(messages));
+            F<Button>("btnPrev").PerformClick();
+            Call("txtTransSearch_KeyDown", F<TextBox>("txtTransSearch"), new KeyEventArgs(Keys.Enter));
+            Assert.Equal(1, f.grdTransSearch.Rows.Count);
+        }
+
         // --- 7. Layout, messages and the connection watchdog under Mono ---
         [Fact]
         public void CashUpAndDepositScreensShowTheirBoxesAndLabelsWhole()
