@@ -156,6 +156,32 @@ namespace Tests
             f.Dispose();
         }
 
+        [Fact]
+        public void EscapeOnAnEmptyListAsksToClose()
+        {
+            frmMain f = Start();
+            var seen = Ui.Answer(f, "BtnMessageCancel");
+            Find(f, "T-NONE");
+            f.grdClientSearch.Focus();
+            Ui.Pump();
+            Ui.Call(f, "FrmMain_KeyDown", null, new KeyEventArgs(Keys.Escape));
+            Assert.Equal(new[] { "Close Program: This will close Clients" }, seen);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void ALostConnectionWhileCheckingTheNumberIsShown()
+        {
+            frmMain f = Start();
+            var seen = Ui.Answer(f);
+            Ui.Click(f, "BtnAdd_Click");
+            f.TxtClientNumber.Text = "T-L1";
+            Ui.Exec("KILL " + Ui.Get<MySqlConnection>(f, "cnnMySql").ServerThread);
+            Ui.Call(f, "TxtClientNumber_Leave", null, EventArgs.Empty);
+            Assert.StartsWith("Problem checking the client number in the database.", Assert.Single(seen));
+            f.Dispose();
+        }
+
         static void Pick(frmMain f, string handler, string text)
         {
             Ui.Click(f, handler);
