@@ -464,7 +464,7 @@ namespace Program
 
         private void RemoveSelectedClient()
         {
-            if (grdClientSearch.RowCount > 0)
+            if (grdClientSearch.SelectedRows.Count > 0)
             {
                 int ClientID = Convert.ToInt32(grdClientSearch.SelectedRows[0].Cells["cClientID"].EditedFormattedValue.ToString());
 
