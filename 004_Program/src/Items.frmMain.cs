@@ -647,15 +647,16 @@ namespace Program
         }
 
         /// <summary>
-        /// An empty box reverts to the value from entry. Otherwise spaces are stripped before
-        /// parsing and the value is shown in the quantity format.
+        /// An empty or non-numeric box reverts to the value from entry. Otherwise spaces are
+        /// stripped before parsing and the value is shown in the quantity format.
         /// </summary>
         private void TxtMinQty_Leave(object sender, EventArgs e)
         {
-            if (txtMinQty.Text.Length == 0)
+            decimal enteredQty;
+            if (txtMinQty.Text.Length == 0 || !decimal.TryParse(txtMinQty.Text.Replace(" ", ""), out enteredQty))
                 txtMinQty.Text = origMinQty;
             else
-                txtMinQty.Text = FormatQty(Convert.ToDecimal(txtMinQty.Text.Replace(" ", "")));
+                txtMinQty.Text = FormatQty(enteredQty);
         }
 
         private void TxtMaxQty_Enter(object sender, EventArgs e)
@@ -685,10 +686,11 @@ namespace Program
         /// </summary>
         private void TxtMaxQty_Leave(object sender, EventArgs e)
         {
-            if (txtMaxQty.Text.Length == 0)
+            decimal enteredQty;
+            if (txtMaxQty.Text.Length == 0 || !decimal.TryParse(txtMaxQty.Text.Replace(" ", ""), out enteredQty))
                 txtMaxQty.Text = origMaxQty;
             else
-                txtMaxQty.Text = FormatQty(Convert.ToDecimal(txtMaxQty.Text.Replace(" ", "")));
+                txtMaxQty.Text = FormatQty(enteredQty);
         }
 
         private void TxtCaseQty_Enter(object sender, EventArgs e)
@@ -719,10 +721,11 @@ namespace Program
         /// </summary>
         private void TxtCaseQty_Leave(object sender, EventArgs e)
         {
-            if (txtCaseQty.Text.Length == 0)
+            decimal enteredQty;
+            if (txtCaseQty.Text.Length == 0 || !decimal.TryParse(txtCaseQty.Text.Replace(" ", ""), out enteredQty))
                 txtCaseQty.Text = origCaseQty;
             else
-                txtCaseQty.Text = FormatQty(Convert.ToDecimal(txtCaseQty.Text.Replace(" ", "")));
+                txtCaseQty.Text = FormatQty(enteredQty);
         }
 
         private void BtnMainSupplier_Click(object sender, EventArgs e)

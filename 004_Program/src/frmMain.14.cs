@@ -351,8 +351,9 @@ namespace Program {
     }
 
     private void TxtQty_Leave(object sender, EventArgs e) {
-      if (txtQty.Text.Length == 0) txtQty.Text = origQty;
-      else txtQty.Text = FormatQty(Convert.ToDecimal(txtQty.Text.Replace(" ", "")));
+      decimal enteredQty;
+      if (txtQty.Text.Length == 0 || !decimal.TryParse(txtQty.Text.Replace(" ", ""), out enteredQty)) txtQty.Text = origQty;
+      else txtQty.Text = FormatQty(enteredQty);
     }
 
     private void TxtMaxDiscount_Enter(object sender, EventArgs e) {

@@ -235,13 +235,14 @@ namespace Program
         {
             // The text is parsed after spaces are removed; spaces can come from FormatQty digit
             // grouping.
-            if (txtManufactureQty.Text.Length == 0) txtManufactureQty.Text = origManufactureQty;
-            else txtManufactureQty.Text = FormatQty(Convert.ToDecimal(txtManufactureQty.Text.Replace(" ", "")));
+            decimal enteredQty;
+            if (txtManufactureQty.Text.Length == 0 || !decimal.TryParse(txtManufactureQty.Text.Replace(" ", ""), out enteredQty)) txtManufactureQty.Text = origManufactureQty;
+            else txtManufactureQty.Text = FormatQty(enteredQty);
         }
 
         /// <summary>
         /// Lets through digits, control keys and a single '.'. Pasted text is not filtered, so
-        /// Leave can still throw when it parses the box.
+        /// Leave puts back the value from entry when the box does not hold a number.
         /// </summary>
         private void TxtManufactureQty_KeyPress(object sender, KeyPressEventArgs e)
         {
