@@ -233,6 +233,24 @@ namespace Tests
         }
 
         [Fact]
+        public void BulkTaxRateOnAllItemsRepricesOnlyTheFilteredItems()
+        {
+            frmMain f = Start();
+            int a = AddProduct(f, "IT-TX1", "Test taxed here", 1, 100, "IT-LOC3");
+            int b = AddProduct(f, "IT-TX2", "Test taxed elsewhere", 1, 100, "IT-LOC4");
+            Tile(f, "goto_bulk_changes");
+            C<RadioButton>(f, "optBulkAllItems").Checked = true;
+            C<Button>(f, "btnBulkChange").Text = "Tax Rate (Update Selling Price Incl)";
+            C<TextBox>(f, "txtBulkTo").Text = "20";
+            C<Button>(f, "btnBulkWhere").Text = "Location";
+            C<Button>(f, "btnBulkEquals").Text = "IT-LOC3";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(150m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPriceIncl FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
+            Assert.Equal(143.75m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPriceIncl FROM products WHERE ProductID = " + b + " AND CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        [Fact]
         public void LabelGeneratorFillsTheBatchAndPreviewsIt()
         {
             frmMain f = Start();
@@ -298,6 +316,34 @@ namespace Tests
             Assert.Equal(5m, Qty(f, made));
             Assert.Equal(2m, Qty(f, part));
             Assert.Equal(4m, Convert.ToDecimal(Ui.Scalar("SELECT LastManufactureQty FROM manufacture WHERE ManufactureItemID = " + made + " AND CompanyID = " + Company(f))));
+            End(f);
+        }
+
+        /// <summary>Types text into the box and moves on to the next control, as the user does.</summary>
+        static void TypeAndLeave(TextBox box, string text, Control next)
+        {
+            box.Focus();
+            box.Text = text;
+            next.Focus();
+            Ui.Pump(50);
+        }
+
+        [Fact]
+        public void ManufacturingAThousandShownWithADigitSpace()
+        {
+            frmMain f = Start();
+            int made = AddProduct(f, "IT-MF3", "Test made by the thousand", 0, 50);
+            int part = AddProduct(f, "IT-MF4", "Test part by the thousand", 2500, 5);
+            Ui.Exec(string.Format("DELETE FROM manufacture WHERE CompanyID = {0} AND ManufactureItemID = {1}; DELETE FROM manufacture_items WHERE CompanyID = {0} AND ManufactureItemID = {1}; " +
+                "INSERT INTO manufacture SET CompanyID = {0}, ManufactureItemID = {1}, LastManufactureDate = NOW(); INSERT INTO manufacture_items SET CompanyID = {0}, ManufactureItemID = {1}, LinkedItemID = {2}, LinkedItemQty = 2", Company(f), made, part));
+            Tile(f, "goto_manufacturing");
+            DataGridView bom = C<DataGridView>(f, "grdBOM");
+            foreach (DataGridViewRow r in bom.Rows) r.Selected = r.Cells[C<DataGridViewColumn>(f, "cBOM_MainItemID").Index].Value.ToString() == made.ToString();
+            TypeAndLeave(C<TextBox>(f, "txtManufactureQty"), "1000", bom);
+            Assert.Equal("1 000", C<TextBox>(f, "txtManufactureQty").Text);
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(1000m, Qty(f, made));
+            Assert.Equal(500m, Qty(f, part));
             End(f);
         }
 
@@ -443,6 +489,27 @@ namespace Tests
             Assert.StartsWith("Duplicate item code.", seen[0]);
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM products WHERE ProductCode = 'IT-DUP1' AND CompanyID = " + Company(f))));
             End(f);
+        }
+
+        [Fact]
+        public void SellingPriceFromTheMarkupIsRounded()
+        {
+            TestDb.EnsureSetup();
+            Ui.Exec("UPDATE sales_config SET RoundToValue = 10");
+            try
+            {
+                frmMain f = Start();
+                AddProduct(f, "IT-RD1", "Test rounded", 0, 10);
+                Tile(f, "goto_item_details");
+                Search(f, "itemcode_equals", "IT-RD1");
+                C<RadioButton>(f, "btnEdit").Checked = true;
+                Ui.Click(f, "BtnEdit_Click");
+                // 10.00 with 33.3 % is 13.33, which a rounding value of 10 takes down to 13.30.
+                TypeAndLeave(C<TextBox>(f, "txtMup"), "33.3", C<TextBox>(f, "txtCostPrice"));
+                Assert.Equal("13.30", C<TextBox>(f, "txtSellingIncl").Text.Trim());
+                End(f);
+            }
+            finally { Ui.Exec("UPDATE sales_config SET RoundToValue = 0"); }
         }
 
         [Fact]
