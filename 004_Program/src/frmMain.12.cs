@@ -704,9 +704,10 @@ namespace Program
         {
             if (grdQtyConverter.CurrentCell.ColumnIndex == cConvertQty.Index)
             {
-                // An empty qty is undone back to prevConvertQty, so a line never keeps a blank
-                // quantity. The multiplication in ConvertQty relies on that.
-                if (grdQtyConverter[cConvertQty.Index, e.RowIndex].EditedFormattedValue.ToString().Length == 0)
+                // A qty that is empty or not a number is undone back to prevConvertQty. The
+                // multiplication in ConvertQty relies on that.
+                decimal enteredQty;
+                if (!decimal.TryParse(grdQtyConverter[cConvertQty.Index, e.RowIndex].EditedFormattedValue.ToString().Replace(" ", ""), out enteredQty))
                 {
                     grdQtyConverter.CancelEdit();
                     grdQtyConverter[e.ColumnIndex, e.RowIndex].Value = prevConvertQty;

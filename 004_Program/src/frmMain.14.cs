@@ -226,12 +226,13 @@ namespace Program {
     }
     
     /// <summary>
-    /// An empty quantity is not allowed: the edit is cancelled and the quantity held before editing
-    /// is put back.
+    /// An empty or non-numeric quantity is not allowed: the edit is cancelled and the quantity held
+    /// before editing is put back.
     /// </summary>
     void GrdManufacturing_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
         if (grdManufactureItem.CurrentCell.ColumnIndex == cManufactureItem_Qty.Index) {
-          if (grdManufactureItem[cManufactureItem_Qty.Index, e.RowIndex].EditedFormattedValue.ToString().Length == 0) {
+          decimal enteredQty;
+          if (!decimal.TryParse(grdManufactureItem[cManufactureItem_Qty.Index, e.RowIndex].EditedFormattedValue.ToString(), out enteredQty)) {
             grdManufactureItem.CancelEdit();
             grdManufactureItem[e.ColumnIndex, e.RowIndex].Value = prevManufactureQty;
           } else {
