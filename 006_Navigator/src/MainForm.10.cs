@@ -313,7 +313,18 @@ namespace Navigator
             totalBytes = 0;
             conn = new MySqlConnection(conStr);
             cmd = new MySqlCommand { Connection = conn };
-            conn.Open();
+            try
+            {
+                conn.Open();
+            }
+            catch (Exception ex)
+            {
+                cmd.Dispose();
+                conn.Dispose();
+                ShowMessage("Completed with error(s).", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                SetNavBarState(NavBarStates.MainMenu);
+                return;
+            }
             timer2.Start();
             // Progress is reported every 50 ms. The 600-second command timeout lets long
             // statements in a large dump finish without being cut off.
