@@ -79,6 +79,7 @@ namespace Navigator
         		drMySql.Close();
         		LvConfUsersList.EndUpdate();
         	} catch (Exception ex) {
+        		if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
         		ShowMessage("Problem loading the Users from the database.",
         		            "Error Message: " + ex.Message,
         		            "", "Cancel",
