@@ -94,6 +94,7 @@ namespace NetFwTypeLib
     [ComImport, Guid("C0E9D7FA-E07E-430A-B19A-090CE82D92E2"), TypeIdentifier]
     public interface INetFwOpenPorts : IEnumerable
     {
+        void _VtblGap1_1();
         void Add([In, MarshalAs(UnmanagedType.Interface)] INetFwOpenPort port);
     }
     [ComImport, Guid("E0483BA0-47FF-4D9C-A6D6-7741D0B195F7"), TypeIdentifier]
