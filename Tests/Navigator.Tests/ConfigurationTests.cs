@@ -421,6 +421,64 @@ namespace Tests
         }
 
         [Fact]
+        public void ABackupAndARestoreWhoseDatabaseIsGoneEachReportItAndGoBackToTheMenu()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages);
+                string folder = Path.Combine(Path.GetTempPath(), "navdbgone"), connections = Path.Combine(Navigator.Here, "Connections.xml");
+                string dump = Path.Combine(folder, "nav_gone-Good.sql");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(dump, "SELECT 1;");
+                Ui.Exec("DROP DATABASE IF EXISTS nav_gone; CREATE DATABASE nav_gone; CREATE TABLE nav_gone.companies SELECT * FROM companies; CREATE TABLE nav_gone.users SELECT * FROM users WHERE 0");
+                try
+                {
+                    Navigator.Menu(form, "btnConfigure", "Connections");
+                    Navigator.Press(form, "btnAdd");
+                    foreach (var box in new Dictionary<string, string> { { "txtConnName", "Gone" }, { "txtLoginIP", TestDb.Server }, { "txtLoginPort", TestDb.Port },
+                        { "txtLoginUserName", TestDb.User }, { "txtLoginPassword", TestDb.Password }, { "txtLoginDatabaseName", "nav_gone" }, { "txtLoginCompanyNumber", "1" } })
+                        Ui.Get<TextBox>(form, box.Key).Text = box.Value;
+                    Navigator.Press(form, "btnNext");
+                    Navigator.Press(form, "btnPrevious");
+                    Navigator.Menu(form, "btnTools", "Connect To...");
+                    Ui.Get<ListView>(form, "lvConnections").Items.Cast<ListViewItem>().First(c => c.Text == "Gone").Selected = true;
+                    Navigator.Press(form, "btnNext");
+                    Ui.Exec("DROP DATABASE nav_gone");
+                    foreach (string entry in new[] { "Backup", "Restore" })
+                    {
+                        messages.Clear();
+                        using (Navigator.Dialogs(entry == "Backup" ? folder : dump)) Navigator.Menu(form, "btnTools", entry);
+                        Assert.Contains(messages, m => m.StartsWith("Completed with error(s)."));
+                        Assert.Equal("pMenu", Navigator.Page(form));
+                    }
+                }
+                finally
+                {
+                    Navigator.Close(form);
+                    File.Delete(connections);
+                    Directory.Delete(folder, true);
+                    Ui.Exec("DROP DATABASE IF EXISTS nav_gone");
+                }
+            });
+        }
+
+        [Fact]
+        public void TheKickerCodeBoxesStandInTheirOrder()
+        {
+            Navigator.Sta(() =>
+            {
+                var form = Navigator.Start(out List<string> messages);
+                try
+                {
+                    Navigator.Configure(form, TestDb.CompanyID, "btnConfCompany_GeneralOptions");
+                    TextBox[] codes = Enumerable.Range(1, 8).Select(i => Ui.Get<TextBox>(form, "txtConfDrawerCode" + i)).ToArray();
+                    Assert.Equal(codes, codes.OrderBy(c => c.Left));
+                }
+                finally { Navigator.Close(form); }
+            });
+        }
+
+        [Fact]
         public void ABackupIntoAnotherFolderWhenTheSavedOneIsGoneAndACompleteRestoreFromItStayAtMostAHundredPercent()
         {
             Navigator.Sta(() =>
