@@ -34,6 +34,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AStartWithoutAVersionFileGivesAnOlderBookmarksTableItsSalesRepUserColumn()
+        {
+            Navigator.Sta(() =>
+            {
+                TestDb.EnsureSetup();
+                Ui.Exec("ALTER TABLE bookmarks DROP COLUMN SalesRep_User");
+                File.Delete(Path.Combine(Navigator.Here, "LastVersion.xml"));
+                var form = Navigator.Start(out List<string> messages);
+                try
+                {
+                    Assert.Empty(messages);
+                    Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM information_schema.columns WHERE table_schema = DATABASE() AND table_name = 'bookmarks' AND column_name = 'SalesRep_User'")));
+                }
+                finally { Navigator.Close(form); }
+            });
+        }
+
+        [Fact]
         public void SavedSettingsThatFailOpenTheReconnectScreenUntilTheyConnect()
         {
             Navigator.Sta(() =>
