@@ -582,7 +582,7 @@ namespace Program
         {
             // Clearing a box and leaving it restores the value it had on entry. The other numeric
             // boxes follow the same rule.
-            if (TxtQty.Text.Length == 0)
+            if (TxtQty.Text.Length == 0 || TxtQty.Text == ".")
                 TxtQty.Text = origQty;
             else
                 TxtQty.Text = FormatQty(System.Convert.ToDecimal(TxtQty.Text.Replace(" ", "")));
@@ -750,7 +750,7 @@ namespace Program
 
         private void TxtVAT_Leave(object sender, EventArgs e)
         {
-            if (TxtVAT.Text.Length == 0)
+            if (TxtVAT.Text.Length == 0 || TxtVAT.Text == ".")
                 TxtVAT.Text = origVatRate;
 
             // calculate selling inclusive upon vat change
