@@ -36,18 +36,20 @@ namespace Program
 				transTable = "purchase_orders";
 			#endregion
 			
-			#region GetTransID
-			cmmMySql.CommandText = string.Format(@"SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1}", transTable, companyID);
-			int transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
-			StrBld.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};\r\n", transTable, companyID, transID);
-			#endregion
-			
 			MySqlTransaction trn = mySqlConnection.BeginTransaction();
 			cmmMySql.Connection = mySqlConnection;
 			cmmMySql.Transaction = trn;
+			int transID = 0;
 			
 			try
 			{
+				#region GetTransID
+				// A locking read, so a concurrent save for the same company waits until this one commits.
+				cmmMySql.CommandText = string.Format(@"SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1} FOR UPDATE", transTable, companyID);
+				transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+				StrBld.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};\r\n", transTable, companyID, transID);
+				#endregion
+				
 				#region Update Supplier DueDate
 				if (supplierID_Purchase > 0)
 				{
