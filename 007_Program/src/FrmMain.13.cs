@@ -171,7 +171,7 @@ namespace Program
 								
 								if (UpdateSellingPricesAfterPurchase)
 								{
-									newSellingPrice = string.Format("(1 + (SellingPrice - CostPrice) / CostPrice) * IF(QtyAvailable > 0, ((QtyAvailable * CostPrice) + ({0} * {1})) / (QtyAvailable + {0}), {1})", quantity, costPrice.ToString());
+									newSellingPrice = string.Format("IF(CostPrice = 0, SellingPrice, (1 + (SellingPrice - CostPrice) / CostPrice) * IF(QtyAvailable > 0, ((QtyAvailable * CostPrice) + ({0} * {1})) / (QtyAvailable + {0}), {1}))", quantity, costPrice.ToString());
 									if (taxRate > 0) myRetailInc = string.Format("SellingPrice * (1 + ({0}/100))", taxRate);
 									else myRetailInc = "SellingPrice";
 									
