@@ -697,6 +697,7 @@ namespace Program
         private int SaveSupplierDetails()
         {
             int supplierID = 0;
+            MySqlTransaction supplierTrans = null;
 
             Cursor = Cursors.WaitCursor;
 
@@ -706,8 +707,10 @@ namespace Program
                 {
                     // A new ID is the company's highest ID plus 1, or 1 if the company has no
                     // suppliers. For example IDs 1, 2 and 5 give 6. The ID is read and then
-                    // inserted as two separate statements.
-                    cmmMySql.CommandText = @"SELECT IFNULL(MAX(SupplierID) + 1, 1) FROM suppliers WHERE CompanyID = " + companyID;
+                    // inserted inside one transaction that holds the company's supplier rows locked.
+                    supplierTrans = mySqlConnection.BeginTransaction();
+                    cmmMySql.Transaction = supplierTrans;
+                    cmmMySql.CommandText = @"SELECT IFNULL(MAX(SupplierID) + 1, 1) FROM suppliers WHERE CompanyID = " + companyID + " FOR UPDATE";
                     supplierID = Convert.ToInt32(cmmMySql.ExecuteScalar());
                     // INSERT ... SET is MySQL syntax, so the same SET list built below serves both
                     // insert and update.
@@ -761,6 +764,7 @@ namespace Program
                 cmmMySql.Parameters.AddWithValue("@supplierNote", TxtSupplierNote.Text);
 
                 cmmMySql.ExecuteNonQuery();
+                if (supplierTrans != null) supplierTrans.Commit();
 
                 return supplierID;
             }
@@ -776,6 +780,8 @@ namespace Program
             }
             finally
             {
+                if (supplierTrans != null) supplierTrans.Dispose();
+                cmmMySql.Transaction = null;
                 Cursor = Cursors.Default;
             }
         }
