@@ -359,7 +359,7 @@ namespace Program
 		{
 			// The empty row is inserted at the current row's index, so it lands above the selected
 			// line.
-			GrdTrans.Rows.Insert(GrdTrans.CurrentRow.Index, new object[] { });
+			if (GrdTrans.CurrentRow != null) GrdTrans.Rows.Insert(GrdTrans.CurrentRow.Index, new object[] { });
 		}
 
 		public void GotoVoidTrans()
