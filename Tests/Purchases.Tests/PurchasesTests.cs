@@ -846,5 +846,99 @@ namespace Tests
             Assert.NotSame(pic.ErrorImage, pic.Image);
             f.Dispose();
         }
+
+        [Fact]
+        public void WithSellingPricesFollowingTheCostAnItemWithoutACostKeepsItsSellingPriceWhenPurchasedAndEdited()
+        {
+            TestDb.EnsureSetup();
+            Ui.Exec("UPDATE purchases_config SET UpdateSellingPricesAfterPurchase = 1 WHERE CompanyID = 1");
+            try
+            {
+                FrmMain f = Start();
+                List<string> msgs = Messages;
+                string noCost = "UPDATE products SET CostPrice = 0 WHERE CompanyID = 1 AND ProductID = " + Item;
+                string selling = "SELECT SellingPrice FROM products WHERE CompanyID = 1 AND ProductID = " + Item;
+                Ui.Call(f, "GotoCashPurchase");
+                ChooseSupplier(f);
+                EnterItem(f, "PT-ITEM");   // at 10.00, while the item's cost is then set to 0
+                Ui.Exec(noCost);
+                C<TextBox>(f, "TxtTrans_InvoiceNo").Text = "PT-INV30";
+                Ui.Click(f, "BtnNext_Click");
+                Pay(f, "10.00");
+                Assert.Equal(20m, Dec(selling));
+                Ui.Exec(noCost);
+                FindPrevious(f, "Cash Purchase", "PT-INV30");
+                Ui.Click(f, "BtnTransEdit_Click");
+                Type(C<DataGridView>(f, "GrdTrans"), Col(f, "cQty"), 0, "2");
+                Ui.Click(f, "BtnNext_Click");
+                Pay(f, "20.00");
+                Assert.Empty(msgs);
+                Assert.Equal(20m, Dec(selling));
+                f.Dispose();
+            }
+            finally { Ui.Exec("UPDATE purchases_config SET UpdateSellingPricesAfterPurchase = 0 WHERE CompanyID = 1"); }
+        }
+
+        [Fact]
+        public void AQuantityOfZeroOnATaxInclusivePurchaseAndATotalTypedOnThatLineKeepTheUnitPrice()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Exec("UPDATE suppliers SET TaxOnInvoice = 'Inclusive' WHERE CompanyID = 1 AND SupplierID = " + Sup);
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            EnterItem(f, "PT-ITEM");
+            DataGridView g = C<DataGridView>(f, "GrdTrans");
+            Func<int, decimal> cell = col => Convert.ToDecimal(g[col, 0].Value.ToString().Replace(" ", ""));
+            decimal price = cell(Col(f, "cUnitPrice"));
+            Type(g, Col(f, "cQty"), 0, "0");
+            Assert.Equal(0m, cell(Col(f, "cTotal")));
+            Type(g, Col(f, "cTotal"), 0, "50");
+            Assert.Equal(price, cell(Col(f, "cUnitPrice")));
+            Assert.Empty(msgs);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AServiceOpenedForEditAfterAStockedProductStaysAService()
+        {
+            FrmMain f = Start();
+            List<string> msgs = Messages;
+            Ui.Exec("INSERT INTO products SET CompanyID = 1, ProductID = " + (Item + 1) + ", ProductCode = 'PT-SVC', Description = 'Purchases Test Service', SellingPrice = 30, IsProduct = 0, Status = 'Active'");
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            Ui.Click(f, "BtnItemSearch_Click");
+            FindTestItem(f);   // 5 in stock
+            Ui.Click(f, "BtnEdit_Click");
+            Ui.Click(f, "BtnPrev_Click");
+            C<TextBox>(f, "TxtItemSearch").Text = "PT-SVC";
+            Ui.Call(f, "SearchForItemFromItemSearch");
+            DataGridView s = C<DataGridView>(f, "GrdItemSearch");
+            s.CurrentCell = s[Col(f, "cSearchItemCode"), 0];
+            s.Rows[0].Selected = true;
+            Ui.Click(f, "BtnEdit_Click");
+            Assert.True(C<RadioButton>(f, "OptService").Checked);
+            Assert.Empty(msgs);
+            f.Dispose();
+        }
+
+        [Fact]
+        public void AClaimQuantityLeftHoldingOnlyADecimalPointGetsItsQuantityBack()
+        {
+            FrmMain f = Start();
+            Ui.Call(f, "GotoClaim");
+            Ui.Click(f, "BtnClaim_ChooseSupplier_Click");
+            ChooseSupplier(f);
+            Ui.Click(f, "BtnClaim_ChooseItem_Click");
+            FindTestItem(f);
+            Ui.Click(f, "BtnNext_Click");
+            TextBox qty = C<TextBox>(f, "TxtClaim_Qty");
+            Ui.Call(f, "TxtClaim_Qty_Enter", null, EventArgs.Empty);
+            string before = qty.Text;
+            qty.Text = ".";
+            Ui.Call(f, "TxtClaim_Qty_Leave", null, EventArgs.Empty);
+            Assert.Equal(before, qty.Text);
+            f.Dispose();
+        }
     }
 }
