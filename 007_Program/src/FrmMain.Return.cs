@@ -243,6 +243,8 @@ namespace Program
             grdTransReturn.SuspendLayout();
             cmmMySql.CommandText = transItemsQuery;
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows)
             {
                 int x = 0;
@@ -308,7 +310,11 @@ namespace Program
                     if (customReturnItems) x++;
                 }
             }
+            }
+            finally
+            {
             drMySql.Close();
+            }
             foreach (DataGridViewRow item in grdTransReturn.Rows)
             {
                 // Rows without an item code are skipped, so only loaded items look up their stock.
