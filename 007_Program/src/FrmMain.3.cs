@@ -207,6 +207,7 @@ namespace Program {
             catch (Exception ex) {
                 // The placeholder row inserted earlier was outside the transaction, so it survives
                 // this rollback. The error is then written into its Note.
+                if (drMySql != null && !drMySql.IsClosed) drMySql.Close();
                 trans.Rollback();
 
                 string strReturnValue = string.Empty;
