@@ -279,7 +279,7 @@ namespace Program
 					{
 						if (Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, paymentRow.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
 						{
-							cmmMySql.CommandText = @"SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE (IsForAccount = 0) AND CompanyID = " + companyID;
+							cmmMySql.CommandText = @"SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE (IsForAccount = 0) AND CompanyID = " + companyID + " FOR UPDATE";
 							paymentID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 							
 							insPaymentStrBld.AppendFormat("INSERT INTO payments SET CompanyID = '{0}', ", companyID);

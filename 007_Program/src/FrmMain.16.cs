@@ -243,7 +243,7 @@ namespace Program
                 {
                     // Payment numbers count only rows with IsForAccount = 0, separately from
                     // account payments.
-                    cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE IsForAccount = 0 AND CompanyID = " + companyID;
+                    cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE IsForAccount = 0 AND CompanyID = " + companyID + " FOR UPDATE";
                     int maxPaymentTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
                     stbMainTransFields.AppendFormat("INSERT INTO payments SET CompanyID = '{0}', ", companyID);

@@ -409,7 +409,7 @@ namespace Program
                     // The next ID is read for every grid row, but the inserts only run at the end.
                     // Rows handled in the same edit therefore get the same TransID unless the
                     // numbering is changed.
-                    cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE (IsForAccount = 0) AND CompanyID = " + companyID;
+                    cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE (IsForAccount = 0) AND CompanyID = " + companyID + " FOR UPDATE";
                     nxtTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
                     stbPayment.Clear();

@@ -343,7 +343,7 @@ namespace Program
 
             // TransIDs are numbered per company among account payments: one above the current
             // highest, or 1 when none exist.
-            cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE IsForAccount = 1 AND CompanyID = " + companyID;
+            cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE IsForAccount = 1 AND CompanyID = " + companyID + " FOR UPDATE";
             var max = System.Convert.ToInt32(cmmMySql.ExecuteScalar());
             // A placeholder row is inserted first, and the UPDATE below then fills in every field
             // by the same TransID. Both statements and the supplier update are sent together as
