@@ -277,7 +277,7 @@ namespace Program
             // A price-embedded code is recognised only when a prefix is configured. Without the
             // length check, an empty prefix would match every code, because every string starts
             // with an empty string.
-            if (itemCode.StartsWith(priceEmbeddedPrefix) & priceEmbeddedPrefix.Length > 0)
+            if (itemCode.StartsWith(priceEmbeddedPrefix) & priceEmbeddedPrefix.Length > 0 & itemCode.Length >= itemCodeLength)
                 priceEmbedded = true;
 
 
