@@ -694,35 +694,36 @@ namespace Program
                 case AfterTrans.askToPrint:
                     if (ShowMessage("Print document?", "Do you want to print the document?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK)
                     {
-                        PrepareDocument(transID, transType, clientID);
-                        PrintDocument(transType, true);
+                        if (PrepareDocument(transID, transType, clientID).Length == 0)
+                            PrintDocument(transType, true);
                     }   
                     break;
                 case AfterTrans.print:
-                    PrepareDocument(transID, transType, clientID);
-                    PrintDocument(transType, true);
+                    if (PrepareDocument(transID, transType, clientID).Length == 0)
+                        PrintDocument(transType, true);
                     break;
                 case AfterTrans.email:
-                    PrepareDocument(transID, transType, clientID);
+                    if (PrepareDocument(transID, transType, clientID).Length > 0)
+                        break;
                     // The e-mail screen reads selTransID, so it is set to the new invoice before
                     // that screen opens.
                     selTransID = transID;
                     ShowEmailOptions(transID, clientID, true);
                     break;
                 case AfterTrans.save:
-                    PrepareDocument(transID, transType, clientID);
-                    SaveDocumentToPDF(transID, true, "", "");
+                    if (PrepareDocument(transID, transType, clientID).Length == 0)
+                        SaveDocumentToPDF(transID, true, "", "");
                     break;
                 case AfterTrans.askToPrintPickingSlip:
                     if (ShowMessage("Print Picking Slip?", "Do you want to print the picking slip?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK)
                     {
-                        PreparePickingSlip(transID, transType, clientID);
-                        PrintPickingSlip(transType, true);
+                        if (PreparePickingSlip(transID, transType, clientID).Length == 0)
+                            PrintPickingSlip(transType, true);
                     }
                     break;
                 case AfterTrans.printPickingSlip:
-                    PreparePickingSlip(transID, transType, clientID);
-                    PrintPickingSlip(transType, true);
+                    if (PreparePickingSlip(transID, transType, clientID).Length == 0)
+                        PrintPickingSlip(transType, true);
                     break;
             }
         }

@@ -477,13 +477,13 @@ namespace Program
 					break;
 				case AfterTrans.askToPrintPickingSlip:
 					if (ShowMessage("Print Picking Slip?", "Do you want to print the picking slip?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK) {
-						PreparePickingSlip(transID, transType, clientID);
-						PrintPickingSlip(transType, true);
+						if (PreparePickingSlip(transID, transType, clientID).Length == 0)
+							PrintPickingSlip(transType, true);
 					}
 					break;
 				case AfterTrans.printPickingSlip:
-					PreparePickingSlip(transID, transType, clientID);
-					PrintPickingSlip(transType, true);
+					if (PreparePickingSlip(transID, transType, clientID).Length == 0)
+						PrintPickingSlip(transType, true);
 					break;
 				case AfterTrans.gotoMainMenu:
 					PrepareScreenLayout(ScreenLayout.MainMenu);

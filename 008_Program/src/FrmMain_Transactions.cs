@@ -739,8 +739,8 @@ namespace Program
             drMySql.Close();
             if (openTrans)
             {
-                PrepareDocument(theTransID, transType, clientID);
-                PrintDocument(transType, false);
+                if (PrepareDocument(theTransID, transType, clientID).Length == 0)
+                    PrintDocument(transType, false);
             }
             else
             {
