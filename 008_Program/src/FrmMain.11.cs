@@ -488,7 +488,13 @@ namespace Program
                 catch (MySqlException eTrans2)
                 {
                     cmmMySql.CommandText = string.Format("UPDATE receipts SET ClientName = '{0}' WHERE IsForAccount = 1 AND TransID = {1}  AND CompanyID = {2}", eTrans2.Message.Replace("'", "`"), lastReceiptID, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
 
                     return eTrans2.Message;
                 }

@@ -244,7 +244,13 @@ namespace Program
                 catch (MySqlException Ext)
                 {
                     cmmMySql.CommandText = string.Format("UPDATE {0} SET SlipNote = '{1}' WHERE TransID = {2} AND CompanyID = {3}", tableName, Ext.Message.Replace("'", "`"), selTransID, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
                     return Ext.Message;
                 }
                 

@@ -65,7 +65,13 @@ namespace Program
                 catch (MySqlException err2)
                 {
                     cmmMySql.CommandText = string.Format("INSERT INTO event_log SET CompanyID = '{0}', Event = '{1}';", companyID, err2.Message.Replace("'", "`"));
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
                 }
             }
             finally
@@ -484,7 +490,13 @@ namespace Program
                 catch (MySqlException err2)
                 {
                     cmmMySql.CommandText = string.Format("UPDATE recurring SET SlipNote = '{0}' WHERE TransID = {1} AND CompanyID = {2}", err2.Message.Replace("'", "`"), lastInsertedID, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
                     return err2.Message;
                 }
             }

@@ -369,7 +369,13 @@ namespace Program
                     // This retry stores the original message with single quotes replaced by
                     // backticks.
                     cmmMySql.CommandText = string.Format("UPDATE deposits SET Note = {0} WHERE TransID = {1} AND CompanyID = {2}", AddQueryParameter(ex.Message.Replace("'", "`")), tempTransID, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
                     errorStr = mySQLEx.Message;
                 }
 

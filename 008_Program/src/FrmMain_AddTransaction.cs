@@ -209,7 +209,13 @@ namespace Program
                 catch (MySqlException err)
                 {
                     cmmMySql.CommandText = string.Format("UPDATE {3} SET SlipNote = '{0}' WHERE TransID = {1} AND CompanyID = {2}", err.Message.Replace("'", "`"), transactionID, companyID, sTableName);
-                    cmmMySql.ExecuteNonQuery();
+                    try
+                    {
+                        cmmMySql.ExecuteNonQuery();
+                    }
+                    catch (MySqlException)
+                    {
+                    }
 
                     return err.Message;
                 }
