@@ -245,6 +245,8 @@ namespace Tests
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM cash_refunds WHERE CompanyID = @C ORDER BY TransID DESC LIMIT 1", f)));
                 Assert.Equal(5m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE ProductID = " + productID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCashRefundQtys FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
+                // The refund's number goes on the line's list with a space after it, as on the invoice's own list.
+                Assert.Equal(Value("SELECT MAX(TransID) FROM cash_refunds WHERE CompanyID = @C", f) + " ", Value("SELECT RelCashRefundIDs FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f));
 
                 // A code typed into the return grid's new line adds that item.
                 Ui.Call(f, "GotoRefund");
@@ -660,6 +662,22 @@ namespace Tests
             }
             finally { f.Dispose(); }
         }
+
+        [Fact]
+        public void F12OpensTheDrawerOnTheDefaultPrinterWhenTheSlipPrinterIsTheDefaultChoice()
+        {
+            FrmMain f = Start("UPDATE general_config SET CashDrawerType = 'RJ11', CashDrawerSlipPrinter = 'Use Default Printer'; " +
+                "UPDATE workstation_config SET DrawerType = 'RJ11', Drawer_Slipprinter = 'Use Default Printer'");
+            try
+            {
+                Key(f, Keys.F12);
+                Assert.Empty(Messages);
+                string log = Ui.Log("printer.log");
+                Assert.Contains("\\x1Bp\\x00dd", log);
+                Assert.DoesNotContain("RAW printer=Use Default Printer", log);
+            }
+            finally { f.Dispose(); }
+        }
     
         [Fact]
         public void MultiUserStartTakesTheNavigatorsUserAndLogOffShowsTheUsers()
@@ -970,7 +988,8 @@ namespace Tests
                 AddProduct(f, "S8-PEMB", 5, 1);
                 int main = AddProduct(f, "S8-LNK", 5, 10), linked = AddProduct(f, "S8-LNKD", 5, 4);
                 Ui.Exec("INSERT INTO alt_supplier_codes SET CompanyID = " + Company(f) + ", MainItemID = " + alt + ", AltCode = 'S8-ALTCODE'; " +
-                    "INSERT INTO linked_items SET CompanyID = " + Company(f) + ", MainItemID = " + main + ", LinkedItemID = " + linked + ", QtyToLink = 2");
+                    "INSERT INTO linked_items SET CompanyID = " + Company(f) + ", MainItemID = " + main + ", LinkedItemID = " + linked + ", QtyToLink = 2; " +
+                    "INSERT INTO linked_items SET CompanyID = " + Company(f) + ", MainItemID = " + main + ", LinkedItemID = 0, Description = 'S8 note'");
                 Ui.Call(f, "GotoCashInvoice");
                 Sell(f, "S8-ALTCODE");
                 Sell(f, "S8-PEMB012345");
@@ -984,9 +1003,28 @@ namespace Tests
                 Assert.Equal("S8-LNK", g[code, 2].Value);
                 Assert.Equal("S8-LNKD", g[code, 3].Value);
                 Assert.Equal(2m, Convert.ToDecimal(g[qty, 3].Value));
+                // A linked entry of only a description is a line of that text.
+                Assert.Equal("S8 note", g[C<DataGridViewColumn>(f, "cDescription").Index, 4].Value);
                 Assert.Equal(23m + 12.34m + 23m + 2 * 9.2m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
             }
             finally { Ui.Exec("UPDATE sales_config SET PriceEmbeddedPrefix = ''; UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'"); f.Dispose(); }
+        }
+
+        [Fact]
+        public void PriceEmbeddedBarcodeCostsItsPriceWhenPricesShowExcludingVat()
+        {
+            FrmMain f = Start("UPDATE sales_config SET PriceEmbeddedPrefix = 'S8-P', ItemCodeLength = 7, InvShowRetailPriceExcl = 1; UPDATE companies SET VatNo = 'S8-VAT'");
+            try
+            {
+                AddProduct(f, "S8-PEMB", 5, 1);
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-PEMB011500");
+                Assert.Empty(Messages);
+                // 11.50 with 15% VAT in it: 10.00 on the line, 11.50 to pay.
+                Assert.Equal(10m, Convert.ToDecimal(C<DataGridView>(f, "GrdTrans")[C<DataGridViewColumn>(f, "cUnitPrice").Index, 0].Value.ToString().Replace(" ", "")));
+                Assert.Equal(11.5m, Convert.ToDecimal(C<Label>(f, "LblTrans_Total").Text.Replace(" ", "")));
+            }
+            finally { Ui.Exec("UPDATE sales_config SET PriceEmbeddedPrefix = '', InvShowRetailPriceExcl = 0; UPDATE companies SET VatNo = ''"); f.Dispose(); }
         }
 
         [Fact]
@@ -1076,7 +1114,7 @@ namespace Tests
         [Fact]
         public void PickingSlipIsPrintedAfterTheInvoiceAndThePreviewShowsIt()
         {
-            FrmMain f = Start("UPDATE sales_config SET AfterTransDo_AccInvoice = 'printPickingSlip'");
+            FrmMain f = Start("UPDATE sales_config SET AfterTransDo_AccInvoice = 'printPickingSlip', AfterTransDo_Quotation = 'printPickingSlip'");
             try
             {
                 AddProduct(f, "S8-PCK", 5, 10);
@@ -1097,8 +1135,31 @@ namespace Tests
                 Assert.Contains("Credit_Invoice_A4.frx", preview);
                 Assert.Contains("Client S8-PCK1", preview);
                 Assert.Contains("Test S8-PCK", preview);
+
+                // Saved again after an edit, the invoice's slip is printed for its client; a quotation's slip is the quotation's.
+                Key(f, Keys.Control | Keys.T);
+                Choose(f, "BtnTransSearchSelection", "Account Invoices");
+                SelectListed(f, invoice);
+                Ui.Call(f, "ShowTransOptions");
+                Ui.Click(f, "BtnTransEdit_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                Assert.Empty(Messages);
+                printed = Ui.Log("printer.log");
+                Assert.Contains("report=Account Invoice #" + invoice + " file=", printed.Substring(printed.LastIndexOf("===")));
+                Assert.Contains("[clients] 1 row(s)", printed.Substring(printed.LastIndexOf("===")));
+                Ui.Call(f, "GotoQuotation");
+                if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-PCK1");
+                Sell(f, "S8-PCK");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Click(f, "BtnNext_Click");
+                Ui.Pump();
+                Assert.Empty(Messages);
+                string quotation = Value("SELECT MAX(TransID) FROM quotations WHERE CompanyID = @C AND ClientID = " + clientID, f).ToString();
+                Assert.Contains("report=Quotation #" + quotation + " file=", Ui.Log("printer.log"));
             }
-            finally { f.Dispose(); }
+            finally { Ui.Exec("UPDATE sales_config SET AfterTransDo_Quotation = ''"); f.Dispose(); }
         }
 
         [Fact]
