@@ -798,6 +798,11 @@ namespace Tests
                 }
                 Assert.Equal(3, Messages.Count);
                 Assert.Equal(2, g.RowCount);
+                // A total typed on a line of no quantity is not taken; the line keeps its total.
+                TypeEnter(f, "cQty", 0, "0");
+                string total = g[C<DataGridViewColumn>(f, "cTotal").Index, 0].FormattedValue.ToString();
+                TypeEnter(f, "cTotal", 0, "30");
+                Assert.Equal(total, g[C<DataGridViewColumn>(f, "cTotal").Index, 0].FormattedValue.ToString());
             }
             finally { Ui.Exec("UPDATE sales_config SET AllowDiscount = 0, SellingOverQtyOption = 'ignore', SellingUnderCostOption = 'ignore'"); f.Dispose(); }
         }
