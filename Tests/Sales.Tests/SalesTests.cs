@@ -1016,6 +1016,27 @@ namespace Tests
         }
 
         [Fact]
+        public void LinkedItemTakesThePriceColumnOfTheClientsOverride()
+        {
+            FrmMain f = Start("UPDATE general_config SET LinkedItemsOptions = 'Show linked items'");
+            try
+            {
+                int main = AddProduct(f, "S8-OVM", 5, 10), linked = AddProduct(f, "S8-OVL", 5, 4);
+                int clientID = AddClient(f, "S8-OV1");
+                Ui.Exec("UPDATE products SET PriceOverrideExcl1 = 5 WHERE ProductID = " + linked + "; UPDATE clients SET PriceOverrideRule = 'Use Price 1 from Items (Price Overrides)' WHERE ClientID = " + clientID + "; " +
+                    "INSERT INTO linked_items SET CompanyID = " + Company(f) + ", MainItemID = " + main + ", LinkedItemID = " + linked + ", QtyToLink = 1");
+                Ui.Call(f, "GotoAccountInvoice");
+                if (Page(f) == C<TabPage>(f, "TabPage_ClientSearch")) ChooseClient(f, "S8-OV1");
+                Sell(f, "S8-OVM");
+                Assert.Empty(Messages);
+                DataGridView g = C<DataGridView>(f, "GrdTrans");
+                Assert.Equal("S8-OVL", g[C<DataGridViewColumn>(f, "cItemCode").Index, 1].Value);
+                Assert.Equal(5m, Convert.ToDecimal(g[C<DataGridViewColumn>(f, "cUnitPrice").Index, 1].Value.ToString().Replace(" ", "")));
+            }
+            finally { Ui.Exec("UPDATE general_config SET LinkedItemsOptions = 'Hide linked items'"); f.Dispose(); }
+        }
+
+        [Fact]
         public void PriceEmbeddedBarcodeCostsItsPriceWhenPricesShowExcludingVat()
         {
             FrmMain f = Start("UPDATE sales_config SET PriceEmbeddedPrefix = 'S8-P', ItemCodeLength = 7, InvShowRetailPriceExcl = 1; UPDATE companies SET VatNo = 'S8-VAT'");
