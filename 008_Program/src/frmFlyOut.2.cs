@@ -704,12 +704,14 @@ namespace Program
                     // timeout gives false.
                     HttpWebRequest request = ((HttpWebRequest)(WebRequest.Create("http://www.microsoft.com")));
                     request.Timeout = 10000;
-                    HttpWebResponse response = ((HttpWebResponse)(request.GetResponse()));
-                    if ((response.StatusCode == HttpStatusCode.OK))
+                    using (HttpWebResponse response = ((HttpWebResponse)(request.GetResponse())))
                     {
-                        return true;
+                        if ((response.StatusCode == HttpStatusCode.OK))
+                        {
+                            return true;
+                        }
+                        return false;
                     }
-                    return false;
                 }
                 catch (System.Exception)
                 {
