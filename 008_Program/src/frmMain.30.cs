@@ -503,8 +503,8 @@ namespace Program
 
             // If the menu still runs past the bottom of the form, it is cut to end 10 pixels above
             // it and AutoScroll on flpMenu scrolls the rest.
-            if (frmPopupMenu.Location.Y + newHeight > this.Height)
-                frmPopupMenu.Height = this.Height - frmPopupMenu.Location.Y - 10;
+            if (frmPopupMenu.Location.Y + newHeight > this.Bottom)
+                frmPopupMenu.Height = this.Bottom - frmPopupMenu.Location.Y - 10;
 
             // The item rows are cleared only after the menu has been built. Each ShowPopup call
             // therefore uses exactly the items added since the previous call, and the Add* calls
