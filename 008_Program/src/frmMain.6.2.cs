@@ -510,7 +510,7 @@ namespace Program
             {
                 // Only F4 checks a privilege here. F5, F12 and the Ctrl shortcuts rely on whatever
                 // the called methods check.
-                if (doPreviousTransactions) ReprintLastTrans();
+                if (doReprintLastTransaction) ReprintLastTrans();
             }
             else if (e.KeyCode == Keys.F5)
             {
