@@ -178,6 +178,12 @@ namespace Program {
 				} else {
 					totalDue = Convert.ToDecimal(grdTrans[cTotal.Index, grdTrans.CurrentCell.RowIndex].Value.ToString().Replace(" ", ""));
 					qty = Convert.ToDecimal(grdTrans[cQty.Index, grdTrans.CurrentCell.RowIndex].Value.ToString().Replace(" ", ""));
+					// A quantity of 0 gives no unit price, so the previous total is put back.
+					if (qty == 0) {
+						grdTrans.CancelEdit();
+						grdTrans[e.ColumnIndex, e.RowIndex].Value = prevTotal;
+						return;
+					}
 					// The unit price comes from the typed total. Example: a total of 30.00 for 3
 					// items gives 10.00 each.
 					unitPrice = totalDue / qty;
