@@ -320,14 +320,13 @@ namespace Program
                             grdTrans[cItemCode.Index, ri].Value = drMySql.GetString("ProductCode");
                             grdTrans[cDescription.Index, ri].Value = drMySql.GetString("Description");
                             grdTrans[cQty.Index, ri].Value =FormatQty(drMySql.GetString("Qty"));
-                            // Unit cost is TotalCost / Qty, e.g. 30 / 4 = 7.5. A Qty of 0 throws
-                            // DivideByZeroException, which ends the load part way and returns its
-                            // message.
-                            grdTrans[cCostPrice.Index, ri].Value = drMySql.GetDecimal("TotalCost") / drMySql.GetDecimal("Qty");
+                            // Unit cost is TotalCost / Qty, e.g. 30 / 4 = 7.5. A Qty of 0 gives unit
+                            // values of zero.
+                            grdTrans[cCostPrice.Index, ri].Value = drMySql.GetDecimal("Qty") == 0 ? 0 : drMySql.GetDecimal("TotalCost") / drMySql.GetDecimal("Qty");
                             
                             if (CurrTransType == transType.ibt)
                             {
-                                totalSellingEx = drMySql.GetDecimal("TotalCost") / drMySql.GetDecimal("Qty");
+                                totalSellingEx = drMySql.GetDecimal("Qty") == 0 ? 0 : drMySql.GetDecimal("TotalCost") / drMySql.GetDecimal("Qty");
                                 grdTrans[cTotTax.Index, ri].Value = "0.00";
                                 grdTrans[cUnitTax.Index, ri].Value = "0.00";
                                 grdTrans[cTotal.Index, ri].Value = FormatToDecimal(drMySql.GetString("TotalCost"), 2, false);
@@ -339,17 +338,17 @@ namespace Program
                                 // display setting.
                                 if (confShowExcl)
                                 {
-                                    totalSellingEx = drMySql.GetDecimal("TotalSellingExcl") / drMySql.GetDecimal("Qty");
+                                    totalSellingEx = drMySql.GetDecimal("Qty") == 0 ? 0 : drMySql.GetDecimal("TotalSellingExcl") / drMySql.GetDecimal("Qty");
                                     grdTrans[cTotal.Index, ri].Value = FormatToDecimal(drMySql.GetString("TotalSellingExcl"), 2, false);
                                 }
                                 else
                                 {
-                                    totalSellingEx = drMySql.GetDecimal("TotalSellingIncl") / drMySql.GetDecimal("Qty");
+                                    totalSellingEx = drMySql.GetDecimal("Qty") == 0 ? 0 : drMySql.GetDecimal("TotalSellingIncl") / drMySql.GetDecimal("Qty");
                                     grdTrans[cTotal.Index, ri].Value = FormatToDecimal(drMySql.GetString("TotalSellingIncl"), 2, false);
                                 }
                                 // Unit VAT is TotalVAT / Qty, e.g. 15 / 4 = 3.75. It is stored
                                 // unrounded.
-                                VAT = drMySql.GetDecimal("TotalVAT") / drMySql.GetDecimal("Qty");
+                                VAT = drMySql.GetDecimal("Qty") == 0 ? 0 : drMySql.GetDecimal("TotalVAT") / drMySql.GetDecimal("Qty");
                                 grdTrans[cTotTax.Index, ri].Value = drMySql.GetString("TotalVAT");
                                 grdTrans[cUnitTax.Index, ri].Value = VAT.ToString();
                                 grdTrans[cOrigUnitPrice.Index, ri].Value = drMySql.GetString("OrigUnitPrice");
