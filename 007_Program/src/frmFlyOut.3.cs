@@ -353,9 +353,8 @@ namespace Program
 				mainForm.cmmMySql.Parameters.Clear();
 				mainForm.cmmMySql.Parameters.AddWithValue("@ProductCode", txtItemCode.Text);
 				// ExecuteScalar returns the first ProductID found, not a row count, so a match is
-				// detected by a value greater than 0. A null result converts to 0. An ID above
-				// 32767 overflows Convert.ToInt16 and throws.
-				int totRows = Convert.ToInt16(mainForm.cmmMySql.ExecuteScalar());
+				// detected by a value greater than 0. A null result converts to 0.
+				int totRows = Convert.ToInt32(mainForm.cmmMySql.ExecuteScalar());
 				mainForm.cmmMySql.Parameters.Clear();
 				if (totRows > 0) {
 					this.lblItemExist.Visible = true;
