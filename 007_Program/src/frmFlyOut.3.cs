@@ -671,12 +671,12 @@ namespace Program
 					
 					if (mainForm.drMySql.GetString("IsProduct") == "1") optProduct.Checked = true;
 					else optService.Checked = true;
-					txtVAT.Text = mainForm.drMySql.GetString("VatRate");
 					// The taxable checkbox follows the company's registration, not the stored
-					// item. Setting it runs chkTaxable_CheckedChanged, which may overwrite the
-					// VatRate just loaded, before the prices below are set.
+					// item. Setting it runs chkTaxable_CheckedChanged, so the item's VatRate is
+					// loaded after it, before the prices below are set.
 					chkTaxable.Checked = isVatRegistered;
 					chkTaxable.Visible = isVatRegistered;
+					txtVAT.Text = mainForm.drMySql.GetString("VatRate");
 					txtItemCode.Text = mainForm.drMySql.GetString("ProductCode");
 					// Remembering the loaded code lets CheckForDuplicateItem skip the item's own
 					// code.
