@@ -488,12 +488,13 @@ namespace Program
         {
             if (AfterTransDo == frmMain.afterTransDo.Print)
             {
-                PrepareDocument(transID, tType, supplierID, companyID);
-                PrintDocument(tType);
+                if (string.IsNullOrEmpty(PrepareDocument(transID, tType, supplierID, companyID)))
+                    PrintDocument(tType);
             }
             else if (AfterTransDo == frmMain.afterTransDo.Email)
             {
-                PrepareDocument(transID, tType, supplierID, companyID);
+                if (!string.IsNullOrEmpty(PrepareDocument(transID, tType, supplierID, companyID)))
+                    return;
                 // selTransID is set so that the send and its history rows refer to this
                 // transaction.
                 selTransID = transID;
@@ -501,8 +502,8 @@ namespace Program
             }
             else if (AfterTransDo == frmMain.afterTransDo.SaveAsPDF)
             {
-                PrepareDocument(transID, tType, supplierID, companyID);
-                SaveDocumentToPDF(transID);
+                if (string.IsNullOrEmpty(PrepareDocument(transID, tType, supplierID, companyID)))
+                    SaveDocumentToPDF(transID);
             }
         }
 
