@@ -153,7 +153,7 @@ namespace Program
 						                                 + " WHERE TransID = " + LastInsertPayID + " AND CompanyID = " + mainForm.companyID);
 						mainForm.cmmMySql.Parameters.Clear();
 						mainForm.cmmMySql.Parameters.AddWithValue("@ErrMessage", mySqlExp.Message.Replace("'", "`"));
-						mainForm.cmmMySql.ExecuteNonQuery();
+						try { mainForm.cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
 						return mySqlExp.Message;
 					}
 				}

@@ -543,7 +543,7 @@ namespace Program
                     mainForm.cmmMySql.Parameters.Clear();
                     mainForm.cmmMySql.Parameters.AddWithValue("@ErrorMessage", err2.Message.Replace("'", "`"));
                     mainForm.cmmMySql.CommandText = "UPDATE creditor_journals SET SupplierName = @ErrorMessage WHERE TransID = " + newTransID + " AND CompanyID = " + mainForm.companyID;
-                    mainForm.cmmMySql.ExecuteNonQuery();
+                    try { mainForm.cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return err2.Message;
                 }
             }

@@ -243,7 +243,7 @@ namespace Program
                 catch (MySqlException mysqlExp)
                 {
                     cmmMySql.CommandText = string.Format("UPDATE {0} SET SlipNote = '{1}' WHERE TransID = {2} AND CompanyID = {3}", sqlStatement, MySqlHelper.EscapeString(mysqlExp.Message.Replace("'", "`")), transID, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
 
                     return mysqlExp.Message;
                 }

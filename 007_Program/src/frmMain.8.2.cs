@@ -374,7 +374,7 @@ namespace Program
                 catch (MySqlException myExc)
                 {
                     cmmMySql.CommandText = string.Format("UPDATE {3} SET SlipNote = '{0}' WHERE TransID = {1} AND CompanyID = {2}", myExc.Message.Replace("'", "`"), iTransID, companyID, mainTableName);
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
 
                     return myExc.Message;
                 }

@@ -764,7 +764,7 @@ namespace Program
                     mainForm.cmmMySql.CommandText = "UPDATE receipts SET ClientName = @ErrorMessage WHERE TransID = " + receiptID + " AND CompanyID = " + mainForm.companyID;
                     mainForm.cmmMySql.Parameters.Clear();
                     mainForm.cmmMySql.Parameters.AddWithValue("@ErrorMessage", err2.Message.Replace("'","`"));
-                    mainForm.cmmMySql.ExecuteNonQuery();
+                    try { mainForm.cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return err2.Message;
                 }
             }

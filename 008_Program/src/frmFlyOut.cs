@@ -757,7 +757,7 @@ namespace Program
                     this.mainForm.cmmMySql.Parameters.AddWithValue("@ErrorMessage", msex.Message.Replace("'", "`"));
                     this.mainForm.cmmMySql.CommandText = "UPDATE debtor_journals SET ClientName = @ErrorMessage" +
                         " WHERE TransID = " + tID + " AND CompanyID = " + this.mainForm.companyID;
-                    this.mainForm.cmmMySql.ExecuteNonQuery();
+                    try { this.mainForm.cmmMySql.ExecuteNonQuery(); } catch (MySql.Data.MySqlClient.MySqlException) { }
                     this.mainForm.cmmMySql.Parameters.Clear();
                     return msex.Message;
                 }

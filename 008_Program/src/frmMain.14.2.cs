@@ -498,7 +498,7 @@ namespace Program
                 {
                     //Save the error message in the transaction if possible.
                     cmmMySql.CommandText = "UPDATE cash_refunds SET SlipNote = @SlipNote WHERE TransID = " + transID + " AND CompanyID = " + companyID;
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return ex2.Message;
                 }
             }

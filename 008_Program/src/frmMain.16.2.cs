@@ -376,7 +376,7 @@ namespace Program {
 					return err.Message;
 				} catch (MySqlException errNew) {
 					cmmMySql.CommandText = string.Format("UPDATE {0} SET SlipNote = '{1}' WHERE TransID = {2} AND CompanyID = {3}", tableName, errNew.Message.Replace("'", "`"), Rightflyout.selTransID, companyID);
-					cmmMySql.ExecuteNonQuery();
+					try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
 					
 					return errNew.Message;
 				}

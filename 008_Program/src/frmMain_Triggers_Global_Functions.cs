@@ -195,7 +195,7 @@ namespace Program
                 {
                     MessageBox.Show("Rollback error: " + mySQLEx.Message);
                     cmmMySql.CommandText = "UPDATE credit_notes SET SlipNote = '" + mySQLEx.Message.Replace("'", "`") + "' WHERE TransID = " + transID + " AND CompanyID = " + companyID;
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return mySQLEx.Message;
                 }
             }
@@ -365,7 +365,7 @@ namespace Program
                 {
                     MessageBox.Show("Rollback error: " + mySQLEx.Message);
                     cmmMySql.CommandText = "UPDATE ibt_returns SET SlipNote = '" + mySQLEx.Message.Replace("'", "`") + "' WHERE TransID = " + transID + " AND CompanyID = " + companyID;
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return mySQLEx.Message;
                 }
             }
