@@ -547,7 +547,7 @@ namespace Navigator
 
         private MySqlDataReader drMySql;
 
-        // Backup and restore (MainForm.9.cs, MainForm.10.cs)
+        // Backup and restore (MainForm.Dashboard.cs, MainForm.Backup.cs)
         private MySql.Data.MySqlClient.MySqlBackup mb;
         private MySqlConnection conn;
         private MySqlCommand cmd;

@@ -1,5 +1,5 @@
 // The enums FrmMain names but no file of Sales held (their members as FrmMain's code uses them; the
-// ones Purchases shares stand in its FrmMain.18.cs), and the empty namespaces two files import.
+// ones Purchases shares stand in its FrmMain.SidePanel.cs), and the empty namespaces two files import.
 namespace Program
 {
     public partial class FrmMain
