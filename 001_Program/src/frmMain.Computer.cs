@@ -44,19 +44,19 @@ namespace Program
 
         public bool IsServer()
         {
-            string Proses = System.Environment.CommandLine.ToString();
+            string commandLine = System.Environment.CommandLine.ToString();
             // Quotes around a path with spaces are dropped so its length can match the install
             // path.
-            string ProsesRemoveQuote = Proses.Replace("\"", "").Trim();
+            string commandLineNoQuotes = commandLine.Replace("\"", "").Trim();
 
             string ApplicationPath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath;
-            string Convert1 = ApplicationPath.Replace("/", "\\");
+            string backslashPath = ApplicationPath.Replace("/", "\\");
             // AbsolutePath escapes spaces and other characters; all escapes are undone here.
-            string Convert2 = Uri.UnescapeDataString(Convert1).Trim();
+            string unescapedPath = Uri.UnescapeDataString(backslashPath).Trim();
 
             // Only lengths are compared, so any extra argument lengthens the command line and
             // yields false.
-            if (ProsesRemoveQuote.Length == Convert2.Length) return true;
+            if (commandLineNoQuotes.Length == unescapedPath.Length) return true;
             else return false;
         }
 
