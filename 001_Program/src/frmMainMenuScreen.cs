@@ -40,7 +40,7 @@ namespace Program
             else
             {
                 bool cashup_addin_cheques_CompanyID = false; //2.4 this was added later so needs to be updated if table found.
-                bool cashup_addin_cheques_CodeblockDate = false;
+                bool cashup_addin_cheques_CashUpDate = false;
                 bool cashup_addin_cheques_ChequeDate = false;
                 bool cashup_addin_cheques_ChequeNo = false;
                 bool cashup_addin_cheques_Name = false;
@@ -62,7 +62,7 @@ namespace Program
                         // case-sensitive.
                         strName = drMySql.GetString(0);
                         if (strName == "CompanyID") cashup_addin_cheques_CompanyID = true;
-                        else if (strName == "CashUpDate") cashup_addin_cheques_CodeblockDate = true;
+                        else if (strName == "CashUpDate") cashup_addin_cheques_CashUpDate = true;
                         else if (strName == "ChequeDate") cashup_addin_cheques_ChequeDate = true;
                         else if (strName == "ChequeNo") cashup_addin_cheques_ChequeNo = true;
                         else if (strName == "Name") cashup_addin_cheques_Name = true;
@@ -82,7 +82,7 @@ namespace Program
                     sbFinal.Append(column);
                 }
                 
-                if (!cashup_addin_cheques_CodeblockDate){
+                if (!cashup_addin_cheques_CashUpDate){
                     column = string.Format("{0} `CashUpDate` datetime NOT NULL default '2000-01-01 01:00:00';\r\n", columnFirstPart);
                     sbFinal.Append(column);
                 }
