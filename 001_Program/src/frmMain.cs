@@ -476,18 +476,18 @@ namespace Program
 
         private void btnGetCashUpData_Click(object sender, EventArgs e)
         {
-            string strDateFilter = string.Empty;
+            string strUserFilter = string.Empty;
             
             // Check if transaction already exists if in add mode:
             if (string.Compare(btnCashUp_User.Text.TrimStart(), "all", true) != 0)
-                strDateFilter = " AND `User` = @User";
+                strUserFilter = " AND `User` = @User";
 
             // Placeholder {1} (the button text) is passed to Format but never used; the user goes
             // in through @User instead. The date is compared as a 'yyyy-MM-dd' string, so the time
             // part of CashUpDataDate is ignored and any entry on that calendar day counts.
             cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(ID), 0) FROM cashup_addin " +
                 "WHERE CompanyID = {0} AND DATE_FORMAT(`CashUpDataDate`,'%Y-%m-%d') = '{2}'{3}",
-                companyID, btnCashUp_User.Text, dtpCashUpDate.Value.ToString("yyyy-MM-dd"), strDateFilter);
+                companyID, btnCashUp_User.Text, dtpCashUpDate.Value.ToString("yyyy-MM-dd"), strUserFilter);
             cmmMySql.Parameters.Clear();
             cmmMySql.Parameters.AddWithValue("@User", btnCashUp_User.Text);
             // The single & evaluates both sides, so the query always runs even when not in add
@@ -502,9 +502,9 @@ namespace Program
             {
                 grdCashUpSummary.Rows.Clear();
 
-                strDateFilter = string.Empty;
+                strUserFilter = string.Empty;
                 if (string.Compare(btnCashUp_User.Text.TrimStart(), "all", true) != 0)
-                    strDateFilter = "WHERE `User` = @User ";
+                    strUserFilter = "WHERE `User` = @User ";
 
                 // The temporary table holds every receipt for the company and date; the user
                 // filter is applied only in the final SELECT, so the grouped totals cover one
@@ -521,7 +521,7 @@ namespace Program
                 WHERE CompanyID = {0} AND DATE_FORMAT(`Date`,'%Y-%m-%d') = '{1}';                    
                 SELECT PaymentMethod, SUM(Total) AS Total FROM cashup {2}
                 GROUP BY PaymentMethod",
-                    companyID, dtpCashUpDate.Value.ToString("yyyy-MM-dd"), strDateFilter);
+                    companyID, dtpCashUpDate.Value.ToString("yyyy-MM-dd"), strUserFilter);
                 cmmMySql.Parameters.Clear();
                 cmmMySql.Parameters.AddWithValue("@User", btnCashUp_User.Text);
 
