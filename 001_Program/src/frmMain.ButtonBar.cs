@@ -214,7 +214,7 @@ namespace Program
                 {
                     string errMsg = string.Empty;
                     int retID = 0;
-                    bool depositScreenLayoutFound = false;
+                    bool existingDepositFound = false;
 
                     if (CurrTransState == transState.add)
                     {
@@ -231,12 +231,12 @@ namespace Program
                         {
                             // When a deposit already exists, the flag skips the save messages and
                             // the screen change below, so the entered data stays on screen.
-                            depositScreenLayoutFound = true;
+                            existingDepositFound = true;
                             ShowMessage("Deposit found", "There is already a deposit for this deposit date", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                         }
                     }
                     else if (CurrTransState == transState.edit) SaveDeposit(false, out errMsg, out retID, grdTransSearch[cTransSearchTransID.Index, grdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString());
-                    if (!depositScreenLayoutFound)
+                    if (!existingDepositFound)
                     {
                         if (errMsg.Length == 0)
                         {
@@ -272,7 +272,7 @@ namespace Program
                 {
                     string errMsg = string.Empty;
                     int retID = 0;
-                    bool entryScreenLayoutFound = false;
+                    bool existingChequesFound = false;
 
                     if (CurrTransState == transState.add)
                     {
@@ -286,12 +286,12 @@ namespace Program
                         }
                         else
                         {
-                            entryScreenLayoutFound = true;
+                            existingChequesFound = true;
                             ShowMessage("Cheque entries found", "There is already cheque records found for this cashup date", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                         }
                     }
                     else if (CurrTransState == transState.edit) SaveCheques(false, out errMsg, out retID, grdTransSearch[cTransSearchTransID.Index, grdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString());
-                    if (!entryScreenLayoutFound)
+                    if (!existingChequesFound)
                     {
                         if (errMsg.Length == 0)
                         {
