@@ -358,14 +358,14 @@ namespace Program
             // connection attempts.
             Application.DoEvents();
 
-            int i = 0;
+            int connResult = 0;
 
             //check if we can reach the server
             if (!IsServer() & serverName == "127.0.0.1") //not actually a server workstation, but configured for server local connection
             {
                 //meaning the IP of the server was fetched as IP from main PPOS which would be 127.0.0.1 for client workstations, but is overriden here.
-                i = ConnectToDB(serverIPFromConfig, portName, databaseName, userName, passWord);
-                if (i == 1)
+                connResult = ConnectToDB(serverIPFromConfig, portName, databaseName, userName, passWord);
+                if (connResult == 1)
                 {
                     //everything fine
                     isConnected = true;
@@ -373,8 +373,8 @@ namespace Program
             }
             else
             {
-                i = ConnectToDB(serverName, portName, databaseName, userName, passWord);
-                if (i == 1)
+                connResult = ConnectToDB(serverName, portName, databaseName, userName, passWord);
+                if (connResult == 1)
                 {
                     //everything fine
                     isConnected = true;
@@ -383,8 +383,8 @@ namespace Program
                 {
                     //trying local host
                     string currentIP = GetCurrentIP();
-                    i = ConnectToDB(currentIP, portName, databaseName, userName, passWord);
-                    if (i == 1)
+                    connResult = ConnectToDB(currentIP, portName, databaseName, userName, passWord);
+                    if (connResult == 1)
                     {
                         //everything fine
                         isConnected = true;
@@ -449,7 +449,7 @@ namespace Program
                 string displayMsg = string.Empty;
                 // 1 from ConnectToDB means success. Only 0 and 1045 get their own text, and any
                 // other code falls to the generic server-down message.
-                switch (i)
+                switch (connResult)
                 {
                     case 0: displayMsg = "Connection was made, but with errors. \nCheck your username or password, then try again."; break;
                     case 1045: displayMsg = "Cannot connect to the server. \nCheck the Database Name, IP/Host Name or Port Number in the advanced settings below, then try again."; break;
@@ -495,22 +495,22 @@ namespace Program
 
         private void frmMain_KeyPress(object sender, KeyPressEventArgs e)
         {
-            char t = e.KeyChar;
+            char keyChar = e.KeyChar;
             // Keys are rewritten before controls see them. A comma becomes a decimal point to
             // match the invariant culture. A single quote and a backslash are swapped for
             // characters that cannot break the SQL string literals.
-            if (t == ',')
+            if (keyChar == ',')
             {
                 e.KeyChar = '.';
                 e.Handled = false;
 
             }
-            else if (t == '\'')
+            else if (keyChar == '\'')
             {
                 e.KeyChar = '`';
                 e.Handled = false;
             }
-            else if (t == '\\')
+            else if (keyChar == '\\')
             {
                 e.KeyChar = '/';
                 e.Handled = false;
