@@ -55,12 +55,12 @@ namespace Program
                 else if ((itemType)mRow["ItemType"] == itemType.TextBox) // TextBox
                 {
                     Console.WriteLine("ContextMenu - TextBox - ItemWidth:" + Convert.ToInt32(mRow["itemWidth"]).ToString());
-                    TextBox lbl = new TextBox();
-                    lbl.Width = Convert.ToInt32(mRow["itemWidth"]) - vertScrollWidth - 10;
-                    lbl.Margin = new Padding(5, 5, 5, 5);
-                    lbl.Font = new Font("Segoe UI", 11);
-                    lbl.KeyDown += txtBox_KeyDown;
-                    this.flpMenu.Controls.Add(lbl);
+                    TextBox txt = new TextBox();
+                    txt.Width = Convert.ToInt32(mRow["itemWidth"]) - vertScrollWidth - 10;
+                    txt.Margin = new Padding(5, 5, 5, 5);
+                    txt.Font = new Font("Segoe UI", 11);
+                    txt.KeyDown += txtBox_KeyDown;
+                    this.flpMenu.Controls.Add(txt);
                 }
                 else // ItemType = Button
                 {

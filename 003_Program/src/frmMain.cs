@@ -156,18 +156,18 @@ private void InitializePopUp()
                     // A disabled, 1-pixel-high button sets the menu's width. In a top-down
                     // FlowLayoutPanel, controls anchored Left|Right stretch to the widest control,
                     // so the text box above takes this width.
-                    Button lblMenuDummy = new Button();
-                    lblMenuDummy.FlatStyle = FlatStyle.Flat;
-                    lblMenuDummy.FlatAppearance.BorderSize = 0;
-                    lblMenuDummy.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-                    lblMenuDummy.AutoSize = true;
+                    Button btnMenuDummy = new Button();
+                    btnMenuDummy.FlatStyle = FlatStyle.Flat;
+                    btnMenuDummy.FlatAppearance.BorderSize = 0;
+                    btnMenuDummy.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+                    btnMenuDummy.AutoSize = true;
                     // DataRow name lookup falls back to case-insensitive matching, so "itemWidth"
                     // finds the ItemWidth column.
-                    lblMenuDummy.Width = Convert.ToInt32(dr["itemWidth"].ToString());
-                    lblMenuDummy.Enabled = false;
-                    lblMenuDummy.Height = 1;
-                    lblMenuDummy.Margin = new Padding(0);
-                    flpMenu.Controls.Add(lblMenuDummy);
+                    btnMenuDummy.Width = Convert.ToInt32(dr["itemWidth"].ToString());
+                    btnMenuDummy.Enabled = false;
+                    btnMenuDummy.Height = 1;
+                    btnMenuDummy.Margin = new Padding(0);
+                    flpMenu.Controls.Add(btnMenuDummy);
                 }
                 else
                 {
