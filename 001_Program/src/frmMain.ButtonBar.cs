@@ -500,7 +500,7 @@ namespace Program
                     // Any cheap query does as a liveness ping; the result is ignored. An exception
                     // moves the timer into reconnect mode.
                     cmmMySql.CommandText = "SELECT MIN(ID) FROM `users` WHERE ID >= 0";
-                    string test = Convert.ToString(cmmMySql.ExecuteScalar());
+                    cmmMySql.ExecuteScalar();
                 }
                 else
                 {

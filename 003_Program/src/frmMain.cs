@@ -1996,7 +1996,7 @@ public void SetButtonBarState(btnBarStates state)
                 if (isConnected)
                 {
                     cmmMySql.CommandText = "SELECT MIN(ID) FROM `users` WHERE ID >= 0";
-                    string str = Convert.ToString(cmmMySql.ExecuteScalar());
+                    cmmMySql.ExecuteScalar();
                 }
                 else
                 {
