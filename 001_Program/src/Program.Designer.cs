@@ -153,8 +153,7 @@ namespace Program
                     var y = loc.Y - frmPopupMenu.Height / 2;
                     if (y < 0)
                         y = 10;
-                    var newLoc1 = new Point(x, y);
-                    frmPopupMenu.Location = newLoc1;
+                    frmPopupMenu.Location = new Point(x, y);
                 }
                 else // if there is not enough space in the middle, then we go with drop up
                 {
@@ -164,8 +163,7 @@ namespace Program
                     else
                         x = loc.X - (frmPopupMenu.Width - Caller.Width);
                     var y = loc.Y - frmPopupMenu.Height + Caller.Height;
-                    var newLoc2 = new Point(x, y);
-                    frmPopupMenu.Location = newLoc2;
+                    frmPopupMenu.Location = new Point(x, y);
                 }
             }
 

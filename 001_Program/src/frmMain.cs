@@ -611,13 +611,9 @@ namespace Program
 
         private decimal CalcCashUp_TotCounted()
         {
-            decimal totalAll;
-
-            totalAll = 0;
             // Counted total is read back from the cash total label, so lblCashUp_TotCash must be
             // refreshed before this is called, as txtCashUp_Cash_Leave does.
-            totalAll = System.Convert.ToDecimal(lblCashUp_TotCash.Text.Replace(" ", ""));
-            return totalAll;
+            return System.Convert.ToDecimal(lblCashUp_TotCash.Text.Replace(" ", ""));
         }
 
         private decimal CalcCashUp_TotCalculated()

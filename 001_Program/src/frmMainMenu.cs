@@ -238,8 +238,7 @@ namespace Program
                     if (r.NodeType == XmlNodeType.Element && r.Name == "lastCompanyName") companyName = r.ReadString();
                     else if (string.Compare(r.Name, "scheme", true) == 0)
                     {
-                        string xScheme = r.ReadString();
-                        LoadScheme(xScheme);
+                        LoadScheme(r.ReadString());
                     }
                 }
                 r.Close();

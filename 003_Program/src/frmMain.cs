@@ -251,8 +251,7 @@ private void InitializePopUp()
                     else
                         xPos = menuPt.X - (frmPopupMenu.Width - Caller.Width);
                     int yPos = menuPt.Y - frmPopupMenu.Height / 2;
-                    Point popLocation = new Point(xPos, yPos);
-                    frmPopupMenu.Location = popLocation;
+                    frmPopupMenu.Location = new Point(xPos, yPos);
                 }
                 else
                 {
@@ -262,8 +261,7 @@ private void InitializePopUp()
                     else
                         xPos = menuPt.X - (frmPopupMenu.Width - Caller.Width);
                     int yPos = menuPt.Y - frmPopupMenu.Height + Caller.Height;
-                    Point popLocation = new Point(xPos, yPos);
-                    frmPopupMenu.Location = popLocation;
+                    frmPopupMenu.Location = new Point(xPos, yPos);
                 }
             }
             // Queued items are used once. Callers add the items again before every ShowPopup.
@@ -504,8 +502,7 @@ public MessageReturn msgReturn = MessageReturn.NA;
                     }
     if (xmlReader.NodeType == XmlNodeType.Element && xmlReader.Name == "scheme")
                     {
-                        string scheme = xmlReader.ReadString().ToLower();
-                        LoadScheme(scheme);
+                        LoadScheme(xmlReader.ReadString().ToLower());
                     }
                 } // while (xmlReader.Read())
                 xmlReader.Close();
