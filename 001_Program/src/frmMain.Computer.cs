@@ -44,7 +44,7 @@ namespace Program
 
         public bool IsServer()
         {
-            string commandLine = System.Environment.CommandLine.ToString();
+            string commandLine = System.Environment.CommandLine;
             // Quotes around a path with spaces are dropped so its length can match the install
             // path.
             string commandLineNoQuotes = commandLine.Replace("\"", "").Trim();
