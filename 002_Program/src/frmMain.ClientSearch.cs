@@ -114,16 +114,16 @@ namespace Program
         {
             string[] fileList = Directory.GetFiles(searchFolder);
 
-            foreach (string f in fileList)
+            foreach (string filePath in fileList)
             {
                 // File names are matched case-insensitively. If more than one name matched in a
                 // folder, the last one would win.
-                if (Path.GetFileName(f).ToLower() == "configuration.xml")
+                if (Path.GetFileName(filePath).ToLower() == "configuration.xml")
                 {
-                    mainConfPath = f;
+                    mainConfPath = filePath;
                     // The folder holding the configuration file is treated as the installation
                     // path. The session file and the pictures are looked up under it.
-                    pposInstallationPath = Directory.GetParent(f).ToString();
+                    pposInstallationPath = Directory.GetParent(filePath).ToString();
                 }
             }
         }
@@ -131,7 +131,7 @@ namespace Program
         private void OpenNavigatorConfFromXML() //Opens a configuration xml file
         {
             string curDir = AppDomain.CurrentDomain.BaseDirectory;
-            string parentParentDir = curDir;
+            string searchFolder = curDir;
 
             int i = 0;
 
@@ -141,8 +141,8 @@ namespace Program
             do
             {
                 i++;
-                if (Directory.GetParent(parentParentDir) != null) parentParentDir = Directory.GetParent(parentParentDir).ToString();
-                FindFile(parentParentDir);
+                if (Directory.GetParent(searchFolder) != null) searchFolder = Directory.GetParent(searchFolder).ToString();
+                FindFile(searchFolder);
 
                 if (i == 100) { break; }
 
@@ -150,35 +150,35 @@ namespace Program
 
             if (mainConfPath.Length > 0)
             {
-                XmlTextReader reader1 = new XmlTextReader(mainConfPath);
-                reader1.XmlResolver = null;
+                XmlTextReader reader = new XmlTextReader(mainConfPath);
+                reader.XmlResolver = null;
 
-                while (reader1.Read())
+                while (reader.Read())
                 {
-                    if (string.Compare(reader1.Name, "ip", true) == 0) serverName = reader1.ReadString();
-                    if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "user_name") userName = reader1.ReadString();
-                    if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "database_name") databaseName = reader1.ReadString();
-                    if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "port_name") portName = reader1.ReadString();
-                    else if (string.Compare(reader1.Name, "password", true) == 0)
+                    if (string.Compare(reader.Name, "ip", true) == 0) serverName = reader.ReadString();
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "user_name") userName = reader.ReadString();
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "database_name") databaseName = reader.ReadString();
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "port_name") portName = reader.ReadString();
+                    else if (string.Compare(reader.Name, "password", true) == 0)
                     {
-                        passWord = reader1.ReadString();
+                        passWord = reader.ReadString();
                         // The password is stored encrypted and only decrypted when it is
                         // non-empty.
                         if (passWord.Length > 0) passWord = EncryptDecrypt.Decrypt(passWord);
                     }
 
-                    else if (string.Compare(reader1.Name, "ip_address", true) == 0) serverIPFromConfig = reader1.ReadString();
+                    else if (string.Compare(reader.Name, "ip_address", true) == 0) serverIPFromConfig = reader.ReadString();
 
                     // Convert.ToInt32 throws when the company ID text is not a number.
-                    if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "lastCompanyID") companyID = Convert.ToInt32(reader1.ReadString());
-                    if (reader1.NodeType == XmlNodeType.Element && reader1.Name == "lastCompanyName") companyName = reader1.ReadString();
-                    else if (string.Compare(reader1.Name, "scheme", true) == 0) 
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "lastCompanyID") companyID = Convert.ToInt32(reader.ReadString());
+                    if (reader.NodeType == XmlNodeType.Element && reader.Name == "lastCompanyName") companyName = reader.ReadString();
+                    else if (string.Compare(reader.Name, "scheme", true) == 0) 
                     {
-                        string s = reader1.ReadString();
+                        string s = reader.ReadString();
                         LoadScheme(s); 
                     }
                 }
-                reader1.Close();
+                reader.Close();
             }
             else
             {
@@ -238,27 +238,27 @@ namespace Program
 
                 if (File.Exists(path))
                 {
-                    using (XmlTextReader reader1 = new XmlTextReader(path))
+                    using (XmlTextReader reader = new XmlTextReader(path))
                     {
-                        reader1.XmlResolver = null;
+                        reader.XmlResolver = null;
 
-                        while (reader1.Read())
+                        while (reader.Read())
                         {
-                            if (reader1.NodeType == XmlNodeType.Element)
+                            if (reader.NodeType == XmlNodeType.Element)
                             {
                                 // The session ip also replaces serverIPFromConfig, so both fields
                                 // hold the same server.
-                                if (string.Compare(reader1.Name, "ip", true) == 0) { serverName = reader1.ReadString(); serverIPFromConfig = serverName; }
-                                else if (string.Compare(reader1.Name, "user_name", true) == 0) userName = reader1.ReadString();
-                                else if (string.Compare(reader1.Name, "password", true) == 0) { passWord = reader1.ReadString(); if (passWord.Length > 0) passWord = EncryptDecrypt.Decrypt(passWord); }
-                                else if (string.Compare(reader1.Name, "database_name", true) == 0) databaseName = reader1.ReadString();
-                                else if (string.Compare(reader1.Name, "port_name", true) == 0) portName = reader1.ReadString();
-                                else if (string.Compare(reader1.Name, "company_number", true) == 0) companyID = Convert.ToInt32(reader1.ReadString());
-                                else if (string.Compare(reader1.Name, "company_name", true) == 0) companyName = reader1.ReadString();
-                                else if (string.Compare(reader1.Name, "company_scheme", true) == 0) LoadScheme(reader1.ReadString());
+                                if (string.Compare(reader.Name, "ip", true) == 0) { serverName = reader.ReadString(); serverIPFromConfig = serverName; }
+                                else if (string.Compare(reader.Name, "user_name", true) == 0) userName = reader.ReadString();
+                                else if (string.Compare(reader.Name, "password", true) == 0) { passWord = reader.ReadString(); if (passWord.Length > 0) passWord = EncryptDecrypt.Decrypt(passWord); }
+                                else if (string.Compare(reader.Name, "database_name", true) == 0) databaseName = reader.ReadString();
+                                else if (string.Compare(reader.Name, "port_name", true) == 0) portName = reader.ReadString();
+                                else if (string.Compare(reader.Name, "company_number", true) == 0) companyID = Convert.ToInt32(reader.ReadString());
+                                else if (string.Compare(reader.Name, "company_name", true) == 0) companyName = reader.ReadString();
+                                else if (string.Compare(reader.Name, "company_scheme", true) == 0) LoadScheme(reader.ReadString());
                             }
                         }
-                        reader1.Close();
+                        reader.Close();
                     }
                 }
             }
@@ -553,7 +553,7 @@ namespace Program
 
         private Dictionary<string, string> GetColumnValues(string commandText)
         {
-            Dictionary<string, string> matchingClientID = new Dictionary<string, string>();
+            Dictionary<string, string> columnValues = new Dictionary<string, string>();
             cmmMySql.CommandText = commandText;
             drMySql = cmmMySql.ExecuteReader();
 
@@ -567,13 +567,13 @@ namespace Program
                     drMySql.Read();
                     // A second field with the same name would throw on Add. The queries here
                     // select a single column.
-                    matchingClientID.Add(drMySql.GetName(i), drMySql.GetString(i));
+                    columnValues.Add(drMySql.GetName(i), drMySql.GetString(i));
                 }
             }
 
             drMySql.Close();
             cmmMySql.Parameters.Clear();
-            return matchingClientID;
+            return columnValues;
         }
 
         private void LoadPicture()
@@ -721,16 +721,16 @@ namespace Program
 
             if (drMySql.HasRows)
             {
-                int j = 0;
+                int rowIndex = 0;
                 while (drMySql.Read())
                 {
                     rowCount++;
 
                     grdClientSearch.Rows.Add();
-                    j = grdClientSearch.Rows.Count - 1;
-                    grdClientSearch[cClientID.Index, j].Value = drMySql.GetString("ClientID");
-                    grdClientSearch[cClientNumber.Index, j].Value = drMySql.GetString("ClientNumber");
-                    grdClientSearch[cName.Index, j].Value = drMySql.GetString("Name");
+                    rowIndex = grdClientSearch.Rows.Count - 1;
+                    grdClientSearch[cClientID.Index, rowIndex].Value = drMySql.GetString("ClientID");
+                    grdClientSearch[cClientNumber.Index, rowIndex].Value = drMySql.GetString("ClientNumber");
+                    grdClientSearch[cName.Index, rowIndex].Value = drMySql.GetString("Name");
                 }
                 origClientText = txtClientSearch.Text;
             }
@@ -745,15 +745,15 @@ namespace Program
         #region extra form events
         private void GotoMainMenu()
         {
-            foreach (Process p in Process.GetProcesses())
+            foreach (Process process in Process.GetProcesses())
             {
                 // Every running process with this name is raised, not only the first one found.
-                if (p.ProcessName == "PPOS")
+                if (process.ProcessName == "PPOS")
                 {
                     // Show command 3 maximizes the main program's window before it is brought to
                     // the front.
-                    ShowWindow(p.MainWindowHandle, 3);
-                    SetForegroundWindow(p.MainWindowHandle);
+                    ShowWindow(process.MainWindowHandle, 3);
+                    SetForegroundWindow(process.MainWindowHandle);
                 }
             }
         }

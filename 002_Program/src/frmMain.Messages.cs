@@ -89,8 +89,8 @@ namespace Program
         clientState = ClientStates.Edit;
         // Reads the client ID from the ID column of the first selected row; this needs at least
         // one row to be selected, not just present.
-        var selectedRow = Convert.ToInt32(grdClientSearch[cClientID.Index, grdClientSearch.SelectedRows[0].Index].EditedFormattedValue.ToString());
-        LoadSelectedClientDetails(selectedRow);
+        var clientID = Convert.ToInt32(grdClientSearch[cClientID.Index, grdClientSearch.SelectedRows[0].Index].EditedFormattedValue.ToString());
+        LoadSelectedClientDetails(clientID);
       }
     }
 
@@ -230,13 +230,13 @@ namespace Program
         else
         {
           // Trys Connecting to db transactions
-          var combMySqlString = string.Format("server={0};port={1};database={2};uid={3};pwd={4}",
+          var connectionString = string.Format("server={0};port={1};database={2};uid={3};pwd={4}",
           serverName, portName, databaseName, userName, passWord);
 
           // A connection left open must be closed first, because the connection string cannot be
           // changed while it is open.
           if (cnnMySql.State == ConnectionState.Open) cnnMySql.Close();
-          cnnMySql.ConnectionString = combMySqlString;
+          cnnMySql.ConnectionString = connectionString;
           cnnMySql.Open();
           cmmMySql.Connection = cnnMySql;
 
@@ -311,19 +311,19 @@ namespace Program
         cmmMySql.CommandText = "SELECT ProgramsToUse FROM `users` WHERE UserName = @userName";
         cmmMySql.Parameters.Clear();
         cmmMySql.Parameters.AddWithValue("@userName", currentUserName);
-        var dr = Convert.ToString(cmmMySql.ExecuteScalar());
+        var programsToUse = Convert.ToString(cmmMySql.ExecuteScalar());
         cmmMySql.Parameters.Clear();
 
-        if (dr.Length > 0)
+        if (programsToUse.Length > 0)
         {
           var usersProgram = string.Empty;
 
           // The rights string is split on '|', and a name counts only once its closing '|' is
           // reached; "use tools|" grants tools, while a trailing name with no '|' after it is
           // never checked.
-          for (int j = 0; j <= dr.Length - 1; j++)
+          for (int j = 0; j <= programsToUse.Length - 1; j++)
           {
-            if (dr[j] == '|')
+            if (programsToUse[j] == '|')
             {
               // Matching ignores case, so "Use Tools" and "USE TOOLS" both grant the tools button.
               if (string.Compare(usersProgram, "use tools", true) == 0)
@@ -335,7 +335,7 @@ namespace Program
               continue;
             }
 
-            usersProgram += dr[j].ToString();
+            usersProgram += programsToUse[j].ToString();
           }
         }
       }

@@ -145,8 +145,8 @@ namespace Program {
             flpDropDownMenu.Controls[0].Select();
         }
 
-        private void AddDropDownButton(string menuItemName, string menuItemTag, int menuItemWidth, bool addButtonMouseUpEvent, bool addComboMouseUpEvent) {
-            dropDownItemData.Rows.Add(new object[] { MenuItemType.Button, menuItemName, menuItemTag, menuItemWidth, addButtonMouseUpEvent, addComboMouseUpEvent });
+        private void AddDropDownButton(string menuItemName, string menuItemTag, int menuItemWidth, bool addButtonClickEvent, bool addComboClickEvent) {
+            dropDownItemData.Rows.Add(new object[] { MenuItemType.Button, menuItemName, menuItemTag, menuItemWidth, addButtonClickEvent, addComboClickEvent });
         }
 
         private void AddDropDownLabel(string menuItemName, int menuItemWidth = 0) {
@@ -186,19 +186,19 @@ namespace Program {
 
                     flpDropDownMenu.Controls.Add(lblDivider);
                 } else if ((MenuItemType)dr["ItemType"] == MenuItemType.Label) {
-                    Label lblLabel1 = new Label();
-                    lblLabel1.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+                    Label lblMenuLabel = new Label();
+                    lblMenuLabel.Anchor = System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
                     // A positive width fixes the label size, while zero lets it size to its text.
                     if (Convert.ToInt32(dr["itemWidth"].ToString()) > 0)
-                        lblLabel1.Width = Convert.ToInt32(dr["itemWidth"]);
-                    else lblLabel1.AutoSize = true;
-                    lblLabel1.Font = new Font("Segoe UI", 11);
-                    lblLabel1.ForeColor = Color.FromArgb(255, 119, 40);
-                    lblLabel1.Margin = new Padding(0, 10, 0, 0);
-                    lblLabel1.Padding = new Padding(0, 0, vertScrollWidth, 0);
-                    lblLabel1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
-                    lblLabel1.Text = dr["ItemName"].ToString();
-                    flpDropDownMenu.Controls.Add(lblLabel1);
+                        lblMenuLabel.Width = Convert.ToInt32(dr["itemWidth"]);
+                    else lblMenuLabel.AutoSize = true;
+                    lblMenuLabel.Font = new Font("Segoe UI", 11);
+                    lblMenuLabel.ForeColor = Color.FromArgb(255, 119, 40);
+                    lblMenuLabel.Margin = new Padding(0, 10, 0, 0);
+                    lblMenuLabel.Padding = new Padding(0, 0, vertScrollWidth, 0);
+                    lblMenuLabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+                    lblMenuLabel.Text = dr["ItemName"].ToString();
+                    flpDropDownMenu.Controls.Add(lblMenuLabel);
                 } else if ((MenuItemType)dr["ItemType"] == MenuItemType.TextBox) {
                     System.Console.WriteLine("ContextMenu - TextBox - ItemWidth:" + Convert.ToInt32(dr["itemWidth"]).ToString());
                     TextBox txtMenuItem = new TextBox();
@@ -265,16 +265,16 @@ namespace Program {
                 // The caller's location is relative to its parent, so it is converted through the
                 // parent to screen coordinates. The popup form is positioned in screen space
                 // because its StartPosition is Manual.
-                Point menuLocationFormOne = caller.Parent.PointToScreen(caller.Location);
-                int menuLocationXFormOne = 0;
+                Point callerScreenLocation = caller.Parent.PointToScreen(caller.Location);
+                int menuX = 0;
                 if (menuOffset == MenuOffset.Left)
-                    menuLocationXFormOne = menuLocationFormOne.X;
+                    menuX = callerScreenLocation.X;
                 else
-                    menuLocationXFormOne = menuLocationFormOne.X - (frmDropDownMenu.Width - caller.Width);
-                int menuLocationYFormOne = menuLocationFormOne.Y + caller.Height + 2;
-                frmDropDownMenu.Location = new Point(menuLocationXFormOne, menuLocationYFormOne);
+                    menuX = callerScreenLocation.X - (frmDropDownMenu.Width - caller.Width);
+                int menuY = callerScreenLocation.Y + caller.Height + 2;
+                frmDropDownMenu.Location = new Point(menuX, menuY);
             } else {
-                Point menuLocationFormOne2 = caller.Parent.PointToScreen(caller.Location);
+                Point callerScreenLocation = caller.Parent.PointToScreen(caller.Location);
                 // Placement over the caller takes one of three branches. If the menu fits below
                 // the caller's top within this form's height, it opens at the caller's own
                 // location. Otherwise, if half of that bottom edge still fits, it is centred
@@ -282,33 +282,33 @@ namespace Program {
                 // bottom. For example, with a caller at Y 600, a menu height of 300 and a form
                 // height of 800: 900 is not below 800, but 450 is, so the menu opens at Y 600 -
                 // 150 = 450.
-                if ((menuLocationFormOne2.Y + frmDropDownMenu.Height) < this.Height) {
+                if ((callerScreenLocation.Y + frmDropDownMenu.Height) < this.Height) {
                     // Do default location
-                    frmDropDownMenu.Location = menuLocationFormOne2;
-                } else if (((menuLocationFormOne2.Y + frmDropDownMenu.Height) / 2) < this.Height) {
-                    int menuLocationXFormOne2 = 0;
+                    frmDropDownMenu.Location = callerScreenLocation;
+                } else if (((callerScreenLocation.Y + frmDropDownMenu.Height) / 2) < this.Height) {
+                    int menuX = 0;
                     if (menuOffset == MenuOffset.Left)
-                        menuLocationXFormOne2 = menuLocationFormOne2.X;
+                        menuX = callerScreenLocation.X;
                     else
-                        menuLocationXFormOne2 = menuLocationFormOne2.X - (frmDropDownMenu.Width - caller.Width);
+                        menuX = callerScreenLocation.X - (frmDropDownMenu.Width - caller.Width);
                     // Moving up by half the menu height centres the menu on the caller's top edge.
                     // A negative result is replaced by 10 so the menu does not start above the
                     // screen.
-                    int menuLocationYFormOne2 = menuLocationFormOne2.Y - (frmDropDownMenu.Height / 2);
-                    if (menuLocationYFormOne2 < 0)
-                        menuLocationYFormOne2 = 10;
-                    Point mouseLoc1 = new Point(menuLocationXFormOne2, menuLocationYFormOne2);
+                    int menuY = callerScreenLocation.Y - (frmDropDownMenu.Height / 2);
+                    if (menuY < 0)
+                        menuY = 10;
+                    Point mouseLoc1 = new Point(menuX, menuY);
                     frmDropDownMenu.Location = mouseLoc1;
                 } else {
-                    int menuLocationXFormOne3 = 0;
+                    int menuX = 0;
                     if (menuOffset == MenuOffset.Left)
-                        menuLocationXFormOne3 = menuLocationFormOne2.X;
+                        menuX = callerScreenLocation.X;
                     else
-                        menuLocationXFormOne3 = menuLocationFormOne2.X - (frmDropDownMenu.Width - caller.Width);
+                        menuX = callerScreenLocation.X - (frmDropDownMenu.Width - caller.Width);
                     // Moving up by the menu height and down by the caller height makes the menu's
                     // bottom edge meet the caller's bottom edge.
-                    int menuLocationYFormOne3 = menuLocationFormOne2.Y - frmDropDownMenu.Height + caller.Height;
-                    Point mouseLoc2 = new Point(menuLocationXFormOne3, menuLocationYFormOne3);
+                    int menuY = callerScreenLocation.Y - frmDropDownMenu.Height + caller.Height;
+                    Point mouseLoc2 = new Point(menuX, menuY);
                     frmDropDownMenu.Location = mouseLoc2;
                 }
             }
@@ -591,45 +591,45 @@ namespace Program {
 
         private void LoadSelectedClientDetails(int clientID) {
             string SQLCmd = string.Format("SELECT * FROM clients WHERE CompanyID = {0} AND Status = 'Active' AND ClientID = {1}", companyID, clientID);
-            var dataSet = GetColumnValues(SQLCmd);
+            var columnValues = GetColumnValues(SQLCmd);
 
             // If no active client matches this ID in this company, the form is left unchanged.
-            if (dataSet.Count > 0) {
-                TxtClientNumber.Text = dataSet["ClientNumber"];
-                txtClientName.Text = dataSet["Name"];
+            if (columnValues.Count > 0) {
+                TxtClientNumber.Text = columnValues["ClientNumber"];
+                txtClientName.Text = columnValues["Name"];
                 origClientName = txtClientName.Text;
                 // The loaded number and name are remembered so that edits can be compared against
                 // them when checking for duplicates.
                 origClientNumber = TxtClientNumber.Text;
                 lblClientExist.Visible = false;
-                txtClientBillingAddress.Text = dataSet["BillingAddress"];
-                txtClientEmail.Text = dataSet["Email"];
-                txtClientContactNo.Text = dataSet["ContactNo"];
-                txtClientNote.Text = dataSet["Note"];
-                btnPriceOverrideRule.Text = dataSet["PriceOverrideRule"];
-                txtPriceOverrideValue.Text = dataSet["PriceOverrideValue"];
-                btnClientArea.Text = dataSet["Area"];
-                btnClientCity.Text = dataSet["City"];
-                btnClientIndustry.Text = dataSet["Industry"];
+                txtClientBillingAddress.Text = columnValues["BillingAddress"];
+                txtClientEmail.Text = columnValues["Email"];
+                txtClientContactNo.Text = columnValues["ContactNo"];
+                txtClientNote.Text = columnValues["Note"];
+                btnPriceOverrideRule.Text = columnValues["PriceOverrideRule"];
+                txtPriceOverrideValue.Text = columnValues["PriceOverrideValue"];
+                btnClientArea.Text = columnValues["Area"];
+                btnClientCity.Text = columnValues["City"];
+                btnClientIndustry.Text = columnValues["Industry"];
                 // The credit limit is shown with 2 decimal places.
-                txtCreditLimit.Text = FormatToDecimal(dataSet["CreditLimit"], 2, false);
-                txtDeliveryAddress.Text = dataSet["DeliveryAddress"];
+                txtCreditLimit.Text = FormatToDecimal(columnValues["CreditLimit"], 2, false);
+                txtDeliveryAddress.Text = columnValues["DeliveryAddress"];
                 // Any non-zero stored flag means checked.
-                chkHideFromSales.Checked = (Convert.ToInt16(dataSet["HideFromSales"]) == 0 ? false : true);
-                chkIsMainAccount.Checked = (Convert.ToInt16(dataSet["IsMainAccount"]) == 0 ? false : true);
-                string pN = dataSet["PictureName"];
+                chkHideFromSales.Checked = (Convert.ToInt16(columnValues["HideFromSales"]) == 0 ? false : true);
+                chkIsMainAccount.Checked = (Convert.ToInt16(columnValues["IsMainAccount"]) == 0 ? false : true);
+                string pictureName = columnValues["PictureName"];
                 // An empty picture name leaves the tag null before LoadPicture runs.
-                if (pN.Length > 0)
-                    picItem.Tag = pN;
+                if (pictureName.Length > 0)
+                    picItem.Tag = pictureName;
                 else picItem.Tag = null;
                 LoadPicture();
 
                 // Check if there is a Main Account and set it
-                if (Convert.ToInt32(dataSet["MainClientID"]) > 0) {
-                    btnMainAccount.Tag = dataSet["MainClientID"];
-                    SQLCmd = string.Format("SELECT Name FROM clients WHERE CompanyID = {0} AND ClientID = {1} AND Status = 'Active'", companyID, dataSet["MainClientID"]);
-                    dataSet = GetColumnValues(SQLCmd);
-                    btnMainAccount.Text = dataSet["Name"];
+                if (Convert.ToInt32(columnValues["MainClientID"]) > 0) {
+                    btnMainAccount.Tag = columnValues["MainClientID"];
+                    SQLCmd = string.Format("SELECT Name FROM clients WHERE CompanyID = {0} AND ClientID = {1} AND Status = 'Active'", companyID, columnValues["MainClientID"]);
+                    columnValues = GetColumnValues(SQLCmd);
+                    btnMainAccount.Text = columnValues["Name"];
                 } else {
                     btnMainAccount.Text = string.Empty;
                 }
