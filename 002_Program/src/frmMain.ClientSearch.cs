@@ -174,8 +174,7 @@ namespace Program
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "lastCompanyName") companyName = reader.ReadString();
                     else if (string.Compare(reader.Name, "scheme", true) == 0) 
                     {
-                        string s = reader.ReadString();
-                        LoadScheme(s); 
+                        LoadScheme(reader.ReadString()); 
                     }
                 }
                 reader.Close();

@@ -337,7 +337,7 @@ namespace Program
 		private bool IsServer()
 		{
 			// See if this exe was called without parameters. If so, this workstation is the server...
-			string commandLine = System.Environment.CommandLine.ToString().Replace("\"", "").Trim();
+			string commandLine = System.Environment.CommandLine.Replace("\"", "").Trim();
 			string thisDir = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
 			string thisDirClean = Uri.UnescapeDataString(thisDir).Trim();
 

@@ -225,7 +225,7 @@ namespace Program
         {
           // Keep Alive transaction
           cmmMySql.CommandText = "SELECT MIN(ID) FROM `users` WHERE ID >= 0";
-          string result = Convert.ToString(cmmMySql.ExecuteScalar());
+          cmmMySql.ExecuteScalar();
         }
         else
         {
@@ -512,9 +512,7 @@ namespace Program
 
     private void FrmMessage_KeyDown(object sender, KeyEventArgs e)
     {
-      var key = e.KeyCode;
-
-      if (key == Keys.Escape)
+      if (e.KeyCode == Keys.Escape)
       {
         // Escape acts like Close when that button is shown, which quits the program; otherwise it
         // dismisses with NA.

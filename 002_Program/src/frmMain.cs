@@ -297,8 +297,7 @@ namespace Program {
                     int menuY = callerScreenLocation.Y - (frmDropDownMenu.Height / 2);
                     if (menuY < 0)
                         menuY = 10;
-                    Point mouseLoc1 = new Point(menuX, menuY);
-                    frmDropDownMenu.Location = mouseLoc1;
+                    frmDropDownMenu.Location = new Point(menuX, menuY);
                 } else {
                     int menuX = 0;
                     if (menuOffset == MenuOffset.Left)
@@ -308,8 +307,7 @@ namespace Program {
                     // Moving up by the menu height and down by the caller height makes the menu's
                     // bottom edge meet the caller's bottom edge.
                     int menuY = callerScreenLocation.Y - frmDropDownMenu.Height + caller.Height;
-                    Point mouseLoc2 = new Point(menuX, menuY);
-                    frmDropDownMenu.Location = mouseLoc2;
+                    frmDropDownMenu.Location = new Point(menuX, menuY);
                 }
             }
             // This check uses the summed item height, not the width-adjusted form. If the menu
