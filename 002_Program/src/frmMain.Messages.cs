@@ -12,7 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 
 using MySql.Data.MySqlClient;
-using DelayedTextBox;
+using MyControls;
 
 namespace Program
 {
