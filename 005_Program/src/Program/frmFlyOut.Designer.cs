@@ -30,12 +30,12 @@ namespace Program
 
         public void GotoMainMenu()
         {
-            foreach (System.Diagnostics.Process proces in System.Diagnostics.Process.GetProcesses())
+            foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
             {
-                if (proces.ProcessName == "PPOS")
+                if (process.ProcessName == "PPOS")
                 {
-                    ShowWindow(proces.MainWindowHandle, 3);
-                    SetForegroundWindow(proces.MainWindowHandle);
+                    ShowWindow(process.MainWindowHandle, 3);
+                    SetForegroundWindow(process.MainWindowHandle);
                 }
             }
         }

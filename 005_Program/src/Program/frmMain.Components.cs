@@ -45,9 +45,9 @@ namespace Program
             frmPopupMenu.Controls.Add(flpMenu);
         }
 
-        public void AddPopupButton(string ItemName, string ItemTag, int ItemWidth, bool AddButtonMouseUpEvent, bool AddComboMouseUpEvent)
+        public void AddPopupButton(string ItemName, string ItemTag, int ItemWidth, bool AddButtonClickEvent, bool AddComboClickEvent)
         {
-            itemData.Rows.Add(new object[] { itemType.Button, ItemName, ItemTag, ItemWidth, AddButtonMouseUpEvent, AddComboMouseUpEvent });
+            itemData.Rows.Add(new object[] { itemType.Button, ItemName, ItemTag, ItemWidth, AddButtonClickEvent, AddComboClickEvent });
         }
 
         public void AddPopupLabel(string ItemName)

@@ -104,8 +104,8 @@ namespace Program
         }
         void SaveToXML()
         {
-            string MyReportsFolder = AppDomain.CurrentDomain.BaseDirectory + "\\Config_[program_name].xml";
-            XmlTextWriter xmlWrite = new XmlTextWriter(MyReportsFolder, null);
+            string configPath = AppDomain.CurrentDomain.BaseDirectory + "\\Config_[program_name].xml";
+            XmlTextWriter xmlWrite = new XmlTextWriter(configPath, null);
             xmlWrite.Formatting = Formatting.Indented;
             xmlWrite.WriteStartDocument();
             xmlWrite.WriteStartElement("configure");
@@ -118,11 +118,11 @@ namespace Program
         }
         void LoadFromXML()
         {
-            string MyReportsFolder = AppDomain.CurrentDomain.BaseDirectory + "\\Config_[program_name].xml";
+            string configPath = AppDomain.CurrentDomain.BaseDirectory + "\\Config_[program_name].xml";
 
             if (File.Exists(AppDomain.CurrentDomain.BaseDirectory + "\\Config_[program_name].xml"))
             {
-                XmlTextReader xmlRead = new XmlTextReader(MyReportsFolder);
+                XmlTextReader xmlRead = new XmlTextReader(configPath);
                 xmlRead.DtdProcessing = DtdProcessing.Ignore;
                 xmlRead.XmlResolver = null;
                 while (xmlRead.Read())
