@@ -293,7 +293,7 @@ namespace Program
             FrmMessage.Controls.Add(tlpMessage);
             FrmMessage.StartPosition = FormStartPosition.CenterScreen;
 
-            tlpMessage.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            tlpMessage.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             tlpMessage.ColumnCount = 8;
             tlpMessage.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             tlpMessage.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 150F));
@@ -479,7 +479,7 @@ namespace Program
             FrmNotification.Controls.Add(tlpNotification);
             FrmNotification.StartPosition = FormStartPosition.Manual;
 
-            tlpNotification.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            tlpNotification.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             tlpNotification.ColumnCount = 3;
             tlpNotification.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 50F));
             tlpNotification.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
@@ -493,7 +493,7 @@ namespace Program
             tlpNotification.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             tlpNotification.RowStyles.Add(new RowStyle(SizeType.Absolute, 20F));
 
-            lblNotificationMessage.Anchor = (AnchorStyles)(AnchorStyles.Left | AnchorStyles.Right);
+            lblNotificationMessage.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             lblNotificationMessage.AutoSize = true;
             lblNotificationMessage.Font = new System.Drawing.Font("Segoe UI", 20F);
             lblNotificationMessage.ForeColor = System.Drawing.Color.WhiteSmoke;
@@ -501,7 +501,7 @@ namespace Program
             lblNotificationMessage.Size = new System.Drawing.Size(139, 37);
             lblNotificationMessage.Text = string.Empty;
 
-            lblNotificationSubMessage.Anchor = (AnchorStyles)(AnchorStyles.Left | AnchorStyles.Right);
+            lblNotificationSubMessage.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             lblNotificationSubMessage.AutoSize = true;
             lblNotificationSubMessage.Font = new System.Drawing.Font("Segoe UI", 11F);
             lblNotificationSubMessage.ForeColor = System.Drawing.Color.WhiteSmoke;
