@@ -215,7 +215,7 @@ namespace Program
                 if (isConnected)
                 {
                     cmmMySql.CommandText = "SELECT MIN(ID) FROM `users` WHERE ID >= 0";
-                    string result = Convert.ToString(cmmMySql.ExecuteScalar());
+                    cmmMySql.ExecuteScalar();
                 }
                 else
                 {

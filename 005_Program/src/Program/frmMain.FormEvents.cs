@@ -443,7 +443,7 @@ namespace Program
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "lastCompanyName") { companyName = reader.ReadString(); this.Text += "  -  " + companyName; lblCompanyName.Text = companyName; }
                     
                     if (reader.NodeType == XmlNodeType.Element && reader.Name == "scheme")
-                    { string scheme = reader.ReadString().ToLower(); LoadScheme(scheme); }                }
+                    { LoadScheme(reader.ReadString().ToLower()); }                }
                 reader.Close();
             }
             else
