@@ -573,7 +573,7 @@ namespace Program
                     case 0:
                         errText = "Connection was made, but with errors. \nCheck your username or password, then try again.";
                         break;
-                    case 1045:
+                    case (int)MySqlErrorCode.AccessDenied:
                         errText = "Cannot connect to the server. \nCheck the Database Name, IP/Host Name or Port Number in the advanced settings below, then try again.";
                         break;
                     default:
