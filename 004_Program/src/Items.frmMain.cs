@@ -40,20 +40,20 @@ namespace Program
                 foundCode = true;
                 drMySql.Read();
 
-                int RowCount = 0;
+                int rowIndex = 0;
 
-                RowCount = grdQtyConverter.CurrentCell.RowIndex;
-                grdQtyConverter[cConvertItemID.Index, RowCount].Value = drMySql.GetString("ProductID");
-                grdQtyConverter[cConvertItemCode.Index, RowCount].Value = drMySql.GetString("ProductCode");
-                grdQtyConverter[cConvertDescription.Index, RowCount].Value = drMySql.GetString("Description");
+                rowIndex = grdQtyConverter.CurrentCell.RowIndex;
+                grdQtyConverter[cConvertItemID.Index, rowIndex].Value = drMySql.GetString("ProductID");
+                grdQtyConverter[cConvertItemCode.Index, rowIndex].Value = drMySql.GetString("ProductCode");
+                grdQtyConverter[cConvertDescription.Index, rowIndex].Value = drMySql.GetString("Description");
                 // A newly linked item takes the case quantity as its default quantity to convert.
-                grdQtyConverter[cConvertQty.Index, RowCount].Value = FormatQty(Convert.ToDecimal(txtCaseQty.Text.Replace(" ", "")));
-                grdQtyConverter[cConvertCostPrice.Index, RowCount].Value = drMySql.GetString("CostPrice");
-                grdQtyConverter[cConvertSellingPrice.Index, RowCount].Value = drMySql.GetString("SellingPrice");
-                grdQtyConverter[cConvertSellingPriceIncl.Index, RowCount].Value = drMySql.GetString("SellingPriceIncl");
+                grdQtyConverter[cConvertQty.Index, rowIndex].Value = FormatQty(Convert.ToDecimal(txtCaseQty.Text.Replace(" ", "")));
+                grdQtyConverter[cConvertCostPrice.Index, rowIndex].Value = drMySql.GetString("CostPrice");
+                grdQtyConverter[cConvertSellingPrice.Index, rowIndex].Value = drMySql.GetString("SellingPrice");
+                grdQtyConverter[cConvertSellingPriceIncl.Index, rowIndex].Value = drMySql.GetString("SellingPriceIncl");
 
                 // Focus moves to the quantity cell of the filled row so it can be adjusted next.
-                grdQtyConverter.CurrentCell = grdQtyConverter[cConvertQty.Index, RowCount];
+                grdQtyConverter.CurrentCell = grdQtyConverter[cConvertQty.Index, rowIndex];
                 SendKeys.Send("{UP}");
 
                 // The reader must be closed before SaveConvertItems runs its own command on the
@@ -587,7 +587,7 @@ namespace Program
         {
             using (OpenFileDialog open = new OpenFileDialog())
             {
-                string OrigFilePath = string.Empty;
+                string OrigFileName = string.Empty;
                 string FileName = string.Empty;
                 string pictureFolder = Path.Combine(pposInstallationPath, "Resources", "Pictures") + Path.DirectorySeparatorChar;
 
@@ -597,8 +597,8 @@ namespace Program
 
                 if (open.ShowDialog() == DialogResult.OK)
                 {
-                    OrigFilePath = Path.GetFileName(open.FileName);
-                    FileName = Path.GetFileName(OrigFilePath);
+                    OrigFileName = Path.GetFileName(open.FileName);
+                    FileName = Path.GetFileName(OrigFileName);
 
                     // A file of the same name already in the folder is kept and is what gets
                     // shown. Picking a picture from the folder itself copies nothing.

@@ -411,11 +411,11 @@ namespace Program
                 else if (btnRemove.Checked)
                 {
                     decimal tQty;
-                    bool tDisplayMessage;
+                    bool tQtyIsNumber;
                     // If the qty text doesn't parse as a decimal, nothing happens and no message
                     // is shown.
-                    tDisplayMessage = decimal.TryParse(txtQty.Text, out tQty);
-                    if (tDisplayMessage)
+                    tQtyIsNumber = decimal.TryParse(txtQty.Text, out tQty);
+                    if (tQtyIsNumber)
                     {
                         // ------------------------------- check if selected item has no qty
                         if (tQty != 0)

@@ -337,14 +337,14 @@ namespace Program
 
                 logTransaction.Commit();
             }
-            catch (Exception errMsg)
+            catch (Exception logException)
             {
                 logTransaction.Rollback();
 
                 try
                 {
                     // Backticks stand in for quotes, and the text is then escaped as well.
-                    cmmMySql.CommandText = string.Format("INSERT INTO event_log SET CompanyID = '{0}', Event = '{1}';", companyID, EscapeSqlValue(errMsg.Message.Replace("'", "`")));
+                    cmmMySql.CommandText = string.Format("INSERT INTO event_log SET CompanyID = '{0}', Event = '{1}';", companyID, EscapeSqlValue(logException.Message.Replace("'", "`")));
                     cmmMySql.ExecuteNonQuery();
                 }
                 catch (MySql.Data.MySqlClient.MySqlException ex)

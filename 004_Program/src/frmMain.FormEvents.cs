@@ -519,10 +519,10 @@ namespace Program
             else {
                 // The low four bits of a WM_SYSCOMMAND wParam are used by Windows itself, so they
                 // are masked before comparing.
-                int wParam1 = m.WParam.ToInt32() & 0xFFF0;
+                int sysCommand = m.WParam.ToInt32() & 0xFFF0;
                 // Swallowing SC_MAXIMIZE blocks maximizing from the title bar or system menu.
                 // Setting WindowState in code does not pass through here.
-                if (wParam1 == 0xF030/*SC_MAXIMIZE*/) return;
+                if (sysCommand == 0xF030/*SC_MAXIMIZE*/) return;
             }
             base.WndProc(ref m);
         }

@@ -124,85 +124,85 @@ namespace Program
             {
 	            if ((MenuItemType) r["ItemType"] == MenuItemType.Divider)
 	            {
-		            Label l = new Label();
-		            l.Anchor = AnchorStyles.Left | AnchorStyles.Right;
-		            l.AutoSize = true;
-		            l.BackColor = Color.White;
-		            l.Height = 2;
-		            l.Margin = new Padding(0, 0, 0, 8);
+		            Label divider = new Label();
+		            divider.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+		            divider.AutoSize = true;
+		            divider.BackColor = Color.White;
+		            divider.Height = 2;
+		            divider.Margin = new Padding(0, 0, 0, 8);
 		            if (MenuWidth == MenuWidth.Auto)
-			            l.AutoSize = true;
+			            divider.AutoSize = true;
 		            else
-			            l.Width = Caller.Width - vertScrollWidth;
-		            flpDropDownMenu.Controls.Add(l);
+			            divider.Width = Caller.Width - vertScrollWidth;
+		            flpDropDownMenu.Controls.Add(divider);
 	            }
 	            else if ((MenuItemType)r["ItemType"] == MenuItemType.Label)
 	            {
-		            Label h = new Label();
-		            h.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+		            Label header = new Label();
+		            header.Anchor = AnchorStyles.Left | AnchorStyles.Right;
 		            
 		            // A width of zero or less means the label sizes itself to its text.
 		            if (Convert.ToInt32(r["itemWidth"].ToString()) > 0)
-			            h.Width = Convert.ToInt32(r["itemWidth"]);
+			            header.Width = Convert.ToInt32(r["itemWidth"]);
 		            else
-			            h.AutoSize = true;
-		            h.Font = new Font("Segoe UI", 11f);
-		            h.ForeColor = Color.FromArgb(255, 119, 40);
-		            h.Margin = new Padding(0, 10, 0, 0);
-		            h.Padding = new Padding(0, 0, vertScrollWidth, 0);
-		            h.TextAlign = ContentAlignment.BottomLeft;
-		            h.Text = r["ItemName"].ToString();
-		            flpDropDownMenu.Controls.Add(h);
+			            header.AutoSize = true;
+		            header.Font = new Font("Segoe UI", 11f);
+		            header.ForeColor = Color.FromArgb(255, 119, 40);
+		            header.Margin = new Padding(0, 10, 0, 0);
+		            header.Padding = new Padding(0, 0, vertScrollWidth, 0);
+		            header.TextAlign = ContentAlignment.BottomLeft;
+		            header.Text = r["ItemName"].ToString();
+		            flpDropDownMenu.Controls.Add(header);
 	            }
 	            else if ((MenuItemType) r["ItemType"] == MenuItemType.TextBox)
 	            {
 		            Console.WriteLine("ContextMenu - TextBox - ItemWidth:" + Convert.ToInt32(r["itemWidth"]));
 
-		            TextBox t = new TextBox();
-		            t.Height = 45;
+		            TextBox textBox = new TextBox();
+		            textBox.Height = 45;
 		            // The width given is for the whole row; the scroll bar width and the 5 pixel
 		            // margins on each side are subtracted so the box fits inside it.
-		            t.Width = Convert.ToInt32(r["itemWidth"]) - vertScrollWidth - 10;
-		            t.Margin = new Padding(5,5,5,5);
-		            t.Font = new Font("Segoe UI", 11f);
-		            t.KeyDown += TxtBox_KeyDown;
-		            flpDropDownMenu.Controls.Add(t);
+		            textBox.Width = Convert.ToInt32(r["itemWidth"]) - vertScrollWidth - 10;
+		            textBox.Margin = new Padding(5,5,5,5);
+		            textBox.Font = new Font("Segoe UI", 11f);
+		            textBox.KeyDown += TxtBox_KeyDown;
+		            flpDropDownMenu.Controls.Add(textBox);
 	            }
 	            else
 	            {
-		            Button b = new Button();
-		            b.FlatStyle = FlatStyle.Flat;
-		            b.FlatAppearance.MouseOverBackColor = schemeMouseOver;
-		            b.FlatAppearance.MouseDownBackColor = schemeMouseDown;
-		            b.BackColor = StyleColorPlusX(5, schemeBackColor);
-		            b.FlatAppearance.BorderSize = 0;
-		            b.Text = r["ItemName"].ToString();
-		            b.Tag = r["ItemTag"].ToString();
-		            b.Font = new Font("Segoe UI", 11f);
-		            b.TextAlign = ContentAlignment.MiddleLeft;
-		            b.ForeColor = Color.White;
-		            b.Margin = new Padding(0, 0, 0, 0);
+		            Button button = new Button();
+		            button.FlatStyle = FlatStyle.Flat;
+		            button.FlatAppearance.MouseOverBackColor = schemeMouseOver;
+		            button.FlatAppearance.MouseDownBackColor = schemeMouseDown;
+		            button.BackColor = StyleColorPlusX(5, schemeBackColor);
+		            button.FlatAppearance.BorderSize = 0;
+		            button.Text = r["ItemName"].ToString();
+		            button.Tag = r["ItemTag"].ToString();
+		            button.Font = new Font("Segoe UI", 11f);
+		            button.TextAlign = ContentAlignment.MiddleLeft;
+		            button.ForeColor = Color.White;
+		            button.Margin = new Padding(0, 0, 0, 0);
 		            if (MenuWidth == MenuWidth.Auto)
 		            {
-			            b.AutoSize = true;
-			            b.Anchor = AnchorStyles.Left | AnchorStyles.Right;
+			            button.AutoSize = true;
+			            button.Anchor = AnchorStyles.Left | AnchorStyles.Right;
 		            }
 		            else
-			            b.Width = Caller.Width - vertScrollWidth;
-		            b.Height = 45;
+			            button.Width = Caller.Width - vertScrollWidth;
+		            button.Height = 45;
 		            // Both flags may be set, and then the combo handler is attached and runs
 		            // before the button handler.
 		            if (Convert.ToBoolean(r["AddComboClickEvent"].ToString()))
-			            b.Click += DropDownCombo_Click;
+			            button.Click += DropDownCombo_Click;
 		            if (Convert.ToBoolean(r["AddButtonClickEvent"].ToString()))
-			            b.Click += DropDownButton_Click;
+			            button.Click += DropDownButton_Click;
 
 		            // The border is shown only while a button has focus, marking the keyboard
 		            // selection since flat buttons have no border of their own.
-		            b.GotFocus += BtnMenu_GotFocus;
-		            b.LostFocus += BtnMenu_LostFocus;
+		            button.GotFocus += BtnMenu_GotFocus;
+		            button.LostFocus += BtnMenu_LostFocus;
 
-		            flpDropDownMenu.Controls.Add(b);
+		            flpDropDownMenu.Controls.Add(button);
 	            }
             }
             // Starts at 5 to leave room for the panel border; each item adds its height plus top

@@ -372,11 +372,11 @@ namespace Program
             // 1. Restoring the saved Text afterwards keeps the caller's selection even when that
             // printer is no longer installed.
             cboToFill.Items.Add("Use default printer");
-            string fPrinters;
+            string printerName;
             for (int i = 0; i < PrinterSettings.InstalledPrinters.Count; i++)
             {
-                fPrinters = PrinterSettings.InstalledPrinters[i];
-                cboToFill.Items.Add(fPrinters);
+                printerName = PrinterSettings.InstalledPrinters[i];
+                cboToFill.Items.Add(printerName);
             }
 
             // Reset the original value of the printer combo box
