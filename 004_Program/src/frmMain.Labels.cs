@@ -228,7 +228,7 @@ namespace Program
                         drMySql.Close();
                     }
                 }
-                string tmpQuery = cmdText.ToString();
+                string insertQuery = cmdText.ToString();
                 cmmMySql.Parameters.Clear();
                 cmmMySql.Parameters.AddRange(batchParameters.ToArray());
                 // Every row with a quantity above zero leaves a trailing comma after its last
@@ -236,26 +236,26 @@ namespace Program
                 // removes it. With no tuples the insert is not run.
                 // For example, one row with quantity 2 builds "(...0...),(...0...)," and is sent
                 // as "(...0...),(...0...)".
-                if (tmpQuery.EndsWith(","))
+                if (insertQuery.EndsWith(","))
                 {
-                    cmmMySql.CommandText = tmpQuery.Substring(0, tmpQuery.Length - 1);
+                    cmmMySql.CommandText = insertQuery.Substring(0, insertQuery.Length - 1);
                     cmmMySql.ExecuteNonQuery();
                 }
 
-                FastReport.Report report1 = new FastReport.Report();
+                FastReport.Report labelReport = new FastReport.Report();
                 RegisteredObjects.AddConnection(typeof(MySqlDataConnection));
                 string appDirectory = AppDomain.CurrentDomain.BaseDirectory;
                 // The template file is chosen by the text on the template button and loaded from
                 // the Labels folder under the application directory.
-                report1.Load(appDirectory + "\\Labels\\" + btnLabelTemplate.Text + ".frx");
-                TableDataSource table = report1.GetDataSource("Batch") as TableDataSource;
+                labelReport.Load(appDirectory + "\\Labels\\" + btnLabelTemplate.Text + ".frx");
+                TableDataSource table = labelReport.GetDataSource("Batch") as TableDataSource;
                 // The report reads back only this company's batch rows, including the blank skip
                 // rows.
                 table.SelectCommand = string.Format("SELECT * FROM label_generator_batch WHERE CompanyID = {0}", companyID);
-                report1.Dictionary.Connections[0].ConnectionString = string.Format("server={0};port={1};User Id={2};password={3};database={4}", serverName, portName, userName, passWord, databaseName);
+                labelReport.Dictionary.Connections[0].ConnectionString = string.Format("server={0};port={1};User Id={2};password={3};database={4}", serverName, portName, userName, passWord, databaseName);
                 FastReport.EnvironmentSettings environmentSettings = new FastReport.EnvironmentSettings();
                 environmentSettings.ReportSettings.ShowProgress = true;
-                report1.Show();
+                labelReport.Show();
             }
             catch (Exception error)
             {
