@@ -40,9 +40,7 @@ namespace Program
                 foundCode = true;
                 drMySql.Read();
 
-                int rowIndex = 0;
-
-                rowIndex = grdQtyConverter.CurrentCell.RowIndex;
+                int rowIndex = grdQtyConverter.CurrentCell.RowIndex;
                 grdQtyConverter[cConvertItemID.Index, rowIndex].Value = drMySql.GetString("ProductID");
                 grdQtyConverter[cConvertItemCode.Index, rowIndex].Value = drMySql.GetString("ProductCode");
                 grdQtyConverter[cConvertDescription.Index, rowIndex].Value = drMySql.GetString("Description");

@@ -418,8 +418,7 @@ namespace Program
                         else if (String.Compare(xtrXmlDoc.Name, "lastCompanyName", true) == 0) companyName = xtrXmlDoc.ReadString();
                         else if (String.Compare(xtrXmlDoc.Name, "scheme", true) == 0)
                         {
-                            string scheme = xtrXmlDoc.ReadString();
-                            LoadScheme(scheme);
+                            LoadScheme(xtrXmlDoc.ReadString());
                         }
                     }
                 }
@@ -754,7 +753,7 @@ namespace Program
         {
             // Returns true when the command line, with quotes removed, is as long as the
             // executable's path. In practice this means the program was started without arguments.
-            string CommandLine = Environment.CommandLine.ToString().Replace("\"", "").Trim();
+            string CommandLine = Environment.CommandLine.Replace("\"", "").Trim();
             string currentPath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
             // Every escape in the path, such as %20 for a space, is decoded back.
             string URIfullpath = Uri.UnescapeDataString(currentPath).Trim();

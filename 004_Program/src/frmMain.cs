@@ -264,8 +264,7 @@ namespace Program
 		            if (yPos < 0)
 			            yPos = 10;
 
-		            Point p2 = new Point(xPos, yPos);
-		            frmDropDownMenu.Location = p2;
+		            frmDropDownMenu.Location = new Point(xPos, yPos);
 	            }
 	            else
 	            {
@@ -279,8 +278,7 @@ namespace Program
 		            // bottom edge.
 		            int yPos = p.Y - frmDropDownMenu.Height + Caller.Height;
 
-		            Point p2 = new Point(xPos, yPos);
-		            frmDropDownMenu.Location = p2;
+		            frmDropDownMenu.Location = new Point(xPos, yPos);
 	            }
             }
 
