@@ -114,12 +114,12 @@ namespace Navigator
             // confirmation and cannot be cancelled.
             if (e.CloseReason == CloseReason.UserClosing) //Only perform if the close reasen is user
             {
-                string s = string.Empty;            //for holding the close all open programs message
+                string closeProgramsText = string.Empty;            //for holding the close all open programs message
                 // During first-time setup no helper programs are running, so the message leaves
                 // that part out.
-                if (!firstTimeUseSetup) s = " and any relevant programs.\nDo you want to continue?";
+                if (!firstTimeUseSetup) closeProgramsText = " and any relevant programs.\nDo you want to continue?";
 
-                if (ShowMessage("Close QUALALIA", "This will close QUALALIA" + s, "&Yes", "&No", true, true, false, MessageColor.Green) == MessageReturn.OK)
+                if (ShowMessage("Close QUALALIA", "This will close QUALALIA" + closeProgramsText, "&Yes", "&No", true, true, false, MessageColor.Green) == MessageReturn.OK)
                 {
                     RemoveCurrentUser();
                     CloseOpenPrograms();

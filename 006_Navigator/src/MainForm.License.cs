@@ -100,11 +100,11 @@ namespace Navigator
 
         private bool IsServer()
         {
-            string a = System.Environment.CommandLine.ToString().Replace("\"", "").Trim();
-            string u = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
-            string l = Uri.UnescapeDataString(u).Trim();
+            string commandLine = System.Environment.CommandLine.ToString().Replace("\"", "").Trim();
+            string escapedExePath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
+            string exePath = Uri.UnescapeDataString(escapedExePath).Trim();
 
-            if (a.Length == l.Length) return true;
+            if (commandLine.Length == exePath.Length) return true;
             else return false;
         }
         #endregion IP_&_LAN_METHODS
@@ -763,11 +763,11 @@ namespace Navigator
         private void LoadAvailablePrinters(Control caller, MenuWidth menuWidth)
         {
             AddPopupButton("  Use Default Printer", string.Empty, 0);
-            string s;
+            string printerName;
             for (int i = 0; i < PrinterSettings.InstalledPrinters.Count; i++)
             {
-                s = PrinterSettings.InstalledPrinters[i];
-                AddPopupButton("  " + s, string.Empty, 0);
+                printerName = PrinterSettings.InstalledPrinters[i];
+                AddPopupButton("  " + printerName, string.Empty, 0);
             }
             ShowPopup(caller, MenuLocation.OverCaller, MenuOffset.Left, menuWidth);
         }

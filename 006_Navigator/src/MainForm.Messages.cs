@@ -16,22 +16,22 @@ namespace Navigator
 
         bool IsProcessRunning(string name)
         {
-            bool ff = false;
+            bool found = false;
             string nm = name;
 
             // Every process is scanned even after a match; the result only says whether any match
             // exists.
-            foreach (Process pp in Process.GetProcesses())
+            foreach (Process process in Process.GetProcesses())
             {
                 // Process names have no ".exe" extension, so name must be passed without it. The
                 // comparison ignores case.
-                if (string.Compare(pp.ProcessName, nm, true) == 0)  //this ignores case
+                if (string.Compare(process.ProcessName, nm, true) == 0)  //this ignores case
                 {
-                    ff = true;
+                    found = true;
                 }
             }
 
-            if (ff == true)
+            if (found == true)
                 return true;
             else
                 return false;

@@ -143,47 +143,47 @@ namespace Navigator
                 // text box must hold an integer, or Convert throws and the catch block reports it.
                 if (String.Compare(btnConfDrawer_Type.Text, conf_DrawerTypeUSB, true) == 0)
                 {
-                    int A = System.Convert.ToInt32(txtConfDrawerCode1.Text);
-                    int B = System.Convert.ToInt32(txtConfDrawerCode2.Text);
-                    int C = System.Convert.ToInt32(txtConfDrawerCode3.Text);
-                    int D = System.Convert.ToInt32(txtConfDrawerCode4.Text);
-                    int E = System.Convert.ToInt32(txtConfDrawerCode5.Text);
-                    int F = System.Convert.ToInt32(txtConfDrawerCode6.Text);
-                    int G = System.Convert.ToInt32(txtConfDrawerCode7.Text);
-                    int H = System.Convert.ToInt32(txtConfDrawerCode8.Text);
-                    char chA = (char)A;
-                    char chB = (char)B;
-                    char chC = (char)C;
-                    char chD = (char)D;
-                    char chE = (char)E;
-                    char chF = (char)F;
-                    char chG = (char)G;
-                    char chH = (char)H;
+                    int code1 = System.Convert.ToInt32(txtConfDrawerCode1.Text);
+                    int code2 = System.Convert.ToInt32(txtConfDrawerCode2.Text);
+                    int code3 = System.Convert.ToInt32(txtConfDrawerCode3.Text);
+                    int code4 = System.Convert.ToInt32(txtConfDrawerCode4.Text);
+                    int code5 = System.Convert.ToInt32(txtConfDrawerCode5.Text);
+                    int code6 = System.Convert.ToInt32(txtConfDrawerCode6.Text);
+                    int code7 = System.Convert.ToInt32(txtConfDrawerCode7.Text);
+                    int code8 = System.Convert.ToInt32(txtConfDrawerCode8.Text);
+                    char codeChar1 = (char)code1;
+                    char codeChar2 = (char)code2;
+                    char codeChar3 = (char)code3;
+                    char codeChar4 = (char)code4;
+                    char codeChar5 = (char)code5;
+                    char codeChar6 = (char)code6;
+                    char codeChar7 = (char)code7;
+                    char codeChar8 = (char)code8;
                     sp.PortName = "COM" + txtConfComPort.Text;
                     sp.Open();
-                    sp.Write(chA.ToString() + chB.ToString() + chC.ToString() + chD.ToString() + chE.ToString() + chF.ToString() + chG.ToString() + chH.ToString());
+                    sp.Write(codeChar1.ToString() + codeChar2.ToString() + codeChar3.ToString() + codeChar4.ToString() + codeChar5.ToString() + codeChar6.ToString() + codeChar7.ToString() + codeChar8.ToString());
                     sp.Close();
                 }
                 else if (String.Compare(btnConfDrawer_Type.Text, conf_DrawerTypeRJ11, true) == 0)
                 {
-                    int A = System.Convert.ToInt32(txtConfDrawerCode1.Text);
-                    int B = System.Convert.ToInt32(txtConfDrawerCode2.Text);
-                    int C = System.Convert.ToInt32(txtConfDrawerCode3.Text);
-                    int D = System.Convert.ToInt32(txtConfDrawerCode4.Text);
-                    int E = System.Convert.ToInt32(txtConfDrawerCode5.Text);
-                    int F = System.Convert.ToInt32(txtConfDrawerCode6.Text);
-                    int G = System.Convert.ToInt32(txtConfDrawerCode7.Text);
-                    int H = System.Convert.ToInt32(txtConfDrawerCode8.Text);
-                    char chA = (char)A;
-                    char chB = (char)B;
-                    char chC = (char)C;
-                    char chD = (char)D;
-                    char chE = (char)E;
-                    char chF = (char)F;
-                    char chG = (char)G;
-                    char chH = (char)H;
+                    int code1 = System.Convert.ToInt32(txtConfDrawerCode1.Text);
+                    int code2 = System.Convert.ToInt32(txtConfDrawerCode2.Text);
+                    int code3 = System.Convert.ToInt32(txtConfDrawerCode3.Text);
+                    int code4 = System.Convert.ToInt32(txtConfDrawerCode4.Text);
+                    int code5 = System.Convert.ToInt32(txtConfDrawerCode5.Text);
+                    int code6 = System.Convert.ToInt32(txtConfDrawerCode6.Text);
+                    int code7 = System.Convert.ToInt32(txtConfDrawerCode7.Text);
+                    int code8 = System.Convert.ToInt32(txtConfDrawerCode8.Text);
+                    char codeChar1 = (char)code1;
+                    char codeChar2 = (char)code2;
+                    char codeChar3 = (char)code3;
+                    char codeChar4 = (char)code4;
+                    char codeChar5 = (char)code5;
+                    char codeChar6 = (char)code6;
+                    char codeChar7 = (char)code7;
+                    char codeChar8 = (char)code8;
 
-                    string drawerCodes = chA.ToString() + chB.ToString() + chC.ToString() + chD.ToString() + chE.ToString() + chF.ToString() + chG.ToString() + chH.ToString();
+                    string drawerCodes = codeChar1.ToString() + codeChar2.ToString() + codeChar3.ToString() + codeChar4.ToString() + codeChar5.ToString() + codeChar6.ToString() + codeChar7.ToString() + codeChar8.ToString();
 
                     string dfltPrinter = string.Empty;
                     System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
@@ -191,8 +191,8 @@ namespace Navigator
                     // when the slip printer is set to the "use default" entry.
                     for (Int32 x = 0; x < System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count; x++)
                     {
-                        string str = System.Drawing.Printing.PrinterSettings.InstalledPrinters[x];
-                        pd.PrinterSettings.PrinterName = str;
+                        string printerName = System.Drawing.Printing.PrinterSettings.InstalledPrinters[x];
+                        pd.PrinterSettings.PrinterName = printerName;
                         if (pd.PrinterSettings.IsDefaultPrinter)
                             dfltPrinter = pd.PrinterSettings.PrinterName;
                     }
@@ -376,9 +376,9 @@ namespace Navigator
                         // The stored month number is matched against the dictionary values to find
                         // the month name for the button. If no value matches, the button keeps
                         // whatever text it had, which is "January" after ClearCompanyDetails.
-                        foreach (var s in finYearStartMonth)
-                            if (s.Value == drMySql.GetInt32(_FinYearStartMonth))
-                                btnFinYearStartMonth.Text = s.Key;
+                        foreach (var month in finYearStartMonth)
+                            if (month.Value == drMySql.GetInt32(_FinYearStartMonth))
+                                btnFinYearStartMonth.Text = month.Key;
                     }
                     else
                         btnFinYearStartMonth.Text = "January";
