@@ -41,7 +41,7 @@ namespace Navigator
 
             int totalHeight;
             int maxWidth;
-            int cnt;
+            int lastIndex;
 
             // The row order in MenuItemData is the top-to-bottom order of the menu.
             foreach (DataRow menuItem in MenuItemData.Rows)
@@ -187,9 +187,9 @@ namespace Navigator
             maxWidth = 0;
             // The width is the widest control, and is only used when the menu is not sized to the
             // caller.
-            cnt = FlpDropDownMenu.Controls.Count -1;
+            lastIndex = FlpDropDownMenu.Controls.Count -1;
 
-            for (int i = 0; i <= cnt; i++)
+            for (int i = 0; i <= lastIndex; i++)
             {
                 //Set the height
                 totalHeight = totalHeight + FlpDropDownMenu.Controls[i].Height + FlpDropDownMenu.Controls[i].Margin.Bottom + FlpDropDownMenu.Controls[i].Margin.Top;

@@ -600,16 +600,16 @@ namespace Navigator
 
         private bool IsMultiUserCompanyFromListView()
         {
-            int numberOfCompanies = 0;
+            int usersInUse = 0;
 
             for (int i = 1; i <= LvConfUsersList.Items.Count - 1; i++)
             {
                 if (string.Compare(LvConfUsersList.Items[i].Text, "not in use", true) != 0)
                 {
-                    numberOfCompanies++;
+                    usersInUse++;
                 }
             }
-            if (numberOfCompanies > 0) return true;
+            if (usersInUse > 0) return true;
             else return false;
         }
 
