@@ -27,12 +27,12 @@ namespace Navigator
 
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {
-                        if (dialog.SelectedPath.ToString().Contains(" "))
+                        if (dialog.SelectedPath.Contains(" "))
                         {
-                            ShowMessage("Invalid destination", "The backup destination: " + dialog.SelectedPath.ToString() + " contains spaces\nFor example: C:\\" + appName.Replace(" ", "-") + "-Backup - will be acceptable. Please choose another destination.", "&OK", string.Empty, true, false, false, MessageColor.Red);
+                            ShowMessage("Invalid destination", "The backup destination: " + dialog.SelectedPath + " contains spaces\nFor example: C:\\" + appName.Replace(" ", "-") + "-Backup - will be acceptable. Please choose another destination.", "&OK", string.Empty, true, false, false, MessageColor.Red);
                             return;
                         }
-                        if (dialog.SelectedPath.ToString().ToLower().Contains("desktop"))
+                        if (dialog.SelectedPath.ToLower().Contains("desktop"))
                         {
                             ShowMessage("Invalid destination", "Please specify an external destination for your backup\nFor example: F:\\Backup", "&OK", string.Empty, true, false, false, MessageColor.Red);
                             return;
@@ -68,7 +68,7 @@ namespace Navigator
 
                             if (dialog.ShowDialog() == DialogResult.OK)
                             {
-                                if (dialog.SelectedPath.ToString().ToLower().Contains("desktop"))
+                                if (dialog.SelectedPath.ToLower().Contains("desktop"))
                                 {
                                     ShowMessage("Invalid destination", "Please specify an external destination for your backup\nFor example: F:\\Backup", "&OK", string.Empty, true, false, false, MessageColor.Red);
                                     return;
@@ -79,7 +79,7 @@ namespace Navigator
                                 // folder is refused. This check runs only when the
                                 // remembered folder has gone missing; the first-time and
                                 // change-destination dialogs do not apply it.
-                                if (Environment.SystemDirectory.Length > 0 && dialog.SelectedPath.ToString().Contains(Environment.SystemDirectory.Substring(0, 2)))
+                                if (Environment.SystemDirectory.Length > 0 && dialog.SelectedPath.Contains(Environment.SystemDirectory.Substring(0, 2)))
                                 {
                                     ShowMessage("Invalid destination", "Please specify an external destination for your backup\nFor example: F:\\Backup", "&OK", string.Empty, true, false, false, MessageColor.Red);
                                     return;
@@ -112,7 +112,7 @@ namespace Navigator
 
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
-                    if (dialog.SelectedPath.ToString().ToLower().Contains("desktop"))
+                    if (dialog.SelectedPath.ToLower().Contains("desktop"))
                     {
                         ShowMessage("Invalid destination", "Please specify an external destination for your backup\nFor example: F:\\Backup", "&OK", string.Empty, true, false, false, MessageColor.Red);
                         return;

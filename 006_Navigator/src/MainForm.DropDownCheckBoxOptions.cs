@@ -646,7 +646,7 @@ namespace Navigator
 
         private void BtnModel_Click(object sender, EventArgs e)
         {
-            string fileName = ((Button)sender).Text.ToString();
+            string fileName = ((Button)sender).Text;
             string fullPath = ((Button)sender).Tag.ToString();
             StartProgram(fileName, fullPath);
         }
@@ -763,7 +763,7 @@ namespace Navigator
             lblUserLoginError.Visible = false;
             txtUserLogin_Password.Visible = true;
             lblSelUserPassword.Text = ((Button)sender).Tag.ToString();
-            lblSelUserName.Text = ((Button)sender).Text.ToString();
+            lblSelUserName.Text = ((Button)sender).Text;
             txtUserLogin_Password.Focus();
             lblSelUserMsg.Text = "Hi " + lblSelUserName.Text + ". Please provide your password.";
             lblSelUserMsg.Visible = true;

@@ -100,7 +100,7 @@ namespace Navigator
 
         private bool IsServer()
         {
-            string commandLine = System.Environment.CommandLine.ToString().Replace("\"", "").Trim();
+            string commandLine = System.Environment.CommandLine.Replace("\"", "").Trim();
             string escapedExePath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath.Replace("/", "\\");
             string exePath = Uri.UnescapeDataString(escapedExePath).Trim();
 

@@ -261,7 +261,7 @@ namespace Navigator
 
         private void LoadClientsOptions(int CompanyID)
         {
-            cmmMySql.CommandText = "SELECT * FROM clients_config WHERE CompanyID = " + (int)CompanyID;
+            cmmMySql.CommandText = "SELECT * FROM clients_config WHERE CompanyID = " + CompanyID;
             drMySql = cmmMySql.ExecuteReader();
             // When a company has no row yet, the built-in default labels are shown instead. Saving
             // will then insert a row.
@@ -286,12 +286,12 @@ namespace Navigator
         {
             // The count decides between INSERT and UPDATE, so there should be at most one
             // clients_config row per company.
-            cmmMySql.CommandText = "SELECT IFNULL(COUNT(ID), 0) FROM clients_config WHERE CompanyID = " + (Int32)companyID;
+            cmmMySql.CommandText = "SELECT IFNULL(COUNT(ID), 0) FROM clients_config WHERE CompanyID = " + companyID;
             Int32 recordCount = System.Convert.ToInt32(cmmMySql.ExecuteScalar());
             // CompanyID is only set on insert. An update must not change which company the row
             // belongs to.
             string propertValues = (recordCount == 0) ?
-                "CompanyID = " + (Int32)companyID + ", " : string.Empty;
+                "CompanyID = " + companyID + ", " : string.Empty;
             propertValues += "AreaDefaultName = @AreaDefaultName, ";
             propertValues += "CityDefaultName = @CityDefaultName, ";
             propertValues += "IndustryDefaultName = @IndustryDefaultName ";
@@ -302,7 +302,7 @@ namespace Navigator
             else
             {
                 cmmMySql.CommandText = "UPDATE clients_config SET " + propertValues + " " +
-                    "WHERE CompanyID = " + (Int32)companyID + "";
+                    "WHERE CompanyID = " + companyID + "";
             }
             // The command object is shared, so parameters left over from an earlier query are
             // cleared before these ones are bound.
