@@ -401,8 +401,7 @@ namespace Navigator
         #region FILE COPY
         public int GetFileCount(string sourceDirectory)
         {
-            int numFiles = Directory.GetFiles(sourceDirectory, "*.*", SearchOption.AllDirectories).Length;
-            return numFiles;
+            return Directory.GetFiles(sourceDirectory, "*.*", SearchOption.AllDirectories).Length;
         }
 
         private void bwCopy_DoWork(object sender, DoWorkEventArgs e)

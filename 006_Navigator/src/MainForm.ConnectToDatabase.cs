@@ -92,8 +92,7 @@ namespace Navigator
 
         private int ConnectToOnlineServer(string server, string username, string password, string database, string port)
         {
-            int returnValue = ConnectToDatabase(server, port, database, username, password);
-            return returnValue;
+            return ConnectToDatabase(server, port, database, username, password);
         }
     }
 }

@@ -254,9 +254,7 @@ namespace Navigator
                     if (posY < 0)
                         posY = 10;
 
-                    Point tmpPos = new Point(posX, posY);
-
-                    FrmDropDownMenu.Location = tmpPos;
+                    FrmDropDownMenu.Location = new Point(posX, posY);
                 }
                 else
                 {
@@ -270,8 +268,7 @@ namespace Navigator
                     // edge, so it opens upward.
                     int posY = pt.Y - FrmDropDownMenu.Height + caller.Height;
 
-                    Point tmpPos = new Point(posX, posY);
-                    FrmDropDownMenu.Location = tmpPos;
+                    FrmDropDownMenu.Location = new Point(posX, posY);
                 }
             }
 

@@ -17,7 +17,6 @@ namespace Navigator
         bool IsProcessRunning(string name)
         {
             bool found = false;
-            string nm = name;
 
             // Every process is scanned even after a match; the result only says whether any match
             // exists.
@@ -25,7 +24,7 @@ namespace Navigator
             {
                 // Process names have no ".exe" extension, so name must be passed without it. The
                 // comparison ignores case.
-                if (string.Compare(process.ProcessName, nm, true) == 0)  //this ignores case
+                if (string.Compare(process.ProcessName, name, true) == 0)  //this ignores case
                 {
                     found = true;
                 }
