@@ -130,19 +130,19 @@ namespace Navigator
         	try {
         		this.Cursor = Cursors.WaitCursor;
         		if (LvConfUsersList.SelectedItems.Count > 0) {
-        			bool noPassword = true;
+        			bool allUsersHavePasswords = true;
         			string usersWithNoPassword = string.Empty;
         			// Check to make sure that all Users except the Manager has a password
         			for (int i = 1; i <= LvConfUsersList.Items.Count - 1; i++) {
         				if ((string.Compare(LvConfUsersList.Items[i].Text, "Not in Use", true) != 0) & (LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cPassword)].Text.Length == 0)) {
         					usersWithNoPassword += string.Format("{0},", LvConfUsersList.Items[i].Text);
-        					noPassword = false;
+        					allUsersHavePasswords = false;
         				}
         			}
 
-        			if (noPassword) {
-        				StringBuilder rightsString = new StringBuilder();
-        				rightsString.AppendFormat("DELETE FROM `users` WHERE CompanyID = {0};", companyID);
+        			if (allUsersHavePasswords) {
+        				StringBuilder usersSql = new StringBuilder();
+        				usersSql.AppendFormat("DELETE FROM `users` WHERE CompanyID = {0};", companyID);
 
         				string passwordFromTextBox = string.Empty;
         				string finalEncryptedPassword = string.Empty;
@@ -153,13 +153,13 @@ namespace Navigator
         				cmmMySql.Parameters.Clear();
 
         				for (int i = 0; i <= LvConfUsersList.Items.Count - 1; i++) {
-        					rightsString.AppendFormat("INSERT INTO `users` SET UserName = @UserName{0}, ", i);
+        					usersSql.AppendFormat("INSERT INTO `users` SET UserName = @UserName{0}, ", i);
         					cmmMySql.Parameters.AddWithValue("@UserName" + i, LvConfUsersList.Items[i].Text);
-        					rightsString.AppendFormat("CompanyID = {0}, ", companyID);
-        					rightsString.AppendFormat("ProgramsToUse = @ProgramsToUse{0}, ", i);
+        					usersSql.AppendFormat("CompanyID = {0}, ", companyID);
+        					usersSql.AppendFormat("ProgramsToUse = @ProgramsToUse{0}, ", i);
         					cmmMySql.Parameters.AddWithValue("@ProgramsToUse" + i,
         					                                 LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cProgramsToUse)].Text);
-        					rightsString.AppendFormat("UserRights = @UserRights{0}, ", i);
+        					usersSql.AppendFormat("UserRights = @UserRights{0}, ", i);
         					cmmMySql.Parameters.AddWithValue("@UserRights" + i,
         					                                 LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cUserRights)].Text);
 
@@ -175,7 +175,7 @@ namespace Navigator
         								finalEncryptedPassword = Encryption128bit.GetMd5Hash (md5Hash, passwordFromTextBox);
         							}
 
-        							rightsString.AppendFormat("Password = @Password{0}, ", i);
+        							usersSql.AppendFormat("Password = @Password{0}, ", i);
         							cmmMySql.Parameters.AddWithValue("@Password" + i, finalEncryptedPassword);
         						}
         					} else {
@@ -183,25 +183,25 @@ namespace Navigator
         							using (MD5 md5Hash = MD5.Create()) {
         								finalEncryptedPassword = Encryption128bit.GetMd5Hash (md5Hash, passwordFromTextBox);
         							}
-        							rightsString.AppendFormat("Password = @Password{0}, ", i);
+        							usersSql.AppendFormat("Password = @Password{0}, ", i);
         							cmmMySql.Parameters.AddWithValue("@Password" + i, finalEncryptedPassword);
         						} else {
-        							rightsString.AppendFormat("Password = @Password{0}, ", i);
+        							usersSql.AppendFormat("Password = @Password{0}, ", i);
         							cmmMySql.Parameters.AddWithValue("@Password" + i,
         							                                 LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cOldPassword)].Text);
         						}
         					}
         					
-        					rightsString.AppendFormat("PictureName = @PictureName{0}, ", i);
+        					usersSql.AppendFormat("PictureName = @PictureName{0}, ", i);
         					cmmMySql.Parameters.AddWithValue("@PictureName" + i,
         					                                 LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cPicName)].Text);
         					
-        					rightsString.AppendFormat("UserID = @UserID{0};", i);
+        					usersSql.AppendFormat("UserID = @UserID{0};", i);
         					cmmMySql.Parameters.AddWithValue("@UserID" + i,
         					                                 LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cUserID)].Text);
         				}
 
-        				cmmMySql.CommandText = rightsString.ToString();
+        				cmmMySql.CommandText = usersSql.ToString();
         				cmmMySql.ExecuteNonQuery();
 
         				// Update Company isMultiUser collumn
