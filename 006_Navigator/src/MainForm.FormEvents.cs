@@ -370,7 +370,7 @@ namespace Navigator
             //3.Check if the current company exists and hasn't been deactivated, otherwise show a message to the user
             cmmMySql.CommandText = "SELECT IFNULL(ID, 0) FROM companies WHERE Name = @CompanyName AND `Status` = 'Active'";
             // cmmMySql is shared with other queries. Its parameters are cleared before use, and
-            // again at 342, so @CompanyName does not carry over into the next command.
+            // again right after it, so @CompanyName does not carry over into the next command.
             cmmMySql.Parameters.Clear();
             cmmMySql.Parameters.AddWithValue("@CompanyName", currentCompanyName);
             int activeCompanyID = Convert.ToInt32(cmmMySql.ExecuteScalar());
