@@ -958,12 +958,12 @@ namespace Navigator
             //Try to connect TO THE DATABASE only
             //ConnectToDatabase Function changes connOK global value
 
-            int dbConn = ConnectToDatabase(selectedConnectionServer, selectedConnectionPort, 
+            int connectResult = ConnectToDatabase(selectedConnectionServer, selectedConnectionPort, 
                 selectedConnectionDatabaseName, selectedConnectionUserName, selectedConnectionPassword);
 
             // Only a return of 1 from ConnectToDatabase continues. Any other value leaves the
             // current session as it was.
-            if (dbConn == 1)
+            if (connectResult == 1)
             {
                 // Reports, backup and reconnects build their connection from these fields.
                 serverName = selectedConnectionServer;
