@@ -490,20 +490,20 @@ namespace Navigator
                 cmmMySql.CommandText = "SELECT UserID, ProgramsToUse, UserRights FROM `users` WHERE UserName = @UserName AND CompanyID = " + currentCompanyID;
                 cmmMySql.Parameters.AddWithValue("@UserName", lblSelUserName.Text);
                 drMySql = cmmMySql.ExecuteReader();
-                int userRow = 0;
+                int userID = 0;
                 string[] programsToUse = null;
                 string[] userRight = null;
                 if (drMySql.HasRows)
                 {
                     drMySql.Read();
-                    userRow = drMySql.GetInt32(_UserID);
+                    userID = drMySql.GetInt32(_UserID);
                     programsToUse = drMySql.GetString(_ProgramsToUse).Split('|');
                     userRight = drMySql.GetString(_UserRights).Split('|');
                 }
                 drMySql.Close();
                 cmmMySql.Parameters.Clear();
 
-                if (userRow == 1)
+                if (userID == 1)
                 {
                     configureProgram = true;
                     useTools = true;
@@ -771,10 +771,10 @@ namespace Navigator
 
         private void VerifyUserLogin()
         {
-            string passEnc = txtUserLogin_Password.Text;
+            string typedPassword = txtUserLogin_Password.Text;
             using (MD5 md5Hash = MD5.Create())
             {
-                if (Encryption128bit.GetMd5Hash(md5Hash, passEnc) == lblSelUserPassword.Text)
+                if (Encryption128bit.GetMd5Hash(md5Hash, typedPassword) == lblSelUserPassword.Text)
                 {
                     isConnected = true;
                     userLoggedIn = lblSelUserName.Text;
