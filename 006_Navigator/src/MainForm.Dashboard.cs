@@ -652,9 +652,9 @@ namespace Navigator
                         firewallRule.Action = NetFwTypeLib.NET_FW_ACTION_.NET_FW_ACTION_ALLOW;
                         firewallRule.Description = "MySQL";
                         firewallRule.Direction = NetFwTypeLib.NET_FW_RULE_DIRECTION_.NET_FW_RULE_DIR_IN;
-                        // The value 6 is the IP protocol number for TCP, which is the constant the
-                        // XP branch uses by name.
-                        firewallRule.Protocol = 6;// NET_FW_IP_PROTOCOL_TCP 
+                        // The rule takes the IP protocol as a number: TCP's, the constant the XP
+                        // branch uses too.
+                        firewallRule.Protocol = (int)NetFwTypeLib.NET_FW_IP_PROTOCOL_.NET_FW_IP_PROTOCOL_TCP;
                         firewallRule.LocalPorts = "3307";
                         firewallRule.RemotePorts = "3307";
                         firewallRule.Enabled = true;
