@@ -39,7 +39,7 @@ namespace Navigator
             if (TimerDashBoard.Enabled == false)
             {
                 // 5 * 60000 = 300000 ms, which is a refresh every five minutes.
-                TimerDashBoard.Interval = Convert.ToInt32(5 * 60000); // Duration in milliseconds
+                TimerDashBoard.Interval = 5 * 60000; // Duration in milliseconds
                 TimerDashBoard.Enabled = true;
                 // RunWorkerAsync throws InvalidOperationException if the worker is still running,
                 // so a refresh that is already in progress is left to finish rather than started
