@@ -18,7 +18,7 @@ namespace Navigator
                         // A cheap query to the users table proves the connection is alive; an
                         // exception marks it lost.
                         cmmMySql.CommandText = "SELECT MIN(ID) FROM `users` WHERE ID >= 0";
-                        string test =  Convert.ToString(cmmMySql.ExecuteScalar());
+                        cmmMySql.ExecuteScalar();
                         cmmMySql.CommandText = string.Empty;
                     }
                     else
