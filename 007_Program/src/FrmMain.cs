@@ -155,7 +155,7 @@ namespace Program {
 
                     // This is the same eight-character sequence as the serial branch, sent as raw
                     // text to a printer instead of a port.
-                    string s = c1.ToString() + c2.ToString() + c3.ToString() + c4.ToString() + c5.ToString() + c6.ToString() + c7.ToString() + c8.ToString();
+                    string kickString = c1.ToString() + c2.ToString() + c3.ToString() + c4.ToString() + c5.ToString() + c6.ToString() + c7.ToString() + c8.ToString();
 
 
                     string defaultPrinter = string.Empty;
@@ -177,9 +177,9 @@ namespace Program {
                     // The comparison ignores case and trims selectedPrinter, so padding or
                     // capitalisation does not change which printer is picked.
                     if (String.Compare(useDefaultPrinterString, selectedPrinter.Trim(), true) == 0)
-                        OpenRJ11CashDrawer.SendStringToPrinter(defaultPrinter, s);
+                        OpenRJ11CashDrawer.SendStringToPrinter(defaultPrinter, kickString);
                     else
-                        OpenRJ11CashDrawer.SendStringToPrinter(confDrawerSlipPrinter, s);
+                        OpenRJ11CashDrawer.SendStringToPrinter(confDrawerSlipPrinter, kickString);
 
                 }
                 else if (drawerType == DrawerType.USB_1)
