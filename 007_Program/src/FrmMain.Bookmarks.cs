@@ -48,9 +48,9 @@ namespace Program
 
                 string relNo = GrdTransSearch[cTransSearchDocNo.Index, GrdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString();
 
-                MySqlTransaction vt = mySqlConnection.BeginTransaction();
+                MySqlTransaction transaction = mySqlConnection.BeginTransaction();
                 cmmMySql.Connection = mySqlConnection;
-                cmmMySql.Transaction = vt;
+                cmmMySql.Transaction = transaction;
 
                 #endregion
 
@@ -73,7 +73,7 @@ namespace Program
 
                     if (GrdTransSearch.RowCount > 0) GrdTransSearch.CurrentCell = GrdTransSearch[0, 0];
 
-                    vt.Commit();
+                    transaction.Commit();
 
                     ShowNotification("Removal successful.", string.Format("{0} # {1} was removed from the database", deleteData, relNo), NotificationColor.Green);
 
@@ -82,7 +82,7 @@ namespace Program
                 catch (Exception ex)
                 {
                     cmmMySql.Parameters.Clear();
-                    vt.Rollback();
+                    transaction.Rollback();
                     // Confirm Void and Stop Connection Check
                     tConnectionStatus.Stop();
                     ShowMessage(string.Format("Problem removing {0}", deleteData), ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
@@ -275,9 +275,9 @@ namespace Program
                 transID = selBookmarkID;
             }
 
-            MySqlTransaction vt = mySqlConnection.BeginTransaction();
+            MySqlTransaction transaction = mySqlConnection.BeginTransaction();
             cmmMySql.Connection = mySqlConnection;
-            cmmMySql.Transaction = vt;
+            cmmMySql.Transaction = transaction;
             #endregion
 
             try
@@ -425,7 +425,7 @@ namespace Program
 
                 #endregion
 
-                vt.Commit();
+                transaction.Commit();
 
                 return "|" + transID.ToString();
             }
@@ -434,7 +434,7 @@ namespace Program
                 // The shared reader may still be open from an earlier call, and it is closed
                 // before the rollback and the follow-up update run on the same connection.
                 if (!drMySql.IsClosed) drMySql.Close();
-                vt.Rollback();
+                transaction.Rollback();
 
                 try
                 {
@@ -444,11 +444,11 @@ namespace Program
                     cmmMySql.ExecuteNonQuery();
                     return ex.Message;
                 }
-                catch (MySqlException sex)
+                catch (MySqlException mySqlEx)
                 {
-                    cmmMySql.CommandText = string.Format("UPDATE bookmarks SET SlipNote = '{0}' WHERE TransID = {1} AND CompanyID = {2}", sex.Message.Replace("'", "`"), transID, companyID);
+                    cmmMySql.CommandText = string.Format("UPDATE bookmarks SET SlipNote = '{0}' WHERE TransID = {1} AND CompanyID = {2}", mySqlEx.Message.Replace("'", "`"), transID, companyID);
                     cmmMySql.ExecuteNonQuery();
-                    return sex.Message;
+                    return mySqlEx.Message;
                 }
             }
             finally
