@@ -59,28 +59,28 @@ namespace Program
                 this.cmmMySql.CommandText = "UPDATE products SET ";
             }
 
-                StringBuilder q = new StringBuilder();
+                StringBuilder productFields = new StringBuilder();
 
                 // ProductID is written in both add and edit. Add uses the value just computed, and
                 // edit writes back the same ID it is matched on.
-                q.AppendFormat("ProductID = '{0}', ", newItemID.ToString());
-                q.Append("ProductCode = @ProductCode, ");
-                q.Append("Description = @Description, ");
-                q.Append("MaxDiscount = @MaxDiscount, ");
-                q.Append("CostPrice = @CostPrice, ");
-                q.Append("SellingPrice = @SellingPrice, ");
-                q.Append("VatRate = @VatRate, ");
-                q.Append("SellingPriceIncl = @SellingPriceIncl, ");
-                q.Append("QtyAvailable = @QtyAvailable, ");
+                productFields.AppendFormat("ProductID = '{0}', ", newItemID.ToString());
+                productFields.Append("ProductCode = @ProductCode, ");
+                productFields.Append("Description = @Description, ");
+                productFields.Append("MaxDiscount = @MaxDiscount, ");
+                productFields.Append("CostPrice = @CostPrice, ");
+                productFields.Append("SellingPrice = @SellingPrice, ");
+                productFields.Append("VatRate = @VatRate, ");
+                productFields.Append("SellingPriceIncl = @SellingPriceIncl, ");
+                productFields.Append("QtyAvailable = @QtyAvailable, ");
                 // DateCreated is set to the current time on every save, both add and edit, in the
                 // MySQL DATETIME text form.
-                q.AppendFormat("DateCreated = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                q.AppendFormat(OptProduct.Checked ? "IsProduct = 1, " : "IsProduct = 0, ");
+                productFields.AppendFormat("DateCreated = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                productFields.AppendFormat(OptProduct.Checked ? "IsProduct = 1, " : "IsProduct = 0, ");
                 // CompanyID is the last column, with no trailing comma, because the WHERE clause
                 // for edit is appended right after it.
-                q.AppendFormat("CompanyID = '{0}'", companyID);
+                productFields.AppendFormat("CompanyID = '{0}'", companyID);
 
-                this.cmmMySql.CommandText += q.ToString();
+                this.cmmMySql.CommandText += productFields.ToString();
 
                 if (itemState == ItemState.Edit)
                 {

@@ -339,16 +339,16 @@ namespace Program
         {
             // MySQL query to add new payment
             var query = new System.Text.StringBuilder();
-            var query1 = new System.Text.StringBuilder();
+            var statements = new System.Text.StringBuilder();
 
             // TransIDs are numbered per company among account payments: one above the current
             // highest, or 1 when none exist.
             cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM payments WHERE IsForAccount = 1 AND CompanyID = " + companyID + " FOR UPDATE";
-            var max = System.Convert.ToInt32(cmmMySql.ExecuteScalar());
+            var newTransID = System.Convert.ToInt32(cmmMySql.ExecuteScalar());
             // A placeholder row is inserted first, and the UPDATE below then fills in every field
             // by the same TransID. Both statements and the supplier update are sent together as
             // one batch.
-            query1.AppendFormat("INSERT INTO payments SET CompanyID = {0}, TransID = {1}, IsForAccount = 1;\r\n", companyID, max);
+            statements.AppendFormat("INSERT INTO payments SET CompanyID = {0}, TransID = {1}, IsForAccount = 1;\r\n", companyID, newTransID);
             query.AppendFormat("CompanyID = '{0}', ", companyID);
             query.AppendFormat("PurchasesID = '{0}', ", PurchasesID);
             query.AppendFormat("SupplierID = '{0}', ", supplierID_Payment);
@@ -374,9 +374,9 @@ namespace Program
             else
                 query.Append("StatementNote = @StatementNote");
 
-            query1.AppendFormat("UPDATE payments SET {0} WHERE IsForAccount = 1 AND TransID = {1} AND CompanyID = {2};\r\n", query.ToString(), max, companyID);
+            statements.AppendFormat("UPDATE payments SET {0} WHERE IsForAccount = 1 AND TransID = {1} AND CompanyID = {2};\r\n", query.ToString(), newTransID, companyID);
 
-            query1.AppendFormat("UPDATE suppliers SET TotalDue = TotalDue - {0}, LastPaymentDate = NOW(), LastTransDate = NOW() WHERE SupplierID = {1} AND CompanyID = {2}", Amount.ToString(), supplierID_Payment, companyID);
+            statements.AppendFormat("UPDATE suppliers SET TotalDue = TotalDue - {0}, LastPaymentDate = NOW(), LastTransDate = NOW() WHERE SupplierID = {1} AND CompanyID = {2}", Amount.ToString(), supplierID_Payment, companyID);
 
             cmmMySql.Parameters.Clear();
             cmmMySql.Parameters.AddWithValue("@SupplierName", supplierName_Payment);
@@ -387,10 +387,10 @@ namespace Program
             cmmMySql.Parameters.AddWithValue("@User", isMultiUser ? currentUserName : string.Empty);
             cmmMySql.Parameters.AddWithValue("@StatementNote", "PMNT - " + txtPaymentStatementNote.Text);
 
-            cmmMySql.CommandText = query1.ToString();
+            cmmMySql.CommandText = statements.ToString();
             cmmMySql.ExecuteNonQuery();
             cmmMySql.Parameters.Clear();
-            return max;
+            return newTransID;
         }
 
         /// <summary>
@@ -819,11 +819,11 @@ namespace Program
             if (System.Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", "")) > 0) {
                 var cPrice = System.Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", ""));
                 // update selling price
-                var sPrice = 1 + System.Convert.ToDecimal(TxtMup.Text.Replace(" ", "")) / 100;
-                TxtSellingPrice.Text = FormatToDecimal((cPrice * sPrice).ToString(), 2, true);
+                var markupFactor = 1 + System.Convert.ToDecimal(TxtMup.Text.Replace(" ", "")) / 100;
+                TxtSellingPrice.Text = FormatToDecimal((cPrice * markupFactor).ToString(), 2, true);
                 // update selling inclusive
                 if (System.Convert.ToDecimal(TxtVAT.Text) > 0)
-                    TxtSellingIncl.Text = FormatToDecimal((cPrice * sPrice * (1 + System.Convert.ToDecimal(TxtVAT.Text) / 100)).ToString(), 2, true);
+                    TxtSellingIncl.Text = FormatToDecimal((cPrice * markupFactor * (1 + System.Convert.ToDecimal(TxtVAT.Text) / 100)).ToString(), 2, true);
                 else
                     TxtSellingIncl.Text = TxtSellingPrice.Text;
             }
