@@ -522,13 +522,13 @@ namespace Program
             if (GrdItemSearch.RowCount > 0)
             {
                 bool result;
-                decimal res;
+                decimal qtyAvailable;
                 // Quantity is read from the displayed text; if it does not parse, nothing happens.
-                result = decimal.TryParse(GrdItemSearch[cSearchQtyAvailable.Index, GrdItemSearch.SelectedRows[0].Index].EditedFormattedValue.ToString(), out res);
+                result = decimal.TryParse(GrdItemSearch[cSearchQtyAvailable.Index, GrdItemSearch.SelectedRows[0].Index].EditedFormattedValue.ToString(), out qtyAvailable);
                 if (result)
                 {
                     // Only items with zero available quantity may be removed.
-                    if (res != 0)
+                    if (qtyAvailable != 0)
                         ShowMessage("Qty Available is not zero.", "You still have stock on this item and therefore cannot be removed.\nYou can use Maintenance to set the qty available to zero, then try again.", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                     else
                     {
@@ -586,7 +586,7 @@ namespace Program
                 decimal prodPrice = new decimal();
                 decimal taxRate = new decimal();
                 decimal itemTax = new decimal();
-                int nr = 0;
+                int newRowIndex = 0;
                 while (drMySql.Read())
                 {
                     // Products are priced at cost and services at their selling price.
@@ -616,33 +616,33 @@ namespace Program
                     }
 
                     GrdItemSearch.Rows.Add();
-                    nr = GrdItemSearch.Rows.Count - 1;
-                    GrdItemSearch[cSearchItemCode.Index, nr].Value = drMySql.GetString("ProductCode");
-                    GrdItemSearch[cSearchDescription.Index, nr].Value = drMySql.GetString("Description");
+                    newRowIndex = GrdItemSearch.Rows.Count - 1;
+                    GrdItemSearch[cSearchItemCode.Index, newRowIndex].Value = drMySql.GetString("ProductCode");
+                    GrdItemSearch[cSearchDescription.Index, newRowIndex].Value = drMySql.GetString("Description");
                     if (fillSearchMode == FillSearchMode.Normal)
-                        GrdItemSearch[cSearchQtyAvailable.Index, nr].Value = FormatQty(drMySql.GetDecimal("QtyAvailable"));
+                        GrdItemSearch[cSearchQtyAvailable.Index, newRowIndex].Value = FormatQty(drMySql.GetDecimal("QtyAvailable"));
                     else
-                        GrdItemSearch[cSearchQtyAvailable.Index, nr].Value = FormatQty(drMySql.GetDecimal("Qty"));
-                    GrdItemSearch[cSearchUnitPrice.Index, nr].Value = FormatToDecimal(prodPrice.ToString(), 2, false);
-                    GrdItemSearch[cSearchUnitTax.Index, nr].Value = itemTax.ToString();
-                    GrdItemSearch[cSearchTaxRate.Index, nr].Value = taxRate.ToString();
-                    GrdItemSearch[cSearchIsProduct.Index, nr].Value = drMySql.GetString("IsProduct");
-                    GrdItemSearch[cSearchItemID.Index, nr].Value = drMySql.GetString("ProductID");
-                    GrdItemSearch[cSearchMaxDiscount.Index, nr].Value = drMySql.GetString("MaxDiscount");
-                    GrdItemSearch[cSearchIsNegativeItem.Index, nr].Value = drMySql.GetString("isNegativeItem");
-                    GrdItemSearch[cSearchChangePrice.Index, nr].Value = drMySql.GetString("ChangePrice");
-                    GrdItemSearch[cSearchChangeDescription.Index, nr].Value = drMySql.GetString("ChangeDescription");
-                    GrdItemSearch[cSearchAddToDescription.Index, nr].Value = drMySql.GetString("AddToCurrentDescription");
+                        GrdItemSearch[cSearchQtyAvailable.Index, newRowIndex].Value = FormatQty(drMySql.GetDecimal("Qty"));
+                    GrdItemSearch[cSearchUnitPrice.Index, newRowIndex].Value = FormatToDecimal(prodPrice.ToString(), 2, false);
+                    GrdItemSearch[cSearchUnitTax.Index, newRowIndex].Value = itemTax.ToString();
+                    GrdItemSearch[cSearchTaxRate.Index, newRowIndex].Value = taxRate.ToString();
+                    GrdItemSearch[cSearchIsProduct.Index, newRowIndex].Value = drMySql.GetString("IsProduct");
+                    GrdItemSearch[cSearchItemID.Index, newRowIndex].Value = drMySql.GetString("ProductID");
+                    GrdItemSearch[cSearchMaxDiscount.Index, newRowIndex].Value = drMySql.GetString("MaxDiscount");
+                    GrdItemSearch[cSearchIsNegativeItem.Index, newRowIndex].Value = drMySql.GetString("isNegativeItem");
+                    GrdItemSearch[cSearchChangePrice.Index, newRowIndex].Value = drMySql.GetString("ChangePrice");
+                    GrdItemSearch[cSearchChangeDescription.Index, newRowIndex].Value = drMySql.GetString("ChangeDescription");
+                    GrdItemSearch[cSearchAddToDescription.Index, newRowIndex].Value = drMySql.GetString("AddToCurrentDescription");
                     if (ShowSidePanelPicture)
-                        GrdItemSearch[cSearchPicName.Index, nr].Value = drMySql.GetString("PictureName");
+                        GrdItemSearch[cSearchPicName.Index, newRowIndex].Value = drMySql.GetString("PictureName");
                     if (ShowSidePanelNote)
-                        GrdItemSearch[cSearchNote.Index, nr].Value = drMySql.GetString("Note");
+                        GrdItemSearch[cSearchNote.Index, newRowIndex].Value = drMySql.GetString("Note");
                     if (ShowSidePanelItemDetails)
-                        GrdItemSearch[cSearchItemDetails.Index, nr].Value = "Qty Available: " + FormatQty(drMySql.GetDecimal("QtyAvailable"));
-                    if (fillSearchMode == FillSearchMode.ImportOrders) GrdItemSearch[cSearchOrderNo.Index, nr].Value = drMySql.GetString("RelatedID");
-                    GrdItemSearch[cSearchSellingPriceExcl.Index, nr].Value = drMySql.GetString("SellingPrice");
-                    GrdItemSearch[cSearchSellingPriceIncl.Index, nr].Value = drMySql.GetString("SellingPriceIncl");
-                    if (GrdItemSearch[cSearchDescription.Index, nr].EditedFormattedValue.ToString().Contains('\r')) GrdItemSearch.AutoResizeRow(nr);
+                        GrdItemSearch[cSearchItemDetails.Index, newRowIndex].Value = "Qty Available: " + FormatQty(drMySql.GetDecimal("QtyAvailable"));
+                    if (fillSearchMode == FillSearchMode.ImportOrders) GrdItemSearch[cSearchOrderNo.Index, newRowIndex].Value = drMySql.GetString("RelatedID");
+                    GrdItemSearch[cSearchSellingPriceExcl.Index, newRowIndex].Value = drMySql.GetString("SellingPrice");
+                    GrdItemSearch[cSearchSellingPriceIncl.Index, newRowIndex].Value = drMySql.GetString("SellingPriceIncl");
+                    if (GrdItemSearch[cSearchDescription.Index, newRowIndex].EditedFormattedValue.ToString().Contains('\r')) GrdItemSearch.AutoResizeRow(newRowIndex);
                 }
                 GrdItemSearch.ResumeLayout();
             }

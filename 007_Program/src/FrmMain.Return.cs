@@ -247,15 +247,15 @@ namespace Program
             {
             if (drMySql.HasRows)
             {
-                int x = 0;
+                int rowIndex = 0;
                 decimal invoiceTotalVat = 0;
                 decimal itemQtyAlreadyReturned = 0;
                 if (customReturnItems)
                 {
-                    // In custom mode, rows go in above the grid's last row and x follows each new
-                    // row. Otherwise each row is appended and x points at it.
-                    if (grdTransReturn.Rows.Count == 0) x = 0;
-                    else x = grdTransReturn.Rows.Count - 1;
+                    // In custom mode, rows go in above the grid's last row and rowIndex follows each
+                    // new row. Otherwise each row is appended and rowIndex points at it.
+                    if (grdTransReturn.Rows.Count == 0) rowIndex = 0;
+                    else rowIndex = grdTransReturn.Rows.Count - 1;
                 }
                 while (drMySql.Read())
                 {
@@ -269,45 +269,45 @@ namespace Program
                     else
                     {
                         grdTransReturn.Rows.Add();
-                        x = grdTransReturn.Rows.Count - 1;
+                        rowIndex = grdTransReturn.Rows.Count - 1;
                     }
-                    grdTransReturn[cTransReturnItemCode.Index, x].Value = drMySql.GetString("ProductCode");
-                    grdTransReturn[cTransReturnDescription.Index, x].Value = drMySql.GetString("Description");
+                    grdTransReturn[cTransReturnItemCode.Index, rowIndex].Value = drMySql.GetString("ProductCode");
+                    grdTransReturn[cTransReturnDescription.Index, rowIndex].Value = drMySql.GetString("Description");
                     itemQtyAlreadyReturned = drMySql.GetDecimal("Qty");
                     if (transType == TransType.CashReturn)
-                        grdTransReturn[cTransReturnQtySold.Index, x].Value = FormatQty(itemQtyAlreadyReturned - drMySql.GetDecimal("RelCashPurchaseReturnQtys"));
+                        grdTransReturn[cTransReturnQtySold.Index, rowIndex].Value = FormatQty(itemQtyAlreadyReturned - drMySql.GetDecimal("RelCashPurchaseReturnQtys"));
                     else if (transType == TransType.DebitNote)
                     {
-                        grdTransReturn[cTransReturnQtySold.Index, x].Value = FormatQty(itemQtyAlreadyReturned - drMySql.GetDecimal("RelDebitNoteQtys"));
+                        grdTransReturn[cTransReturnQtySold.Index, rowIndex].Value = FormatQty(itemQtyAlreadyReturned - drMySql.GetDecimal("RelDebitNoteQtys"));
                     }
 
-                    grdTransReturn[cTransReturnQtyToReturn.Index, x].Value = "0";
+                    grdTransReturn[cTransReturnQtyToReturn.Index, rowIndex].Value = "0";
                     invoiceTotalVat = drMySql.GetDecimal("TotalVat");
                     if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)//TAX INCLUSIVE
                     {
                         // Unit price is the line total divided by Qty, kept to 4 decimals so line
                         // totals recomputed from it stay close to the original. Inclusive
                         // suppliers use TotalIncl and exclusive ones use TotalExcl.
-                        grdTransReturn[cTransReturnUnitPrice.Index, x].Value = FormatToDecimal((drMySql.GetDecimal("TotalIncl") / drMySql.GetDecimal("Qty")).ToString(), 4);
+                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal((drMySql.GetDecimal("TotalIncl") / drMySql.GetDecimal("Qty")).ToString(), 4);
                     }
                     else // TAX EXCLUSIVE
                     {
-                        grdTransReturn[cTransReturnUnitPrice.Index, x].Value = FormatToDecimal((drMySql.GetDecimal("TotalExcl") / drMySql.GetDecimal("Qty")).ToString(), 4);
+                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal((drMySql.GetDecimal("TotalExcl") / drMySql.GetDecimal("Qty")).ToString(), 4);
                     }
 
-                    grdTransReturn[cTransReturnTotal.Index, x].Value = "0.00";
-                    grdTransReturn[cTransReturnTotalTax.Index, x].Value = "0.00";
-                    grdTransReturn[cTransReturnTaxRate.Index, x].Value = "0.00";
+                    grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = "0.00";
+                    grdTransReturn[cTransReturnTotalTax.Index, rowIndex].Value = "0.00";
+                    grdTransReturn[cTransReturnTaxRate.Index, rowIndex].Value = "0.00";
                     // The tax rate is rebuilt from the purchase line: TotalVat / TotalExcl * 100.
                     // For example, 15 / 100 * 100 = 15. A zero TotalExcl keeps the rate of 0.00 so
                     // the division never runs.
                     if (drMySql.GetDecimal("TotalExcl") != 0)
-                        grdTransReturn[cTransReturnTaxRate.Index, x].Value =
+                        grdTransReturn[cTransReturnTaxRate.Index, rowIndex].Value =
                             FormatToDecimal(((invoiceTotalVat / drMySql.GetDecimal("TotalExcl")) * 100).ToString(), 4, true);
-                    grdTransReturn[cTransReturnUnitTax.Index, x].Value = (invoiceTotalVat / drMySql.GetDecimal("Qty")).ToString();
-                    grdTransReturn[cTransReturnItemID.Index, x].Value = drMySql.GetString("ProductID");
-                    grdTransReturn[cTransReturnIsProduct.Index, x].Value = drMySql.GetString("IsProduct");
-                    if (customReturnItems) x++;
+                    grdTransReturn[cTransReturnUnitTax.Index, rowIndex].Value = (invoiceTotalVat / drMySql.GetDecimal("Qty")).ToString();
+                    grdTransReturn[cTransReturnItemID.Index, rowIndex].Value = drMySql.GetString("ProductID");
+                    grdTransReturn[cTransReturnIsProduct.Index, rowIndex].Value = drMySql.GetString("IsProduct");
+                    if (customReturnItems) rowIndex++;
                 }
             }
             }

@@ -335,21 +335,21 @@ namespace Program
             // Results are capped at 500 suppliers, sorted by name.
             string limit = " ORDER BY Name LIMIT 500";
 
-            string search2 = string.Empty;
+            string statusFilter = string.Empty;
 
             // Retired suppliers are always left out. The "owing" option also drops suppliers whose
             // balance is zero. A negative balance still counts as owing.
             if (OptSupplierSearch_SuppliersOwing.Checked) // search suppliers we owe money to
-                search2 = @"AND `Status` = 'Active' AND TotalDue <> 0";
+                statusFilter = @"AND `Status` = 'Active' AND TotalDue <> 0";
             else
-                search2 = @"AND `Status` = 'Active'";
+                statusFilter = @"AND `Status` = 'Active'";
 
             // The command object is shared, so parameters left over from earlier queries are
             // cleared before @search is bound.
             cmmMySql.Parameters.Clear();
             cmmMySql.Parameters.AddWithValue("@search", "%" + TxtSupplierSearch.Text + "%");
 
-            LoadSuppliers(string.Format(baseSearch + search2 + limit, 
+            LoadSuppliers(string.Format(baseSearch + statusFilter + limit, 
                 companyID));
 
             TxtSupplierSearch.Focus();

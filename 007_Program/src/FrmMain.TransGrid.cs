@@ -473,9 +473,9 @@ namespace Program
             {                
                 // The LIMIT of 500 caps the search list. A plain LIKE pattern treats % and _ in
                 // the typed code as wildcards.
-                string cmm = string.Format(@"SELECT * FROM products WHERE HideFromPurchases = 0 AND CompanyID = {0} AND `Status` = '{2}' AND (ProductCode LIKE '%{1}%' OR Description LIKE '%{1}%' OR Note LIKE '%{1}%') ORDER BY Description LIMIT 500", companyID, safeItemCode, Status.Active);
+                string query = string.Format(@"SELECT * FROM products WHERE HideFromPurchases = 0 AND CompanyID = {0} AND `Status` = '{2}' AND (ProductCode LIKE '%{1}%' OR Description LIKE '%{1}%' OR Note LIKE '%{1}%') ORDER BY Description LIMIT 500", companyID, safeItemCode, Status.Active);
                 fillSearchMode = FillSearchMode.Normal;
-                FillItemSearchGrid(cmm);
+                FillItemSearchGrid(query);
                 
                 if (GrdItemSearch.Rows.Count > 0)
                 {
