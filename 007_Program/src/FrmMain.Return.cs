@@ -203,7 +203,7 @@ namespace Program
                         else
                             grdTransReturn[cTransReturnUnitTax.Index, e.RowIndex].Value = ((taxRate / 100) * unitPrice).ToString();
                     }
-                    grdTransReturn[e.ColumnIndex, e.RowIndex].Value = FormatToDecimal(unitPrice.ToString().ToString(), 2);
+                    grdTransReturn[e.ColumnIndex, e.RowIndex].Value = FormatToDecimal(unitPrice.ToString(), 2);
                     CalcNewRowReturnTotal(e.RowIndex);
                     CalcTotalReturnDue();
                 }

@@ -246,7 +246,7 @@ namespace Program
                             grdTransReturn[cTransReturnUnitTax.Index, e.RowIndex].Value = ((((taxRate) / 100) * unitPrice)).ToString();
                     }
 
-                    grdTransReturn[e.ColumnIndex, e.RowIndex].Value = FormatToDecimal(unitPrice.ToString().ToString(), 2, false);
+                    grdTransReturn[e.ColumnIndex, e.RowIndex].Value = FormatToDecimal(unitPrice.ToString(), 2, false);
                     CalcNewRowReturnTotal(e.RowIndex);
                     CalcTotalReturnDue();
                 }
