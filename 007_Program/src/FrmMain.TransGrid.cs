@@ -713,7 +713,6 @@ namespace Program
             decimal newUnitPrice = Convert.ToDecimal(GrdTrans[cUnitPrice.Index, rowIndex].Value.ToString().Replace(" ", ""));
 
             decimal qty = Convert.ToDecimal(GrdTrans[cQty.Index, rowIndex].Value.ToString().Replace(" ", ""));
-            decimal newTotalAmount = Convert.ToDecimal(GrdTrans[cUnitPrice.Index, rowIndex].Value.ToString().Replace(" ", "")) * qty;
             decimal taxRate = Convert.ToDecimal(GrdTrans[cTaxRate.Index, rowIndex].Value.ToString().Replace(" ", ""));
 
             if (selSupplierTaxStatus == TaxOnInvoice.Inclusive)
