@@ -64,25 +64,25 @@ namespace Program
                 {
                     if ((TransType == transType.acc) || (TransType == transType.cash))
                     {
-                        string strPart1 = string.Empty;
-                        string strPart2 = string.Empty;
-                        string strPart3 = string.Empty;
+                        string supplierDates = string.Empty;
+                        string totalDueUpdate = string.Empty;
+                        string dateColumn = string.Empty;
                         if (TransType == transType.cash)
                         {
-                            strPart3 = "LastCashPurchaseDate";
+                            dateColumn = "LastCashPurchaseDate";
                         }
                         else if (TransType == transType.acc)
                         {
-                            strPart3 = "LastAccountPurchaseDate";
+                            dateColumn = "LastAccountPurchaseDate";
                             // Only account purchases add the total to the amount owed to the
                             // supplier. A cash purchase is paid at once through a payments row.
-                            strPart2 = string.Format(", TotalDue = TotalDue + {0}", lblTotal.Text.Replace(" ", ""));
+                            totalDueUpdate = string.Format(", TotalDue = TotalDue + {0}", lblTotal.Text.Replace(" ", ""));
                         }
                         // The supplier dates use the server clock (NOW()), while the header Date
                         // uses the local machine's clock.
-                        strPart1 = string.Format("{0} = NOW(), LastTransDate = NOW()", strPart3);
+                        supplierDates = string.Format("{0} = NOW(), LastTransDate = NOW()", dateColumn);
 
-                        sbSQL.AppendFormat("UPDATE suppliers SET {0}{1} WHERE SupplierID = {2} AND CompanyID = {3};", strPart1, strPart2, supplierID_Purchase, companyID);
+                        sbSQL.AppendFormat("UPDATE suppliers SET {0}{1} WHERE SupplierID = {2} AND CompanyID = {3};", supplierDates, totalDueUpdate, supplierID_Purchase, companyID);
                     }
                 }
 

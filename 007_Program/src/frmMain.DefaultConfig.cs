@@ -93,7 +93,7 @@ namespace Program
             // Only the first matching row is read. If there is no row, every field below keeps
             // whatever value it held before.
             drMySql = cmmMySql.ExecuteReader();
-            string strTemp;
+            string settingText;
 
             if (drMySql.HasRows)
             {
@@ -165,106 +165,106 @@ namespace Program
                 // The match ignores case. A value that matches none of the four known strings
                 // leaves the field unchanged. The same rule applies to every AfterTransDo block
                 // below.
-                strTemp = drMySql.GetString("AfterTransDo1_CashPurchase");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_CashPurchase");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_CashPurchase = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo1_CashPurchaseReturn");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_CashPurchaseReturn");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_CashPurchase_Return = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo1_AccPurchase");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_AccPurchase");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_AccPurchase = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo1_DebitNote");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_DebitNote = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_DebitNote = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_DebitNote = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_DebitNote = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_DebitNote");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_DebitNote = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_DebitNote = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_DebitNote = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_DebitNote = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo1_Payment");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_Payment = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_Payment = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_Payment = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_Payment = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_Payment");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_Payment = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_Payment = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_Payment = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_Payment = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo1_CreditorJournal");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_Journal = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_Journal = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_Journal = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_Journal = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_CreditorJournal");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_Journal = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_Journal = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_Journal = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_Journal = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo1_PurchaseOrder");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo1_PurchaseOrder");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo1_PurchaseOrder = afterTransDo.SaveAsPDF;
 
                 // The second after-transaction action for each document type follows the same
                 // rules as the first.
-                strTemp = drMySql.GetString("AfterTransDo2_CashPurchase");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_CashPurchase");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_CashPurchase = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo2_CashPurchaseReturn");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_CashPurchaseReturn");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_CashPurchase_Return = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo2_AccPurchase");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_AccPurchase");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_AccPurchase = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo2_DebitNote");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_DebitNote = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_DebitNote = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_DebitNote = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_DebitNote = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_DebitNote");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_DebitNote = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_DebitNote = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_DebitNote = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_DebitNote = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo2_Payment");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_Payment = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_Payment = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_Payment = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_Payment = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_Payment");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_Payment = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_Payment = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_Payment = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_Payment = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo2_CreditorJournal");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_Journal = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_Journal = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_Journal = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_Journal = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_CreditorJournal");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_Journal = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_Journal = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_Journal = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_Journal = afterTransDo.SaveAsPDF;
 
-                strTemp = drMySql.GetString("AfterTransDo2_PurchaseOrder");
-                if (string.Compare(strTemp, AfterTransDo_Nothing, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.Do_Nothing;
-                else if (string.Compare(strTemp, AfterTransDo_Print, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.Print;
-                else if (string.Compare(strTemp, AfterTransDo_Email, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.Email;
-                else if (string.Compare(strTemp, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.SaveAsPDF;
+                settingText = drMySql.GetString("AfterTransDo2_PurchaseOrder");
+                if (string.Compare(settingText, AfterTransDo_Nothing, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.Do_Nothing;
+                else if (string.Compare(settingText, AfterTransDo_Print, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.Print;
+                else if (string.Compare(settingText, AfterTransDo_Email, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.Email;
+                else if (string.Compare(settingText, AfterTransDo_SavePDF, true) == 0) AfterTransDo2_PurchaseOrder = afterTransDo.SaveAsPDF;
 
                 // GetInt32 throws if the column is NULL or not an integer. Nothing here catches
                 // that, so it would stop the rest of the loading.
                 QtyDecimalValue = drMySql.GetInt32("QtyDecimalValue");
 
-                strTemp = drMySql.GetString("AllowPurchaseDiscount");
+                settingText = drMySql.GetString("AllowPurchaseDiscount");
                 // These flags are only ever set to true here. Any value other than exactly "1"
                 // leaves the earlier value in place.
-                if (strTemp == "1") AllowDiscount = true;
+                if (settingText == "1") AllowDiscount = true;
 
-                strTemp = drMySql.GetString("ShowDiscountOnPurchaseDocument");
-                if (strTemp == "1") ShowDiscountOnDocuments = true;
+                settingText = drMySql.GetString("ShowDiscountOnPurchaseDocument");
+                if (settingText == "1") ShowDiscountOnDocuments = true;
 
-                strTemp = drMySql.GetString("AllowSalesDiscount");
-                if (strTemp == "1") AllowSalesDiscount = true;
+                settingText = drMySql.GetString("AllowSalesDiscount");
+                if (settingText == "1") AllowSalesDiscount = true;
             }
 
             // The reader must be closed before the shared command runs the company query below. A
@@ -501,13 +501,13 @@ namespace Program
                             {
                                 // ReadString returns the text content of the element. An empty
                                 // element gives an empty string.
-                                String tempType = reader.ReadString();
+                                String drawerTypeText = reader.ReadString();
 
                                 // A drawer type other than none, usb or rj11 leaves CashDrawerType
                                 // unchanged.
-                                if (String.Compare(tempType, "none", true) == 0) CashDrawerType = drawerType.None;
-                                else if (String.Compare(tempType, "usb", true) == 0) CashDrawerType = drawerType.USB;
-                                else if (String.Compare(tempType, "rj11", true) == 0) CashDrawerType = drawerType.RJ11;
+                                if (String.Compare(drawerTypeText, "none", true) == 0) CashDrawerType = drawerType.None;
+                                else if (String.Compare(drawerTypeText, "usb", true) == 0) CashDrawerType = drawerType.USB;
+                                else if (String.Compare(drawerTypeText, "rj11", true) == 0) CashDrawerType = drawerType.RJ11;
                             }
                             else if (String.Compare(reader.Name, "drawer_comport", true) == 0) ConfComPort = reader.ReadString();
                             else if (String.Compare(reader.Name, "drawer_kickercode1", true) == 0) ConfDrawerCode1 = reader.ReadString();

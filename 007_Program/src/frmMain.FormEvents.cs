@@ -364,20 +364,20 @@ namespace Program
 
 			// A return code of 1 means the connection succeeded; any other value is kept so the
 			// error message below can be chosen from it.
-			int iCode = ConnectToDB(serverName, portName, databaseName, userName, password);
-			if (iCode == 1) {
+			int result = ConnectToDB(serverName, portName, databaseName, userName, password);
+			if (result == 1) {
 				isConnected = true;
 			}
 			else {
 				// When the configured server cannot be reached, the machine's own IP is tried
 				// next, which covers a database running on this computer.
-				string str1 = GetCurrentIP();
-				int num = ConnectToDB(str1, portName, databaseName, userName, password);
-				if (num == 1) {
+				string currentIP = GetCurrentIP();
+				int localResult = ConnectToDB(currentIP, portName, databaseName, userName, password);
+				if (localResult == 1) {
 				    isConnected = true;
 				    // On success the fallback address replaces serverName, so later code that uses
 				    // serverName reaches the server that actually answered.
-				    serverName = str1;
+				    serverName = currentIP;
 				}
 			}
 
@@ -878,20 +878,20 @@ namespace Program
             string basePath = AppDomain.CurrentDomain.BaseDirectory;
             // The search starts at the parent of the base directory, since the folder is moved up
             // before each search.
-            string f = basePath;
-            int w = 0;
+            string pathString = basePath;
+            int attempts = 0;
             do
             {
-                w++;
+                attempts++;
                 // At the drive root GetParent returns null, so the same folder is searched again
                 // until the 100-iteration cap ends the loop.
-                if (Directory.GetParent(f) != null)
-                    f = Directory.GetParent(f).ToString();
+                if (Directory.GetParent(pathString) != null)
+                    pathString = Directory.GetParent(pathString).ToString();
 
-                FindFile(f);
+                FindFile(pathString);
 
                 // This cap bounds the loop when no configuration file exists at any level.
-                if (w == 100) // keep searching for 100 directories
+                if (attempts == 100) // keep searching for 100 directories
                 {
                     break;
                 }

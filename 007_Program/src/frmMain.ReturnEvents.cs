@@ -391,14 +391,14 @@ namespace Program
         {
             decimal unitPrice;
             decimal unitTax;
-            decimal needVal;
+            decimal qtyToReturn;
             unitPrice = Convert.ToDecimal(grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value.ToString().Replace(" ", ""));
             unitTax = Convert.ToDecimal(grdTransReturn[cTransReturnUnitTax.Index, rowIndex].Value.ToString().Replace(" ", ""));
-            needVal = Convert.ToDecimal(grdTransReturn[cTransReturnQtyToReturn.Index, rowIndex].Value.ToString());
+            qtyToReturn = Convert.ToDecimal(grdTransReturn[cTransReturnQtyToReturn.Index, rowIndex].Value.ToString());
             // The line total is unit price times return quantity; with a negative quantity both
             // the total and the tax come out negative.
-            grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = FormatToDecimal((unitPrice * needVal).ToString(), 2, false);
-            grdTransReturn[cTransReturnTotalTax.Index, rowIndex].Value = (unitTax * needVal).ToString();
+            grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = FormatToDecimal((unitPrice * qtyToReturn).ToString(), 2, false);
+            grdTransReturn[cTransReturnTotalTax.Index, rowIndex].Value = (unitTax * qtyToReturn).ToString();
         }
 
         public void CalcTotalReturnDue()

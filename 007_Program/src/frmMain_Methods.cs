@@ -369,17 +369,17 @@ namespace Program
         /// </summary>
         private void AddLabelToWrapPanel(string labelText = "", bool breakFlow = false)
         {
-            Label l = new Label();
-            l.Text = labelText;
-            l.TextAlign = ContentAlignment.BottomLeft;
-            l.BackColor = schemeBackColor;
-            l.Font = new Font("Segoe UI Light", 24);
-            l.ForeColor = Color.FromArgb(235, 135, 65);
-            l.AutoSize = true;
-            l.Margin = new Padding(35, 10, 0, 0);
-            l.Padding = new Padding(25, 0, 0, 0);
-            if (breakFlow) flpMain.SetFlowBreak(l, true);
-            flpMain.Controls.Add(l);
+            Label label = new Label();
+            label.Text = labelText;
+            label.TextAlign = ContentAlignment.BottomLeft;
+            label.BackColor = schemeBackColor;
+            label.Font = new Font("Segoe UI Light", 24);
+            label.ForeColor = Color.FromArgb(235, 135, 65);
+            label.AutoSize = true;
+            label.Margin = new Padding(35, 10, 0, 0);
+            label.Padding = new Padding(25, 0, 0, 0);
+            if (breakFlow) flpMain.SetFlowBreak(label, true);
+            flpMain.Controls.Add(label);
         }
 
         /// <summary>
@@ -388,27 +388,27 @@ namespace Program
         /// </summary>
         private void AddButtonToWrapPanel(string buttonText, string buttonTag, bool breakFlow = false, string toolTip = "")
         {
-            Button b = new Button();
-            b.AutoEllipsis = true;
-            b.FlatStyle = FlatStyle.Flat;
-            b.TextAlign = ContentAlignment.MiddleLeft;
-            b.Text = buttonText;
-            b.Font = new Font("Segoe UI Light", 16);
-            b.ForeColor = System.Drawing.Color.White;
-            b.FlatAppearance.BorderSize = 0;
-            b.FlatAppearance.MouseOverBackColor = schemeMouseOver;
-            b.Width = 355;
-            b.Height = 50;
-            b.Margin = new Padding(4, 4, 4, 4);
-            b.Padding = new Padding(75, 0, 0, 0);
-            b.Tag = buttonTag;
-            b.TextImageRelation = TextImageRelation.ImageBeforeText;
+            Button button = new Button();
+            button.AutoEllipsis = true;
+            button.FlatStyle = FlatStyle.Flat;
+            button.TextAlign = ContentAlignment.MiddleLeft;
+            button.Text = buttonText;
+            button.Font = new Font("Segoe UI Light", 16);
+            button.ForeColor = System.Drawing.Color.White;
+            button.FlatAppearance.BorderSize = 0;
+            button.FlatAppearance.MouseOverBackColor = schemeMouseOver;
+            button.Width = 355;
+            button.Height = 50;
+            button.Margin = new Padding(4, 4, 4, 4);
+            button.Padding = new Padding(75, 0, 0, 0);
+            button.Tag = buttonTag;
+            button.TextImageRelation = TextImageRelation.ImageBeforeText;
             // A tooltip is attached only when shortcut text is given.
-            if (toolTip.Length > 0) tt1.SetToolTip(b, toolTip);
+            if (toolTip.Length > 0) tt1.SetToolTip(button, toolTip);
 
-            b.Click += new EventHandler(btnModel_Click);
-            if (breakFlow) flpMain.SetFlowBreak(b, true);
-            flpMain.Controls.Add(b);
+            button.Click += new EventHandler(btnModel_Click);
+            if (breakFlow) flpMain.SetFlowBreak(button, true);
+            flpMain.Controls.Add(button);
         }
 
         /// <summary>
