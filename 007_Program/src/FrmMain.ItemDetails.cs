@@ -838,8 +838,8 @@ namespace Program
             // update mark up
             var cPrice = System.Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", ""));
             if (cPrice != 0) {
-                var markup = System.Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
-                TxtMup.Text = FormatToDecimal(((markup - cPrice) / cPrice * 100).ToString(), 2, true);
+                var sellingPrice = System.Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
+                TxtMup.Text = FormatToDecimal(((sellingPrice - cPrice) / cPrice * 100).ToString(), 2, true);
             }
             else
                 TxtMup.Text = "0.00";
