@@ -611,11 +611,11 @@ namespace Program
 		{
 			if (Convert.ToDecimal(txtCostPrice.Text.Replace(" ", "")) > 0) {
 				decimal cp = Convert.ToDecimal(txtCostPrice.Text.Replace(" ", ""));
-				decimal _mup = 1 + (Convert.ToDecimal(txtMup.Text.Replace(" ", "")) / 100);
-				txtSellingPrice.Text = mainForm.FormatToDecimal((cp * _mup).ToString(), 2, true);
+				decimal markupFactor = 1 + (Convert.ToDecimal(txtMup.Text.Replace(" ", "")) / 100);
+				txtSellingPrice.Text = mainForm.FormatToDecimal((cp * markupFactor).ToString(), 2, true);
 				
 				if (chkTaxable.Checked)
-					txtSellingIncl.Text = mainForm.FormatToDecimal((cp * _mup * (1 + (Convert.ToDecimal(txtVAT.Text) / 100))).ToString(), 2, true);
+					txtSellingIncl.Text = mainForm.FormatToDecimal((cp * markupFactor * (1 + (Convert.ToDecimal(txtVAT.Text) / 100))).ToString(), 2, true);
 				else
 					txtSellingIncl.Text = txtSellingPrice.Text;
 			}

@@ -92,34 +92,34 @@ namespace Program
         private void btnPrintPreview_Click(object sender, EventArgs e)
         {
             int supplierID = System.Convert.ToInt32(mainForm.grdTransSearch[mainForm.cTransSearchSupplierID.Index, mainForm.grdTransSearch.CurrentCell.RowIndex].Value);
-            string s = PrepareDocument(selTransID, mainForm.CurrTransType, supplierID, mainForm.companyID);
+            string prepareError = PrepareDocument(selTransID, mainForm.CurrTransType, supplierID, mainForm.companyID);
 
             // The preview and e-mail setup happen only when PrepareDocument returns no error text.
             // The panel is hidden in either case.
-            if (string.IsNullOrEmpty(s))
+            if (string.IsNullOrEmpty(prepareError))
             {
                 // These settings apply to e-mail sent from within the FastReport preview. They use
                 // the same SSL host rule as SendEmail.
-                FastReport.EnvironmentSettings sett = new FastReport.EnvironmentSettings();
+                FastReport.EnvironmentSettings envSettings = new FastReport.EnvironmentSettings();
                 if (mainForm.confEmailSMTPAddress.Length > 0)
                 {
-                    string mess = string.Format("{0} #{1} from {2}:", transType.Replace("_", " "), selTransID, mainForm.companyName);
-                    sett.EmailSettings.MessageTemplate = string.Format("{0} Hi,\nThank you for your business.\nPlease find the attached {1} with this email.", mess, transType.Replace("_", " "));
-                    sett.EmailSettings.Address = mainForm.confEmailAddress;
-                    sett.EmailSettings.Name = mainForm.companyName;
-                    sett.EmailSettings.Port = System.Convert.ToInt32(mainForm.confEmailSMTPPort);
-                    sett.EmailSettings.Host = mainForm.confEmailSMTPAddress;
-                    sett.EmailSettings.UserName = mainForm.confEmailUserName;
-                    sett.EmailSettings.Password = mainForm.confEmailPassword;
+                    string docName = string.Format("{0} #{1} from {2}:", transType.Replace("_", " "), selTransID, mainForm.companyName);
+                    envSettings.EmailSettings.MessageTemplate = string.Format("{0} Hi,\nThank you for your business.\nPlease find the attached {1} with this email.", docName, transType.Replace("_", " "));
+                    envSettings.EmailSettings.Address = mainForm.confEmailAddress;
+                    envSettings.EmailSettings.Name = mainForm.companyName;
+                    envSettings.EmailSettings.Port = System.Convert.ToInt32(mainForm.confEmailSMTPPort);
+                    envSettings.EmailSettings.Host = mainForm.confEmailSMTPAddress;
+                    envSettings.EmailSettings.UserName = mainForm.confEmailUserName;
+                    envSettings.EmailSettings.Password = mainForm.confEmailPassword;
                     if (mainForm.confEmailSMTPAddress.ToLower().Contains("live") |
                         mainForm.confEmailSMTPAddress.ToLower().Contains("gmail") |
                         mainForm.confEmailSMTPAddress.ToLower().Contains("yahoo"))
                     {
-                        sett.EmailSettings.EnableSSL = true;
+                        envSettings.EmailSettings.EnableSSL = true;
                     }
                 }
 
-                sett.ReportSettings.ShowProgress = true;
+                envSettings.ReportSettings.ShowProgress = true;
 
                 report.PrintSettings.Copies = 1;
 
@@ -258,7 +258,7 @@ namespace Program
             }
             // Disposing the message releases the PDF attachment, which keeps the exported file
             // open until then.
-            mm.Dispose();
+            mailMessage.Dispose();
         }
 
         /// <summary>
@@ -284,38 +284,38 @@ namespace Program
                 report.Export(pdfExport, fileName);
 
                 //Send it ! 
-                System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient();
-                sc.SendCompleted += new System.Net.Mail.SendCompletedEventHandler(SendCompletedCallback);
-                sc.Port = System.Convert.ToInt32(mainForm.confEmailSMTPPort);  //e.g. 587
-                sc.Host = mainForm.confEmailSMTPAddress;  // e.g. "smtp.live.com"
+                System.Net.Mail.SmtpClient smtpClient = new System.Net.Mail.SmtpClient();
+                smtpClient.SendCompleted += new System.Net.Mail.SendCompletedEventHandler(SendCompletedCallback);
+                smtpClient.Port = System.Convert.ToInt32(mainForm.confEmailSMTPPort);  //e.g. 587
+                smtpClient.Host = mainForm.confEmailSMTPAddress;  // e.g. "smtp.live.com"
                 // The timeout is in milliseconds, here 10 seconds.
-                sc.Timeout = 10000;
-                sc.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
-                sc.UseDefaultCredentials = false;
-                sc.Credentials = new System.Net.NetworkCredential(mainForm.confEmailUserName, mainForm.confEmailPassword);
+                smtpClient.Timeout = 10000;
+                smtpClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
+                smtpClient.UseDefaultCredentials = false;
+                smtpClient.Credentials = new System.Net.NetworkCredential(mainForm.confEmailUserName, mainForm.confEmailPassword);
                 // SSL is turned on only when the host name contains one of these words. Any other
                 // host sends without SSL.
                 if (mainForm.confEmailSMTPAddress.ToLower().Contains("live") |
                     mainForm.confEmailSMTPAddress.ToLower().Contains("gmail") |
                     mainForm.confEmailSMTPAddress.ToLower().Contains("yahoo"))
                 {
-                    sc.EnableSsl = true;
+                    smtpClient.EnableSsl = true;
                 }
 
-                // mm is a field, so the callback can dispose it after the asynchronous send
+                // mailMessage is a field, so the callback can dispose it after the asynchronous send
                 // completes.
-                mm = new System.Net.Mail.MailMessage(mainForm.confEmailAddress, txtFlyOutEmailTo.Text, txtFlyOutEmailSubject.Text, txtFlyOutEmailMessage.Text);
-                mm.BodyEncoding = System.Text.Encoding.UTF8;
+                mailMessage = new System.Net.Mail.MailMessage(mainForm.confEmailAddress, txtFlyOutEmailTo.Text, txtFlyOutEmailSubject.Text, txtFlyOutEmailMessage.Text);
+                mailMessage.BodyEncoding = System.Text.Encoding.UTF8;
 
                 //Create the file attachment for this e-mail message.
                 System.Net.Mail.Attachment data = new System.Net.Mail.Attachment(fileName);
-                mm.Attachments.Add(data);
+                mailMessage.Attachments.Add(data);
 
                 // The whole CC box is passed to a single Add call.
                 if (txtFlyOutEmailCC.Text.Length > 0)
-                    mm.CC.Add(txtFlyOutEmailCC.Text);
+                    mailMessage.CC.Add(txtFlyOutEmailCC.Text);
 
-                sc.SendAsync(mm, txtFlyOutEmailSubject.Text);
+                smtpClient.SendAsync(mailMessage, txtFlyOutEmailSubject.Text);
 
                 // The panel hides once the send is queued. The outcome arrives later through the
                 // callback.
@@ -825,8 +825,8 @@ namespace Program
 
         public int supplierID
         {
-            get { return g; }
-            set { g = value; }
+            get { return supplierIDValue; }
+            set { supplierIDValue = value; }
         }
 
         /// <summary>

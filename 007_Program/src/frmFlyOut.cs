@@ -25,10 +25,10 @@ namespace Program
     {
         public VideoCaptureDevice videoSource;
 
-        int g = 0;
+        int supplierIDValue = 0;
 
         internal const string useDefaultPrinterString = "use default printer";
-        System.Net.Mail.MailMessage mm;
+        System.Net.Mail.MailMessage mailMessage;
 
         public int selTransID;
         public int selTransSupplierID;
@@ -214,15 +214,15 @@ namespace Program
         {
             // Only purchase orders, account purchases and cash purchases map to a table. Any other
             // type returns an empty string.
-            string s = string.Empty;
+            string tableName = string.Empty;
             if (mainForm.CurrTransType == frmMain.transType.po)
-                s = "purchase_orders";
+                tableName = "purchase_orders";
             else if (mainForm.CurrTransType == frmMain.transType.acc)
-                s = "credit_purchases";
+                tableName = "credit_purchases";
             else if (mainForm.CurrTransType == frmMain.transType.cash) 
-                s = "cash_purchases";
+                tableName = "cash_purchases";
 
-            return s;
+            return tableName;
         }
 
         private void btnExport_CashPurchase_Click(object sender, EventArgs e)
