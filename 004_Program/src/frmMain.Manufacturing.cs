@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
-using DelayedTextBoxSpace;
+using MyControls;
 
 using System.Linq;
 #endregion

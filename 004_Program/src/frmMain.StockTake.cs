@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
-using DelayedControls;
+using MyControls;
 using MySql.Data.MySqlClient;
 
 namespace Program

@@ -10,7 +10,7 @@ using System.Net;
 using System.Reflection;
 using FastReport;
 using System.Drawing.Text;
-using DelayedTextBox;
+using MyControls;
 using MySql.Data.MySqlClient;
 using Microsoft.Win32;
 

@@ -12,7 +12,7 @@ using System.Drawing.Printing;
 using System.Xml.XPath;
 using System.Net.Mail;
 using System.Security.Cryptography;
-using DelayedControls;
+using MyControls;
 using MySql.Data.MySqlClient;
 using FastReport;
 

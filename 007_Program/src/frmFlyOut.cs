@@ -13,7 +13,7 @@ using MySql.Data.Types;
 using FastReport.Data;
 using FastReport.Utils;
 using FastReport.Export.Pdf;
-using DelayedTextBox;
+using MyControls;
 
 using AForge.Video;
 using AForge.Video.DirectShow;

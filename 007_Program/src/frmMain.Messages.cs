@@ -3,7 +3,7 @@ using AForge.Video.DirectShow;
 using com.google.zxing;
 using com.google.zxing.common;
 using com.google.zxing.datamatrix;
-using DelayedTextBoxControl;
+using MyControls;
 using FastReport;
 using FastReport.Data;
 using FastReport.Utils;

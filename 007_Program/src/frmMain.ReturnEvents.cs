@@ -7,7 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using System.Linq;
-using DelayedTextBoxTest;
+using MyControls;
 using AForge.Video;
 using AForge.Video.DirectShow;
 
