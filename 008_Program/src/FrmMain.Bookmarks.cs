@@ -288,7 +288,7 @@ namespace Program
                     // selected document number so the refund receipt can reuse it with a "(Deposit
                     // Refund)" suffix.
                     cmmMySql.CommandText = string.Format("SELECT PaymentMethod FROM receipts WHERE IsForDeposit = 1 AND CompanyID = {0} AND TransID = {1}", companyID, AddQueryParameter(GrdTransSearch[cTransSearchDocNo.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString()));
-                    string pm = Convert.ToString(cmmMySql.ExecuteScalar());
+                    string paymentMethod = Convert.ToString(cmmMySql.ExecuteScalar());
 
                     sql.AppendFormat("ClientID = {0}, ", AddQueryParameter(GrdTransSearch[cTransSearchClientID.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString()));
                     sql.AppendFormat("ClientNumber = {0}, ", AddQueryParameter(GrdTransSearch[cTransSearchClientNumber.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString()));
@@ -298,7 +298,7 @@ namespace Program
                     // AmountPaid = -150.00.
                     sql.AppendFormat("AmountPaid = -{0}, ", AddQueryParameter(GrdTransSearch[cTransSearchTotDue.Index, GrdTransSearch.CurrentCell.RowIndex].Value.ToString().Replace(" ", string.Empty)));
 
-                    sql.AppendFormat("PaymentMethod = {0}, ", AddQueryParameter(pm + " (Deposit Refund)"));
+                    sql.AppendFormat("PaymentMethod = {0}, ", AddQueryParameter(paymentMethod + " (Deposit Refund)"));
                 }
                 else
                 {

@@ -208,10 +208,10 @@ namespace Program
                 // recurring table, limited to this company, newest first, and at most 200 rows.
                 this.transType = FrmMain.TransType.Recurring;
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransSearch);
-                string str = string.Format("SELECT * FROM recurring WHERE TransGroup = 0 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200;", (object)this.companyID);
+                string recurringQuery = string.Format("SELECT * FROM recurring WHERE TransGroup = 0 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200;", (object)this.companyID);
                 // The rows are cleared before loading, so the list is not appended to a stale one.
                 this.GrdTransSearch.Rows.Clear();
-                this.LoadPreviousTransactions(str);
+                this.LoadPreviousTransactions(recurringQuery);
                 // isRecurringTrans is reset here because no recurring invoice is being built any
                 // more.
                 this.isRecurringTrans = false;
@@ -463,11 +463,11 @@ namespace Program
                     // The document number column holds the recurring record ID, which is also kept
                     // as origRecurringTransID for the later update. A template is no bookmark taken
                     // back, so a bookmark parked from it is a new one.
-                    string s = this.GrdTransSearch[this.cTransSearchDocNo.Index, this.GrdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString();
-                    this.selTransID = Convert.ToInt32(s);
+                    string recurringID = this.GrdTransSearch[this.cTransSearchDocNo.Index, this.GrdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString();
+                    this.selTransID = Convert.ToInt32(recurringID);
                     this.selBookmarkID = 0;
-                    this.origRecurringTransID = Convert.ToInt32(s);
-                    this.LoadSelTrans("recurring", s);
+                    this.origRecurringTransID = Convert.ToInt32(recurringID);
+                    this.LoadSelTrans("recurring", recurringID);
                     // The TotDue column is compared with the transaction type name here. Account
                     // invoices open only when doAccountInvoices is set. Any other value loads the
                     // record but does not change the screen.

@@ -628,10 +628,10 @@ namespace Program
                             transState = TransState.Add;
                             int tempClientID = Convert.ToInt32(GrdTransSearch[cTransSearchClientID.Index, row.Index].EditedFormattedValue.ToString());
                             LoadSelTrans("recurring", selTransID.ToString());
-                            string result2 = AddTransaction(TransType.CashInvoice);
+                            string addResult = AddTransaction(TransType.CashInvoice);
                             // Cash invoices are counted as failed when the result lacks the "|"
                             // prefix; no after-save actions run for them here.
-                            if (result2[0].ToString() != "|")
+                            if (addResult[0].ToString() != "|")
                             {
                                 failCount++;    
                             }
@@ -641,15 +641,15 @@ namespace Program
                             transState = TransState.Add;
                             int tempClientID = Convert.ToInt32(GrdTransSearch[cTransSearchClientID.Index, row.Index].EditedFormattedValue.ToString());
                             LoadSelTrans("recurring", selTransID.ToString());
-                            string result2 = AddTransaction(TransType.CreditInvoice);
-                            if (result2[0].ToString() != "|")
+                            string addResult = AddTransaction(TransType.CreditInvoice);
+                            if (addResult[0].ToString() != "|")
                             {
                                 failCount++;
                                 // A failed account invoice skips printing and moves to the next
                                 // row.
                                 continue;
                             }
-                            int lastInsertedID = Convert.ToInt32(result2.Substring(1));
+                            int lastInsertedID = Convert.ToInt32(addResult.Substring(1));
                             PrintRecurring(TransType.CreditInvoice, lastInsertedID, tempClientID);
                         }
                     }

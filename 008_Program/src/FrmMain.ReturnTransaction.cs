@@ -295,11 +295,11 @@ namespace Program
                 {
                     cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM receipts WHERE IsForAccount = 0 AND CompanyID = " + companyID;
 
-                    int reciepTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+                    int receiptTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
                     sbReceipts.AppendFormat("INSERT INTO receipts SET CompanyID = '{0}', ", companyID);
                     sbReceipts.AppendFormat("SalesID = '{0}', ", origInvoiceNo);
-                    sbReceipts.AppendFormat("TransID = '{0}', ", reciepTransID);
+                    sbReceipts.AppendFormat("TransID = '{0}', ", receiptTransID);
                     sbReceipts.AppendFormat("ClientID = '{0}', ", clientID_Return);
                     sbReceipts.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
                     sbReceipts.AppendFormat("ClientNumber = '{0}', ", MySqlHelper.EscapeString(clientNumber_Return));

@@ -175,12 +175,12 @@ namespace Program
                     grdPayments[cPaymentsDatePaid.Index, rowCount].Value = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                     decimal txtAmt = Convert.ToDecimal(txtAmountPaid.Text.Replace(" ", ""));
                     decimal labAmt = Convert.ToDecimal(lblSplitTotPaid.Text.Replace(" ", ""));
-                    decimal duedAmt = Convert.ToDecimal(lblTotDue.Text.Replace(" ", ""));
+                    decimal amountDue = Convert.ToDecimal(lblTotDue.Text.Replace(" ", ""));
                     // Each split moves its amount from due to paid, so the two labels always add
                     // up to the original total. For example, with 100.00 due and 30.00 split, paid
                     // becomes 30.00 and due becomes 70.00.
                     lblSplitTotPaid.Text = mainForm.FormatToDecimal((labAmt + txtAmt).ToString(), 2, false);
-                    lblTotDue.Text = mainForm.FormatToDecimal((duedAmt - txtAmt).ToString(), 2, false);
+                    lblTotDue.Text = mainForm.FormatToDecimal((amountDue - txtAmt).ToString(), 2, false);
                     txtAmountPaid.Text = string.Empty;
                     mainForm.GetFirstPaymentMethod(btnReceiptMethod);
                     txtAmountPaid.Focus();

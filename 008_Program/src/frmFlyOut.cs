@@ -206,18 +206,18 @@ namespace Program
 
         private string GetTableNameFromCurrentTransType()
         {
-            string tName = string.Empty;
+            string tableName = string.Empty;
 
             if (this.mainForm.CurrTransType == frmMain.transType.qtn)
-                tName = "quotations";
+                tableName = "quotations";
             else if (this.mainForm.CurrTransType == frmMain.transType.prof)
-                tName = "proforma_invoices";
+                tableName = "proforma_invoices";
             else if (this.mainForm.CurrTransType == frmMain.transType.acc_inv)
-                tName = "credit_sales";
+                tableName = "credit_sales";
             else if (this.mainForm.CurrTransType == frmMain.transType.cash_inv)
-                tName = "cash_sales";
+                tableName = "cash_sales";
 
-            return tName;
+            return tableName;
         }
 
         private void btnExport_CashInvoice_Click(object sender, EventArgs e)
@@ -257,7 +257,7 @@ namespace Program
             // The table name must be read before CurrTransType is overwritten below, because it
             // names the table the current document is loaded from, not the one it is being
             // exported to. It stays empty if the current type is none of the four handled here.
-            string tName = this.GetTableNameFromCurrentTransType();
+            string tableName = this.GetTableNameFromCurrentTransType();
             
             this.mainForm.CurrTransType = transType;
             this.mainForm.CurrTransState = frmMain.transState.add;
@@ -267,7 +267,7 @@ namespace Program
             // new type and in add state, so the export saves as a new document rather than
             // changing the old one.
             this.mainForm.VoidTransaction_Invoice();
-            this.mainForm.LoadSelTrans(tName);
+            this.mainForm.LoadSelTrans(tableName);
             this.mainForm.CurrScreenLayout = frmMain.screenLayout.Main;
             this.mainForm.SetButtonBarState();
             this.Hide();
@@ -678,10 +678,10 @@ namespace Program
             this.mainForm.cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM debtor_journals WHERE CompanyID = " + this.mainForm.companyID;
             // The next ID is the company's highest TransID plus one, or 1 when the company has no
             // journals yet.
-            int tID = Convert.ToInt32(this.mainForm.cmmMySql.ExecuteScalar());
+            int journalTransID = Convert.ToInt32(this.mainForm.cmmMySql.ExecuteScalar());
 
             // create a blank record, this will be updated when the transaction is saved
-            this.mainForm.cmmMySql.CommandText = "INSERT INTO debtor_journals SET CompanyID = " + this.mainForm.companyID + ", TransID = " + tID;
+            this.mainForm.cmmMySql.CommandText = "INSERT INTO debtor_journals SET CompanyID = " + this.mainForm.companyID + ", TransID = " + journalTransID;
             this.mainForm.cmmMySql.ExecuteNonQuery();
 
             // The blank row inserted above sits outside this transaction, so Rollback does not
@@ -714,7 +714,7 @@ namespace Program
                 this.mainForm.cmmMySql.Parameters.AddWithValue("@StatementNote", "JNL - " + this.txtJNLStatementNote.Text);
 
                 // update new record with correct details
-                this.mainForm.cmmMySql.CommandText = "UPDATE debtor_journals SET " + sql.ToString() + " WHERE TransID = " + tID +
+                this.mainForm.cmmMySql.CommandText = "UPDATE debtor_journals SET " + sql.ToString() + " WHERE TransID = " + journalTransID +
                     " AND CompanyID = " + this.mainForm.companyID;
                 this.mainForm.cmmMySql.ExecuteNonQuery();
 
@@ -728,13 +728,13 @@ namespace Program
                 myTrans.Commit();
 
                 // The last-transaction fields are set only after a successful commit.
-                this.mainForm.LastTransID = tID;
+                this.mainForm.LastTransID = journalTransID;
                 this.mainForm.lastTransClientID = this.mainForm.clientID_Journal;
                 this.mainForm.LastTransType = frmMain.transType.jnl;
 
                 // On success the result starts with "|" followed by the ID. The error paths return
                 // the bare message without it.
-                return "|" + tID.ToString();
+                return "|" + journalTransID.ToString();
             }
             catch (Exception ex)
             {
@@ -745,7 +745,7 @@ namespace Program
                     this.mainForm.cmmMySql.Parameters.Clear();
                     this.mainForm.cmmMySql.Parameters.AddWithValue("@ErrorMessage", ex.Message);
                     this.mainForm.cmmMySql.CommandText = "UPDATE debtor_journals SET ClientName = @ErrorMessage" +
-                        " WHERE TransID = " + tID + " AND CompanyID = " + this.mainForm.companyID;
+                        " WHERE TransID = " + journalTransID + " AND CompanyID = " + this.mainForm.companyID;
                     this.mainForm.cmmMySql.ExecuteNonQuery();
                     this.mainForm.cmmMySql.Parameters.Clear();
                     return ex.Message;
@@ -756,7 +756,7 @@ namespace Program
                     // Single quotes in the message are swapped for backticks before it is stored.
                     this.mainForm.cmmMySql.Parameters.AddWithValue("@ErrorMessage", msex.Message.Replace("'", "`"));
                     this.mainForm.cmmMySql.CommandText = "UPDATE debtor_journals SET ClientName = @ErrorMessage" +
-                        " WHERE TransID = " + tID + " AND CompanyID = " + this.mainForm.companyID;
+                        " WHERE TransID = " + journalTransID + " AND CompanyID = " + this.mainForm.companyID;
                     try { this.mainForm.cmmMySql.ExecuteNonQuery(); } catch (MySql.Data.MySqlClient.MySqlException) { }
                     this.mainForm.cmmMySql.Parameters.Clear();
                     return msex.Message;

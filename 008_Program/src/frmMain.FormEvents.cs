@@ -742,10 +742,10 @@ namespace Program
             string startPath = AppDomain.CurrentDomain.BaseDirectory;
             string searchFolder = startPath;
            
-            int try_filter = 0;
+            int searchPass = 0;
             do
             {
-                try_filter++;
+                searchPass++;
 
                 // BaseDirectory ends with a separator, so the first GetParent call only trims it
                 // and the first search covers the program folder itself. Each later pass climbs
@@ -757,7 +757,7 @@ namespace Program
 
                 // At a drive root GetParent returns null and searchFolder stops changing, so the
                 // same root is searched again on every pass until this cap of 100 ends the loop.
-                if (try_filter == 100)
+                if (searchPass == 100)
                 {
                     //Trying to increase the search area 100 times (levels up
                     //in the folder structure), this is too deep.

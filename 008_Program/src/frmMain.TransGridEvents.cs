@@ -132,13 +132,13 @@ namespace Program {
 					grdTrans[e.ColumnIndex, e.RowIndex].Value = prevUnitPrice;
 				} else {
 					isQtyValid = true;
-					decimal newUnitPricee = Convert.ToDecimal(grdTrans[cUnitPrice.Index, e.RowIndex].Value.ToString().Replace(" ", ""));
+					decimal enteredUnitPrice = Convert.ToDecimal(grdTrans[cUnitPrice.Index, e.RowIndex].Value.ToString().Replace(" ", ""));
 					decimal newtaxRate = Convert.ToDecimal(grdTrans[cTaxRate.Index, e.RowIndex].Value.ToString());
 					decimal newcostPrice = Convert.ToDecimal(grdTrans[cCostPrice.Index, e.RowIndex].Value.ToString().Replace(" ", ""));
 					if (grdTrans[cIsProduct.Index, e.RowIndex].Value.ToString() == "1") {
 						// The entered price is treated as inclusive before comparing with cost.
 						// Example: 115.00 at 15% gives 100.00 to compare with the cost price.
-						if (newUnitPricee / (1 + (newtaxRate / 100)) < newcostPrice) {
+						if (enteredUnitPrice / (1 + (newtaxRate / 100)) < newcostPrice) {
 							if (UnderCostOptions == ucOptions.prevent | UnderCostOptions == ucOptions.warn) {
 								ShowDefaultUnderCostMessage(grdTrans[cItemCode.Index, e.RowIndex].Value.ToString());
 								if (UnderCostOptions == ucOptions.prevent) {
@@ -156,12 +156,12 @@ namespace Program {
 
 						if (newtaxRate > 0) {
 							if (confShowExcl)
-								grdTrans[cUnitTax.Index, e.RowIndex].Value = ((newUnitPricee * (newtaxRate / 100)).ToString());
+								grdTrans[cUnitTax.Index, e.RowIndex].Value = ((enteredUnitPrice * (newtaxRate / 100)).ToString());
 							else
-								grdTrans[cUnitTax.Index, e.RowIndex].Value = (((newtaxRate / (100 + newtaxRate)) * newUnitPricee).ToString());
+								grdTrans[cUnitTax.Index, e.RowIndex].Value = (((newtaxRate / (100 + newtaxRate)) * enteredUnitPrice).ToString());
 						}
 
-						grdTrans[cUnitPrice.Index, e.RowIndex].Value = FormatToDecimal(newUnitPricee.ToString(), 2);
+						grdTrans[cUnitPrice.Index, e.RowIndex].Value = FormatToDecimal(enteredUnitPrice.ToString(), 2);
 
 						CalcNewRowTotal(e.RowIndex);
 						CalcTotalDue();
