@@ -22,7 +22,7 @@ namespace Program
             {
                 this.Close();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransMain)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransMain)
             {
                 // A recurring cash or account invoice returns to the recurring screens instead of
                 // the normal transaction search. The non-short-circuit & evaluates both sides.
@@ -69,11 +69,11 @@ namespace Program
                 else
                     this.PrepareScreenLayout(FrmMain.ScreenLayout.MainMenu);
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransPayout || (Control)this.TabControl.SelectedTab == (Control)this.TabPage_Deposit)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransPayout || this.TabControl.SelectedTab == this.TabPage_Deposit)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.MainMenu);
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ClientDetails)
+            else if (this.TabControl.SelectedTab == this.TabPage_ClientDetails)
             {
                 // Client details can be opened from the transaction screen or from client search.
                 // Focus is restored to the grid of whichever screen was previous.
@@ -83,7 +83,7 @@ namespace Program
                 else if (this.previousScreenLayout == FrmMain.ScreenLayout.ClientSearch)
                     this.grdClients.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ClientSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_ClientSearch)
             {
                 // A cash invoice can go ahead without a chosen client, so leaving client search
                 // returns to the transaction.
@@ -119,7 +119,7 @@ namespace Program
                     this.FlpMainMenu.Controls[0].Select();
                 }
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ItemDetails)
+            else if (this.TabControl.SelectedTab == this.TabPage_ItemDetails)
             {
                 // If previousScreenLayout is neither TransCommon nor ItemSearch, nothing happens
                 // and the details tab stays open.
@@ -134,7 +134,7 @@ namespace Program
                     this.GrdItemSearch.Focus();
                 }
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ItemSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_ItemSearch)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
                 // The transaction tab is selected explicitly after the layout is prepared, so the
@@ -142,7 +142,7 @@ namespace Program
                 this.TabControl.SelectedTab = this.TabPage_TransMain;
                 this.GrdTrans.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransReturn)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransReturn)
             {
                 // The navigation title is reset to the return type before going back to the search
                 // list.
@@ -152,7 +152,7 @@ namespace Program
                     this.LblNavBar_Title.Text = "Credit Note";
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransSearch);
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransSearch)
             {
                 if (this.transType == FrmMain.TransType.Recurring)
                     this.PrepareScreenLayout(FrmMain.ScreenLayout.MainMenu);
@@ -193,7 +193,7 @@ namespace Program
                 else
                     this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_MainMenu)
+            else if (this.TabControl.SelectedTab == this.TabPage_MainMenu)
             {
                 // Back on the main menu does not navigate. It turns the button into Close and
                 // rebuilds the transaction menu, so the next press closes the form.
@@ -202,13 +202,13 @@ namespace Program
                 this.CreateTransMenu(true);
                 this.BtnNavBar_Next.Visible = true;
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_RecurringTransTypeChoose)
+            else if (this.TabControl.SelectedTab == this.TabPage_RecurringTransTypeChoose)
             {
                 // Leaving the type chooser shows the recurring list again. It is reloaded from the
                 // recurring table, limited to this company, newest first, and at most 200 rows.
                 this.transType = FrmMain.TransType.Recurring;
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransSearch);
-                string recurringQuery = string.Format("SELECT * FROM recurring WHERE TransGroup = 0 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200;", (object)this.companyID);
+                string recurringQuery = string.Format("SELECT * FROM recurring WHERE TransGroup = 0 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200;", this.companyID);
                 // The rows are cleared before loading, so the list is not appended to a stale one.
                 this.GrdTransSearch.Rows.Clear();
                 this.LoadPreviousTransactions(recurringQuery);
@@ -227,7 +227,7 @@ namespace Program
                 }
                 this.TxtTransSearch.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_AddReceipt)
+            else if (this.TabControl.SelectedTab == this.TabPage_AddReceipt)
             {
                 if (this.transType == FrmMain.TransType.CashInvoice)
                 {
@@ -247,22 +247,22 @@ namespace Program
                     this.TxtTransSearch.Focus();
                 }
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransJournal)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransJournal)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.ClientSearch);
                 this.txtClientSearch.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransDetails)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransDetails)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
                 this.GrdTrans.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_Description || (Control)this.TabControl.SelectedTab == (Control)this.TabPage_Password)
+            else if (this.TabControl.SelectedTab == this.TabPage_Description || this.TabControl.SelectedTab == this.TabPage_Password)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
                 this.GrdTrans.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransConfirm)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransConfirm)
             {
                 // This is the same document-type test as for client search: credit invoice,
                 // quotation, proforma, sales order or IBT.
@@ -282,17 +282,17 @@ namespace Program
                     this.TxtTransSearch.Focus();
                 }
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_SelectedTransOptions)
+            else if (this.TabControl.SelectedTab == this.TabPage_SelectedTransOptions)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransSearch);
                 this.TxtTransSearch.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransExport)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransExport)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.SelectedTransOptions);
                 this.BtnTransPrint.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_PrinterOverride)
+            else if (this.TabControl.SelectedTab == this.TabPage_PrinterOverride)
             {
                 // Reached from the options of a found transaction, or from Tools on the current one.
                 if (this.transState == FrmMain.TransState.Search)
@@ -306,12 +306,12 @@ namespace Program
                     this.GrdTrans.Focus();
                 }
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_Discount)
+            else if (this.TabControl.SelectedTab == this.TabPage_Discount)
             {
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.TransCommon);
                 this.GrdTrans.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_EmailTo)
+            else if (this.TabControl.SelectedTab == this.TabPage_EmailTo)
             {
                 // The email screen can be reached from the selected-transaction options or from
                 // the transaction itself. previousScreenLayout decides which one to return to.
@@ -388,7 +388,7 @@ namespace Program
                 this.PrepareScreenLayout(FrmMain.ScreenLayout.ClientInfo);
                 this.TxtClientName.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ItemSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_ItemSearch)
             {
                 // Quantity, cost and VAT are editable when adding. Edit enables cost and VAT only
                 // by permission.
@@ -402,7 +402,7 @@ namespace Program
                 this.previousScreenLayout = FrmMain.ScreenLayout.ItemSearch;
                 this.TxtItemCode.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransSearch)
             {
                 // transState Add tells Back on the type chooser, and the later invoice screen,
                 // that this is a new recurring entry.
@@ -442,7 +442,7 @@ namespace Program
                 this.LoadSelectedClientDetails(this.grdClients.CurrentRow.Index);
                 this.TxtClientName.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ItemSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_ItemSearch)
             {
                 if (this.GrdItemSearch.RowCount <= 0)
                     return;
@@ -456,7 +456,7 @@ namespace Program
                 this.LoadSelectedItemDetails(Convert.ToInt32(this.GrdItemSearch[this.cSearchItemID.Index, this.GrdItemSearch.CurrentRow.Index].EditedFormattedValue.ToString()));
                 this.TxtItemCode.Focus();
             }
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransSearch & this.transType == FrmMain.TransType.Recurring)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransSearch & this.transType == FrmMain.TransType.Recurring)
             {
                 if (this.GrdTransSearch.SelectedRows.Count > 0)
                 {
@@ -503,11 +503,11 @@ namespace Program
             TabPage tabPageClientSearch = this.TabPage_ClientSearch;
             if (selectedTab == tabPageClientSearch)
                 this.RemoveSelectedClient();
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_ItemSearch)
+            else if (this.TabControl.SelectedTab == this.TabPage_ItemSearch)
                 this.RemoveSelectedProduct();
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransSearch & this.transState == FrmMain.TransState.SearchBookmarks)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransSearch & this.transState == FrmMain.TransState.SearchBookmarks)
                 this.RemoveSelectedBookmark();
-            else if ((Control)this.TabControl.SelectedTab == (Control)this.TabPage_TransSearch & this.transType == FrmMain.TransType.Recurring)
+            else if (this.TabControl.SelectedTab == this.TabPage_TransSearch & this.transType == FrmMain.TransType.Recurring)
                 this.RemoveSelectedRecurring();
         }
 

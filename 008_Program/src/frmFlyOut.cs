@@ -459,7 +459,7 @@ namespace Program
                 if (this.mainForm.drMySql.HasRows)
                 {
                     this.mainForm.drMySql.Read();
-                    this.SetPriceOverrideRuleAndValue(this.mainForm.drMySql.GetString("PriceOverrideRule"), (decimal)this.mainForm.drMySql.GetDecimal("PriceOverrideValue"));
+                    this.SetPriceOverrideRuleAndValue(this.mainForm.drMySql.GetString("PriceOverrideRule"), this.mainForm.drMySql.GetDecimal("PriceOverrideValue"));
                 }
                 // The shared reader must be closed before cmmMySql is reused, because the
                 // connection allows only one open reader at a time.

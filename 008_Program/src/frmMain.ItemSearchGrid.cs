@@ -224,7 +224,7 @@ namespace Program
                         // rate/100) and rounding to 2 places. At 15% VAT, 115.00 incl gives 100.00
                         // excl. When not VAT registered, or the rate is 0, the excl price stays
                         // equal to the incl price.
-                        promoPriceExcl = decimal.Round((decimal)(promoPriceIncl / ((decimal)(1M + (vatRate / 100M)))), 2);
+                        promoPriceExcl = decimal.Round(promoPriceIncl / (1M + (vatRate / 100M)), 2);
                     }
                     costPrice = this.drMySql.GetDecimal("CostPrice");
                     // For ibt the cost price is used as both the excl and incl price. The override
@@ -244,14 +244,14 @@ namespace Program
                             // The override price is worked out from the incl selling price with
                             // tax taken out, not from the stored SellingPrice column. It is used
                             // only when it is lower than the normal excl price.
-                            overridePriceExcl = this.GetOverrideUnitPriceExcl(this.drMySql.GetDecimal("SellingPriceIncl") / ((decimal)(1M + (vatRate / 100M))), costPrice);
+                            overridePriceExcl = this.GetOverrideUnitPriceExcl(this.drMySql.GetDecimal("SellingPriceIncl") / (1M + (vatRate / 100M)), costPrice);
                             if (overridePriceExcl < priceExcl)
                             {
                                 priceExcl = overridePriceExcl;
                                 // Rebuilds the incl price from the overridden excl price without
                                 // rounding. For all types but acc_inv it is rounded later by
                                 // RoundOffValue before it is shown.
-                                priceIncl = priceExcl * ((decimal)(1M + (vatRate / 100M)));
+                                priceIncl = priceExcl * (1M + (vatRate / 100M));
                             }
                         }
                         // A promotion price of 0 means the item has no promotion. Otherwise the

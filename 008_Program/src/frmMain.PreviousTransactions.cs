@@ -19,11 +19,11 @@ namespace Program
             // Uses the current row when it has an item code. Otherwise it falls back to the row
             // above, which covers the cursor sitting on the empty new-entry row just after the
             // last item. Row 0 has no row above, so it is never looked back from.
-            if (grdTrans[cItemCode.Index, (int)grdTrans.CurrentRow.Index].EditedFormattedValue.ToString().Length > 0)
-                selRow = (int)grdTrans.CurrentRow.Index; else
-                if ((int)grdTrans.CurrentRow.Index > 0)
-                    if (grdTrans[cItemCode.Index, (int)grdTrans.CurrentRow.Index - 1].EditedFormattedValue.ToString().Length > 0)
-                        selRow = (int)grdTrans.CurrentRow.Index - 1;
+            if (grdTrans[cItemCode.Index, grdTrans.CurrentRow.Index].EditedFormattedValue.ToString().Length > 0)
+                selRow = grdTrans.CurrentRow.Index; else
+                if (grdTrans.CurrentRow.Index > 0)
+                    if (grdTrans[cItemCode.Index, grdTrans.CurrentRow.Index - 1].EditedFormattedValue.ToString().Length > 0)
+                        selRow = grdTrans.CurrentRow.Index - 1;
             if (selRow >= 0)
             {
                 // The previous type is saved before CurrTransType is switched to item_history
@@ -309,7 +309,7 @@ namespace Program
             {
                 // With no text, the newest 200 rows are listed. The TransID >= 0 filter matches
                 // every row of an unsigned ID.
-                if ((int)txtTransSearch.Text.Length == 0)
+                if (txtTransSearch.Text.Length == 0)
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND TransID >= 0 ORDER BY `Date` DESC LIMIT 200", tableName, companyID);
                 else
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND (TransID LIKE '%{2}%' OR `Date` LIKE '%{2}%' OR ClientName LIKE '%{2}%' OR Custom1 LIKE '%{2}%' OR Custom2 LIKE '%{2}%' OR Custom3 LIKE '%{2}%' OR Custom4 LIKE '%{2}%' OR Custom5 LIKE '%{2}%' OR Custom6 LIKE '%{2}%' OR SalesRep LIKE '%{2}%') ORDER BY `Date` DESC LIMIT 200", tableName, companyID, MySqlHelper.EscapeString(txtTransSearch.Text));
@@ -325,7 +325,7 @@ namespace Program
             }
             else if (CurrTransType == transType.bookmark)
             {
-                if ((int)txtTransSearch.Text.Length == 0)
+                if (txtTransSearch.Text.Length == 0)
                     strQuery = string.Format("SELECT * FROM {0} WHERE TransGroup = 0 AND CompanyID = {1} AND TransID >= 0 ORDER BY `Date` DESC LIMIT 200", tableName, companyID);
                 else
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND (TransID LIKE '%{2}%' OR `Date` LIKE '%{2}%' OR Client_SupplierName LIKE '%{2}%' OR Custom1 LIKE '%{2}%' OR Custom2 LIKE '%{2}%' OR Custom3 LIKE '%{2}%' OR Custom4 LIKE '%{2}%' OR Custom5 LIKE '%{2}%' OR Custom6 LIKE '%{2}%' OR SalesRep_User LIKE '%{2}%') ORDER BY `Date` DESC LIMIT 200", tableName, companyID, MySqlHelper.EscapeString(txtTransSearch.Text));
@@ -341,7 +341,7 @@ namespace Program
             {
                 // ibt_return is included here, but LoadPreviousTransactions has a separate
                 // ibt/ibt_return branch that reads ClientName and TotalCost.
-                if ((int)txtTransSearch.Text.Length == 0)
+                if (txtTransSearch.Text.Length == 0)
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} ORDER BY `Date` DESC LIMIT 200", tableName, companyID);
                 else
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND (TransID LIKE '%{2}%' OR `Date` LIKE '%{2}%' OR ClientName LIKE '%{2}%' OR SalesRep LIKE '%{2}%') ORDER BY `Date` DESC LIMIT 200", tableName, companyID, MySqlHelper.EscapeString(txtTransSearch.Text));
@@ -388,7 +388,7 @@ namespace Program
             }
             else if (CurrTransType == transType.payout)
             {
-                if ((int)txtTransSearch.Text.Length == 0)
+                if (txtTransSearch.Text.Length == 0)
                     strQuery = string.Format("SELECT * FROM payouts WHERE CompanyID = {0} AND TransID >= 0 ORDER BY `Date` DESC LIMIT 200", companyID);
                 else
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND (TransID LIKE '%{2}%' OR `Date` LIKE '%{2}%' OR Reason LIKE '%{2}%' OR PaymentMethod LIKE '%{2}%' OR RelatedNo LIKE '%{2}%' OR SalesRep LIKE '%{2}%') ORDER BY `Date` DESC LIMIT 200", tableName, companyID, MySqlHelper.EscapeString(txtTransSearch.Text));
@@ -400,7 +400,7 @@ namespace Program
             {
                 if (CurrTransState == transState.search)
                 {
-                    if ((int)txtTransSearch.Text.Length == 0)
+                    if (txtTransSearch.Text.Length == 0)
                         strQuery = string.Format("SELECT * FROM receipts WHERE IsForAccount = 1 AND CompanyID = {0} ORDER BY `Date` DESC LIMIT 200", companyID);
                     else
                         strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND IsForAccount = 1 AND (TransID LIKE '%{2}%' OR `Date` LIKE '%{2}%' OR ClientName LIKE '%{2}%' OR PaymentMethod LIKE '%{2}%' OR AmountPaid LIKE '%{2}%' OR SalesRep LIKE '%{2}%') ORDER BY `Date` DESC LIMIT 200", tableName, companyID, MySqlHelper.EscapeString(txtTransSearch.Text));
@@ -423,7 +423,7 @@ namespace Program
             }
             else if (CurrTransType == transType.jnl)
             {
-                if ((int)txtTransSearch.Text.Length == 0)
+                if (txtTransSearch.Text.Length == 0)
                     strQuery = string.Format("SELECT * FROM debtor_journals WHERE CompanyID = {0} ORDER BY `Date` DESC LIMIT 200", companyID);
                 else
                     strQuery = string.Format("SELECT * FROM {0} WHERE CompanyID = {1} AND (TransID LIKE '%{2}%' OR `Date` LIKE '%{2}%' OR ClientName LIKE '%{2}%' OR Reason LIKE '%{2}%' OR Amount LIKE '%{2}%' OR SalesRep LIKE '%{2}%') ORDER BY `Date` DESC LIMIT 200", tableName, companyID, MySqlHelper.EscapeString(txtTransSearch.Text));
