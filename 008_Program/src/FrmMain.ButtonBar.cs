@@ -344,9 +344,7 @@ namespace Program
         /// </summary>
         private void BtnAdd_Click(object sender, EventArgs e)
         {
-            Control selectedTab = (Control)this.TabControl.SelectedTab;
-            TabPage tabPageClientSearch = this.TabPage_ClientSearch;
-            if (selectedTab == tabPageClientSearch)
+            if (this.TabControl.SelectedTab == this.TabPage_ClientSearch)
             {
                 // Only cash invoices and quotations may offer walk-in clients. The add flags
                 // decide whether the type choice is shown or fixed.
@@ -413,9 +411,7 @@ namespace Program
 
         private void BtnEdit_Click(object sender, EventArgs e)
         {
-            Control selectedTab = (Control)this.TabControl.SelectedTab;
-            TabPage tabPageClientSearch = this.TabPage_ClientSearch;
-            if (selectedTab == tabPageClientSearch)
+            if (this.TabControl.SelectedTab == this.TabPage_ClientSearch)
             {
                 // Editing needs at least one row. An empty grid leaves the screen unchanged.
                 if (this.grdClients.RowCount <= 0)
@@ -499,9 +495,7 @@ namespace Program
 
         private void BtnRemove_Click(object sender, EventArgs e)
         {
-            Control selectedTab = (Control)this.TabControl.SelectedTab;
-            TabPage tabPageClientSearch = this.TabPage_ClientSearch;
-            if (selectedTab == tabPageClientSearch)
+            if (this.TabControl.SelectedTab == this.TabPage_ClientSearch)
                 this.RemoveSelectedClient();
             else if (this.TabControl.SelectedTab == this.TabPage_ItemSearch)
                 this.RemoveSelectedProduct();
