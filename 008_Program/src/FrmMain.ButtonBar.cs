@@ -420,7 +420,7 @@ namespace Program
                 this.TlpClientType.Visible = false;
                 // The walk-in filter reuses the owing option, which is told apart by its caption
                 // "Walk-Ins", so the caption must match exactly.
-                if (this.OptClientSearch_ClientsOwing_OrWalkins.Checked & this.OptClientSearch_ClientsOwing_OrWalkins.Text == "Walk-Ins")
+                if (this.OptClientSearch_ClientsOwing_OrWalkins.Checked & this.OptClientSearch_ClientsOwing_OrWalkins.Text == strWalkIns)
                 {
                     this.OptWalkIn.Checked = true;
                     this.TlpClientDetailsExt.Visible = false;

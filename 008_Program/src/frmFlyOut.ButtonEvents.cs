@@ -142,7 +142,7 @@ namespace Program
                                     mainForm.lblSubTotal.Visible = false;
                                     mainForm.lblTotVAT_Label.Visible = false;
                                     mainForm.lblTotVat.Visible = false;
-                                    mainForm.lblTotal_Label.Text = "Change:";
+                                    mainForm.lblTotal_Label.Text = frmMain.TotDueLabel_Change;
                                     mainForm.lblTotal.Text = (TotPaid - refund).ToString();
                                 }
                             }

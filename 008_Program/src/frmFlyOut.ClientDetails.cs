@@ -679,7 +679,7 @@ namespace Program
                             mainForm.lblSubTotal.Visible = false;
                             mainForm.lblTotVAT_Label.Visible = false;
                             mainForm.lblTotVat.Visible = false;
-                            mainForm.lblTotal_Label.Text = "Change:";
+                            mainForm.lblTotal_Label.Text = frmMain.TotDueLabel_Change;
                             mainForm.lblTotal.Text = Diff.ToString();
                         }
                         else
