@@ -446,8 +446,7 @@ namespace Program {
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
-            // WParam 13 is the Enter key.
-            if (msg.WParam.ToInt32() == 13 && this.GrdTrans.ContainsFocus) {
+            if (msg.WParam.ToInt32() == (int)Keys.Enter && this.GrdTrans.ContainsFocus) {
                 if(GrdTrans.CurrentCell.ColumnIndex != this.cItemCode.Index) {
                     // Enter on the quantity goes on to the discount cell of its line, after the grid's
                     // own move down, and on the last line to a fresh one (done directly: Mono's SendKeys
