@@ -76,19 +76,19 @@ namespace Program
                 string transTypeToBeSent = transTypeRecurring.Replace("_", " ");
                 string subject = transTypeToBeSent + " #" + selTransID + " from " + companyName;
                 string msgBody = "Hi,\nThank you for your business.\nPlease find the attached " + transTypeToBeSent + " with this email in PDF format.\nWe recommend to download Adobe Reader if you have any trouble opening this " + transTypeToBeSent + ".";
-                mm = new MailMessage(confEmailAddress, recipient, subject, msgBody)
+                mailMessage = new MailMessage(confEmailAddress, recipient, subject, msgBody)
                 {
                     BodyEncoding = System.Text.Encoding.UTF8
                 };
 
                 // Create an attachment and specify the path to where the PDF file has been saved.
                 Attachment fileAttach = new Attachment(savedPDFFile);
-                mm.Attachments.Add(fileAttach);
+                mailMessage.Attachments.Add(fileAttach);
 
                 // The send is asynchronous: this method returns before delivery. Delivery failures
                 // surface in SendCompletedCallback, not in the catch below, which only records
                 // errors raised up to this point.
-                smtpClient.SendAsync(mm, subject);
+                smtpClient.SendAsync(mailMessage, subject);
 
                 Cursor = Cursors.Default;
             }

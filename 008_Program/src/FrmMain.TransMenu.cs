@@ -223,7 +223,7 @@ namespace Program
             // The message is disposed after the outcome is logged, on success and on failure
             // alike. This releases the attachment, and with it the exported PDF file, which stays
             // locked until then.
-            mm.Dispose();
+            mailMessage.Dispose();
         }
         private void SendEmail(bool IsOriginal)
         {
@@ -272,21 +272,21 @@ namespace Program
                     client.EnableSsl = true;
                 }
 
-                // mm is a field, not a local, so the completion callback can dispose the same
+                // mailMessage is a field, not a local, so the completion callback can dispose the same
                 // message once the send has finished.
-                message = mm = new MailMessage(confEmailAddress, TxtEmailTo.Text, TxtEmailSubject.Text, TxtEmailMessage.Text);
-                mm.BodyEncoding = System.Text.Encoding.UTF8;
+                message = mailMessage = new MailMessage(confEmailAddress, TxtEmailTo.Text, TxtEmailSubject.Text, TxtEmailMessage.Text);
+                mailMessage.BodyEncoding = System.Text.Encoding.UTF8;
 
                 Attachment attachment = new Attachment(expFilePath);
-                mm.Attachments.Add(attachment);
+                mailMessage.Attachments.Add(attachment);
 
                 // Only one CC entry is added. Text that is not a valid address throws, and the
                 // catch below reports and logs that.
-                if (TxtEmailCC.Text.Length > 0) mm.CC.Add(TxtEmailCC.Text);
+                if (TxtEmailCC.Text.Length > 0) mailMessage.CC.Add(TxtEmailCC.Text);
 
                 // The send runs in the background and the result arrives in SendCompletedCallback.
                 // The subject is passed as the user state token.
-                client.SendAsync(mm, TxtEmailSubject.Text);
+                client.SendAsync(mailMessage, TxtEmailSubject.Text);
 
                 ShowNotification("Sending Mail...", string.Format("Sending {0} #{1} to {2}", transName, selTransID, TxtEmailTo.Text), NotificationColor.Blue);
 

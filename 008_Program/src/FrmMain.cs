@@ -128,7 +128,7 @@ namespace Program
         /// <summary>
         /// Mail message for emailing a document; null until one is built.
         /// </summary>
-        System.Net.Mail.MailMessage mm = null;
+        System.Net.Mail.MailMessage mailMessage = null;
 
         #endregion
 

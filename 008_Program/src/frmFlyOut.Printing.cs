@@ -577,10 +577,10 @@ namespace Program
                 }
             }
 
-            // mm is a field, not a local. It is disposed here, after the asynchronous send reports
+            // mailMessage is a field, not a local. It is disposed here, after the asynchronous send reports
             // back, and this releases the attachment's hold on the exported PDF. A new send
-            // started before this callback runs would replace mm first.
-            mm.Dispose();
+            // started before this callback runs would replace mailMessage first.
+            mailMessage.Dispose();
         }
 
         private void SendEmail(bool IsOriginal)
@@ -638,18 +638,18 @@ namespace Program
                 // The recipient field goes straight into the MailMessage constructor, which
                 // accepts a comma-separated list. CC is added only when the field is non-empty,
                 // because adding an empty address throws.
-                mm = new MailMessage(mainForm.confEmailAddress, txtFlyOutEmailTo.Text, txtFlyOutEmailSubject.Text, txtFlyOutEmailMessage.Text);
-                mm.BodyEncoding = System.Text.Encoding.UTF8;
+                mailMessage = new MailMessage(mainForm.confEmailAddress, txtFlyOutEmailTo.Text, txtFlyOutEmailSubject.Text, txtFlyOutEmailMessage.Text);
+                mailMessage.BodyEncoding = System.Text.Encoding.UTF8;
                 // The attachment opens the file just exported under the same path, so the export
                 // must finish before this line.
                 Attachment att = new Attachment(exportPath);
-                mm.Attachments.Add(att);
+                mailMessage.Attachments.Add(att);
                 if (txtFlyOutEmailCC.Text.Length > 0)
-                    mm.CC.Add(txtFlyOutEmailCC.Text);
+                    mailMessage.CC.Add(txtFlyOutEmailCC.Text);
                 // SendAsync returns at once; the outcome arrives in SendCompletedCallback, with
                 // the subject text passed as the user state that the callback casts back to a
                 // string.
-                smtp.SendAsync(mm, txtFlyOutEmailSubject.Text);
+                smtp.SendAsync(mailMessage, txtFlyOutEmailSubject.Text);
 
                 this.Hide();
                 mainForm.ShowNotification("Sending Mail...", ("Sending " + (transType

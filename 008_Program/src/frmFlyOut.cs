@@ -17,7 +17,7 @@ namespace Program
         internal const string useDefaultPrinterString = "use default printer";
 
         public AForge.Video.DirectShow.VideoCaptureDevice videoSource;
-        private MailMessage mm;
+        private MailMessage mailMessage;
 
         public int selTransID;
         public int selTransClientID;
