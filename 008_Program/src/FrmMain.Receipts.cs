@@ -507,45 +507,45 @@ namespace Program
         /// </summary>
         private int AddReceipt(int salesID, Decimal amount, string paymentMethod, string transNumberPaid)
         {
-            StringBuilder sb = new StringBuilder();
-            StringBuilder sb2 = new StringBuilder();
+            StringBuilder receiptFields = new StringBuilder();
+            StringBuilder batchSql = new StringBuilder();
             // The next number is the company's highest receipt TransID plus one, or 1 when it has
             // none; it runs inside the caller's transaction.
             cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM receipts WHERE IsForAccount = 1 AND CompanyID = " + companyID;
             int nextReceiptID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
-            sb.AppendFormat("CompanyID = '{0}', ", companyID);
-            sb.AppendFormat("TransID = '{0}', ", nextReceiptID);
-            sb.AppendFormat("SalesID = '{0}', ", salesID);
-            sb.AppendFormat("ClientID = '{0}', ", clientID_Receipt);
-            sb.AppendFormat("MainClientID = '{0}', ", mainClientID_Receipt);
-            sb.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-            sb.AppendFormat("ClientNumber = '{0}', ", MySqlHelper.EscapeString(Convert.ToString(clientNumber_Receipt)));
-            sb.AppendFormat("ClientName = '{0}', ", MySqlHelper.EscapeString(Convert.ToString(clientName_Receipt)));
+            receiptFields.AppendFormat("CompanyID = '{0}', ", companyID);
+            receiptFields.AppendFormat("TransID = '{0}', ", nextReceiptID);
+            receiptFields.AppendFormat("SalesID = '{0}', ", salesID);
+            receiptFields.AppendFormat("ClientID = '{0}', ", clientID_Receipt);
+            receiptFields.AppendFormat("MainClientID = '{0}', ", mainClientID_Receipt);
+            receiptFields.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            receiptFields.AppendFormat("ClientNumber = '{0}', ", MySqlHelper.EscapeString(Convert.ToString(clientNumber_Receipt)));
+            receiptFields.AppendFormat("ClientName = '{0}', ", MySqlHelper.EscapeString(Convert.ToString(clientName_Receipt)));
             // Amount is written unquoted using the current culture's ToString, so a culture with a
             // comma decimal separator would change the SQL.
-            sb.AppendFormat("AmountPaid = {0}, ", amount.ToString());
-            sb.AppendFormat("PaymentMethod = '{0}', ", MySqlHelper.EscapeString(paymentMethod ?? string.Empty));
-            sb.AppendFormat("TransNumbersPaid = '{0}', ", MySqlHelper.EscapeString(transNumberPaid ?? string.Empty));
-            sb.Append("IsForAccount = 1, ");
+            receiptFields.AppendFormat("AmountPaid = {0}, ", amount.ToString());
+            receiptFields.AppendFormat("PaymentMethod = '{0}', ", MySqlHelper.EscapeString(paymentMethod ?? string.Empty));
+            receiptFields.AppendFormat("TransNumbersPaid = '{0}', ", MySqlHelper.EscapeString(transNumberPaid ?? string.Empty));
+            receiptFields.Append("IsForAccount = 1, ");
 
             // A payment method named discount (any case) marks the receipt as a discount and gives
             // it a fixed statement note.
             if (string.Compare(paymentMethod, "discount", true) == 0)
-                sb.Append("IsForDiscount = 1, ");
+                receiptFields.Append("IsForDiscount = 1, ");
 
             // The sales rep is recorded only in multi-user mode.
-            sb.AppendFormat("SalesRep = '{0}', ", MySqlHelper.EscapeString((isMultiUser == true ? currentUserName : string.Empty) ?? string.Empty));
+            receiptFields.AppendFormat("SalesRep = '{0}', ", MySqlHelper.EscapeString((isMultiUser == true ? currentUserName : string.Empty) ?? string.Empty));
 
             if (string.Compare(paymentMethod, "discount", true) == 0)
-                sb.Append("StatementNote = 'RCPT - Discount'");
+                receiptFields.Append("StatementNote = 'RCPT - Discount'");
             else
-                sb.AppendFormat("StatementNote = 'RCPT - {0}'", MySqlHelper.EscapeString(txtReceiptStatementNote.Text));
+                receiptFields.AppendFormat("StatementNote = 'RCPT - {0}'", MySqlHelper.EscapeString(txtReceiptStatementNote.Text));
 
-            sb2.AppendFormat("INSERT INTO receipts SET {0};\r\n", sb.ToString());
-            sb2.AppendFormat("UPDATE clients SET TotalDue = TotalDue - {0}, LastAccountTransDate = NOW(), LastReceiptDate = NOW() , LastAccountTransDate = NOW(), LastReceiptDate = NOW() WHERE ClientID = {1} AND CompanyID = {2};\r\n", amount.ToString(), clientID_Receipt, companyID);
+            batchSql.AppendFormat("INSERT INTO receipts SET {0};\r\n", receiptFields.ToString());
+            batchSql.AppendFormat("UPDATE clients SET TotalDue = TotalDue - {0}, LastAccountTransDate = NOW(), LastReceiptDate = NOW() , LastAccountTransDate = NOW(), LastReceiptDate = NOW() WHERE ClientID = {1} AND CompanyID = {2};\r\n", amount.ToString(), clientID_Receipt, companyID);
 
-            cmmMySql.CommandText = sb2.ToString();
+            cmmMySql.CommandText = batchSql.ToString();
             cmmMySql.ExecuteNonQuery();
 
             return nextReceiptID;

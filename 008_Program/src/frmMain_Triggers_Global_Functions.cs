@@ -38,7 +38,7 @@ namespace Program
             StringBuilder columns = new StringBuilder();
             StringBuilder sql = new StringBuilder();
             StringBuilder values = new StringBuilder();
-            StringBuilder sqll = new StringBuilder();
+            StringBuilder itemsSql = new StringBuilder();
 
 
             cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM credit_notes WHERE CompanyID = " + companyID;
@@ -83,32 +83,32 @@ namespace Program
                 {
                     if (Convert.ToDecimal(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].EditedFormattedValue) != 0)
                     {
-                        sqll.AppendFormat("INSERT INTO credit_notes_items SET RelatedID = '{0}', ", transID.ToString());
-                        sqll.AppendFormat("CompanyID = '{0}', ", companyID);
-                        sqll.AppendFormat("ClientID = '{0}', ", clientID_Credit);
-                        sqll.AppendFormat("ProductID = '{0}', ", this.grdTransReturn[cTransReturnProductID.Index, r.Index].Value.ToString());
-                        sqll.AppendFormat("SalesRep = '{0}', ", isMultiUser ? currentUserName : string.Empty);
-                        sqll.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                        sqll.AppendFormat("IsProduct = {0}, ", this.grdTransReturn[cTransReturnIsProduct.Index, r.Index].Value.ToString());
-                        sqll.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnProductCode.Index, r.Index].Value.ToString()));
-                        sqll.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnDescription.Index, r.Index].Value.ToString()));
-                        sqll.AppendFormat("Qty = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value));
-                        sqll.AppendFormat("QtyAvailable = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyAvailable.Index, r.Index].Value));
-                        sqll.AppendFormat("TotalCost = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnCostPrice.Index, r.Index].Value.ToString().Replace(" ", "")) * Convert.ToDecimal(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value)).ToString().Replace(" ", ""));
+                        itemsSql.AppendFormat("INSERT INTO credit_notes_items SET RelatedID = '{0}', ", transID.ToString());
+                        itemsSql.AppendFormat("CompanyID = '{0}', ", companyID);
+                        itemsSql.AppendFormat("ClientID = '{0}', ", clientID_Credit);
+                        itemsSql.AppendFormat("ProductID = '{0}', ", this.grdTransReturn[cTransReturnProductID.Index, r.Index].Value.ToString());
+                        itemsSql.AppendFormat("SalesRep = '{0}', ", isMultiUser ? currentUserName : string.Empty);
+                        itemsSql.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        itemsSql.AppendFormat("IsProduct = {0}, ", this.grdTransReturn[cTransReturnIsProduct.Index, r.Index].Value.ToString());
+                        itemsSql.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnProductCode.Index, r.Index].Value.ToString()));
+                        itemsSql.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnDescription.Index, r.Index].Value.ToString()));
+                        itemsSql.AppendFormat("Qty = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value));
+                        itemsSql.AppendFormat("QtyAvailable = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyAvailable.Index, r.Index].Value));
+                        itemsSql.AppendFormat("TotalCost = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnCostPrice.Index, r.Index].Value.ToString().Replace(" ", "")) * Convert.ToDecimal(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value)).ToString().Replace(" ", ""));
                         if (confShowExcl)
                         {
-                            sqll.AppendFormat("TotalSellingExcl = {0}, ", this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", ""));
-                            sqll.AppendFormat("TotalSellingIncl = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", "")) + Convert.ToDecimal(this.grdTransReturn[cTransReturnTotalTax.Index, r.Index].Value.ToString().Replace(" ", ""))).ToString());
+                            itemsSql.AppendFormat("TotalSellingExcl = {0}, ", this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", ""));
+                            itemsSql.AppendFormat("TotalSellingIncl = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", "")) + Convert.ToDecimal(this.grdTransReturn[cTransReturnTotalTax.Index, r.Index].Value.ToString().Replace(" ", ""))).ToString());
                         }
                         else
                         {
-                            sqll.AppendFormat("TotalSellingExcl = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", "")) - Convert.ToDecimal(this.grdTransReturn[cTransReturnTotalTax.Index, r.Index].Value.ToString().Replace(" ", ""))).ToString());
-                            sqll.AppendFormat("TotalSellingIncl = {0}, ", this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", ""));
+                            itemsSql.AppendFormat("TotalSellingExcl = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", "")) - Convert.ToDecimal(this.grdTransReturn[cTransReturnTotalTax.Index, r.Index].Value.ToString().Replace(" ", ""))).ToString());
+                            itemsSql.AppendFormat("TotalSellingIncl = {0}, ", this.grdTransReturn[cTransReturnTotal.Index, r.Index].Value.ToString().Replace(" ", ""));
                         }
 
-                        sqll.AppendFormat("IsOnPromotion = {0}, ", this.grdTransReturn[cTransReturnIsOnPromotion.Index, r.Index].Value.ToString());
-                        sqll.AppendFormat("TotalVAT = {0}, ", this.grdTransReturn[cTransReturnTotalTax.Index, r.Index].Value.ToString().Replace(" ", ""));
-                        sqll.AppendFormat("Reason = '{0}';\r\n", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnReason.Index, r.Index].EditedFormattedValue.ToString()));
+                        itemsSql.AppendFormat("IsOnPromotion = {0}, ", this.grdTransReturn[cTransReturnIsOnPromotion.Index, r.Index].Value.ToString());
+                        itemsSql.AppendFormat("TotalVAT = {0}, ", this.grdTransReturn[cTransReturnTotalTax.Index, r.Index].Value.ToString().Replace(" ", ""));
+                        itemsSql.AppendFormat("Reason = '{0}';\r\n", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnReason.Index, r.Index].EditedFormattedValue.ToString()));
 
                         //update product stocks
                         if (this.grdTransReturn[cTransReturnIsProduct.Index, r.Index].Value.ToString() == "1")
@@ -167,7 +167,7 @@ namespace Program
                     }
                 }
 
-                cmmMySql.CommandText = sqll.ToString();
+                cmmMySql.CommandText = itemsSql.ToString();
                 cmmMySql.ExecuteNonQuery();
 
                 trans.Commit();
@@ -204,7 +204,7 @@ namespace Program
                 this.Cursor = Cursors.Default;
                 columns.Clear();
                 values.Clear();
-                sqll.Clear();
+                itemsSql.Clear();
                 sql.Clear();
                 linkedItems.Clear();
             }
@@ -223,7 +223,7 @@ namespace Program
             StringBuilder columns = new StringBuilder();
             StringBuilder sql = new StringBuilder();
             StringBuilder values = new StringBuilder();
-            StringBuilder sqll = new StringBuilder();
+            StringBuilder itemsSql = new StringBuilder();
 
 
             cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM ibt_returns WHERE CompanyID = " + companyID;
@@ -266,19 +266,19 @@ namespace Program
                 {
                     if (Convert.ToDecimal(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].EditedFormattedValue) != 0)
                     {
-                        sqll.AppendFormat("INSERT INTO ibt_returns_items SET RelatedID = '{0}', ", transID.ToString());
-                        sqll.AppendFormat("CompanyID = '{0}', ", companyID);
-                        sqll.AppendFormat("ClientID = '{0}', ", clientID_Credit);
-                        sqll.AppendFormat("ProductID = '{0}', ", this.grdTransReturn[cTransReturnProductID.Index, r.Index].Value.ToString());
-                        sqll.AppendFormat("SalesRep = '{0}', ", isMultiUser ? currentUserName : string.Empty);
-                        sqll.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                        sqll.AppendFormat("IsProduct = {0}, ", this.grdTransReturn[cTransReturnIsProduct.Index, r.Index].Value.ToString());
-                        sqll.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnProductCode.Index, r.Index].Value.ToString()));
-                        sqll.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnDescription.Index, r.Index].Value.ToString()));
-                        sqll.AppendFormat("Qty = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value));
-                        sqll.AppendFormat("QtyAvailable = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyAvailable.Index, r.Index].Value));
-                        sqll.AppendFormat("TotalCost = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnCostPrice.Index, r.Index].Value.ToString().Replace(" ", "")) * Convert.ToDecimal(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value)).ToString().Replace(" ", ""));
-                        sqll.AppendFormat("Reason = '{0}';\r\n", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnReason.Index, r.Index].EditedFormattedValue.ToString()));
+                        itemsSql.AppendFormat("INSERT INTO ibt_returns_items SET RelatedID = '{0}', ", transID.ToString());
+                        itemsSql.AppendFormat("CompanyID = '{0}', ", companyID);
+                        itemsSql.AppendFormat("ClientID = '{0}', ", clientID_Credit);
+                        itemsSql.AppendFormat("ProductID = '{0}', ", this.grdTransReturn[cTransReturnProductID.Index, r.Index].Value.ToString());
+                        itemsSql.AppendFormat("SalesRep = '{0}', ", isMultiUser ? currentUserName : string.Empty);
+                        itemsSql.AppendFormat("Date = '{0}', ", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                        itemsSql.AppendFormat("IsProduct = {0}, ", this.grdTransReturn[cTransReturnIsProduct.Index, r.Index].Value.ToString());
+                        itemsSql.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnProductCode.Index, r.Index].Value.ToString()));
+                        itemsSql.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnDescription.Index, r.Index].Value.ToString()));
+                        itemsSql.AppendFormat("Qty = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value));
+                        itemsSql.AppendFormat("QtyAvailable = {0}, ", ToSqlNumber(this.grdTransReturn[cTransReturnQtyAvailable.Index, r.Index].Value));
+                        itemsSql.AppendFormat("TotalCost = {0}, ", (Convert.ToDecimal(this.grdTransReturn[cTransReturnCostPrice.Index, r.Index].Value.ToString().Replace(" ", "")) * Convert.ToDecimal(this.grdTransReturn[cTransReturnQtyToReturn.Index, r.Index].Value)).ToString().Replace(" ", ""));
+                        itemsSql.AppendFormat("Reason = '{0}';\r\n", MySqlHelper.EscapeString(this.grdTransReturn[cTransReturnReason.Index, r.Index].EditedFormattedValue.ToString()));
 
                         //update product stocks
                         if (this.grdTransReturn[cTransReturnIsProduct.Index, r.Index].Value.ToString() == "1")
@@ -337,7 +337,7 @@ namespace Program
                     }
                 }
 
-                cmmMySql.CommandText = sqll.ToString();
+                cmmMySql.CommandText = itemsSql.ToString();
                 cmmMySql.ExecuteNonQuery();
 
                 trans.Commit();
@@ -374,7 +374,7 @@ namespace Program
                 this.Cursor = Cursors.Default;
                 columns.Clear();
                 values.Clear();
-                sqll.Clear();
+                itemsSql.Clear();
                 sql.Clear();
                 linkedItems.Clear();
             }
