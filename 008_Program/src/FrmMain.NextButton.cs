@@ -757,11 +757,11 @@ namespace Program
 
                         //Check if any transactions were selected
                         int SelectedCount = 0;
-                        foreach (DataGridViewRow Rw in this.GrdTransSearch.Rows)
+                        foreach (DataGridViewRow row in this.GrdTransSearch.Rows)
                         {
                             // Rows are counted by the edited value of their check cell, so a box
                             // ticked but not yet committed still counts.
-                            if ((bool)GrdTransSearch[cTransSearchCheck.Index, Rw.Index].EditedFormattedValue)
+                            if ((bool)GrdTransSearch[cTransSearchCheck.Index, row.Index].EditedFormattedValue)
                             {
                                 SelectedCount++;
                             }

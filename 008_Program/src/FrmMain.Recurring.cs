@@ -678,11 +678,11 @@ namespace Program
 
                 GetPrintSettingsForTransType(transType, out reportToPrint, out fromCommandSection, out fromTransTable, out afterTransCollection);
 
-                foreach (string at in afterTransCollection)
+                foreach (string afterTransSetting in afterTransCollection)
                 {
                     // Each configured after-save setting name is parsed without regard to case;
                     // text that does not parse leaves afterTrans at its default value.
-                    Enum.TryParse(at, true, out afterTrans);
+                    Enum.TryParse(afterTransSetting, true, out afterTrans);
                     DoAfterRecurringAction(transType, afterTrans, lastInsertID, clientID);
                 }   
             }

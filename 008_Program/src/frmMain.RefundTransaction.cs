@@ -415,23 +415,23 @@ namespace Program
 
                         if (hasRows)
                         {
-                            foreach (DataRow dr2 in linkedItems.Rows)
+                            foreach (DataRow linkedRow in linkedItems.Rows)
                             {
-                                cmmMySql.CommandText = string.Format("UPDATE products SET QtyAvailable = QtyAvailable + {0} WHERE CompanyID = {1} AND ProductID = {2}", (decimal)dr2["QtyToLink"], companyID, (string)dr2["LinkedItemID"]);
+                                cmmMySql.CommandText = string.Format("UPDATE products SET QtyAvailable = QtyAvailable + {0} WHERE CompanyID = {1} AND ProductID = {2}", (decimal)linkedRow["QtyToLink"], companyID, (string)linkedRow["LinkedItemID"]);
                                 cmmMySql.ExecuteNonQuery();
 
                                 sbLinkedStockMaintenanceQuery.Append("INSERT INTO item_maintenance SET ");
-                                sbLinkedStockMaintenanceQuery.AppendFormat("ProductID = '{0}', ", (string)dr2["LinkedItemID"]);
+                                sbLinkedStockMaintenanceQuery.AppendFormat("ProductID = '{0}', ", (string)linkedRow["LinkedItemID"]);
                                 sbLinkedStockMaintenanceQuery.AppendFormat("ProductCode = @LinkedProductCode{0}, ", linkedParamIndex);
-                                cmmMySql.Parameters.AddWithValue("@LinkedProductCode" + linkedParamIndex, (string)dr2["ProductCode"]);
+                                cmmMySql.Parameters.AddWithValue("@LinkedProductCode" + linkedParamIndex, (string)linkedRow["ProductCode"]);
                                 sbLinkedStockMaintenanceQuery.AppendFormat("Description = @LinkedDescription{0}, ", linkedParamIndex);
-                                cmmMySql.Parameters.AddWithValue("@LinkedDescription" + linkedParamIndex, (string)dr2["Description"]);
-                                sbLinkedStockMaintenanceQuery.AppendFormat("CostPrice = {0}, ", (string)dr2["CostPrice"]);
-                                sbLinkedStockMaintenanceQuery.AppendFormat("SellingPrice = {0}, ", (string)dr2["SellingPrice"]);
-                                sbLinkedStockMaintenanceQuery.AppendFormat("SellingPriceIncl = {0}, ", (string)dr2["SellingPriceIncl"]);
-                                sbLinkedStockMaintenanceQuery.AppendFormat("QtyAvailable = {0}, ", (decimal)dr2["QtyAvailable"]);
-                                sbLinkedStockMaintenanceQuery.AppendFormat("QtyFound = {0}, ", ((decimal)dr2["QtyAvailable"] + (decimal)dr2["QtyToLink"]));
-                                sbLinkedStockMaintenanceQuery.AppendFormat("IsProduct = {0}, ", (string)dr2["IsProduct"]);
+                                cmmMySql.Parameters.AddWithValue("@LinkedDescription" + linkedParamIndex, (string)linkedRow["Description"]);
+                                sbLinkedStockMaintenanceQuery.AppendFormat("CostPrice = {0}, ", (string)linkedRow["CostPrice"]);
+                                sbLinkedStockMaintenanceQuery.AppendFormat("SellingPrice = {0}, ", (string)linkedRow["SellingPrice"]);
+                                sbLinkedStockMaintenanceQuery.AppendFormat("SellingPriceIncl = {0}, ", (string)linkedRow["SellingPriceIncl"]);
+                                sbLinkedStockMaintenanceQuery.AppendFormat("QtyAvailable = {0}, ", (decimal)linkedRow["QtyAvailable"]);
+                                sbLinkedStockMaintenanceQuery.AppendFormat("QtyFound = {0}, ", ((decimal)linkedRow["QtyAvailable"] + (decimal)linkedRow["QtyToLink"]));
+                                sbLinkedStockMaintenanceQuery.AppendFormat("IsProduct = {0}, ", (string)linkedRow["IsProduct"]);
                                 sbLinkedStockMaintenanceQuery.AppendFormat("CompanyID = '{0}', ", companyID);
                                 sbLinkedStockMaintenanceQuery.Append("Reason = 'Linked Item - Cash Refund', ");
                                 sbLinkedStockMaintenanceQuery.AppendFormat("Note = '{0}', ", transID);

@@ -136,21 +136,21 @@ namespace Program
                         //update stock
                         if (hasRows)
                         {
-                            foreach (DataRow rr in linkedItems.Rows)
+                            foreach (DataRow linkedRow in linkedItems.Rows)
                             {
-                                cmmMySql.CommandText = string.Format("UPDATE products SET QtyAvailable = QtyAvailable + {0} WHERE CompanyID = {1} AND ProductID = {2}", (decimal)rr["QtyToLink"], this.companyID, (string)rr["LinkedItemID"]);
+                                cmmMySql.CommandText = string.Format("UPDATE products SET QtyAvailable = QtyAvailable + {0} WHERE CompanyID = {1} AND ProductID = {2}", (decimal)linkedRow["QtyToLink"], this.companyID, (string)linkedRow["LinkedItemID"]);
                                 cmmMySql.ExecuteNonQuery();
 
                                 sql.Append("INSERT INTO item_maintenance SET ");
-                                sql.AppendFormat("ProductID = '{0}', ", (string)rr["LinkedItemID"]);
-                                sql.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString((string)rr["ProductCode"]));
-                                sql.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString((string)rr["Description"]));
-                                sql.AppendFormat("CostPrice = {0}, ", (string)rr["CostPrice"]);
-                                sql.AppendFormat("SellingPrice = {0}, ", (string)rr["SellingPrice"]);
-                                sql.AppendFormat("SellingPriceIncl = {0}, ", (string)rr["SellingPriceIncl"]);
-                                sql.AppendFormat("QtyAvailable = {0}, ", (decimal)rr["QtyAvailable"]);
-                                sql.AppendFormat("QtyFound = {0}, ", (decimal)rr["QtyAvailable"] + (decimal)rr["QtyToLink"]);
-                                sql.AppendFormat("IsProduct = {0}, ", (string)rr["IsProduct"]);
+                                sql.AppendFormat("ProductID = '{0}', ", (string)linkedRow["LinkedItemID"]);
+                                sql.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString((string)linkedRow["ProductCode"]));
+                                sql.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString((string)linkedRow["Description"]));
+                                sql.AppendFormat("CostPrice = {0}, ", (string)linkedRow["CostPrice"]);
+                                sql.AppendFormat("SellingPrice = {0}, ", (string)linkedRow["SellingPrice"]);
+                                sql.AppendFormat("SellingPriceIncl = {0}, ", (string)linkedRow["SellingPriceIncl"]);
+                                sql.AppendFormat("QtyAvailable = {0}, ", (decimal)linkedRow["QtyAvailable"]);
+                                sql.AppendFormat("QtyFound = {0}, ", (decimal)linkedRow["QtyAvailable"] + (decimal)linkedRow["QtyToLink"]);
+                                sql.AppendFormat("IsProduct = {0}, ", (string)linkedRow["IsProduct"]);
                                 sql.AppendFormat("CompanyID = '{0}', ", this.companyID);
                                 sql.Append("Reason = 'Linked Item - Credit Note', ");
                                 sql.AppendFormat("Note = '{0}', ", transID.ToString());
@@ -306,21 +306,21 @@ namespace Program
                         //update stock
                         if (hasRows)
                         {
-                            foreach (DataRow rr in linkedItems.Rows)
+                            foreach (DataRow linkedRow in linkedItems.Rows)
                             {
-                                cmmMySql.CommandText = string.Format("UPDATE products SET QtyAvailable = QtyAvailable + {0} WHERE CompanyID = {1} AND ProductID = {2}", (decimal)rr["QtyToLink"], this.companyID, (string)rr["LinkedItemID"]);
+                                cmmMySql.CommandText = string.Format("UPDATE products SET QtyAvailable = QtyAvailable + {0} WHERE CompanyID = {1} AND ProductID = {2}", (decimal)linkedRow["QtyToLink"], this.companyID, (string)linkedRow["LinkedItemID"]);
                                 cmmMySql.ExecuteNonQuery();
 
                                 sql.Append("INSERT INTO item_maintenance SET ");
-                                sql.AppendFormat("ProductID = '{0}', ", (string)rr["LinkedItemID"]);
-                                sql.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString((string)rr["ProductCode"]));
-                                sql.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString((string)rr["Description"]));
-                                sql.AppendFormat("CostPrice = {0}, ", (string)rr["CostPrice"]);
-                                sql.AppendFormat("SellingPrice = {0}, ", (string)rr["SellingPrice"]);
-                                sql.AppendFormat("SellingPriceIncl = {0}, ", (string)rr["SellingPriceIncl"]);
-                                sql.AppendFormat("QtyAvailable = {0}, ", (decimal)rr["QtyAvailable"]);
-                                sql.AppendFormat("QtyFound = {0}, ", (decimal)rr["QtyAvailable"] + (decimal)rr["QtyToLink"]);
-                                sql.AppendFormat("IsProduct = {0}, ", (string)rr["IsProduct"]);
+                                sql.AppendFormat("ProductID = '{0}', ", (string)linkedRow["LinkedItemID"]);
+                                sql.AppendFormat("ProductCode = '{0}', ", MySqlHelper.EscapeString((string)linkedRow["ProductCode"]));
+                                sql.AppendFormat("Description = '{0}', ", MySqlHelper.EscapeString((string)linkedRow["Description"]));
+                                sql.AppendFormat("CostPrice = {0}, ", (string)linkedRow["CostPrice"]);
+                                sql.AppendFormat("SellingPrice = {0}, ", (string)linkedRow["SellingPrice"]);
+                                sql.AppendFormat("SellingPriceIncl = {0}, ", (string)linkedRow["SellingPriceIncl"]);
+                                sql.AppendFormat("QtyAvailable = {0}, ", (decimal)linkedRow["QtyAvailable"]);
+                                sql.AppendFormat("QtyFound = {0}, ", (decimal)linkedRow["QtyAvailable"] + (decimal)linkedRow["QtyToLink"]);
+                                sql.AppendFormat("IsProduct = {0}, ", (string)linkedRow["IsProduct"]);
                                 sql.AppendFormat("CompanyID = '{0}', ", this.companyID);
                                 sql.Append("Reason = 'Linked Item - IBT Return', ");
                                 sql.AppendFormat("Note = '{0}', ", transID.ToString());
