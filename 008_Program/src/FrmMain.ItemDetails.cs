@@ -28,10 +28,10 @@ namespace Program
                 TxtSellingPrice.Text = FormatToDecimal(TxtSellingPrice.Text, 2, true);
             // Spaces are stripped before parsing because FormatToDecimal may insert them as group
             // separators.
-            decimal d = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
+            decimal sellingPrice = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
             // The VAT-inclusive price is the exclusive price grossed up by the rate. For example,
             // 100.00 at 15% gives 100 × 1.15 = 115.00.
-            decimal newValue = d * (1.0m + (Convert.ToDecimal(TxtVAT.Text)) / 100);
+            decimal newValue = sellingPrice * (1.0m + (Convert.ToDecimal(TxtVAT.Text)) / 100);
             TxtSellingIncl.Text = FormatToDecimal(newValue.ToString(), 2, true);
             if (Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", "")) > 0 & Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", "")) > 0)
                 CalcMup();
@@ -68,8 +68,8 @@ namespace Program
             if (TxtSellingPrice.Text.Length > 0) {
                 // With a zero rate the inclusive price is simply copied over unchanged.
                 if (Convert.ToDecimal(TxtVAT.Text) > 0) {
-                    decimal d = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
-                    decimal newValue = d * (1.0m + (Convert.ToDecimal(TxtVAT.Text)) / 100);
+                    decimal sellingPrice = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
+                    decimal newValue = sellingPrice * (1.0m + (Convert.ToDecimal(TxtVAT.Text)) / 100);
                     TxtSellingIncl.Text = FormatToDecimal(newValue.ToString(), 2, true);
                 }
                 else
@@ -113,10 +113,10 @@ namespace Program
             else
                 TxtSellingIncl.Text = FormatToDecimal(TxtSellingIncl.Text, 2, true);
 
-            decimal d = Convert.ToDecimal(TxtSellingIncl.Text.Replace(" ", ""));
+            decimal sellingIncl = Convert.ToDecimal(TxtSellingIncl.Text.Replace(" ", ""));
             // This backs the price excluding VAT out of the inclusive price. For example, 115.00
             // at 15% VAT gives 115 / 1.15 = 100.00.
-            decimal newValue = d / (1.0m + (Convert.ToDecimal(TxtVAT.Text)) / 100);
+            decimal newValue = sellingIncl / (1.0m + (Convert.ToDecimal(TxtVAT.Text)) / 100);
             TxtSellingPrice.Text = FormatToDecimal(newValue.ToString(), 2, true);
             // Markup is recalculated only when both cost and selling price are positive, so a zero
             // cost never reaches the division in CalcMup.
@@ -147,11 +147,11 @@ namespace Program
         /// </summary>
         private void CalcMup()
         {
-            decimal d = Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", ""));
+            decimal costPrice = Convert.ToDecimal(TxtCostPrice.Text.Replace(" ", ""));
             // A zero cost yields 0.00 instead of dividing by zero.
-            if (d != 0) {
-                decimal newValue = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
-                TxtMup.Text = FormatToDecimal((((newValue - d) / d) * 100).ToString(), 2, true);
+            if (costPrice != 0) {
+                decimal sellingPrice = Convert.ToDecimal(TxtSellingPrice.Text.Replace(" ", ""));
+                TxtMup.Text = FormatToDecimal((((sellingPrice - costPrice) / costPrice) * 100).ToString(), 2, true);
             }
             else
                 TxtMup.Text = "0.00";

@@ -381,10 +381,10 @@ namespace Program
         {
             if (GrdItemSearch.RowCount > 0)
             {
-                bool convert;
+                bool parsed;
                 decimal qAvail;
-                convert = decimal.TryParse(GrdItemSearch[cSearchQtyAvailable.Index, GrdItemSearch.SelectedRows[0].Index].EditedFormattedValue.ToString().Replace(" ",""), out qAvail);
-                if (convert)
+                parsed = decimal.TryParse(GrdItemSearch[cSearchQtyAvailable.Index, GrdItemSearch.SelectedRows[0].Index].EditedFormattedValue.ToString().Replace(" ",""), out qAvail);
+                if (parsed)
                 {
                     if (qAvail != 0)
                     {
