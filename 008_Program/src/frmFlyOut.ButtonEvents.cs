@@ -113,13 +113,13 @@ namespace Program
 
                             int transID = 0;
 
-                            string str = mainForm.AddTransaction(frmMain.transType.cash_inv);
+                            string result = mainForm.AddTransaction(frmMain.transType.cash_inv);
 
                             // AddTransaction signals success with a leading "|" followed by the
                             // new transaction ID. Any other text is the error message shown below.
-                            if (str[0].ToString() == "|")
+                            if (result[0].ToString() == "|")
                             {
-                                transID = Convert.ToInt32(str.Substring(1));
+                                transID = Convert.ToInt32(result.Substring(1));
                                 mainForm.ShowNotification("Transaction successful.", string.Format("A Cash invoice was created for `{0}`", mainForm.btnClientSearch.Text), frmMain.NotificationColor.Green);
                                 Application.DoEvents();
                                 mainForm.OpenCashDrawer();
@@ -148,7 +148,7 @@ namespace Program
                             }
                             else
                             {
-                                mainForm.ShowMessage("Transaction failed", str, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
+                                mainForm.ShowMessage("Transaction failed", result, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
                             }
                         }
                         else if (mainForm.CurrTransState == frmMain.transState.edit)
@@ -159,8 +159,8 @@ namespace Program
                                 lblSplitTotPaid.Text = txtAmountPaid.Text;
                             }
 
-                            string str = mainForm.UpdateTrans("cash_sales", 0);
-                            if (str[0].ToString() == "|")
+                            string result = mainForm.UpdateTrans("cash_sales", 0);
+                            if (result[0].ToString() == "|")
                             {
                                 mainForm.ShowNotification("Update successful.", "A cash invoice was updated for `" + mainForm.btnClientSearch.Text + "`", frmMain.NotificationColor.Green);
                                 Application.DoEvents();
@@ -178,7 +178,7 @@ namespace Program
                             }
                             else
                             {
-                                mainForm.ShowMessage("Update failed", str, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
+                                mainForm.ShowMessage("Update failed", result, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
                             }
                         }
                     }
@@ -213,19 +213,19 @@ namespace Program
                     else
                     {
                         this.Hide();
-                        string str = DoTrans_AccReceipt(mainForm.relatedNo);
+                        string result = DoTrans_AccReceipt(mainForm.relatedNo);
                         int transID = 0;
-                        if (str[0].ToString() == "|")
+                        if (result[0].ToString() == "|")
                         {
                             mainForm.ShowNotification("Transaction Successful", "The Receipt(s) was created for " + mainForm.clientName_Receipt, frmMain.NotificationColor.Green);
-                            transID = Convert.ToInt32(str.Substring(1));
+                            transID = Convert.ToInt32(result.Substring(1));
                             Application.DoEvents();
                             PrintDocumentAfterTrans(mainForm.CurrTransType, transID, mainForm.clientID_Receipt, mainForm.companyID);
                             ResetPrinterOverride();
                         }
                         else
                         {
-                            mainForm.ShowMessage("Transaction Failed", "Error message: " + str, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
+                            mainForm.ShowMessage("Transaction Failed", "Error message: " + result, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
                         }
                         mainForm.GotoReceipt();
                     }
@@ -251,19 +251,19 @@ namespace Program
                     {
                         this.Hide();
                         mainForm.Focus();
-                        string str = DoTrans_Journal();
+                        string result = DoTrans_Journal();
                         int transID = 0;
-                        if (str[0].ToString() == "|")
+                        if (result[0].ToString() == "|")
                         {
                             mainForm.ShowNotification("Transaction Successful", "The Journal was created for " + mainForm.clientName_Journal, frmMain.NotificationColor.Green);
-                            transID = Convert.ToInt32(str.Substring(1));
+                            transID = Convert.ToInt32(result.Substring(1));
                             Application.DoEvents();
                             PrintDocumentAfterTrans(mainForm.CurrTransType, transID, mainForm.clientID_Journal, mainForm.companyID);
                             ResetPrinterOverride();
                         }
                         else
                         {
-                            mainForm.ShowMessage("Transaction Failed", "Error message: " + str, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
+                            mainForm.ShowMessage("Transaction Failed", "Error message: " + result, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
                         }
                         // The journal fields are cleared whether or not the save succeeded, so the
                         // next journal starts empty.

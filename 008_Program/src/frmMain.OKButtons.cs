@@ -65,15 +65,15 @@ namespace Program
             if (CurrTransState == transState.add)
             {
                 int newid = 0;
-                string add = AddTransaction(transType.acc_inv);
+                string addResult = AddTransaction(transType.acc_inv);
                 // AddTransaction returns "|" followed by the new ID on success; any other text is
                 // the error message shown to the user. An empty return string would throw here,
-                // because add[0] is read before anything else.
-                if (add[0].ToString() == "|")
+                // because addResult[0] is read before anything else.
+                if (addResult[0].ToString() == "|")
                 {
                     // The text after the leading "|" must parse as an integer, or Convert.ToInt32
                     // throws.
-                    newid = Convert.ToInt32(add.Substring(1));
+                    newid = Convert.ToInt32(addResult.Substring(1));
                     ShowNotification("Transaction successful.", string.Format("An Account invoice was created for `{0}`", btnClientSearch.Text), NotificationColor.Green);
 
                     // Lets the success notification paint before printing starts.
@@ -97,7 +97,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage("Transaction failed", addResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                 }
 
             }
@@ -106,8 +106,8 @@ namespace Program
                 // The edited invoice's inclusive total is read from the selected search row.
                 // Spaces are removed first, e.g. "1 250.00" becomes 1250.00, so the decimal parse
                 // succeeds.
-                string edit = UpdateTrans("credit_sales", Convert.ToDecimal(grdTransSearch[cTransSearchTotIncl.Index, grdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString().Replace(" ", "")));
-                if (edit[0].ToString() == "|")
+                string editResult = UpdateTrans("credit_sales", Convert.ToDecimal(grdTransSearch[cTransSearchTotIncl.Index, grdTransSearch.CurrentRow.Index].EditedFormattedValue.ToString().Replace(" ", "")));
+                if (editResult[0].ToString() == "|")
                 {
                     ShowNotification("Update successful.", "An account invoice was updated for `" + btnClientSearch.Text + "`", NotificationColor.Green);
 
@@ -130,7 +130,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage("Update failed", edit, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage("Update failed", editResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                 }
             }
         }
@@ -140,10 +140,10 @@ namespace Program
             if (CurrTransState == transState.add)
             {
                 int newid = 0;
-                string add = AddTransaction(transType.qtn);
-                if (add[0].ToString() == "|")
+                string addResult = AddTransaction(transType.qtn);
+                if (addResult[0].ToString() == "|")
                 {
-                    newid = Convert.ToInt32(add.Substring(1));
+                    newid = Convert.ToInt32(addResult.Substring(1));
                     ShowNotification("Transaction successful.", string.Format("A {0} was created for `", QuotationDefaultName) + btnClientSearch.Text + "`", NotificationColor.Green);
 
                     Application.DoEvents();
@@ -153,7 +153,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage("Transaction failed", addResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                     return;
                 }
 
@@ -169,8 +169,8 @@ namespace Program
             {
                 // Quotations, pro formas and IBTs pass a total of zero to UpdateTrans; only
                 // account invoices pass the grid total.
-                string edit = UpdateTrans("quotations", 0);
-                if (edit[0].ToString() == "|")
+                string editResult = UpdateTrans("quotations", 0);
+                if (editResult[0].ToString() == "|")
                 {
                     ShowNotification("Update successful.", string.Format("A {0} was updated for `", QuotationDefaultName) + btnClientSearch.Text + "`", NotificationColor.Green);
 
@@ -189,7 +189,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage(string.Format("{0} update failed", QuotationDefaultName), edit, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage(string.Format("{0} update failed", QuotationDefaultName), editResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                 }
             }
         }
@@ -199,10 +199,10 @@ namespace Program
             if (CurrTransState == transState.add)
             {
                 int newid = 0;
-                string add = AddTransaction(transType.prof);
-                if (add[0].ToString() == "|")
+                string addResult = AddTransaction(transType.prof);
+                if (addResult[0].ToString() == "|")
                 {
-                    newid = Convert.ToInt32(add.Substring(1));
+                    newid = Convert.ToInt32(addResult.Substring(1));
                     ShowNotification("Transaction successful.", string.Format("A {0} was created for `", ProformaDefaultName) + btnClientSearch.Text + "`", NotificationColor.Green);
 
                     Application.DoEvents();
@@ -212,7 +212,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage("Transaction failed", addResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                     return;
                 }
 
@@ -225,8 +225,8 @@ namespace Program
             }
             else if (CurrTransState == transState.edit)
             {
-                string edit = UpdateTrans("proforma_invoices", 0);
-                if (edit[0].ToString() == "|")
+                string editResult = UpdateTrans("proforma_invoices", 0);
+                if (editResult[0].ToString() == "|")
                 {
                     ShowNotification("Update successful.", string.Format("A {0} was updated for `", ProformaDefaultName) + btnClientSearch.Text + "`", NotificationColor.Green);
 
@@ -245,7 +245,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage(string.Format("{0} update failed", ProformaDefaultName), edit, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage(string.Format("{0} update failed", ProformaDefaultName), editResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                 }
             }
         }
@@ -254,10 +254,10 @@ namespace Program
             if (CurrTransState == transState.add)
             {
                 int newid = 0;
-                string add = AddTransaction(transType.ibt);
-                if (add[0].ToString() == "|")
+                string addResult = AddTransaction(transType.ibt);
+                if (addResult[0].ToString() == "|")
                 {
-                    newid = Convert.ToInt32(add.Substring(1));
+                    newid = Convert.ToInt32(addResult.Substring(1));
                     ShowNotification("Transaction successful.", "An IBT was created for `" + btnClientSearch.Text + "`", NotificationColor.Green);
 
                     Application.DoEvents();
@@ -267,7 +267,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage("Transaction failed", add, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage("Transaction failed", addResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                     return;
                 }
 
@@ -280,8 +280,8 @@ namespace Program
             }
             else if (CurrTransState == transState.edit)
             {
-                string edit = UpdateTrans("ibt", 0);
-                if (edit[0].ToString() == "|")
+                string editResult = UpdateTrans("ibt", 0);
+                if (editResult[0].ToString() == "|")
                 {
                     ShowNotification("Update successful.", "An IBT was updated for `" + btnClientSearch.Text + "`", NotificationColor.Green);
 
@@ -300,7 +300,7 @@ namespace Program
                 }
                 else
                 {
-                    ShowMessage("IBT update failed", edit, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                    ShowMessage("IBT update failed", editResult, "&OK", string.Empty, true, false, false, MessageColor.Red);
                 }
 
             }
