@@ -10,7 +10,7 @@ using System.Windows;
 using MySql.Data;
 using MySql.Data.MySqlClient;
 using System.Net.Mail;
-using DelayedTextBox;
+using MyControls;
 
 
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using FastReport;
-using DelayedTextBox;
+using MyControls;
 namespace Program
 { 
 public partial class FrmMain  : Form

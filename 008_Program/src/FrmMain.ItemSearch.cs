@@ -15,7 +15,7 @@ using System.Linq;
 
 using FastReport;
 using MySql.Data.MySqlClient;
-using DelayedTextBox;
+using MyControls;
 
 namespace Program
 {

@@ -1,4 +1,4 @@
-using DelayedTextBox;
+using MyControls;
 using System;
 using System.Collections.Generic;
 using System.Data;

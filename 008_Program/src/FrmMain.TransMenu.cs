@@ -9,7 +9,7 @@ using MySql.Data.MySqlClient;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Linq;
-using DelayedTextBox;
+using MyControls;
 using System.Net.NetworkInformation;
 using System.ComponentModel;
 using System.Threading;

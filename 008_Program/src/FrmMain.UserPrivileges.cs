@@ -7,7 +7,7 @@ using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using DelayedTextBox;
+using MyControls;
 using FastReport;
 using FastReport.Data;
 using FastReport.Utils;

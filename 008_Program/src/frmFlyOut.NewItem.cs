@@ -7,7 +7,7 @@ using System.Drawing.Imaging;
 using ZXing;
 using FastReport.Data;
 using FastReport.Utils;
-using DelayedTextBoxTester;
+using MyControls;
 using FastReport;
 using AForge;
 using AForge.Video;

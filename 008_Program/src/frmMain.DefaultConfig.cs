@@ -16,7 +16,7 @@ using MySql.Data.MySqlClient;
 using System.IO.Ports;     // USB serialport support
 using PrintingPackage;
 using GraphicalPrintingPackage;
-using DelayedTextBox;
+using MyControls;
 
 
 

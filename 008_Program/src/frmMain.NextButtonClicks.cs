@@ -1,4 +1,4 @@
-using DelayedTextBox;
+using MyControls;
 using System;
 using System.Drawing;
 using System.Threading;

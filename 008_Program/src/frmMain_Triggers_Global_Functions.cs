@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using TextControlLoader;
 using System.Data.OleDb;
 using System.Net.Sockets;
-using DelayedTextBoxSpace;
+using MyControls;
 using MySql.Data.MySqlClient;
 using System.Media;
 using System.Data;
