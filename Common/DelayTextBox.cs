@@ -35,12 +35,3 @@ namespace MyControls
         }
     }
 }
-
-// Namespaces that the parts' files import beside MyControls; the control itself lives in MyControls.
-namespace DelayedTextBox { }
-namespace DelayedTextBoxSpace { }
-namespace DelayedTextBoxTester { }
-namespace DelayedControls { }
-namespace DelayedTextBoxControl { }
-namespace DelayedTextBoxNamespace { }
-namespace DelayedTextBoxTest { }
