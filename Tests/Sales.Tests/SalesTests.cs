@@ -699,7 +699,7 @@ namespace Tests
                 // Log-off lists the company's users to log in again (their pictures ship with the Navigator).
                 string pictures = Path.Combine(TestDb.InstallDir, "Resources", "Pictures");
                 Directory.CreateDirectory(pictures);
-                File.Copy(Path.Combine(TestDb.InstallDir, "..", "006_Navigator", "Resources", "Pictures", "NoUser.png"), Path.Combine(pictures, "NoUser.png"), true);
+                File.Copy(Path.Combine(TestDb.InstallDir, "..", "Navigator", "Resources", "Pictures", "NoUser.png"), Path.Combine(pictures, "NoUser.png"), true);
                 Ui.Call(f, "LogOff");
                 Assert.Equal(C<TabPage>(f, "TabPage_UserLogin"), Page(f));
                 Assert.Contains("Manager", C<FlowLayoutPanel>(f, "flpUsers").Controls.Cast<Control>().Select(c => c.Text));
