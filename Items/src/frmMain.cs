@@ -105,19 +105,17 @@ namespace Program
             // twice.
             frmDropDownMenu.Visible = false;
             callingControl = Caller;
-            Control[] oldItems = new Control[flpDropDownMenu.Controls.Count];
-            flpDropDownMenu.Controls.CopyTo(oldItems, 0);
-            Font[] oldFonts = new Font[oldItems.Length];
-            for (int i = 0; i < oldItems.Length; i++)
-	            if (!ReferenceEquals(oldItems[i].Font, flpDropDownMenu.Font))
-		            oldFonts[i] = oldItems[i].Font;
-            flpDropDownMenu.Controls.Clear();
-            for (int i = 0; i < oldItems.Length; i++)
+            for (int i = flpDropDownMenu.Controls.Count - 1; i >= 0; i--)
             {
-	            oldItems[i].Dispose();
-	            if (oldFonts[i] != null)
-		            oldFonts[i].Dispose();
+                Control oldItem = flpDropDownMenu.Controls[i];
+                Font oldFont = oldItem.Font;
+                // Only fonts created for an item are released; an inherited font is shared.
+                bool ownFont = !ReferenceEquals(oldFont, flpDropDownMenu.Font);
+                oldItem.Dispose();
+                if (ownFont)
+                    oldFont.Dispose();
             }
+            flpDropDownMenu.Controls.Clear();
             frmDropDownMenu.BackColor = StyleColorPlusX(5, schemeBackColor);
 
             foreach (DataRow r in dropDownItemData.Rows)
