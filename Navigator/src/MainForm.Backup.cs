@@ -151,18 +151,7 @@ namespace Navigator
             _currentTableIndex = 0;
             conn = new MySqlConnection(conStr);
             cmd = new MySqlCommand { Connection = conn };
-            try
-            {
-                conn.Open();
-            }
-            catch (Exception ex)
-            {
-                cmd.Dispose();
-                conn.Dispose();
-                ShowMessage("Completed with error(s).", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
-                SetNavBarState(NavBarStates.MainMenu);
-                return;
-            }
+            if (!OpenBackupConnection()) return;
             timer1.Start();
             // Asks MySqlBackup to raise ExportProgressChanged every 100 ms. Counting total rows
             // first is what gives TotalRowsInAllTables a value for the percentage shown by timer1.
@@ -297,6 +286,27 @@ namespace Navigator
     
 
         /// <summary>
+        /// Opens conn for a backup or restore. When it cannot be opened, the command and connection
+        /// are released, the error is shown and the menu comes back, and false is returned.
+        /// </summary>
+        private bool OpenBackupConnection()
+        {
+            try
+            {
+                conn.Open();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                cmd.Dispose();
+                conn.Dispose();
+                ShowMessage("Completed with error(s).", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                SetNavBarState(NavBarStates.MainMenu);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Restore reuses the Backup progress page, so it has the same nav bar and pProgress tab as
         /// an export.
         /// </summary>
@@ -313,18 +323,7 @@ namespace Navigator
             totalBytes = 0;
             conn = new MySqlConnection(conStr);
             cmd = new MySqlCommand { Connection = conn };
-            try
-            {
-                conn.Open();
-            }
-            catch (Exception ex)
-            {
-                cmd.Dispose();
-                conn.Dispose();
-                ShowMessage("Completed with error(s).", ex.Message, "&OK", string.Empty, true, false, false, MessageColor.Red);
-                SetNavBarState(NavBarStates.MainMenu);
-                return;
-            }
+            if (!OpenBackupConnection()) return;
             timer2.Start();
             // Progress is reported every 50 ms. The 600-second command timeout lets long
             // statements in a large dump finish without being cut off.
