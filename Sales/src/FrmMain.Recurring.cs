@@ -695,49 +695,13 @@ namespace Program
         }
 
         /// <summary>
-        /// Runs one after-save action for an invoice created from a recurring run. Every branch
-        /// prepares the document first, because printing, e-mail and PDF all work from the prepared
-        /// report.
+        /// Runs one after-save action for an invoice created from a recurring run: the actions of
+        /// an ordinary save, except going back to the main menu.
         /// </summary>
         private void DoAfterRecurringAction(TransType transType, AfterTrans afterTrans, int transID, int clientID)
         {
-            switch (afterTrans)
-            {
-                case AfterTrans.askToPrint:
-                    if (ShowMessage("Print document?", "Do you want to print the document?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK)
-                    {
-                        if (PrepareDocument(transID, transType, clientID).Length == 0)
-                            PrintDocument(transType, true);
-                    }   
-                    break;
-                case AfterTrans.print:
-                    if (PrepareDocument(transID, transType, clientID).Length == 0)
-                        PrintDocument(transType, true);
-                    break;
-                case AfterTrans.email:
-                    if (PrepareDocument(transID, transType, clientID).Length > 0)
-                        break;
-                    // The e-mail screen reads selTransID, so it is set to the new invoice before
-                    // that screen opens.
-                    selTransID = transID;
-                    ShowEmailOptions(transID, clientID, true);
-                    break;
-                case AfterTrans.save:
-                    if (PrepareDocument(transID, transType, clientID).Length == 0)
-                        SaveDocumentToPDF(transID, true, "", "");
-                    break;
-                case AfterTrans.askToPrintPickingSlip:
-                    if (ShowMessage("Print Picking Slip?", "Do you want to print the picking slip?", "&Yes", "&No", true, true, false, MessageColor.Blue) == MessageReturn.OK)
-                    {
-                        if (PreparePickingSlip(transID, transType, clientID).Length == 0)
-                            PrintPickingSlip(transType, true);
-                    }
-                    break;
-                case AfterTrans.printPickingSlip:
-                    if (PreparePickingSlip(transID, transType, clientID).Length == 0)
-                        PrintPickingSlip(transType, true);
-                    break;
-            }
+            if (afterTrans != AfterTrans.gotoMainMenu)
+                DoAfterTransAction(transType, afterTrans, transID, clientID);
         }
         #endregion
     }
