@@ -240,8 +240,7 @@ namespace Program
                     UpdateSidePanelItemDetails(curRowIndex);
                 }
 
-                if (itemFoundInDB & addItemToGrid)
-                    AddLinkedItemstoGrid(productID, curRowIndex + 1);
+                AddLinkedItemstoGrid(productID, curRowIndex + 1);
 
                 if (showSidePanelAltItems) {
 			        LoadSidePanelAltItems(curRowIndex);
