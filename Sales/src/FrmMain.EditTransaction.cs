@@ -44,21 +44,17 @@ namespace Program
             }
             else if (transType == TransType.CreditInvoice)
             {
-                // The total owing is shown only for account-based types and is read after loading,
-                // since it needs the client ID that LoadSelTrans sets.
-                LblTotalOwing.Visible = true;
+                // The total owing is shown by PrepareScreenLayout below, after loading, since it
+                // needs the client ID that LoadSelTrans sets.
                 transState = TransState.Edit;
                 VoidCommonTransaction();
                 LoadSelTrans("credit_sales", string.Empty);
-                LblTotalOwing.Text = " Total owing: " + FormatToDecimal(GetTotOwingForSelClient(this.clientID_Invoice).ToString(), 2, true);
             }
             else if (transType == TransType.IBT)
             {
-                LblTotalOwing.Visible = true;
                 transState = TransState.Edit;
                 VoidCommonTransaction();
                 LoadSelTrans("ibt", string.Empty);
-                LblTotalOwing.Text = " Total owing: " + FormatToDecimal(GetTotOwingForSelClient(this.clientID_Invoice).ToString(), 2, true);
             }
 
             else if (transType == TransType.SalesOrder)
