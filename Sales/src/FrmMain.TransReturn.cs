@@ -511,16 +511,9 @@ namespace Program
                 }
                 else
                 {
-                    if (confShowExcl)
-                    {
-                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal((isPriceEmbeddedItem ? itemPrice : unitPrice).ToString(), 2, false);
-                        grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = FormatToDecimal((isPriceEmbeddedItem ? itemPrice : unitPrice).ToString(), 2, false);
-                    }
-                    else
-                    {
-                        grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal(unitPrice.ToString(), 2, false);
-                        grdTransReturn[cTransReturnTotal.Index, rowIndex].Value =  FormatToDecimal(unitPrice.ToString(), 2, false);
-                    }
+                    decimal shownPrice = confShowExcl && isPriceEmbeddedItem ? itemPrice : unitPrice;
+                    grdTransReturn[cTransReturnUnitPrice.Index, rowIndex].Value = FormatToDecimal(shownPrice.ToString(), 2, false);
+                    grdTransReturn[cTransReturnTotal.Index, rowIndex].Value = FormatToDecimal(shownPrice.ToString(), 2, false);
 
                     // Both the total tax and the unit tax start at the unit tax, matching the
                     // initial quantity of 1. CalcNewRowReturnTotal then recomputes the total tax
