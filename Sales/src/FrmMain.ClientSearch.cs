@@ -129,7 +129,7 @@ namespace Program
         /// </summary>
         private void RemoveSelectedClient()
         {
-            if (grdClients.RowCount > 0 && grdClients.SelectedRows.Count > 0)
+            if (grdClients.SelectedRows.Count > 0)
             {
                 // The ID is read from the first selected row. The check above ensures that a row
                 // is selected.
