@@ -880,6 +880,7 @@ namespace Program
                 drMySql = cmmMySql.ExecuteReader();
                 if (drMySql.HasRows) {
                     drMySql.Read();
+                    // Set before the product or service option, whose handler reads it.
                     TxtQty.Text = FormatQty(drMySql.GetDecimal("QtyAvailable"));
                     if (drMySql.GetString("IsProduct") == "1")
                         OptProduct.Checked = true;
@@ -890,7 +891,6 @@ namespace Program
                     // Keeps the loaded code, so the duplicate check ignores the item's own code.
                     origItemCode = TxtItemCode.Text;
                     TxtDescription.Text = drMySql.GetString("Description");
-                    TxtQty.Text = FormatQty(drMySql.GetDecimal("QtyAvailable"));
                     TxtMaxDiscount.Text = FormatToDecimal(drMySql.GetString("MaxDiscount"), 2, true);
                     TxtCostPrice.Text = FormatToDecimal(drMySql.GetString("CostPrice"), 2, true);
                     TxtSellingPrice.Text = FormatToDecimal(drMySql.GetString("SellingPrice"), 2, true);
