@@ -131,9 +131,8 @@ namespace Program
             {
                 // An empty entry, a lone "-" or a lone "." cancels the edit and restores the quantity
                 // held when editing began, so the conversion below has a number to read.
-                if (grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString().Length == 0
-                    | grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString() == "-"
-                    | grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString() == ".")
+                string editedReturnQty = grdTransReturn[cTransReturnQtyToReturn.Index, grdTransReturn.CurrentCell.RowIndex].EditedFormattedValue.ToString();
+                if (editedReturnQty.Length == 0 | editedReturnQty == "-" | editedReturnQty == ".")
                 {
                     grdTransReturn.CancelEdit();
                     grdTransReturn[e.ColumnIndex, e.RowIndex].Value = origReturnQty;
