@@ -189,14 +189,15 @@ namespace Program
                     foreach (DataGridViewRow row in GrdPayments.Rows)
                     {
                         cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM receipts WHERE (IsForAccount = 0 AND IsForDeposit = 0) AND CompanyID = " + companyID;
-                        newReceiptID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+                        // The inserts run at the end, so each payment written takes the next number.
+                        newReceiptID = Math.Max(Convert.ToInt32(cmmMySql.ExecuteScalar()), newReceiptID);
                         sbReceiptsMySql.Clear();
                         if (Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, row.Index].EditedFormattedValue.ToString().Replace(" ", "")) > 0)
                         {
                             sbReceiptsMySql.AppendFormat("INSERT INTO receipts SET CompanyID = '{0}', ", companyID);
                             sbReceiptsMySql.AppendFormat("SalesID = '{0}', ", selTransID.ToString());
                             sbReceiptsMySql.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
-                            sbReceiptsMySql.AppendFormat("TransID = '{0}', ", newReceiptID);
+                            sbReceiptsMySql.AppendFormat("TransID = '{0}', ", newReceiptID++);
                             sbReceiptsMySql.AppendFormat("Date = '{0}', ", origTransDate);
                             sbReceiptsMySql.AppendFormat("ClientNumber = '{0}', ", EscapeSqlText(clientNumber_Invoice));
                             sbReceiptsMySql.AppendFormat("ClientName = '{0}', ", EscapeSqlText(clientName_Invoice));

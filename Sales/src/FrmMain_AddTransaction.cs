@@ -147,7 +147,8 @@ namespace Program
                     {
                         //get transaction id
                         cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM receipts WHERE CompanyID = " + companyID;
-                        TransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
+                        // The inserts run at the end, so each payment written takes the next number.
+                        TransID = Math.Max(Convert.ToInt32(cmmMySql.ExecuteScalar()), TransID);
 
                         // The builder is emptied for each payment row, so a row without a paid
                         // date, or (one per payment method) without an amount, appends nothing.
@@ -163,7 +164,7 @@ namespace Program
                             MySqlPayments.AppendFormat("INSERT INTO receipts SET CompanyID = '{0}', ", companyID);
                             MySqlPayments.AppendFormat("SalesID = '{0}', ", transactionID.ToString());
                             MySqlPayments.AppendFormat("ClientID = '{0}', ", clientID_Invoice);
-                            MySqlPayments.AppendFormat("TransID = '{0}', ", TransID);
+                            MySqlPayments.AppendFormat("TransID = '{0}', ", TransID++);
                             MySqlPayments.AppendFormat("Date = '{0}', ", MySqlHelper.EscapeString(GrdPayments[cPaymentsDatePaid.Index, PayRow.Index].Value.ToString()));
                             MySqlPayments.Append("ClientNumber = @ClientNumber, ");
                             MySqlPayments.AppendFormat("ClientName = '{0}', ", MySqlHelper.EscapeString(clientName_Invoice));

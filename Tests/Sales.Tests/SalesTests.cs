@@ -179,6 +179,46 @@ namespace Tests
             }
             finally { f.Dispose(); }
         }
+
+        [Fact]
+        public void CashInvoicePaidTwoWaysGivesEachPaymentItsOwnReceiptNumberWhenSavedAndEdited()
+        {
+            FrmMain f = Start("UPDATE general_config SET PaymentMethods = CONCAT('Cash', CHAR(10), 'Card')");
+            try
+            {
+                AddProduct(f, "S8-TWO", 5, 10);
+                DataGridView pay = C<DataGridView>(f, "GrdPayments");
+                int amount = C<DataGridViewColumn>(f, "cPaymentsAmountPaid").Index;
+                // Pays the 23.00 on the receipt screen as 10.00 cash and 13.00 card, then OK.
+                Action payTwoWays = () =>
+                {
+                    Ui.Click(f, "BtnNext_Click");
+                    pay[amount, 0].Value = "10";
+                    Ui.Call(f, "GrdPayments_CellEndEdit", pay, new DataGridViewCellEventArgs(amount, 0));
+                    pay[amount, 1].Value = "13";
+                    Ui.Call(f, "GrdPayments_CellEndEdit", pay, new DataGridViewCellEventArgs(amount, 1));
+                    Ui.Click(f, "BtnNext_Click");
+                    Ui.Pump();
+                };
+                Ui.Call(f, "GotoCashInvoice");
+                Sell(f, "S8-TWO");
+                payTwoWays();
+                string invoice = Value("SELECT MAX(TransID) FROM cash_sales WHERE CompanyID = @C", f).ToString();
+                string receiptNumbers = "SELECT COUNT(DISTINCT TransID) FROM receipts WHERE IsForAccount = 0 AND CompanyID = @C AND SalesID = " + invoice;
+                Assert.Equal(2, Convert.ToInt32(Value(receiptNumbers, f)));
+
+                Key(f, Keys.Control | Keys.T);
+                Choose(f, "BtnTransSearchSelection", "Cash Invoices");
+                SelectListed(f, invoice);
+                Ui.Call(f, "ShowTransOptions");
+                Ui.Click(f, "BtnTransEdit_Click");
+                payTwoWays();
+                Assert.Empty(Messages);
+                Assert.Equal(2, Convert.ToInt32(Value(receiptNumbers, f)));
+                Assert.Equal(23m, Convert.ToDecimal(Value("SELECT SUM(AmountPaid) FROM receipts WHERE IsForAccount = 0 AND CompanyID = @C AND SalesID = " + invoice, f)));
+            }
+            finally { Ui.Exec("UPDATE general_config SET PaymentMethods = CONCAT('Cash', CHAR(10))"); f.Dispose(); }
+        }
     
         [Fact]
         public void AccountInvoiceQuotationProformaSalesOrderAndIbtAreSavedForTheClient()
