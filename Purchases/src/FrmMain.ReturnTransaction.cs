@@ -497,42 +497,38 @@ namespace Program
             // SelectedRows.
             for (int i = GrdItemSearch.SelectedRows.Count - 1; i >= 0; i--)
             {
-                grdTransReturn[cItemCode.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchItemCode"].Value.ToString();
-                grdTransReturn[cDescription.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchDescription"].Value.ToString();
+                grdTransReturn[cTransReturnItemCode.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchItemCode"].Value.ToString();
+                grdTransReturn[cTransReturnDescription.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchDescription"].Value.ToString();
                 if (fillSearchMode == FillSearchMode.Normal)
                 {
                     string strNegativeItem = GrdItemSearch.SelectedRows[i].Cells["cSearchIsNegativeItem"].Value.ToString();
                     // Items flagged as negative start with a quantity of -1.
-                    if (strNegativeItem == "1") grdTransReturn[cQty.Index, rowPos].Value = "-1";
-                    else grdTransReturn[cQty.Index, rowPos].Value = "1";
+                    if (strNegativeItem == "1") grdTransReturn[cTransReturnQtyToReturn.Index, rowPos].Value = "-1";
+                    else grdTransReturn[cTransReturnQtyToReturn.Index, rowPos].Value = "1";
                 }
                 else
                 {
                     // In the other search mode, the quantity taken is the whole available
-                    // quantity, together with the order number.
-                    grdTransReturn[cQty.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchQtyAvailable"].Value.ToString();
-                    grdTransReturn[cRelNo.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchOrderNo"].Value.ToString();
+                    // quantity. The return grid has no column for the order number.
+                    grdTransReturn[cTransReturnQtyToReturn.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchQtyAvailable"].Value.ToString();
                 }
 
                 decimal decTax = Convert.ToDecimal(GrdItemSearch.SelectedRows[i].Cells["cSearchUnitTax"].Value.ToString().Replace(" ", ""));
                 decimal decCPrice = Convert.ToDecimal(GrdItemSearch.SelectedRows[i].Cells["cSearchUnitPrice"].Value.ToString().Replace(" ", ""));
                 decimal decTaxRate = Convert.ToDecimal(GrdItemSearch.SelectedRows[i].Cells["cSearchTaxRate"].Value.ToString().Replace(" ", ""));
 
-                grdTransReturn[cDiscount.Index, rowPos].Value = "0";
-                grdTransReturn[cUnitPrice.Index, rowPos].Value = FormatToDecimal(decCPrice.ToString(), 2, false);
-                grdTransReturn[cOrigUnitPrice.Index, rowPos].Value = FormatToDecimal(decCPrice.ToString(), 2, false);
-                grdTransReturn[cTotal.Index, rowPos].Value = FormatToDecimal(decCPrice.ToString(), 2, false);
-                grdTransReturn[cTaxRate.Index, rowPos].Value = decTaxRate.ToString();
-                grdTransReturn[cTotTax.Index, rowPos].Value = decTax.ToString();
-                grdTransReturn[cUnitTax.Index, rowPos].Value = decTax.ToString();
-                grdTransReturn[cItemID.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchItemID"].Value.ToString();
-                grdTransReturn[cQtyAvailable.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchQtyAvailable"].Value.ToString();
-                grdTransReturn[cIsProduct.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchIsProduct"].Value.ToString();
-                grdTransReturn[cMaxDiscount.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchMaxDiscount"].Value.ToString();
+                grdTransReturn[cTransReturnUnitPrice.Index, rowPos].Value = FormatToDecimal(decCPrice.ToString(), 2, false);
+                grdTransReturn[cTransReturnTotal.Index, rowPos].Value = FormatToDecimal(decCPrice.ToString(), 2, false);
+                grdTransReturn[cTransReturnTaxRate.Index, rowPos].Value = decTaxRate.ToString();
+                grdTransReturn[cTransReturnTotalTax.Index, rowPos].Value = decTax.ToString();
+                grdTransReturn[cTransReturnUnitTax.Index, rowPos].Value = decTax.ToString();
+                grdTransReturn[cTransReturnItemID.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchItemID"].Value.ToString();
+                grdTransReturn[cTransReturnQtyAvailable.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchQtyAvailable"].Value.ToString();
+                grdTransReturn[cTransReturnIsProduct.Index, rowPos].Value = GrdItemSearch.SelectedRows[i].Cells["cSearchIsProduct"].Value.ToString();
 
-                if (grdTransReturn[cDescription.Index, rowPos].EditedFormattedValue.ToString().Contains("\r")) grdTransReturn.AutoResizeRow(rowPos);
-                CalcNewRowTotal(rowPos);
-                CalcTotalDue();
+                if (grdTransReturn[cTransReturnDescription.Index, rowPos].EditedFormattedValue.ToString().Contains("\r")) grdTransReturn.AutoResizeRow(rowPos);
+                CalcNewRowReturnTotal(rowPos);
+                CalcTotalReturnDue();
 
                 rowPos++;
             }

@@ -190,6 +190,30 @@ namespace Tests
         }
 
         [Fact]
+        public void AnItemPickedFromTheSearchOnACashReturnComesOntoTheReturn()
+        {
+            FrmMain f = Start();
+            Purchase(f, "GotoCashPurchase", "PT-INV21");
+            Ui.Call(f, "GotoCashPurchaseReturn");
+            C<TextBox>(f, "TxtTransSearch").Text = "PT-INV21";
+            Ui.Call(f, "TxtTransSearch_KeyDown", null, new KeyEventArgs(Keys.Return));
+            DataGridView s = C<DataGridView>(f, "GrdTransSearch");
+            s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
+            Ui.Click(f, "BtnNext_Click");
+            DataGridView g = C<DataGridView>(f, "grdTransReturn");
+            Type(g, Col(f, "cTransReturnItemCode"), 1, "Purchases Test");   // no such code: the item search opens
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("1", C<Label>(f, "lblTransReturnTotQty").Text.Trim());
+            Assert.Equal("10.00", C<Label>(f, "lblTransReturnTotalIncl").Text.Trim());
+            Ui.Click(f, "BtnNext_Click");
+            Ui.Pump();
+            Assert.Empty(Messages);
+            Assert.Equal(5m, Qty());
+            Assert.Equal(10m, Dec("SELECT TotalIncl FROM cash_purchases_returns WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            f.Dispose();
+        }
+
+        [Fact]
         public void DebitNoteTakesTheItemBackOutAndLowersWhatIsOwed()
         {
             FrmMain f = Start();
