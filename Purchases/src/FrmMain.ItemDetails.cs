@@ -128,7 +128,7 @@ namespace Program
                                 foreach(DataGridViewRow dr in GrdPayments.Rows)
                                 {
                                     if (
-                                        System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
+                                        GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Length > 0 && System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
                                         // perform the following operation which has payment details
                                     {
                                         // TransNumbersPaid receives the ticked document numbers,
@@ -188,7 +188,7 @@ namespace Program
                                 foreach(DataGridViewRow dr in GrdPayments.Rows)
                                 {
                                     // perform the following operation which has payment details
-                                    if (System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
+                                    if (GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Length > 0 && System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
                                     {
                                         LastInsertID = AddPayment(purchaseID, diff, GrdPayments[cPaymentsPaymentMethod.Index, dr.Index].EditedFormattedValue.ToString(), string.Empty);
                                         break;
@@ -212,7 +212,7 @@ namespace Program
                             foreach(DataGridViewRow dr in GrdPayments.Rows)
                             {
                                 if (
-                                    System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
+                                    GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Length > 0 && System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
                                     LastInsertID = AddPayment(
                                         purchaseID, System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")), GrdPayments[cPaymentsPaymentMethod.Index, dr.Index].EditedFormattedValue.ToString(), transNumberPaid);
                             }
@@ -246,7 +246,7 @@ namespace Program
                         foreach(DataGridViewRow dr in GrdPayments.Rows)
                         {
                             if (
-                                System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
+                                GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Length > 0 && System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
                                 LastInsertID = AddPayment(
                                     purchaseID, System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")), GrdPayments[cPaymentsPaymentMethod.Index, dr.Index].EditedFormattedValue.ToString(), transNumberPaid);
                         }
@@ -296,7 +296,7 @@ namespace Program
                     foreach(DataGridViewRow dr in GrdPayments.Rows)
                     {
                         if (
-                            System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
+                            GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Length > 0 && System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")) != 0)
                             LastInsertID = AddPayment(
                                 0, System.Convert.ToDecimal(GrdPayments[cPaymentsAmountPaid.Index, dr.Index].EditedFormattedValue.ToString().Replace(" ", "")), GrdPayments[cPaymentsPaymentMethod.Index, dr.Index].EditedFormattedValue.ToString(), string.Empty);
                     }

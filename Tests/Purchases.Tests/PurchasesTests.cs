@@ -322,6 +322,40 @@ namespace Tests
         }
 
         [Fact]
+        public void APaymentAmountClearedBeforeF9IsNoPaymentAndASlipSizeChosenBeforeThePaymentPrintsIt()
+        {
+            Ui.Exec("UPDATE purchases_config SET AfterTransDo_Payment = 'print' WHERE CompanyID = 1");
+            try
+            {
+                FrmMain f = Start();
+                Purchase(f, "GotoAccountPurchase", "PT-INV22");
+                FindPrevious(f, "Account Purchases", "PT-INV22");
+                C<Button>(f, "BtnTransOverridePrinter").PerformClick();
+                Choose(f, "BtnPrinterOverride_Size", "A5");
+                C<Button>(f, "BtnNavBar_Previous").PerformClick();
+                Ui.Call(f, "GotoPayment");
+                ChooseSupplier(f);
+                Ui.Pump();
+                C<DataGridView>(f, "GrdTransSearch")[Col(f, "cTransSearchCheck"), 0].Value = true;
+                Ui.Pump();
+                Ui.Click(f, "BtnNext_Click");
+                DataGridView g = C<DataGridView>(f, "GrdPayments");
+                Type(g, Col(f, "cPaymentsAmountPaid"), 0, "10.00");
+                g.CurrentCell = g[Col(f, "cPaymentsAmountPaid"), g.RowCount - 1];   // the Discount row's amount, emptied
+                g.BeginEdit(true);
+                g.EditingControl.Text = string.Empty;
+                int from = PrintedSoFar();
+                Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(Keys.F9));
+                Ui.Pump();
+                Assert.Empty(Messages);
+                Assert.Equal(10m, Dec("SELECT SUM(AmountPaid) FROM payments WHERE CompanyID = 1 AND IsForAccount = 1 AND SupplierID = " + Sup));
+                Assert.Contains("Creditor_Payment_A5.frx", Printed(from));
+                f.Dispose();
+            }
+            finally { Ui.Exec("UPDATE purchases_config SET AfterTransDo_Payment = '' WHERE CompanyID = 1"); }
+        }
+
+        [Fact]
         public void CtrlJOpensTheCreditorJournalWhichChangesWhatIsOwed()
         {
             FrmMain f = Start();
