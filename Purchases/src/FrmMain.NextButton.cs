@@ -332,10 +332,8 @@ namespace Program
 
                         ClearSelectedSupplierVariables(paymentTransType);
                         GotoPayment();
-                        // Unlike the other branches, the printer override is reset here before
-                        // printing rather than after.
-                        ResetPrinterOverride();
                         PrintDocumentAfterTrans(paymentTransType, supplierStatementID, selectedSupplierID);                        
+                        ResetPrinterOverride();
                     }
                     else
                     {
