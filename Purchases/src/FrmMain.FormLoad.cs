@@ -785,11 +785,12 @@ namespace Program
                     cMargin.HeaderText = "GP%";
                 }
 
-                // In multi-user mode, a session with no user name only gets a warning. The form
-                // stays open.
+                // In multi-user mode, a session with no user name is told to start from the main
+                // menu, and the program closes however the message is dismissed.
                 if (isMultiUser && currentUserName.Length == 0)
                 {
                     this.ShowMessage("Access denied", "Please open Sales through the Main PPOS menu", string.Empty, string.Empty, false, false, true, MessageColor.Blue);
+                    Application.Exit();
                 }
             }
             else // failure
