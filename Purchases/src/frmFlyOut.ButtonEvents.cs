@@ -113,7 +113,7 @@ namespace Program
             mainForm.grdItemSearch[mainForm.cSearchItemCode.Index, idx].Value = txtItemCode.Text;
             mainForm.grdItemSearch[mainForm.cSearchDescription.Index, idx].Value = txtDescription.Text;
             mainForm.grdItemSearch[mainForm.cSearchQtyAvailable.Index, idx].Value = txtQty.Text;
-            mainForm.grdItemSearch[mainForm.cSearchUnitPrice.Index, idx].Value = txtCostPrice.Text;
+            mainForm.grdItemSearch[mainForm.cSearchUnitPrice.Index, idx].Value = mainForm.FormatToDecimal(unit_price.ToString(), 2, false);
             mainForm.grdItemSearch[mainForm.cSearchUnitTax.Index, idx].Value = tax_amount.ToString();
             mainForm.grdItemSearch[mainForm.cSearchTaxRate.Index, idx].Value = txtVAT.Text;
             if (optProduct.Checked)
