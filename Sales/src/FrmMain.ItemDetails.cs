@@ -209,12 +209,16 @@ namespace Program
         private int SaveItemDetails()
         {
             int itemID = 0;
+            MySqlTransaction itemTrans = null;
             this.Cursor = Cursors.WaitCursor;
             if (itemState == ItemState.Add) {
                 // The next ID is the highest ProductID within this company plus one, so IDs count
                 // per company. An empty company gets 1 from IFNULL, for example no rows gives 1
-                // and a highest ID of 41 gives 42.
-                cmmMySql.CommandText = "SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + companyID;
+                // and a highest ID of 41 gives 42. The read and the insert run in one transaction
+                // that holds the company's products locked, so two tills cannot take one ID.
+                itemTrans = cnnMySql.BeginTransaction();
+                cmmMySql.Transaction = itemTrans;
+                cmmMySql.CommandText = "SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + companyID + " FOR UPDATE";
                 lastProductInsertID = Convert.ToInt32(cmmMySql.ExecuteScalar());
                 itemID = lastProductInsertID;
                 cmmMySql.CommandText = "INSERT INTO products SET ";
@@ -261,9 +265,11 @@ namespace Program
                     cmmMySql.CommandText += string.Format(" WHERE ProductID = {0} AND CompanyID = {1}", itemID, companyID);
                 }
                 cmmMySql.ExecuteNonQuery();
+                if (itemTrans != null) itemTrans.Commit();
                 return itemID;
             }
             catch (Exception E) {
+                if (itemTrans != null) itemTrans.Rollback();
                 this.Cursor = Cursors.Default;
                 string sMessage = string.Empty;
                 if (itemState == ItemState.Add) {

@@ -647,14 +647,17 @@ namespace Program
         public int SaveItemDetails()
         {
             int itemID = 0;
+            MySql.Data.MySqlClient.MySqlTransaction itemTrans = null;
             this.Cursor = Cursors.WaitCursor;
             if (mainForm.ItemState == frmMain.itemState.Add)
             {
                 // The new ProductID is the highest existing ID for this company plus one, or 1
                 // when the company has no products yet. For example, with IDs 1 to 41 the new item
-                // gets 42. The ID is read before the INSERT, so the read and the insert are two
-                // separate statements.
-                mainForm.cmmMySql.CommandText = "SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + mainForm.companyID;
+                // gets 42. The ID is read before the INSERT, in one transaction that holds the
+                // company's products locked until the insert, so two users cannot take one ID.
+                itemTrans = mainForm.cnnMySql.BeginTransaction();
+                mainForm.cmmMySql.Transaction = itemTrans;
+                mainForm.cmmMySql.CommandText = "SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + mainForm.companyID + " FOR UPDATE";
                 lastProductInsertID = Convert.ToInt32(mainForm.cmmMySql.ExecuteScalar());
                 itemID = lastProductInsertID;
                 mainForm.cmmMySql.CommandText = "INSERT INTO products SET ";
@@ -697,12 +700,14 @@ namespace Program
                 mainForm.cmmMySql.Parameters.AddWithValue("@SellingPriceIncl", txtSellingIncl.Text.Replace(" ", ""));
                 mainForm.cmmMySql.Parameters.AddWithValue("@QtyAvailable", txtQty.Text);
                 mainForm.cmmMySql.ExecuteNonQuery();
+                if (itemTrans != null) itemTrans.Commit();
                 // A return value of 0 tells HandelProductDetailsOKButton that the save failed,
                 // because a saved item's ID is always 1 or more.
                 return itemID;
             }
             catch (Exception ex)
             {
+                if (itemTrans != null) itemTrans.Rollback();
                 this.Cursor = Cursors.Default;
                 string headerText = string.Empty;
                 if (mainForm.ItemState == frmMain.itemState.Add)

@@ -867,9 +867,17 @@ namespace Tests
                 C<TextBox>(f, "TxtVAT").Text = "15";
                 C<TextBox>(f, "TxtSellingIncl").Text = "23.00";
                 C<TextBox>(f, "TxtMaxDiscount").Text = "0";
+                // Another till is saving an item at the same moment: it has taken the next number and commits a second later.
+                MySqlConnection till = new MySqlConnection(TestDb.ConnectionString);
+                till.Open();
+                MySqlTransaction save = till.BeginTransaction();
+                int tillID = Convert.ToInt32(new MySqlCommand("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + Company(f) + " FOR UPDATE", till, save).ExecuteScalar());
+                new MySqlCommand("INSERT INTO products SET CompanyID = " + Company(f) + ", ProductID = " + tillID + ", ProductCode = 'S8-TILL', `Status` = 'Active'", till, save).ExecuteNonQuery();
+                System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => { save.Commit(); till.Dispose(); });
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
                 Assert.Empty(Messages);
+                Assert.NotEqual(tillID, Convert.ToInt32(Value("SELECT ProductID FROM products WHERE CompanyID = @C AND ProductCode = 'S8-NEW'", f)));
                 Assert.Equal(7m, Convert.ToDecimal(Value("SELECT QtyAvailable FROM products WHERE CompanyID = @C AND ProductCode = 'S8-NEW'", f)));
                 Assert.Equal(C<TabPage>(f, "TabPage_TransMain"), Page(f));
                 Assert.Equal("S8-NEW", C<DataGridView>(f, "GrdTrans")[C<DataGridViewColumn>(f, "cItemCode").Index, 0].EditedFormattedValue.ToString());
