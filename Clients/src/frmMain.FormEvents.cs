@@ -131,11 +131,12 @@ namespace Program
 				else
 					lblClientsFound.Text = "More than 1000 clients found";
 
-                // In multi-user mode a missing logged-in user gets the access-denied message; the
-                // form is still loaded.
+                // In multi-user mode a missing logged-in user gets the access-denied message, and
+                // the program closes however the message is dismissed.
                 if (isMultiUser & currentUserName.Length == 0)
                 {
                     ShowMessage("Access denied", "Please open Clients through the Main PPOS menu", string.Empty, string.Empty, false, false, true, MessageColor.Blue);
+                    Application.Exit();
                 }
 			}
 			else

@@ -555,10 +555,12 @@ namespace Program
                 cDiscount.Visible = doSalesDiscount && allowDiscount;
 
                 // In multi-user mode an empty user name means no workstation login was found. The
-                // form still loads, but the user is told to start it from the main menu.
+                // user is told to start it from the main menu, and the program closes however the
+                // message is dismissed.
                 if(isMultiUser && currentUserName.Length == 0)
                 {
                     ShowMessage("Access denied", "Please open " + programName + " through the Main QUALALIA menu", string.Empty, string.Empty, false, false, true, MessageColor.Blue);
+                    Application.Exit();
                 }
             }
             else
