@@ -702,12 +702,16 @@ namespace Program
 		public int SaveItemDetails()
 		{
 			int IncrementalID = 0;
+			MySql.Data.MySqlClient.MySqlTransaction itemTrans = null;
 			this.Cursor = Cursors.WaitCursor;
 			if (mainForm.itemState == frmMain.ItemState.Add) {
 				// The new ProductID is the highest one for this company plus 1, or 1 when there
-				// are none. The insert does not run in a transaction.
+				// are none. The read and the insert run in one transaction that holds the
+				// company's products locked, so two users cannot take one ID.
+				itemTrans = mainForm.cnnMySql.BeginTransaction();
+				mainForm.cmmMySql.Transaction = itemTrans;
 				mainForm.cmmMySql.CommandText = ("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = "
-				                                 + mainForm.companyID);
+				                                 + mainForm.companyID + " FOR UPDATE");
 				lastItemInsertID = Convert.ToInt32(mainForm.cmmMySql.ExecuteScalar());
 				IncrementalID = lastItemInsertID;
 				mainForm.cmmMySql.CommandText = ("INSERT INTO products SET ");
@@ -749,9 +753,11 @@ namespace Program
 				mainForm.cmmMySql.Parameters.AddWithValue("@SellingPriceIncl", txtSellingIncl.Text.Replace(" ", ""));
 				mainForm.cmmMySql.Parameters.AddWithValue("@QtyAvailable", txtQty.Text);
 				mainForm.cmmMySql.ExecuteNonQuery();
+				if (itemTrans != null) itemTrans.Commit();
 				
 				return IncrementalID;
 			} catch (Exception fileErr) {
+				if (itemTrans != null) itemTrans.Rollback();
 				//determine error message
 				this.Cursor = Cursors.Default;
 				string errMessage = string.Empty;
