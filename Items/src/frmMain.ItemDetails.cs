@@ -148,9 +148,9 @@ namespace Program
                 }
                 else //get the price using the GP
                 {
-                    // A GP of exactly 100 makes the divisor zero and Convert/decimal division
-                    // throws; above 100 the price comes out negative.
-                    newPrice = costPrice / (1 - (thisPercentage / 100));
+                    // A GP of 100 or more leaves no positive divisor, so the price stays 0, as it
+                    // does for a zero cost.
+                    if (thisPercentage < 100) newPrice = costPrice / (1 - (thisPercentage / 100));
                 }
 
                 if (ReturnValueIncl)

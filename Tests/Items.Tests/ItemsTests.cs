@@ -467,10 +467,15 @@ namespace Tests
             Type(f, "grdLinkedItems", "cLink_ItemCode", 0, "IT-TB2");
             Type(f, "grdLinkedItems", "cLink_QtyToLink", 0, "2");
             C<TextBox>(f, "TxtPriceExcl1").Text = "9.99";
+            // A GP of 100 leaves no price to sell at, so its override stays 0.
+            C<Button>(f, "btnTabOptions").PerformClick();
+            Tile(f, "price_overrides", "flpDropDownMenu");
+            TypeAndLeave(C<TextBox>(f, "TxtGp2"), "100", C<TextBox>(f, "TxtMup2"));
             C<TextBox>(f, "txtNote").Text = "Test note";
             Ui.Click(f, "BtnNext_Click");
             string where = " WHERE CompanyID = " + Company(f) + " AND ";
             Assert.Equal(9.99m, Convert.ToDecimal(Ui.Scalar("SELECT PriceOverrideExcl1 FROM products" + where + "ProductID = " + id)));
+            Assert.Equal(0m, Convert.ToDecimal(Ui.Scalar("SELECT PriceOverrideExcl2 FROM products" + where + "ProductID = " + id)));
             Assert.Equal("Test note", Ui.Scalar("SELECT Note FROM products" + where + "ProductID = " + id));
             Assert.Equal(2m, Convert.ToDecimal(Ui.Scalar("SELECT QtyToLink FROM linked_items" + where + "MainItemID = " + id + " AND LinkedItemID = " + linked)));
             Search(f, "altcode_contains", "IT-ALT9");
