@@ -56,9 +56,10 @@ namespace Program
             }
             else if (btnBulkChange.Text == "GP%") {
                 // Gross profit is taken on the selling price, so cost 100 at a GP of 20% gives 100
-                // / 0.8 = 125, not 120. A GP of 100 divides by zero. The incl price again follows
-                // the new SellingPrice because of the assignment order.
-                setFormat = "SellingPrice = CostPrice / (1 - (@bulkTo/100)), SellingPriceIncl = SellingPrice * (1 + (VatRate/100))";
+                // / 0.8 = 125, not 120. A GP of 100 or more gives no price, so both prices stay as
+                // they are. The incl price again follows the new SellingPrice because of the
+                // assignment order.
+                setFormat = "SellingPrice = IF(@bulkTo < 100, CostPrice / (1 - (@bulkTo/100)), SellingPrice), SellingPriceIncl = IF(@bulkTo < 100, SellingPrice * (1 + (VatRate/100)), SellingPriceIncl)";
             }
             else if (btnBulkChange.Text == "Tax Rate (Update Selling Price Excl)" | btnBulkChange.Text == "Tax Rate (Update Selling Price Incl)") {
                 // Only VatRate is set here. The second UPDATE appended below recomputes

@@ -229,6 +229,11 @@ namespace Tests
             Assert.Equal(130m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPrice FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
             Assert.Equal(149.5m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPriceIncl FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
             Assert.Equal(125m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPrice FROM products WHERE ProductID = " + b + " AND CompanyID = " + Company(f))));
+            // A GP of 100 gives no selling price, so the prices stay.
+            C<Button>(f, "btnBulkChange").Text = "GP%";
+            C<TextBox>(f, "txtBulkTo").Text = "100";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal(130m, Convert.ToDecimal(Ui.Scalar("SELECT SellingPrice FROM products WHERE ProductID = " + a + " AND CompanyID = " + Company(f))));
             End(f);
         }
 
