@@ -601,9 +601,10 @@ namespace Program
                     CurrScreenLayout = ScreenLayout.TransChoose;
                     SetButtonBarState();
                 }
-                // The message is shown, but loading still completes.
+                // The message is shown, and the program closes however it is dismissed.
                 if (isMultiUser & currentUserName.Length == 0) {
                     ShowMessage("Access denied", "Please open Sales through the Main PPOS menu", string.Empty, string.Empty, false, false, true, MessageColor.Blue);
+                    Application.Exit();
                 }
             }
             else {
