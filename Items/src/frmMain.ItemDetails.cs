@@ -323,14 +323,17 @@ namespace Program
 
             if (continueSave)
             {
+                MySqlTransaction itemTrans = null;
                 try
                 {
                     if (btnAdd.Checked) //Adding Item
                     {
                         // The next ProductID is MAX + 1 within the company, or 1 for its first
-                        // item; it is read before the insert, so two stations saving at once can
-                        // get the same number.
-                        cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = {0}", companyID);
+                        // item; the read and the insert run in one transaction that holds the
+                        // company's products locked, so two stations cannot take one number.
+                        itemTrans = cnnMySql.BeginTransaction();
+                        cmmMySql.Transaction = itemTrans;
+                        cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = {0} FOR UPDATE", companyID);
                         itemID = Convert.ToInt32(cmmMySql.ExecuteScalar());
                     }
                     else if (btnEdit.Checked) //Change Item
@@ -409,6 +412,8 @@ namespace Program
                         {
                             cmmMySql.CommandText = string.Format("INSERT INTO products SET {0}", sql.ToString());
                             cmmMySql.ExecuteNonQuery();
+                            itemTrans.Commit();
+                            itemTrans = null;
                             cmmMySql.Parameters.Clear();
 
                             // Child tables are saved only after the product row exists, using the
@@ -474,6 +479,7 @@ namespace Program
                     // Parameters are cleared here too because a failure part-way through would
                     // otherwise leave them bound for the next command on the shared cmmMySql.
                     cmmMySql.Parameters.Clear();
+                    if (itemTrans != null) itemTrans.Rollback();
                     string Msg = string.Empty;
                     if (btnAdd.Checked)
                     {
