@@ -25,8 +25,8 @@ namespace Tests
             if (Directory.Exists(logs)) Directory.Delete(logs, true);
             Environment.SetEnvironmentVariable("POS_STUBS_DIR", logs);
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", "1");
-            // The tests' own items (codes IT-...) from an earlier run are removed first.
-            Ui.Exec("DELETE FROM products WHERE ProductCode LIKE 'IT-%'; DELETE FROM item_maintenance WHERE ProductCode LIKE 'IT-%'; " +
+            // The tests' own items and alternative codes (IT-...) from an earlier run are removed first.
+            Ui.Exec("DELETE FROM products WHERE ProductCode LIKE 'IT-%'; DELETE FROM item_maintenance WHERE ProductCode LIKE 'IT-%'; DELETE FROM alt_supplier_codes WHERE AltCode LIKE 'IT-%'; " +
                 "UPDATE items_config SET DefaultItemType = 'Choose', UseThisLabel = 'A4_4X11_Labels_With_Barcode', ShowRetailPrice = 'Nothing', StockTakeMethod = '" + stockTakeMethod + "', StockTake_AfterSavingSheet = 'Do nothing'");
             frmMain f = new frmMain();
             seen = Ui.Answer(f, answers);
