@@ -232,12 +232,14 @@ namespace Tests
             string picked = Path.Combine(Path.GetTempPath(), "t-pic.png");
             using (var bmp = new System.Drawing.Bitmap(4, 4)) bmp.Save(picked);
 
-            // The file dialog is answered as a user would: the file's path typed, then Open.
+            // The file dialog is answered as a user would: the file's path typed, then Open, a second
+            // after it shows (Mono's dialog deadlocks when closed while it still draws the folder's pictures).
             Timer t = new Timer { Interval = 200 };
+            int ticks = 0;
             t.Tick += (s, e) =>
             {
                 foreach (Form d in Application.OpenForms)
-                    if (d.GetType().Name == "DialogForm") { t.Stop(); Answer(d, picked); return; }
+                    if (d.GetType().Name == "DialogForm" && ++ticks == 5) { t.Stop(); Answer(d, picked); return; }
             };
             t.Start();
             Ui.Click(f, "BtnAdd_Click");

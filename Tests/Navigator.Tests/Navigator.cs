@@ -83,15 +83,18 @@ namespace Tests
         /// <summary>
         /// Answers Mono's file and folder dialogs from a timer as a user fills them in: the file
         /// dialog with path typed as the file name and Open; the folder dialog with path opened
-        /// folder by folder under My Computer and OK. Dispose the timer after.
+        /// folder by folder under My Computer and OK. Dispose the timer after. Each is answered a
+        /// second after it shows: Mono's file dialog deadlocks when closed while it still draws the
+        /// folder's pictures.
         /// </summary>
         public static System.Windows.Forms.Timer Dialogs(string path)
         {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            int ticks = 0;
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
-                if (dialog == null) return;
+                if (dialog == null || ++ticks % 10 != 0) return;
                 TreeView tree = dialog.Controls.OfType<TreeView>().FirstOrDefault();
                 if (tree == null)
                 {
