@@ -138,13 +138,8 @@ namespace Tests
             NewItem(f, "IT-ADD1", "Test added item");
             C<TextBox>(f, "txtCostPrice").Text = "10.00";
             C<TextBox>(f, "txtQty").Text = "3";
-            // Another station is saving an item at the same moment: it has taken the next number and commits a second later.
-            MySqlConnection station = new MySqlConnection(TestDb.ConnectionString);
-            station.Open();
-            MySqlTransaction save = station.BeginTransaction();
-            int stationID = Convert.ToInt32(new MySqlCommand("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + Company(f) + " FOR UPDATE", station, save).ExecuteScalar());
-            new MySqlCommand("INSERT INTO products SET CompanyID = " + Company(f) + ", ProductID = " + stationID + ", ProductCode = 'IT-STATION', `Status` = 'InActive'", station, save).ExecuteNonQuery();
-            System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => { save.Commit(); station.Dispose(); });
+            // Another station is saving an item at the same moment.
+            int stationID = TestDb.HoldNextProductID(Company(f), "IT-STATION");
             Ui.Click(f, "BtnNext_Click");
             string where = " FROM products WHERE ProductCode = 'IT-ADD1' AND `Status` = 'Active' AND CompanyID = " + Company(f);
             Assert.Equal(10m, Convert.ToDecimal(Ui.Scalar("SELECT CostPrice" + where)));

@@ -867,13 +867,8 @@ namespace Tests
                 C<TextBox>(f, "TxtVAT").Text = "15";
                 C<TextBox>(f, "TxtSellingIncl").Text = "23.00";
                 C<TextBox>(f, "TxtMaxDiscount").Text = "0";
-                // Another till is saving an item at the same moment: it has taken the next number and commits a second later.
-                MySqlConnection till = new MySqlConnection(TestDb.ConnectionString);
-                till.Open();
-                MySqlTransaction save = till.BeginTransaction();
-                int tillID = Convert.ToInt32(new MySqlCommand("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + Company(f) + " FOR UPDATE", till, save).ExecuteScalar());
-                new MySqlCommand("INSERT INTO products SET CompanyID = " + Company(f) + ", ProductID = " + tillID + ", ProductCode = 'S8-TILL', `Status` = 'Active'", till, save).ExecuteNonQuery();
-                System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => { save.Commit(); till.Dispose(); });
+                // Another till is saving an item at the same moment.
+                int tillID = TestDb.HoldNextProductID(Company(f), "S8-TILL");
                 Ui.Click(f, "BtnNext_Click");
                 Ui.Pump();
                 Assert.Empty(Messages);

@@ -32,6 +32,26 @@ namespace Tests
         public static string ConnectionString =>
             $"server={Server};port={Port};user id={User};password={Password};database={Database};SslMode=none;AllowPublicKeyRetrieval=true";
 
+        /// <summary>
+        /// Another station saving an item at this moment: it takes the company's next ProductID as
+        /// the programs do, inserts an inactive item of this code and commits a second later.
+        /// Returns the number it took.
+        /// </summary>
+        public static int HoldNextProductID(int companyID, string code)
+        {
+            MySqlConnection station = new MySqlConnection(ConnectionString);
+            station.Open();
+            MySqlTransaction save = station.BeginTransaction();
+            int id = Convert.ToInt32(new MySqlCommand("SELECT IFNULL(MAX(ProductID) + 1, 1) FROM products WHERE CompanyID = " + companyID + " FOR UPDATE", station, save).ExecuteScalar());
+            MySqlCommand insert = new MySqlCommand("INSERT INTO products SET CompanyID = @c, ProductID = @id, ProductCode = @code, `Status` = 'InActive'", station, save);
+            insert.Parameters.AddWithValue("@c", companyID);
+            insert.Parameters.AddWithValue("@id", id);
+            insert.Parameters.AddWithValue("@code", code);
+            insert.ExecuteNonQuery();
+            System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => { save.Commit(); station.Dispose(); });
+            return id;
+        }
+
         /// <summary>testrun/, the folder above every test project's output folder.</summary>
         public static string InstallDir =>
             Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\')).FullName;
