@@ -293,8 +293,8 @@ namespace Program
             bool continueSave = true;
 
             // The duplicate check only counts Active rows, so the code of a retired item can be
-            // reused by a new one.
-            if (btnAdd.Checked) //check for duplicate item code.
+            // reused by a new one; an edit is checked only when it changes the code.
+            if (btnAdd.Checked || txtItemCode.Text != origItemCode) //check for duplicate item code.
             {
                 cmmMySql.Parameters.Clear();
                 cmmMySql.Parameters.AddWithValue("@ProductCode", txtItemCode.Text);
@@ -310,7 +310,7 @@ namespace Program
                     txtItemCode.Focus();
                 }
             }
-            else if (btnEdit.Checked) //Check if changing item code.
+            if (continueSave && btnEdit.Checked) //Check if changing item code.
             {
                 if (txtItemCode.Text != origItemCode)
                 {

@@ -501,6 +501,15 @@ namespace Tests
             Ui.Click(f, "BtnNext_Click");
             Assert.StartsWith("Duplicate item code.", seen[0]);
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM products WHERE ProductCode = 'IT-DUP1' AND CompanyID = " + Company(f))));
+            // Another item edited to the same code is refused as well.
+            AddProduct(f, "IT-DUP2", "Test other", 0, 1);
+            Search(f, "itemcode_equals", "IT-DUP2");
+            C<RadioButton>(f, "btnEdit").Checked = true;
+            Ui.Click(f, "BtnEdit_Click");
+            C<TextBox>(f, "txtItemCode").Text = "IT-DUP1";
+            Ui.Click(f, "BtnNext_Click");
+            Assert.StartsWith("Duplicate item code.", seen[1]);
+            Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM products WHERE ProductCode = 'IT-DUP1' AND CompanyID = " + Company(f))));
             End(f);
         }
 
