@@ -587,9 +587,8 @@ namespace Navigator
 		private void AddAllUserRightsForSelectedProgram(SelectedProgram selectedProgram) {
 			Dictionary<string, bool> dictAvailableUserRights = GetDictionaryForSelectedProgram(selectedProgram);
 			for (int i = 0; i < lstConfUsersRightsOptions.Items.Count; i++) {
-				dictAvailableUserRights.Add(string.Format("{0}{1}", 
-				                                          this.lstConfUsersRightsOptions.Items[i].ToString(), '|'),
-				                            true);
+				dictAvailableUserRights[string.Format("{0}{1}", 
+				                                      this.lstConfUsersRightsOptions.Items[i].ToString(), '|')] = true;
 			}
 		}
 		private void CheckAllUserRights() {

@@ -171,6 +171,11 @@ namespace Tests
                     Assert.Empty(programs.CheckedItems);
                     tick("Clients", true);
                     tick("Sales", true);
+                    // Check all, with one right already ticked, gives each right once.
+                    CheckedListBox rights = Ui.Get<CheckedListBox>(form, "lstConfUsersRightsOptions");
+                    rights.SetItemChecked(0, true);
+                    Navigator.Press(form, "btnUsersRightsCheckAll");
+                    string allRights = string.Concat(rights.Items.Cast<object>().Select(r => "2" + r + "||"));
                     tick("Clients", false);
                     ListViewItem cashier = users.Items[1];
                     cashier.Text = "Cashier";
@@ -178,6 +183,7 @@ namespace Tests
                     Navigator.Press(form, "btnNext");
                     Assert.Equal("Sales|", Ui.Scalar("SELECT ProgramsToUse FROM users WHERE CompanyID = 1 AND UserID = 2"));
                     Assert.Equal(Navigator.Md5("pw1"), Ui.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 2"));
+                    Assert.Equal(allRights, Ui.Scalar("SELECT UserRights FROM users WHERE CompanyID = 1 AND UserID = 2"));
                     Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT IsMultiUser FROM companies WHERE ID = 1")));
 
                     // The manager has every program; the cashier's own come back.
