@@ -126,6 +126,7 @@ namespace Navigator
 		}        
         private int SaveAllUsers (int companyID) {
         	int result = -1;
+        	MySqlTransaction usersTrans = null;
         	
         	try {
         		this.Cursor = Cursors.WaitCursor;
@@ -201,6 +202,10 @@ namespace Navigator
         					                                 LvConfUsersList.Items[i].SubItems[LvConfUsersList.Columns.IndexOf(cUserID)].Text);
         				}
 
+        				// The delete and the inserts stand or fall together, so a failed insert
+        				// leaves the company's users as they were.
+        				usersTrans = cnnMySql.BeginTransaction();
+        				cmmMySql.Transaction = usersTrans;
         				cmmMySql.CommandText = usersSql.ToString();
         				cmmMySql.ExecuteNonQuery();
 
@@ -210,6 +215,7 @@ namespace Navigator
 
         				cmmMySql.CommandText = string.Format("UPDATE companies SET IsMultiUser = {0} WHERE ID = {1}", strIsMultiUser, companyID);
         				cmmMySql.ExecuteNonQuery();
+        				usersTrans.Commit();
         				this.Cursor = Cursors.Default;
         				result = 0;
         			} else {
@@ -218,6 +224,8 @@ namespace Navigator
         			}
         		}
         	} catch (Exception ex) {
+        		// A connection that was lost has rolled the transaction back already.
+        		if (usersTrans != null && cnnMySql.State == System.Data.ConnectionState.Open) usersTrans.Rollback();
         		this.Cursor = Cursors.Default;
         		if (this.ShowMessage("PPOS failed to update the changes.",
         		                     "Error message: " + ex.Message + "\nWould you like to retry?",

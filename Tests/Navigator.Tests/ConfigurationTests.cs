@@ -192,10 +192,17 @@ namespace Tests
                     users.Items[1].Selected = true;
                     Assert.Equal(new[] { "Sales" }, programs.CheckedItems.Cast<string>());
                     Assert.Empty(messages);
+
+                    // A user the server refuses to insert leaves every user as it was.
+                    Ui.Exec("CREATE TRIGGER nav_refuse BEFORE INSERT ON users FOR EACH ROW IF NEW.UserName = 'Refused' THEN SIGNAL SQLSTATE '45000'; END IF");
+                    users.Items[1].Text = "Refused";
+                    Navigator.Press(form, "btnNext");
+                    Assert.StartsWith("PPOS failed", Assert.Single(messages));
+                    Assert.Equal("Cashier", Ui.Scalar("SELECT UserName FROM users WHERE CompanyID = 1 AND UserID = 2"));
                 }
                 finally
                 {
-                    Ui.Exec("UPDATE users SET UserName = 'not in use', Password = '', ProgramsToUse = '', UserRights = '' WHERE CompanyID = 1 AND UserID = 2; UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
+                    Ui.Exec("DROP TRIGGER IF EXISTS nav_refuse; UPDATE users SET UserName = 'not in use', Password = '', ProgramsToUse = '', UserRights = '' WHERE CompanyID = 1 AND UserID = 2; UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
                     Navigator.Close(form);
                     foreach (string program in new[] { "Clients", "Sales" }) File.Delete(Path.Combine(Navigator.Here, "Programs", program + ".exe"));
                 }
