@@ -180,7 +180,8 @@ namespace Navigator
         							cmmMySql.Parameters.AddWithValue("@Password" + i, finalEncryptedPassword);
         						}
         					} else {
-        						if (passwordFromTextBox != oldUserPassword.Substring(0,5)) {
+        						// The list shows at most the first five characters of the stored password.
+        						if (passwordFromTextBox != oldUserPassword.Substring(0, Math.Min(5, oldUserPasswordLength))) {
         							using (MD5 md5Hash = MD5.Create()) {
         								finalEncryptedPassword = Encryption128bit.GetMd5Hash (md5Hash, passwordFromTextBox);
         							}

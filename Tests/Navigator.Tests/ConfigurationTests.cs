@@ -161,6 +161,8 @@ namespace Tests
             {
                 foreach (string program in new[] { "Clients", "Sales" }) File.WriteAllText(Path.Combine(Navigator.Here, "Programs", program + ".exe"), string.Empty);
                 var form = Navigator.Start(out List<string> messages);
+                // An imported user whose stored password is shorter than five characters.
+                Ui.Exec("UPDATE users SET UserName = 'Imported', Password = 'abc' WHERE CompanyID = 1 AND UserID = 3");
                 ListView users = Ui.Get<ListView>(form, "LvConfUsersList");
                 CheckedListBox programs = Ui.Get<CheckedListBox>(form, "lstConfUsersAvailablePrograms");
                 Action<string, bool> tick = (program, on) => { programs.SelectedItem = program; programs.SetItemChecked(programs.Items.IndexOf(program), on); };
@@ -184,6 +186,7 @@ namespace Tests
                     Assert.Equal("Sales|", Ui.Scalar("SELECT ProgramsToUse FROM users WHERE CompanyID = 1 AND UserID = 2"));
                     Assert.Equal(Navigator.Md5("pw1"), Ui.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 2"));
                     Assert.Equal(allRights, Ui.Scalar("SELECT UserRights FROM users WHERE CompanyID = 1 AND UserID = 2"));
+                    Assert.Equal("abc", Ui.Scalar("SELECT Password FROM users WHERE CompanyID = 1 AND UserID = 3"));
                     Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT IsMultiUser FROM companies WHERE ID = 1")));
 
                     // The manager has every program; the cashier's own come back.
@@ -202,7 +205,7 @@ namespace Tests
                 }
                 finally
                 {
-                    Ui.Exec("DROP TRIGGER IF EXISTS nav_refuse; UPDATE users SET UserName = 'not in use', Password = '', ProgramsToUse = '', UserRights = '' WHERE CompanyID = 1 AND UserID = 2; UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
+                    Ui.Exec("DROP TRIGGER IF EXISTS nav_refuse; UPDATE users SET UserName = 'not in use', Password = '', ProgramsToUse = '', UserRights = '' WHERE CompanyID = 1 AND UserID IN (2, 3); UPDATE companies SET IsMultiUser = 0 WHERE ID = 1");
                     Navigator.Close(form);
                     foreach (string program in new[] { "Clients", "Sales" }) File.Delete(Path.Combine(Navigator.Here, "Programs", program + ".exe"));
                 }
