@@ -286,9 +286,9 @@ namespace Navigator
 
                             // Update ListView
                             lvCompanies.Items.Add(newCompanyID.ToString());
-                            // Only ID and name are added, with no scheme column; code reading sub
-                            // item 2 would fail for this row until the list is reloaded.
+                            // ID, name and the scheme SaveCompanyDetails saved, as LoadCompanies fills them.
                             lvCompanies.Items[lvCompanies.Items.Count - 1].SubItems.Add(txtCompanyName.Text);
+                            lvCompanies.Items[lvCompanies.Items.Count - 1].SubItems.Add(scheme.ToString());
                             operationMode = OperationMode.NA;
                             SetNavBarState(NavBarStates.Companies);
                             ShowNotification("Company added", string.Empty, NotificationColor.Green);
