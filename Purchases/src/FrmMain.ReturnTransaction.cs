@@ -39,13 +39,17 @@ namespace Program
             try
             {
                 // Numbering is per company and taken inside the transaction with a locking read,
-                // so a concurrent save waits for this one. IFNULL makes the
+                // so a concurrent save waits until this one's empty row is committed. IFNULL makes the
                 // first return of a company get 1 when it has no rows yet.
                 cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1} FOR UPDATE", strTableName, companyID);
                 maxTransID = Convert.ToInt32(cmmMySql.ExecuteScalar());
-                // The batch starts by inserting an empty row with this TransID. The UPDATE built below
-                // fills it in, so that UPDATE must stay after this INSERT in the batch.
-                stbQuery.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", strTableName, companyID, maxTransID); //insert new, empty record to get transID
+                // An empty row with this TransID is committed before the batch, as the journal's is, so
+                // a rollback of the batch leaves it for the error note. The UPDATE built below fills it in.
+                cmmMySql.CommandText = string.Format("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", strTableName, companyID, maxTransID); //insert new, empty record to get transID
+                cmmMySql.ExecuteNonQuery();
+                mTrans.Commit();
+                mTrans = mySqlConnection.BeginTransaction();
+                cmmMySql.Transaction = mTrans;
 
                 if (transType == TransType.CashReturn)
                 {
@@ -293,7 +297,7 @@ namespace Program
                     // If writing SlipNote fails, the same update is tried once with that second
                     // error's message.
                     cmmMySql.CommandText = string.Format("UPDATE {0} SET SlipNote = '{1}' WHERE TransID = {2} AND CompanyID = {3}", strTableName, exm.Message.Replace("'", "`"), maxTransID, companyID);
-                    cmmMySql.ExecuteNonQuery();
+                    try { cmmMySql.ExecuteNonQuery(); } catch (MySqlException) { }
                     return exm.Message;
                 }
             }

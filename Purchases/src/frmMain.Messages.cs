@@ -42,7 +42,9 @@ namespace Program
             //Insert the main transaction details.
             cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1}", sqlStatement, companyID);
             int transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
-            sbInsert.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", sqlStatement, companyID, transID);
+            // The empty row is written on its own, before the transaction, so that a rollback leaves it for the error note.
+            cmmMySql.CommandText = string.Format("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", sqlStatement, companyID, transID);
+            cmmMySql.ExecuteNonQuery();
 
             MySqlTransaction transaction = cnnMySql.BeginTransaction();
 

@@ -186,6 +186,21 @@ namespace Tests
             Assert.Equal(5m, Qty());
             Assert.Equal(10m, Dec("SELECT TotalIncl FROM cash_purchases_returns WHERE CompanyID = 1 AND SupplierID = " + Sup));
             Assert.Equal(1m, Dec("SELECT RelCashPurchaseReturnQtys FROM cash_purchases_items WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            // On a database without the return lines' Reason column the return fails and its number keeps the error;
+            // without its SlipNote column as well, Next again only shows the failure.
+            Purchase(f, "GotoCashPurchase", "PT-INV25");
+            object failed = Ui.Scalar("SELECT IFNULL(MAX(TransID) + 1, 1) FROM cash_purchases_returns WHERE CompanyID = 1");
+            Ui.Exec("ALTER TABLE cash_purchases_returns_items RENAME COLUMN Reason TO PT_Reason");
+            try
+            {
+                ReturnOne(f, "GotoCashPurchaseReturn", "PT-INV25");
+                Assert.StartsWith("Unknown column", Ui.Scalar("SELECT SlipNote FROM cash_purchases_returns WHERE CompanyID = 1 AND TransID = " + failed) as string);
+                Ui.Exec("ALTER TABLE cash_purchases_returns RENAME COLUMN SlipNote TO PT_SlipNote");
+                Ui.Click(f, "BtnNext_Click");
+            }
+            finally { Ui.Exec("ALTER TABLE cash_purchases_returns_items CHANGE COLUMN IF EXISTS PT_Reason Reason varchar(450) NOT NULL DEFAULT '';" +
+                "ALTER TABLE cash_purchases_returns CHANGE COLUMN IF EXISTS PT_SlipNote SlipNote text NOT NULL DEFAULT ''; DELETE FROM cash_purchases_returns WHERE CompanyID = 1 AND SupplierID = 0 AND TransID >= " + failed); }
+            Assert.Equal(new[] { "Transaction Failed.", "Transaction Failed." }, Headings(msgs));
             f.Dispose();
         }
 
