@@ -578,6 +578,8 @@ namespace Program
 
             cmmMySql.CommandText = query;
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             // When nothing matches, the search text is selected so the next keystroke replaces it.
             if (drMySql.HasRows)
             {
@@ -650,9 +652,13 @@ namespace Program
             {
                 TxtItemSearch.SelectAll();
             }
+            }
+            finally
+            {
             // The reader is closed because cmmMySql and its connection are reused for the next
             // command.
             drMySql.Close();
+            }
         }
 
         #endregion

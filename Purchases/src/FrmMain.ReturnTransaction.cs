@@ -431,6 +431,8 @@ namespace Program
             // The caller sets CommandText before calling this method. Only the first row of the
             // result is used.
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows == true)
             {
                 itemFound = true;
@@ -481,8 +483,12 @@ namespace Program
                 CalcNewRowReturnTotal(rowPos);
                 CalcTotalReturnDue();
             }
+            }
+            finally
+            {
             // This also closes the reader on the not-found path. Closing it twice is harmless.
             drMySql.Close();
+            }
             return itemFound;
         }
 

@@ -519,6 +519,8 @@ namespace Program
             // the same connection, so GetAltCodes and the side-panel loaders are called only after
             // Close.
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
 
             if (drMySql.HasRows)
             {
@@ -632,8 +634,12 @@ namespace Program
                     }
                 }
             }
+            }
+            finally
+            {
 
             drMySql.Close();
+            }
 
             if (addedOK)
             {                

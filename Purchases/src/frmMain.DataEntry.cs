@@ -48,6 +48,8 @@ namespace Program
         {
             bool isItemFound = false;
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows)
             {
                 isItemFound = true;
@@ -133,8 +135,12 @@ namespace Program
                 CalcNewRowTotal(newGridIndex);
                 CalcTotalDue();
             }
+            }
+            finally
+            {
 
             drMySql.Close();
+            }
             return isItemFound;
         }
 

@@ -389,6 +389,8 @@ namespace Program
             // The reader is held on the shared command, so it must be closed before cmmMySql runs
             // any other query.
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows)
             {
                 grdItemSearch.SuspendLayout();
@@ -449,7 +451,11 @@ namespace Program
                 // With no matches, the search text is selected so the next keystrokes replace it.
                 txtItemSearch.SelectAll();
             }
+            }
+            finally
+            {
             drMySql.Close();
+            }
         }
 
         private void ShowNewItemScreen(bool newItem)

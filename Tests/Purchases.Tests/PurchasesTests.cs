@@ -172,6 +172,18 @@ namespace Tests
             Assert.Equal(10m, Dec("SELECT TotalIncl FROM cash_purchases WHERE CompanyID = 1 AND InvoiceNo = 'PT-INV1' AND SupplierID = " + Sup));
             Assert.Equal(-10m, Dec("SELECT SUM(AmountPaid) FROM payments WHERE CompanyID = 1 AND IsForAccount = 0 AND SupplierID = " + Sup));
             Assert.Equal(1L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM cash_purchases_items WHERE CompanyID = 1 AND ProductID = " + Item)));
+            // On a database without a column that items are read with, a typed code and the item list fail; with it back, the list shows the item.
+            Ui.Call(f, "GotoCashPurchase");
+            ChooseSupplier(f);
+            Ui.Exec("ALTER TABLE products RENAME COLUMN AddToCurrentDescription TO PT_AddToCurrentDescription");
+            try
+            {
+                EnterItem(f, "PT-ITEM");   // the grid takes the failure
+                Assert.Throws<IndexOutOfRangeException>(() => Ui.Click(f, "BtnItemSearch_Click"));
+            }
+            finally { Ui.Exec("ALTER TABLE products CHANGE COLUMN IF EXISTS PT_AddToCurrentDescription AddToCurrentDescription tinyint(3) unsigned NOT NULL DEFAULT 0"); }
+            FindTestItem(f);
+            Assert.Equal("PT-ITEM", C<DataGridView>(f, "GrdItemSearch")[Col(f, "cSearchItemCode"), 0].Value);
             f.Dispose();
         }
 
@@ -216,6 +228,10 @@ namespace Tests
             s.CurrentCell = s[Col(f, "cTransSearchDocNo"), 0];
             Ui.Click(f, "BtnNext_Click");
             DataGridView g = C<DataGridView>(f, "grdTransReturn");
+            // On a database without a column that items are read with, a typed code fails, and the next one is still looked up.
+            Ui.Exec("ALTER TABLE products RENAME COLUMN VatRate TO PT_VatRate");
+            try { Type(g, Col(f, "cTransReturnItemCode"), 1, "PT-ITEM"); }   // the grid takes the failure
+            finally { Ui.Exec("ALTER TABLE products CHANGE COLUMN IF EXISTS PT_VatRate VatRate decimal(14,2) NOT NULL DEFAULT 0.00"); }
             Type(g, Col(f, "cTransReturnItemCode"), 1, "Purchases Test");   // no such code: the item search opens
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal("1", C<Label>(f, "lblTransReturnTotQty").Text.Trim());
