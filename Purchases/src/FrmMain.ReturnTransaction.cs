@@ -161,7 +161,9 @@ namespace Program
                                                       maxTransID, ToSqlDecimal(grdTransReturn[cTransReturnQtyToReturn.Index, row.Index].Value.ToString()), companyID, relatedNo, grdTransReturn[cTransReturnItemID.Index, row.Index].Value.ToString());
                             }
 
-                            //search linked items
+                            //search linked items, only where the options process them, as a purchase does
+                            if (ProcessLinkedItems)
+                            {
                             cmmMySql.CommandText = string.Format("SELECT p.ProductID, p.ProductCode, p.Description, p.QtyAvailable, p.CostPrice, p.SellingPrice, p.SellingPriceIncl, p.IsProduct, l.QtyToLink " +
                                                                  "FROM products p, linked_items l WHERE (p.CompanyID = {0} AND l.CompanyID = {0}) AND (p.ProductID = l.LinkedItemID) AND l.MainItemID = {1} AND Status = 'Active'",
                                                                  companyID, grdTransReturn[cTransReturnItemID.Index, row.Index].EditedFormattedValue.ToString());
@@ -235,6 +237,7 @@ namespace Program
                                 // items are not written twice.
                                 stbLinkedItems.Clear();
                                 linkedItems.Clear();
+                            }
                             }
                         }
                     }

@@ -26,7 +26,7 @@ namespace Tests
             TestDb.EnsureSetup();
             Environment.SetEnvironmentVariable("POS_STUBS_NO_WINDOWS", null);   // these tests read the report stand-in's window
             Ui.Exec("DELETE FROM suppliers WHERE SupplierNumber LIKE 'PT-%' OR SupplierID = " + Sup + "; DELETE FROM emails_sent_history WHERE Recipient LIKE 'supplier@test.local%'; DELETE FROM products WHERE ProductCode LIKE 'PT-%' OR ProductID IN (" + Item + ", " + (Item + 1) + ");" +
-                "DELETE FROM item_maintenance WHERE ProductCode LIKE 'PT-%'; DELETE FROM alt_supplier_codes WHERE MainItemID = " + Item + ";" +
+                "DELETE FROM item_maintenance WHERE ProductCode LIKE 'PT-%'; DELETE FROM alt_supplier_codes WHERE MainItemID = " + Item + "; DELETE FROM linked_items WHERE MainItemID = " + Item + ";" +
                 "UPDATE purchases_config SET AfterTransDo_CashPurchase = '" + afterCashPurchase + "', ShowSidePanelPicture = " + sidePanel +
                 ", ShowSidePanelItemDetails = " + sidePanel + ", ShowSidePanelAltItems = " + sidePanel + " WHERE CompanyID = 1;" + Tables.Replace("{0}", "DELETE FROM ").Replace("{1}", " WHERE SupplierID = " + Sup + ";") + "DELETE FROM bookmarks WHERE Client_SupplierID = " + Sup + "; DELETE FROM bookmarks_items WHERE Client_SupplierID = " + Sup + ";" +
                 string.Format("INSERT INTO suppliers SET CompanyID = 1, SupplierID = {0}, SupplierNumber = 'PT-SUP', Name = 'Purchases Test Supplier', TaxOnInvoice = 'NoTax', Email = 'supplier@test.local', Status = 'Active';", Sup) +
@@ -192,12 +192,16 @@ namespace Tests
         {
             FrmMain f = Start();
             List<string> msgs = Messages;
+            // The item has a linked item, which neither the purchase nor the return touch: the options do not process linked items.
+            Ui.Exec(string.Format("INSERT INTO products SET CompanyID = 1, ProductID = {0}, ProductCode = 'PT-LINKED', QtyAvailable = 5, IsProduct = 1;" +
+                "INSERT INTO linked_items SET CompanyID = 1, MainItemID = {1}, LinkedItemID = {0}, QtyToLink = 1", Item + 1, Item));
             Purchase(f, "GotoCashPurchase", "PT-INV5");
             ReturnOne(f, "GotoCashPurchaseReturn", "PT-INV5");
             Assert.Empty(msgs);
             Assert.Equal(5m, Qty());
             Assert.Equal(10m, Dec("SELECT TotalIncl FROM cash_purchases_returns WHERE CompanyID = 1 AND SupplierID = " + Sup));
             Assert.Equal(1m, Dec("SELECT RelCashPurchaseReturnQtys FROM cash_purchases_items WHERE CompanyID = 1 AND SupplierID = " + Sup));
+            Assert.Equal(5m, Dec("SELECT QtyAvailable FROM products WHERE CompanyID = 1 AND ProductID = " + (Item + 1)));
             // On a database without the return lines' Reason column the return fails and its number keeps the error;
             // without its SlipNote column as well, Next again only shows the failure.
             Purchase(f, "GotoCashPurchase", "PT-INV25");
