@@ -539,7 +539,7 @@ namespace Program
                         {
                             // Removal marks the product inactive instead of deleting it, so the
                             // active-only searches stop listing it.
-                            cmmMySql.CommandText = string.Format("UPDATE products SET `Status` = '{0}' WHERE ProductID = {1} AND CompanyID = {2}", Status.InActive, GrdItemSearch[cSearchItemID.Index, GrdItemSearch.CurrentRow.Index].Value, companyID);
+                            cmmMySql.CommandText = string.Format("UPDATE products SET `Status` = '{0}' WHERE ProductID = {1} AND CompanyID = {2}", Status.InActive, GrdItemSearch[cSearchItemID.Index, GrdItemSearch.SelectedRows[0].Index].Value, companyID);
                             cmmMySql.ExecuteNonQuery();
 
                             // The row leaves the grid only after the update has run, and selection

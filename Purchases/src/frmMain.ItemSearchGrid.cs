@@ -366,7 +366,7 @@ namespace Program
                             cmmMySql.CommandText = "UPDATE products SET `Status` = @status WHERE ProductID = @productID AND CompanyID = @companyID";
                             cmmMySql.Parameters.Clear();
                             cmmMySql.Parameters.AddWithValue("@status", Status.InActive.ToString());
-                            cmmMySql.Parameters.AddWithValue("@productID", grdItemSearch[cSearchItemID.Index, grdItemSearch.CurrentRow.Index].Value);
+                            cmmMySql.Parameters.AddWithValue("@productID", grdItemSearch[cSearchItemID.Index, grdItemSearch.SelectedRows[0].Index].Value);
                             cmmMySql.Parameters.AddWithValue("@companyID", companyID);
                             cmmMySql.ExecuteNonQuery();
                             cmmMySql.Parameters.Clear();

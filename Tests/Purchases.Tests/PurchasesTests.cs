@@ -679,6 +679,14 @@ namespace Tests
             Ui.Pump();
             Assert.Equal("InActive", Ui.Scalar("SELECT `Status`" + where));
             Assert.Single(msgs);
+            // Remove takes out the picked item, also where the current row is left on another (picked, then Ctrl+clicked off).
+            Ui.Exec("UPDATE products SET `Status` = 'Active' WHERE CompanyID = 1 AND ProductCode = 'PT-ITEM2'");
+            FindTestItem(f);   // PT-ITEM, with stock, then PT-ITEM2
+            s.Rows[0].Selected = false;
+            s.Rows[1].Selected = true;
+            Ui.Click(f, "BtnRemove_Click");
+            Ui.Pump();
+            Assert.Equal("InActive|Active", Ui.Scalar("SELECT `Status`" + where) + "|" + Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + Item));
             f.Dispose();
         }
 
