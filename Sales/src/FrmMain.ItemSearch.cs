@@ -402,7 +402,7 @@ namespace Program
                         tConnectionStatus.Start();
                         if (mr == MessageReturn.OK)
                         {
-                            cmmMySql.CommandText = string.Format("UPDATE products SET `Status` = '{0}' WHERE ProductID = {1} AND CompanyID = {2}", Status.InActive, GrdItemSearch[cSearchItemID.Index, GrdItemSearch.CurrentRow.Index].Value, companyID);
+                            cmmMySql.CommandText = string.Format("UPDATE products SET `Status` = '{0}' WHERE ProductID = {1} AND CompanyID = {2}", Status.InActive, GrdItemSearch[cSearchItemID.Index, GrdItemSearch.SelectedRows[0].Index].Value, companyID);
                             cmmMySql.ExecuteNonQuery();
 
                             GrdItemSearch.Rows.RemoveAt(GrdItemSearch.SelectedRows[0].Index);

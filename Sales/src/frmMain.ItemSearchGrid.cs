@@ -168,10 +168,9 @@ namespace Program
                     this.cmmMySql.CommandText = "UPDATE products SET Status = @status WHERE ProductID = @productID AND CompanyID = @companyID";
                     this.cmmMySql.Parameters.Clear();
                     this.cmmMySql.Parameters.AddWithValue("@status", Status.InActive.ToString());
-                    // The product ID is taken from the current row, while the caption and the
-                    // removed row come from the selected row. These are the same row only while
-                    // current and selected agree.
-                    this.cmmMySql.Parameters.AddWithValue("@productID", this.grdItemSearch[this.cSearchItemID.Index, this.grdItemSearch.CurrentRow.Index].Value);
+                    // The product ID comes from the selected row, as the caption and the removed
+                    // row do.
+                    this.cmmMySql.Parameters.AddWithValue("@productID", this.grdItemSearch[this.cSearchItemID.Index, this.grdItemSearch.SelectedRows[0].Index].Value);
                     this.cmmMySql.Parameters.AddWithValue("@companyID", this.companyID);
                     this.cmmMySql.ExecuteNonQuery();
                     this.cmmMySql.Parameters.Clear();

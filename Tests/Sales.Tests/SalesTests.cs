@@ -1262,10 +1262,16 @@ namespace Tests
                 Ui.Pump();
                 Assert.Equal("S8 edited item", Value("SELECT Description FROM products WHERE ProductID = " + productID, f));
                 Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
-                items.CurrentCell = items[C<DataGridViewColumn>(f, "cSearchItemCode").Index, 0];
+                // Row 0 (the item) selected, then row 1 ctrl-clicked on and off: row 1 stays current, and only the item is removed.
+                int other = AddProduct(f, "S8-ITM2", 0, 10);
+                C<TextBox>(f, "TxtItemSearch").Text = "S8-IT";
+                Ui.Pump(1000);
+                items.CurrentCell = items[C<DataGridViewColumn>(f, "cSearchItemCode").Index, 1];
+                items.ClearSelection();
                 items.Rows[0].Selected = true;
                 Ui.Click(f, "BtnRemove_Click");
                 Assert.Equal("InActive", Value("SELECT `Status` FROM products WHERE ProductID = " + productID, f));
+                Assert.Equal("Active", Value("SELECT `Status` FROM products WHERE ProductID = " + other, f));
 
                 Ui.Call(f, "GotoAccountInvoice");
                 C<TextBox>(f, "txtClientSearch").Text = "S8-ITM1";
