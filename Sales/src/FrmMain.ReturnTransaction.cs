@@ -36,15 +36,17 @@ namespace Program
             StringBuilder sbReceipts = new StringBuilder();
             StringBuilder sbItemMaintenance = new StringBuilder();
 
-            cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1}", tblName, companyID);
+            // The number is read with a locking read in the transaction that inserts it, so two
+            // workstations cannot take one number.
+            MySqlTransaction transaction = cnnMySql.BeginTransaction();
+            cmmMySql.Connection = cnnMySql;
+            cmmMySql.Transaction = transaction;
+
+            cmmMySql.CommandText = string.Format("SELECT IFNULL(MAX(TransID) + 1, 1) FROM {0} WHERE CompanyID = {1} FOR UPDATE", tblName, companyID);
 
             int transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
             sb.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", tblName, companyID, transID);
-
-            MySqlTransaction transaction = cnnMySql.BeginTransaction();
-            cmmMySql.Connection = cnnMySql;
-            cmmMySql.Transaction = transaction;
 
             try
             {

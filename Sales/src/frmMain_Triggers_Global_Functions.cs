@@ -41,15 +41,17 @@ namespace Program
             StringBuilder itemsSql = new StringBuilder();
 
 
-            cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM credit_notes WHERE CompanyID = " + companyID;
+            // The number is read with a locking read and inserted in the transaction that is
+            // committed after the note, so two workstations cannot take one number.
+            MySqlTransaction trans = cnnMySql.BeginTransaction();
+            cmmMySql.Connection = this.cnnMySql;
+            cmmMySql.Transaction = trans;
+
+            cmmMySql.CommandText = "SELECT IFNULL(MAX(TransID) + 1, 1) FROM credit_notes WHERE CompanyID = " + companyID + " FOR UPDATE";
             int transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
             cmmMySql.CommandText = "INSERT INTO credit_notes SET CompanyID = " + companyID + ", TransID = " + transID;
             cmmMySql.ExecuteNonQuery();
-
-            MySqlTransaction trans = cnnMySql.BeginTransaction();
-            cmmMySql.Connection = this.cnnMySql;
-            cmmMySql.Transaction = trans;
 
 
 

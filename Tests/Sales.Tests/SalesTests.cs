@@ -924,8 +924,16 @@ namespace Tests
                 AccountSale(f, "S8-RET1", "S8-RET");
                 object invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f);
                 Ui.Call(f, "GotoCreditNote");
+                // Another till is saving a credit note at the same moment: it has taken the next number and commits a second later.
+                MySqlConnection till = new MySqlConnection(TestDb.ConnectionString);
+                till.Open();
+                MySqlTransaction save = till.BeginTransaction();
+                object tillNote = new MySqlCommand("SELECT IFNULL(MAX(TransID) + 1, 1) FROM credit_notes WHERE CompanyID = " + Company(f) + " FOR UPDATE", till, save).ExecuteScalar();
+                new MySqlCommand("INSERT INTO credit_notes SET CompanyID = " + Company(f) + ", TransID = " + tillNote, till, save).ExecuteNonQuery();
+                System.Threading.Tasks.Task.Delay(1000).ContinueWith(t => { save.Commit(); till.Dispose(); });
                 ReturnOne(f, invoice.ToString());
                 Assert.Empty(Messages);
+                Assert.Equal(1, Convert.ToInt32(Value("SELECT COUNT(*) FROM credit_notes WHERE CompanyID = @C AND TransID = " + tillNote, f)));
                 Assert.Equal(23m, Convert.ToDecimal(Value("SELECT TotalIncl FROM credit_notes WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(0m, Convert.ToDecimal(Value("SELECT TotalDue FROM clients WHERE CompanyID = @C AND ClientID = " + clientID, f)));
                 Assert.Equal(1m, Convert.ToDecimal(Value("SELECT RelCreditNoteQtys FROM credit_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f)));
