@@ -463,7 +463,15 @@ namespace Program
                     this.selTransID = Convert.ToInt32(recurringID);
                     this.selBookmarkID = 0;
                     this.origRecurringTransID = Convert.ToInt32(recurringID);
-                    this.LoadSelTrans("recurring", recurringID);
+                    string loadError = this.LoadSelTrans("recurring", recurringID);
+                    // A template that failed to load is not opened for editing: the list stays up.
+                    if (loadError.Length > 0)
+                    {
+                        tConnectionStatus.Stop();
+                        this.ShowMessage("Loading of transaction failed.", loadError, "&OK", string.Empty, true, false, false, FrmMain.MessageColor.Red);
+                        tConnectionStatus.Start();
+                        return;
+                    }
                     // The TotDue column is compared with the transaction type name here. Account
                     // invoices open only when doAccountInvoices is set. Any other value loads the
                     // record but does not change the screen.

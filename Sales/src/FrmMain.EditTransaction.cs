@@ -19,6 +19,7 @@ namespace Program
         /// </summary>
         private void EditTransaction()
         {
+            string loadError = string.Empty;
             LblTotalOwing.Visible = false;
 
             cQtySold.Visible = false;
@@ -28,19 +29,19 @@ namespace Program
             {
                 transState = TransState.Edit;
                 VoidCommonTransaction();
-                LoadSelTrans("quotations", string.Empty);
+                loadError = LoadSelTrans("quotations", string.Empty);
             }
             else if (transType == TransType.ProformaInvoice)
             {
                 transState = TransState.Edit;
                 VoidCommonTransaction();
-                LoadSelTrans("proforma_invoices", string.Empty);
+                loadError = LoadSelTrans("proforma_invoices", string.Empty);
             }
             else if (transType == TransType.CashInvoice)
             {
                 transState = TransState.Edit;
                 VoidCommonTransaction();
-                LoadSelTrans("cash_sales", string.Empty);
+                loadError = LoadSelTrans("cash_sales", string.Empty);
             }
             else if (transType == TransType.CreditInvoice)
             {
@@ -48,13 +49,13 @@ namespace Program
                 // needs the client ID that LoadSelTrans sets.
                 transState = TransState.Edit;
                 VoidCommonTransaction();
-                LoadSelTrans("credit_sales", string.Empty);
+                loadError = LoadSelTrans("credit_sales", string.Empty);
             }
             else if (transType == TransType.IBT)
             {
                 transState = TransState.Edit;
                 VoidCommonTransaction();
-                LoadSelTrans("ibt", string.Empty);
+                loadError = LoadSelTrans("ibt", string.Empty);
             }
 
             else if (transType == TransType.SalesOrder)
@@ -66,7 +67,17 @@ namespace Program
                 // only when the order is being edited.
                 cQtySold.Visible = true;
                 cQtyBO.Visible = true;
-                LoadSelTrans("sales_orders", string.Empty);
+                loadError = LoadSelTrans("sales_orders", string.Empty);
+            }
+            // A transaction that failed to load is not opened for editing: the options stay up
+            // and the state goes back to Search, as when an edit is left.
+            if (loadError.Length > 0)
+            {
+                transState = TransState.Search;
+                tConnectionStatus.Stop();
+                ShowMessage("Loading of transaction failed.", loadError, "&OK", string.Empty, true, false, false, MessageColor.Red);
+                tConnectionStatus.Start();
+                return;
             }
             PrepareScreenLayout(ScreenLayout.TransCommon);
         }
@@ -409,7 +420,7 @@ namespace Program
             catch (Exception loadException)
             {
                 // Errors are returned as a message and not thrown, and an empty string means
-                // success. EditTransaction ignores the returned value.
+                // success.
                 return loadException.Message;
             }
         }

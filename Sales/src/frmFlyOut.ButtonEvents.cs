@@ -365,6 +365,7 @@ namespace Program
         }
         private void btnEditTrans_Click(object sender, EventArgs e)
         {
+            string loadErrors = string.Empty;
             // The total-owing label is hidden by default and shown again only for account invoices
             // and IBTs, which load the client's balance.
             mainForm.lblTotalOwing.Visible = false;
@@ -375,27 +376,27 @@ namespace Program
             {
                 mainForm.CurrTransState = frmMain.transState.edit;
                 mainForm.VoidTransaction_Invoice();
-                mainForm.LoadSelTrans("quotations");
+                loadErrors = mainForm.LoadSelTrans("quotations");
             }
             else if (mainForm.CurrTransType == frmMain.transType.prof)
             {
                 mainForm.CurrTransState = frmMain.transState.edit;
                 mainForm.VoidTransaction_Invoice();
-                mainForm.LoadSelTrans("proforma_invoices");
+                loadErrors = mainForm.LoadSelTrans("proforma_invoices");
             }
             else if (mainForm.CurrTransType == frmMain.transType.cash_inv)
             {
 
                 mainForm.CurrTransState = frmMain.transState.edit;
                 mainForm.VoidTransaction_Invoice();
-                mainForm.LoadSelTrans("cash_sales");
+                loadErrors = mainForm.LoadSelTrans("cash_sales");
             }
             else if (mainForm.CurrTransType == frmMain.transType.acc_inv)
             {
                 mainForm.lblTotalOwing.Visible = true;
                 mainForm.CurrTransState = frmMain.transState.edit;
                 mainForm.VoidTransaction_Invoice();
-                mainForm.LoadSelTrans("credit_sales");
+                loadErrors = mainForm.LoadSelTrans("credit_sales");
                 mainForm.lblTotalOwing.Text = " Total owing: " + mainForm.GetTotOwingForSelClient(mainForm.clientID_Invoice);
             }
             else if (mainForm.CurrTransType == frmMain.transType.ibt)
@@ -403,8 +404,16 @@ namespace Program
                 mainForm.lblTotalOwing.Visible = true;
                 mainForm.CurrTransState = frmMain.transState.edit;
                 mainForm.VoidTransaction_Invoice();
-                mainForm.LoadSelTrans("ibt");
+                loadErrors = mainForm.LoadSelTrans("ibt");
                 mainForm.lblTotalOwing.Text = " Total owing: " + mainForm.GetTotOwingForSelClient(mainForm.clientID_Invoice);
+            }
+            // A document that failed to load is not opened for editing: the search list stays up
+            // and the state goes back to search, as when an edit is left.
+            if (!string.IsNullOrEmpty(loadErrors))
+            {
+                mainForm.CurrTransState = frmMain.transState.search;
+                mainForm.ShowMessage("Loading of transaction failed.", loadErrors, "&OK", string.Empty, true, false, false, frmMain.MessageColor.Red);
+                return;
             }
             mainForm.CurrScreenLayout = frmMain.screenLayout.Main;
             mainForm.SetButtonBarState();

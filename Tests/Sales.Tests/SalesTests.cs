@@ -123,6 +123,12 @@ namespace Tests
 
         static void Key(FrmMain f, Keys keys) => Ui.Call(f, "FrmMain_KeyDown", f, new KeyEventArgs(keys));
 
+        /// <summary>Pumps until the form's watchdog has opened its lost connection again.</summary>
+        static void Reconnect(FrmMain f)
+        {
+            for (int i = 0; i < 200 && C<MySqlConnection>(f, "cnnMySql").State != System.Data.ConnectionState.Open; i++) Ui.Pump(100);
+        }
+
         static object Value(string sql, FrmMain f) => Ui.Scalar(sql.Replace("@C", Company(f).ToString()));
 
         /// <summary>How many bookmarks the company has.</summary>
@@ -514,6 +520,13 @@ namespace Tests
                     if (key != Keys.B) Key(f, Keys.Control | Keys.B);
                     Assert.Equal(bookmarks + 1, Bookmarks(f));
                 }
+
+                // The connection is lost as Edit is pressed: the template that did not load is not opened for editing.
+                Ui.Call(f, "GotoRecurring");
+                Ui.Exec("KILL " + C<MySqlConnection>(f, "cnnMySql").ServerThread);
+                Ui.Click(f, "BtnEdit_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_TransSearch"), Page(f));
+                Reconnect(f);
             }
             finally { f.Dispose(); }
         }
@@ -1030,6 +1043,17 @@ namespace Tests
                     else Assert.Equal(bookmarks + 1, Bookmarks(f));
                     Assert.Equal("Account Invoice", C<Label>(f, "LblNavBar_Title").Text.Trim());
                 }
+
+                // The connection is lost as Edit is pressed: the invoice that did not load is not opened for editing.
+                Key(f, Keys.Control | Keys.T);
+                Choose(f, "BtnTransSearchSelection", "Account Invoices");
+                SelectListed(f, invoice);
+                Ui.Call(f, "ShowTransOptions");
+                Ui.Exec("KILL " + C<MySqlConnection>(f, "cnnMySql").ServerThread);
+                Ui.Click(f, "BtnTransEdit_Click");
+                Assert.Equal(C<TabPage>(f, "TabPage_SelectedTransOptions"), Page(f));
+                Assert.StartsWith("Loading of transaction failed.", Messages.Last());
+                Reconnect(f);
             }
             finally { f.Dispose(); }
         }
