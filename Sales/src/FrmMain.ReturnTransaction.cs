@@ -37,7 +37,8 @@ namespace Program
             StringBuilder sbItemMaintenance = new StringBuilder();
 
             // The number is read with a locking read in the transaction that inserts it, so two
-            // workstations cannot take one number.
+            // workstations cannot take one number: a concurrent save waits until this one's empty
+            // row is committed.
             MySqlTransaction transaction = cnnMySql.BeginTransaction();
             cmmMySql.Connection = cnnMySql;
             cmmMySql.Transaction = transaction;
@@ -46,10 +47,16 @@ namespace Program
 
             int transID = Convert.ToInt32(cmmMySql.ExecuteScalar());
 
-            sb.AppendFormat("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", tblName, companyID, transID);
-
             try
             {
+                // The empty row is committed before the batch, so a rollback of the batch leaves it
+                // for the error note. The UPDATE built below fills it in.
+                cmmMySql.CommandText = string.Format("INSERT INTO {0} SET CompanyID = {1}, TransID = {2};", tblName, companyID, transID);
+                cmmMySql.ExecuteNonQuery();
+                transaction.Commit();
+                transaction = cnnMySql.BeginTransaction();
+                cmmMySql.Transaction = transaction;
+
                 //---------UPDATE Client---------
                 if (transType == TransType.CashRefund)
                 {

@@ -41,8 +41,9 @@ namespace Program
             StringBuilder itemsSql = new StringBuilder();
 
 
-            // The number is read with a locking read and inserted in the transaction that is
-            // committed after the note, so two workstations cannot take one number.
+            // The number is read with a locking read and its empty row inserted and committed in
+            // one transaction, so two workstations cannot take one number; the note's own
+            // transaction starts after it, so its rollback leaves the row for the error note.
             MySqlTransaction trans = cnnMySql.BeginTransaction();
             cmmMySql.Connection = this.cnnMySql;
             cmmMySql.Transaction = trans;
@@ -52,6 +53,9 @@ namespace Program
 
             cmmMySql.CommandText = "INSERT INTO credit_notes SET CompanyID = " + companyID + ", TransID = " + transID;
             cmmMySql.ExecuteNonQuery();
+            trans.Commit();
+            trans = cnnMySql.BeginTransaction();
+            cmmMySql.Transaction = trans;
 
 
 

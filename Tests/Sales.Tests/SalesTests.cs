@@ -936,6 +936,16 @@ namespace Tests
                 int clientID = AddClient(f, "S8-RET1");
                 AccountSale(f, "S8-RET1", "S8-RET");
                 object invoice = Value("SELECT MAX(TransID) FROM credit_sales WHERE CompanyID = @C AND ClientID = " + clientID, f);
+                // On a database without the note lines' Reason column the note fails and its number keeps the error.
+                Ui.Call(f, "GotoCreditNote");
+                object failed = Value("SELECT IFNULL(MAX(TransID) + 1, 1) FROM credit_notes WHERE CompanyID = @C", f);
+                Ui.Exec("ALTER TABLE credit_notes_items RENAME COLUMN Reason TO S8_Reason");
+                try { ReturnOne(f, invoice.ToString()); }
+                finally { Ui.Exec("ALTER TABLE credit_notes_items CHANGE COLUMN IF EXISTS S8_Reason Reason varchar(450) NOT NULL DEFAULT ''"); }
+                Assert.StartsWith("Unknown column", Value("SELECT SlipNote FROM credit_notes WHERE CompanyID = @C AND TransID = " + failed, f) as string);
+                Assert.StartsWith("Transaction Failed.: Unknown column", Messages.Single());
+                Ui.Exec("DELETE FROM credit_notes WHERE CompanyID = " + Company(f) + " AND ClientID = 0 AND TransID = " + failed);
+                Messages.Clear();
                 Ui.Call(f, "GotoCreditNote");
                 // Another till is saving a credit note at the same moment: it has taken the next number and commits a second later.
                 MySqlConnection till = new MySqlConnection(TestDb.ConnectionString);
