@@ -25,6 +25,7 @@ namespace Program
             int curRowIndex = 0;
 
             drMySql = cmmMySql.ExecuteReader();
+            try {
 
             if (drMySql.HasRows) {
                 itemFoundInDB = true;
@@ -233,7 +234,10 @@ namespace Program
                     Console.WriteLine("FindItem - Unit Price: " + priceInclEmbedded.ToString());
                 }
             }
+            }
+            finally {
             drMySql.Close();
+            }
 
             if (itemFoundInDB && addItemToGrid) {
                 if (ShowSidePanelItemDetails) {

@@ -432,6 +432,8 @@ namespace Program
 
             cmmMySql.CommandText = query;
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             int iRowNum = 0;
             if (drMySql.HasRows)
             {
@@ -546,7 +548,11 @@ namespace Program
             {
                 TxtItemSearch.SelectAll();
             }
+            }
+            finally
+            {
             drMySql.Close();
+            }
         }
 
         private void GetItemsOnOrderForCurrentClient()

@@ -376,6 +376,8 @@ namespace Program
             rowIndex = 0;
 
             drMySql = cmmMySql.ExecuteReader();
+            try
+            {
             if (drMySql.HasRows)
             {
                 foundItem = true;
@@ -546,8 +548,12 @@ namespace Program
                 CalcNewRowReturnTotal(rowIndex);
                 CalcTotalReturnDue();
             }
+            }
+            finally
+            {
 
             drMySql.Close();
+            }
             return foundItem;
         }
 

@@ -196,6 +196,8 @@ namespace Program
             this.grdItemSearch.Rows.Clear();
             this.cmmMySql.CommandText = query;
             this.drMySql = this.cmmMySql.ExecuteReader();
+            try
+            {
             int rowIndex = 0;
             if (this.drMySql.HasRows)
             {
@@ -343,7 +345,11 @@ namespace Program
                 // replaces it.
                 this.txtItemSearch.SelectAll();
             }
+            }
+            finally
+            {
             this.drMySql.Close();
+            }
         }
 
         /// <summary>

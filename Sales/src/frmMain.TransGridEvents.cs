@@ -457,6 +457,7 @@ namespace Program {
 
 			bool isCorrectItem = true;
 			drMySql = cmmMySql.ExecuteReader();
+			try {
 			if (drMySql.HasRows) {
 				isItemAdded = true;
 				drMySql.Read();
@@ -654,7 +655,10 @@ namespace Program {
 					CalcTotalDue();
 				}
 			}
+			}
+			finally {
 			drMySql.Close();
+			}
 
 			if (isItemAdded & isCorrectItem) {
 				int lastRow = 0;

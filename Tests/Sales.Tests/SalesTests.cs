@@ -294,11 +294,14 @@ namespace Tests
                 // The refund's number goes on the line's list with a space after it, as on the invoice's own list.
                 Assert.Equal(Value("SELECT MAX(TransID) FROM cash_refunds WHERE CompanyID = @C", f) + " ", Value("SELECT RelCashRefundIDs FROM cash_sales_items WHERE CompanyID = @C AND RelatedID = " + invoice, f));
 
-                // A code typed into the return grid's new line adds that item.
+                // A code typed into the return grid's new line adds that item, also after it failed (typed in lower case) on a database without a column items are read with.
                 Ui.Call(f, "GotoRefund");
                 SelectListed(f, invoice.ToString());
                 Ui.Click(f, "BtnNext_Click");
                 DataGridView ret = C<DataGridView>(f, "grdTransReturn");
+                Ui.Exec("ALTER TABLE products RENAME COLUMN CostPrice TO S8_CostPrice");
+                try { ret.Focus(); ret.BeginEdit(false); ret.EditingControl.Text = "s8-ref"; ret.EndEdit(); }
+                finally { Ui.Exec("ALTER TABLE products CHANGE COLUMN IF EXISTS S8_CostPrice CostPrice decimal(14,4) NOT NULL DEFAULT 0"); }
                 ret.Focus();
                 ret.BeginEdit(false);
                 ret.EditingControl.Text = "S8-REF";
@@ -1280,6 +1283,16 @@ namespace Tests
             try
             {
                 int clientID = AddClient(f, "S8-ITM1");
+                // On a database without a column that items are read with, a typed code and the item list fail; with it back, the list shows.
+                AddProduct(f, "S8-LST", 1, 10);
+                Ui.Call(f, "GotoCashInvoice");
+                Ui.Exec("ALTER TABLE products RENAME COLUMN CostPrice TO S8_CostPrice");
+                try
+                {
+                    Sell(f, "S8-LST");   // the grid takes the failure
+                    Assert.Throws<IndexOutOfRangeException>(() => Ui.Click(f, "BtnTrans_ItemSearch_Click"));
+                }
+                finally { Ui.Exec("ALTER TABLE products CHANGE COLUMN IF EXISTS S8_CostPrice CostPrice decimal(14,4) NOT NULL DEFAULT 0"); }
                 Ui.Call(f, "GotoCashInvoice");
                 Ui.Click(f, "BtnTrans_ItemSearch_Click");
                 Assert.Equal(C<TabPage>(f, "TabPage_ItemSearch"), Page(f));
