@@ -652,9 +652,9 @@ namespace Program
             // that point at it from other items.
             if (ShowMessage(string.Format("Confirm Removal of a {0}", WhatType), string.Format("This will remove {0}. \nYou will also loose all history on this item ", txtItemCode.Text), "&Proceed", "&Cancel", true, true) == MessageReturn.OK)
             {
-                cmmMySql.CommandText = string.Format("UPDATE products SET `Status` = 'InActive' WHERE ProductID = {0} AND CompanyID = {1}", grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].Value, companyID);
+                cmmMySql.CommandText = string.Format("UPDATE products SET `Status` = 'InActive' WHERE ProductID = {0} AND CompanyID = {1}", grdItemSearch[cItemID.Index, grdItemSearch.SelectedRows[0].Index].Value, companyID);
                 cmmMySql.ExecuteNonQuery();
-                cmmMySql.CommandText = string.Format("DELETE FROM linked_items WHERE CompanyID = {0} AND LinkedItemID = {1}", companyID, grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].Value);
+                cmmMySql.CommandText = string.Format("DELETE FROM linked_items WHERE CompanyID = {0} AND LinkedItemID = {1}", companyID, grdItemSearch[cItemID.Index, grdItemSearch.SelectedRows[0].Index].Value);
                 cmmMySql.ExecuteNonQuery();
                 grdItemSearch.Rows.RemoveAt(grdItemSearch.SelectedRows[0].Index);
                 ClearItemDetails();

@@ -157,6 +157,13 @@ namespace Tests
             Assert.Equal("IT-ADD2", Ui.Scalar("SELECT ProductCode FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
             Assert.Equal(2L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM event_log WHERE ProductID = " + id + " AND CompanyID = " + Company(f))));
 
+            // The item picked, then another Ctrl+clicked on and off: the other stays the current row.
+            int other = AddProduct(f, "IT-ADD3", "Test other item", 0, 1);
+            Search(f, "itemcode_start", "IT-ADD");
+            DataGridView items = C<DataGridView>(f, "grdItemSearch");
+            items.CurrentCell = items[C<DataGridViewColumn>(f, "cItemCode").Index, 1];
+            items.Rows[1].Selected = false;
+            items.Rows[0].Selected = true;
             // Removal asks first: Cancel keeps the item, OK removes it, and the form and its menus take input again.
             C<RadioButton>(f, "btnRemove").Checked = true;
             Ui.Click(f, "BtnRemove_Click");
@@ -165,6 +172,7 @@ namespace Tests
                 C<Button>(f, "btnNext").PerformClick();
                 Assert.Equal(status, Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
             }
+            Assert.Equal("Active", Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + other + " AND CompanyID = " + Company(f)));
             Assert.Equal(2, seen.Count(m => m.StartsWith("Confirm Removal")));
             Assert.True(Ui.Enabled(f));
             C<Button>(f, "btnTools").PerformClick();
