@@ -421,7 +421,7 @@ namespace Program
                         if (tQty != 0)
                             ShowMessage("Qty Available is not zero.", "You still have stock on this item and therefore cannot be removed.\nYou can use Maintenance to set the qty available to zero, then try again.", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                         // ------------------------------- is anything selected
-                        else if (txtItemCode.Text.Length == 0)
+                        else if (txtItemCode.Text.Length == 0 || grdItemSearch.SelectedRows.Count == 0)
                             ShowMessage("No item selected.", "Please select an item from the list, then try again.", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                         // ------------------------------- remove selected item
                         else RemoveSelectedItem();

@@ -172,6 +172,11 @@ namespace Tests
                 C<Button>(f, "btnNext").PerformClick();
                 Assert.Equal(status, Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + id + " AND CompanyID = " + Company(f)));
             }
+            // With the picked row Ctrl+clicked off, nothing is picked to remove.
+            items.Rows[0].Selected = true;
+            items.Rows[0].Selected = false;
+            C<Button>(f, "btnNext").PerformClick();
+            Assert.StartsWith("No item selected.", seen.Last());
             Assert.Equal("Active", Ui.Scalar("SELECT `Status` FROM products WHERE ProductID = " + other + " AND CompanyID = " + Company(f)));
             Assert.Equal(2, seen.Count(m => m.StartsWith("Confirm Removal")));
             Assert.True(Ui.Enabled(f));
