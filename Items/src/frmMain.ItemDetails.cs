@@ -511,6 +511,8 @@ namespace Program
                 // the supplier name and the linked, alt code, convert and manufacture loads all
                 // come after drMySql.Close().
                 drMySql = cmmMySql.ExecuteReader();
+                try
+                {
                 if (drMySql.HasRows)
                 {
                     drMySql.Read();
@@ -624,7 +626,11 @@ namespace Program
                         TxtGp3.Text = FormatToDecimal((((P3 - CostPrice) / P3) * 100).ToString(), 2, false);
                     }
                 }
+                }
+                finally
+                {
                 drMySql.Close();
+                }
                 // Tag is set only inside the HasRows branch, so when no row comes back this reads
                 // whatever Tag the previous item left behind.
                 if (btnMainSupplier.Tag.ToString().Length > 0)

@@ -483,6 +483,10 @@ namespace Tests
             Tile(f, "goto_item_details");
             Search(f, "itemcode_equals", "IT-TB1");
             C<RadioButton>(f, "btnEdit").Checked = true;
+            // Without a column that an item's details are read with, they fail to load; with it back, they load again.
+            Ui.Exec("ALTER TABLE products RENAME COLUMN MinGP TO IT_MinGP");
+            try { Assert.Throws<IndexOutOfRangeException>(() => Ui.Click(f, "BtnEdit_Click")); }
+            finally { Ui.Exec("ALTER TABLE products CHANGE COLUMN IF EXISTS IT_MinGP MinGP decimal(14,2) NOT NULL DEFAULT 0.00"); }
             Ui.Click(f, "BtnEdit_Click");
             Type(f, "grdAltSupplierCodes", "cAltSupplierCode", 0, "IT-ALT9");
             Type(f, "grdLinkedItems", "cLink_ItemCode", 0, "IT-TB2");
