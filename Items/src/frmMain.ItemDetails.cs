@@ -338,13 +338,13 @@ namespace Program
                     }
                     else if (btnEdit.Checked) //Change Item
                     {
-                        if (grdItemSearch.RowCount > 0)
-                            itemID = Convert.ToInt32(grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].Value.ToString());
+                        if (grdItemSearch.SelectedRows.Count > 0)
+                            itemID = Convert.ToInt32(grdItemSearch[cItemID.Index, grdItemSearch.SelectedRows[0].Index].Value.ToString());
                         else
                             ShowMessage("No item selected", "Please select an item from the list on the left, then try again.", "&OK", string.Empty, true);
                     }
 
-                    // itemID stays 0 when editing with an empty grid, so nothing is written and 0
+                    // itemID stays 0 when editing with no row picked, so nothing is written and 0
                     // is returned.
                     if (itemID > 0)
                     {
@@ -458,10 +458,10 @@ namespace Program
                             {
                                 LogQtyAvailableChanged(itemID);
                             }
-                            grdItemSearch[cItemCode.Index, grdItemSearch.CurrentRow.Index].Value = txtItemCode.Text;
-                            grdItemSearch[cItemDescription.Index, grdItemSearch.CurrentRow.Index].Value = txtDescription.Text;
-                            grdItemSearch[cItemQtyAvailable.Index, grdItemSearch.CurrentRow.Index].Value = txtQty.Text;
-                            if (grdItemSearch[cItemDescription.Index, grdItemSearch.CurrentRow.Index].EditedFormattedValue.ToString().Contains('\r')) grdItemSearch.AutoResizeRow(grdItemSearch.CurrentRow.Index);
+                            grdItemSearch[cItemCode.Index, grdItemSearch.SelectedRows[0].Index].Value = txtItemCode.Text;
+                            grdItemSearch[cItemDescription.Index, grdItemSearch.SelectedRows[0].Index].Value = txtDescription.Text;
+                            grdItemSearch[cItemQtyAvailable.Index, grdItemSearch.SelectedRows[0].Index].Value = txtQty.Text;
+                            if (grdItemSearch[cItemDescription.Index, grdItemSearch.SelectedRows[0].Index].EditedFormattedValue.ToString().Contains('\r')) grdItemSearch.AutoResizeRow(grdItemSearch.SelectedRows[0].Index);
 
                             // The new code becomes the baseline so a second save without reloading
                             // does not log the same change again.

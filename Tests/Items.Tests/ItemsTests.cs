@@ -164,6 +164,9 @@ namespace Tests
             items.CurrentCell = items[C<DataGridViewColumn>(f, "cItemCode").Index, 1];
             items.Rows[1].Selected = false;
             items.Rows[0].Selected = true;
+            C<TextBox>(f, "txtDescription").Text = "Test edited item";   // an edit goes to the picked item too
+            Ui.Click(f, "BtnNext_Click");
+            Assert.Equal("Test edited item|Test other item", Ui.Scalar("SELECT GROUP_CONCAT(Description ORDER BY ProductID SEPARATOR '|') FROM products WHERE ProductID IN (" + id + ", " + other + ") AND CompanyID = " + Company(f)));
             // Removal asks first: Cancel keeps the item, OK removes it, and the form and its menus take input again.
             C<RadioButton>(f, "btnRemove").Checked = true;
             Ui.Click(f, "BtnRemove_Click");
