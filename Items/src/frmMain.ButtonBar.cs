@@ -431,7 +431,7 @@ namespace Program
 
             else if (CurrTransType == AppState.Maintenance)
             {
-                if (grdItemSearch.CurrentRow == null)
+                if (grdItemSearch.SelectedRows.Count == 0)
                 {
                     ShowMessage("Nothing selected", "Please select an item, then try again.", "&OK", string.Empty, true, false, false, MessageColor.Blue);
                     txtItemSearch.Select();

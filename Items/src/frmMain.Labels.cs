@@ -690,7 +690,7 @@ namespace Program
 
                 cmmMySql.Parameters.Clear();
                 cmdText.Append("ProductID = @ProductID, ");
-                cmmMySql.Parameters.AddWithValue("@ProductID", grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].Value);
+                cmmMySql.Parameters.AddWithValue("@ProductID", grdItemSearch[cItemID.Index, grdItemSearch.SelectedRows[0].Index].Value);
                 cmdText.Append("ProductCode = @ProductCode, ");
                 cmmMySql.Parameters.AddWithValue("@ProductCode", txtItemCode.Text);
                 cmdText.Append("Description = @Description, ");
@@ -755,8 +755,8 @@ namespace Program
                 // The form and the search grid are updated to the new quantity, and the item is
                 // added to the list of items processed in this session.
                 txtQty.Text = txtMaintenanceQtyFound.Text;
-                grdItemSearch[cItemQtyAvailable.Index, grdItemSearch.CurrentRow.Index].Value = txtMaintenanceQtyFound.Text;
-                lvMaintenanceItemsProcessed.Items.Add(grdItemSearch[cItemCode.Index, grdItemSearch.CurrentRow.Index].Value.ToString());
+                grdItemSearch[cItemQtyAvailable.Index, grdItemSearch.SelectedRows[0].Index].Value = txtMaintenanceQtyFound.Text;
+                lvMaintenanceItemsProcessed.Items.Add(grdItemSearch[cItemCode.Index, grdItemSearch.SelectedRows[0].Index].Value.ToString());
                 lvMaintenanceItemsProcessed.Items[lvMaintenanceItemsProcessed.Items.Count - 1].SubItems.Add(btnMaintenanceReason.Text);
                 lvMaintenanceItemsProcessed.Items[lvMaintenanceItemsProcessed.Items.Count - 1].SubItems.Add(txtMaintenanceQtyFound.Text);
 

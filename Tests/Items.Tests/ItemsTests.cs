@@ -217,14 +217,21 @@ namespace Tests
         {
             frmMain f = Start();
             int id = AddProduct(f, "IT-MT1", "Test maintained", 7, 3);
+            int other = AddProduct(f, "IT-MT2", "Test other maintained", 7, 3);
             Tile(f, "goto_maintenance");
-            Search(f, "itemcode_equals", "IT-MT1");
+            Search(f, "itemcode_start", "IT-MT");
+            // The item picked, then the other Ctrl+clicked on and off: the other stays the current row.
+            DataGridView items = C<DataGridView>(f, "grdItemSearch");
+            items.CurrentCell = items[C<DataGridViewColumn>(f, "cItemCode").Index, 1];
+            items.Rows[1].Selected = false;
+            items.Rows[0].Selected = true;
             C<TextBox>(f, "txtMaintenanceQtyFound").Text = "5";
             C<Button>(f, "btnMaintenanceReason").Text = "Damaged";
             Ui.Click(f, "BtnNext_Click");
             string where = " WHERE ProductID = " + id + " AND CompanyID = " + Company(f);
             Assert.Equal(5m, Convert.ToDecimal(Ui.Scalar("SELECT QtyAvailable FROM products" + where)));
             Assert.Equal("Damaged", Ui.Scalar("SELECT Reason FROM item_maintenance" + where + " AND QtyAvailable = 7 AND QtyFound = 5"));
+            Assert.Equal(7m, Qty(f, other));
             End(f);
         }
 
