@@ -57,7 +57,7 @@ namespace Program
                 // The reader must be closed before SaveConvertItems runs its own command on the
                 // same connection, because a MySQL connection allows only one open reader.
                 drMySql.Close();
-                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].EditedFormattedValue.ToString()));
+                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].EditedFormattedValue.ToString()));
             }
             else
             {
@@ -93,7 +93,7 @@ namespace Program
                 grdQtyConverter.CurrentCell = grdQtyConverter[cConvertItemCode.Index, grdQtyConverter.NewRowIndex];
             }
 
-            SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].EditedFormattedValue.ToString()));
+            SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].EditedFormattedValue.ToString()));
         }
 
         /// <summary>

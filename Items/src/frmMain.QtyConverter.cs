@@ -660,7 +660,7 @@ namespace Program
 
                 txtQty.Text = currQty;
                 // Keeps the search grid in step with the new quantity without a reload.
-                grdItemSearch[cItemQtyAvailable.Index, grdItemSearch.CurrentRow.Index].Value = currQty;
+                grdItemSearch[cItemQtyAvailable.Index, grdItemSearch.SelectedRows[0].Index].Value = currQty;
 
                 #endregion
 
@@ -719,7 +719,7 @@ namespace Program
 
                 // Every qty edit is saved straight away against the item selected in
                 // grdItemSearch.
-                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, grdItemSearch.CurrentRow.Index].EditedFormattedValue.ToString()));
+                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].EditedFormattedValue.ToString()));
             }
         }
 

@@ -322,7 +322,14 @@ namespace Tests
             int unit = AddProduct(f, "IT-CV2", "Test unit", 1, 10);
             Ui.Exec(string.Format("DELETE FROM convert_items WHERE CompanyID = {0} AND MainItemID = {1}; INSERT INTO convert_items SET CompanyID = {0}, MainItemID = {1}, ConvertItemID = {2}, QtyToConvert = 12", Company(f), box, unit));
             Tile(f, "goto_qty_converter");
-            Search(f, "itemcode_equals", "IT-CV1");
+            Search(f, "itemcode_start", "IT-CV");
+            // The box picked, then the unit Ctrl+clicked on and off: the unit stays the current row, and the box's line edited is the box's.
+            DataGridView items = C<DataGridView>(f, "grdItemSearch");
+            items.CurrentCell = items[C<DataGridViewColumn>(f, "cItemCode").Index, 1];
+            items.Rows[1].Selected = false;
+            items.Rows[0].Selected = true;
+            Type(f, "grdQtyConverter", "cConvertQty", 0, "12");
+            Assert.Equal(0L, Convert.ToInt64(Ui.Scalar("SELECT COUNT(*) FROM convert_items WHERE MainItemID = " + unit + " AND CompanyID = " + Company(f))));
             C<TextBox>(f, "txtQtyToConvert").Text = "2";
             Ui.Click(f, "BtnNext_Click");
             Assert.Equal(8m, Qty(f, box));
