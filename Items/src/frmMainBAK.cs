@@ -821,9 +821,7 @@ namespace Program
         {
             if (grdItemSearch.SelectedRows.Count > 0)
             {
-                // CurrentRow is used rather than the selected row; with full-row selection these
-                // are normally the same.
-                AddProductFromItemSearch(grdItemSearch.CurrentRow.Index);
+                AddProductFromItemSearch(grdItemSearch.SelectedRows[0].Index);
             }
 
         }

@@ -286,8 +286,14 @@ namespace Tests
         {
             frmMain f = Start();
             AddProduct(f, "IT-LB1", "Test label", 2, 8);
+            AddProduct(f, "IT-LB2", "Test label other", 2, 8);
             Tile(f, "goto_labels");
-            Search(f, "itemcode_equals", "IT-LB1");
+            Search(f, "itemcode_start", "IT-LB");
+            // The item picked, then the other Ctrl+clicked on and off: the other stays the current row.
+            DataGridView items = C<DataGridView>(f, "grdItemSearch");
+            items.CurrentCell = items[C<DataGridViewColumn>(f, "cItemCode").Index, 1];
+            items.Rows[1].Selected = false;
+            items.Rows[0].Selected = true;
             Ui.Click(f, "BtnAddOne_Click");
             C<TextBox>(f, "txtSkipLabels").Text = "1";
             Ui.Click(f, "BtnNext_Click");
