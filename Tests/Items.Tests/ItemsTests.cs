@@ -309,8 +309,14 @@ namespace Tests
         {
             frmMain f = Start();
             AddProduct(f, "IT-RS1", "Test summary", 2, 8);
+            AddProduct(f, "IT-RS2", "Test summary other", 2, 8);
             Tile(f, "goto_item_details");
-            Search(f, "itemcode_equals", "IT-RS1");
+            Search(f, "itemcode_start", "IT-RS");
+            // The item picked, then the other Ctrl+clicked on and off: the other stays the current row.
+            DataGridView items = C<DataGridView>(f, "grdItemSearch");
+            items.CurrentCell = items[C<DataGridViewColumn>(f, "cItemCode").Index, 1];
+            items.Rows[1].Selected = false;
+            items.Rows[0].Selected = true;
             Key(C<DataGridView>(f, "grdItemSearch"), Keys.F3);
             string log = Ui.Log("preview.log");
             Assert.Contains("[products] 1 row(s)", log);
