@@ -18,6 +18,15 @@ namespace Program
         #region Private Suppliers
 
         /// <summary>
+        /// The search row of the item whose details are shown: the picked row, or the current row
+        /// when none is picked.
+        /// </summary>
+        private DataGridViewRow ShownItemRow
+        {
+            get { return grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow; }
+        }
+
+        /// <summary>
         /// Looks up the typed code among this company's products and fills the current converter
         /// row with it. An unknown code shows a message and drops the row.
         /// </summary>
@@ -57,7 +66,7 @@ namespace Program
                 // The reader must be closed before SaveConvertItems runs its own command on the
                 // same connection, because a MySQL connection allows only one open reader.
                 drMySql.Close();
-                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].EditedFormattedValue.ToString()));
+                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, ShownItemRow.Index].EditedFormattedValue.ToString()));
             }
             else
             {
@@ -93,7 +102,7 @@ namespace Program
                 grdQtyConverter.CurrentCell = grdQtyConverter[cConvertItemCode.Index, grdQtyConverter.NewRowIndex];
             }
 
-            SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].EditedFormattedValue.ToString()));
+            SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, ShownItemRow.Index].EditedFormattedValue.ToString()));
         }
 
         /// <summary>

@@ -795,7 +795,7 @@ namespace Program
                     if (!showEditButtonOnPreview) FastReport.Utils.Config.PreviewSettings.Buttons = PreviewButtons.All & ~PreviewButtons.Edit;
 
                     report.SetParameterValue("CompanyID", companyID);
-                    report.SetParameterValue("ProductID", grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].Value.ToString());
+                    report.SetParameterValue("ProductID", grdItemSearch[cItemID.Index, ShownItemRow.Index].Value.ToString());
 
                     // The form is brought to the front before the report opens so the preview
                     // appears over it.

@@ -719,7 +719,7 @@ namespace Program
 
                 // Every qty edit is saved straight away against the item selected in
                 // grdItemSearch.
-                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, (grdItemSearch.SelectedRows.Count > 0 ? grdItemSearch.SelectedRows[0] : grdItemSearch.CurrentRow).Index].EditedFormattedValue.ToString()));
+                SaveConvertItems(Convert.ToInt32(grdItemSearch[cItemID.Index, ShownItemRow.Index].EditedFormattedValue.ToString()));
             }
         }
 
